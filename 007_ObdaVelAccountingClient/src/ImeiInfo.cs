@@ -1,0 +1,28 @@
+using System;
+
+namespace ObdaVel.Accounting.Client
+{
+    /// <summary>
+    /// imei
+    /// </summary>
+    public class ImeiInfo
+    {
+        /// <summary>
+        /// A field, not a property, so Windows Forms data binding does not see it.
+        /// </summary>
+        public bool _IsAdd;
+
+        public long Id { get; set; }
+        /// <summary>
+        /// Stored as a number, so leading zeros of the serial are lost.
+        /// </summary>
+        public long Imei { get; set; }
+        public int ProductId { get; set; }
+        public int StoreBillDetailId { get; set; }
+        public string ProductCode { get; set; }
+        public string ProductName { get; set; }
+        public string JalvonorError { get; set; }
+        public int Index { get; set; }
+        public int State { get; set; }
+    }
+}

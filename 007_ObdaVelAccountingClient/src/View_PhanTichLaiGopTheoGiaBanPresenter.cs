@@ -1,0 +1,22 @@
+using ObdaVel.Accounting.Shared;
+using ObdaVel.Infrastructure.Interface;
+using ObdaVel.Infrastructure.Library;
+
+namespace ObdaVel.Accounting.Client
+{
+    /// <summary>
+    /// Presenter with only open and close handling; closing the screen just calls CloseView.
+    /// </summary>
+    public class View_PhanTichLaiGopTheoGiaBanPresenter : Presenter<IView_PhanTichLaiGopTheoGiaBan>
+    {
+        public override void OnViewReady()
+        {
+            base.OnViewReady();
+        }
+
+        public override void OnCloseView()
+        {
+            CloseView();
+        }
+    }
+}

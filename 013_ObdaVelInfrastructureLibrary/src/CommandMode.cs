@@ -1,0 +1,12 @@
+namespace ObdaVel.Infrastructure.Library
+{
+    /// <summary>
+    /// MenuAndNavigator is the sum of Menu and Navigator.
+    /// </summary>
+    public enum CommandMode
+    {
+        Menu = 1,
+        Navigator = 2,
+        MenuAndNavigator = 3
+    }
+}

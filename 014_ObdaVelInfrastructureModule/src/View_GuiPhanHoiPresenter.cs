@@ -1,0 +1,29 @@
+using System.Windows.Forms;
+using ObdaVel.Infrastructure.Interface;
+using ObdaVel.Infrastructure.Shared;
+using ObdaVel.Infrastructure.Library;
+
+
+namespace ObdaVel.Infrastructure.Module
+{
+    /// <summary>
+    /// Feedback screen presenter; it only forwards view-ready and close to the base presenter and
+    /// adds no behaviour of its own.
+    /// </summary>
+    public class View_GuiPhanHoiPresenter : ObdaVel.Infrastructure.Interface.Presenter<IView_GuiPhanHoi>
+    {
+        #region << Init Method >>
+        public override void OnViewReady()
+        {
+            base.OnViewReady();
+        }
+        #endregion
+
+        #region << Close >>
+        public override void OnCloseView()
+        {
+            base.CloseView();
+        }
+        #endregion
+    }
+}
