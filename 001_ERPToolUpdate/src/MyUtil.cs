@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.IO;
 using ICSharpCode.SharpZipLib.Zip;
-using ICSharpCode.SharpZipLib.Checksums;
+using ICSharpCode.SharpZipLib.Checksum;
 
 public class MyUtil
 {
@@ -478,15 +478,15 @@ public class MyUtil
             {
                 // The trailing backslash given to IsInsideFolder keeps entries from reaching past
                 // UnzipPath.
-                if (!IsInsideFolder(UnzipPath + "\\", UnzipPath + "\\" + theEntry.Name))
+                if (!IsInsideFolder(UnzipPath + System.IO.Path.DirectorySeparatorChar, UnzipPath + System.IO.Path.DirectorySeparatorChar + theEntry.Name))
                 {
                     continue;
                 }
                 Path = "";
                 Path = System.IO.Path.GetDirectoryName(theEntry.Name);
-                if (!Directory.Exists(UnzipPath + "\\" + Path))
+                if (!Directory.Exists(UnzipPath + System.IO.Path.DirectorySeparatorChar + Path))
                 {
-                    Directory.CreateDirectory(UnzipPath + "\\" + Path);
+                    Directory.CreateDirectory(UnzipPath + System.IO.Path.DirectorySeparatorChar + Path);
                 }
                 FileName = System.IO.Path.GetFileName(theEntry.Name);
 
@@ -497,7 +497,7 @@ public class MyUtil
                 }
 
                 // A file of the same name is overwritten.
-                StreamWriter = File.Create(UnzipPath + "\\" + Path + "\\" + FileName);
+                StreamWriter = File.Create(UnzipPath + System.IO.Path.DirectorySeparatorChar + Path + System.IO.Path.DirectorySeparatorChar + FileName);
 
                 int buffer_size = 2048 * 10;
                 byte[] byteArray = new byte[buffer_size];

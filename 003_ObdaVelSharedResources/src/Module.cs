@@ -7,6 +7,8 @@ namespace ObdaVel.SharedResources
 {
     public partial class Module : ModuleInit
     {
+        private WorkItem _rootWorkItem;
+
         public Module(WorkItem rootWorkItem)
         {
             // Kept so members outside the constructor can reach the root work item.

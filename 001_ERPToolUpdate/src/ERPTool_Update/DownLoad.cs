@@ -43,7 +43,7 @@ namespace ERPTool_Update
             this.m_Folder = "";
             this.m_FileName = URL.Split(new char[] { '/' })[URL.Split(new char[] { '/' }).Length - 1];
             this.m_Address = URL;
-            this.m_Target = this.m_Target + @"\" + this.m_FileName;
+            this.m_Target = this.m_Target + Path.DirectorySeparatorChar + this.m_FileName;
         }
 
         public DownLoad(string URL, string TargetFolder)
@@ -56,7 +56,7 @@ namespace ERPTool_Update
             this.m_FileName = URL.Split(new char[] { '/' })[URL.Split(new char[] { '/' }).Length - 1];
             this.m_Address = URL;
             this.m_Folder = TargetFolder;
-            this.m_Target = this.m_Folder + @"\" + this.m_FileName;
+            this.m_Target = this.m_Folder + Path.DirectorySeparatorChar + this.m_FileName;
         }
 
         private void GetFileSize(bool isFTP, string username, string password)
@@ -179,8 +179,8 @@ namespace ERPTool_Update
             {
                 this.m_Address = value;
                 this.m_FileName = this.m_Address.Split(new char[] { '/' })[this.m_Address.Split(new char[] { '/' }).Length - 1];
-                this.m_Target = this.m_Folder + @"\" + this.m_FileName;
-                m_version = this.m_Folder + @"\Version.txt";
+                this.m_Target = this.m_Folder + Path.DirectorySeparatorChar + this.m_FileName;
+                m_version = this.m_Folder + Path.DirectorySeparatorChar + "Version.txt";
             }
         }
 
