@@ -7,6 +7,10 @@ namespace ObdaVel.Infrastructure.Library
     {
         Menu = 1,
         Navigator = 2,
-        MenuAndNavigator = 3
+        MenuAndNavigator = 3,
+        /// <summary>
+        /// Both the menu and the navigator shown (the login reply's default).
+        /// </summary>
+        Visible = MenuAndNavigator
     }
 }

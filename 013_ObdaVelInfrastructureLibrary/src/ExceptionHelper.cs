@@ -20,7 +20,7 @@ namespace ObdaVel.Infrastructure.Library
 		/// <summary>
 		/// The log file name is relative, so it is created in the current working directory.
 		/// </summary>
-		public static void WriteLog(Exception ex)
+		public static void WriteLog(this Exception ex)
 		{
 			string Err = GetMessage(ex);
 			StringBuilder Mess = new StringBuilder();
@@ -45,7 +45,7 @@ namespace ObdaVel.Infrastructure.Library
 			MessageBox.Show(VietNamMessage(ex), SystemConfig.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);						
 		}
 		
-		public static void WriteMess(string ex)
+		public static void WriteMess(this string ex)
 		{
 			StringBuilder Mess = new StringBuilder();
 			

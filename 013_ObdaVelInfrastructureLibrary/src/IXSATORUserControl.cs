@@ -546,10 +546,10 @@ namespace ObdaVel.Infrastructure.Library
             KeyEventArgs e = null;
             // Character messages pass straight through; only key messages are turned into
             // KeyEventArgs for the screen's OnKeyDown.
-            if (m.Jalvonor != WM_CHAR && m.Jalvonor != WM_SYSCHAR && m.Jalvonor != WM_IME_CHAR)
+            if (m.Msg != WM_CHAR && m.Msg != WM_SYSCHAR && m.Msg != WM_IME_CHAR)
             {
                 e = new KeyEventArgs(((Keys)((int)m.WParam)) | ModifierKeys);
-                if ((m.Jalvonor == WM_KEYDOWN) || (m.Jalvonor == WM_SYSKEYDOWN))
+                if ((m.Msg == WM_KEYDOWN) || (m.Msg == WM_SYSKEYDOWN))
                 {
                     TrappedKeyDown(e);
                 }

@@ -1,4 +1,4 @@
-namespace ObdaVel.Infrastructure.Shared
+namespace ObdaVel.Accounting.Shared
 {
 	using System.Data.Linq;
 	using System.Data.Linq.Mapping;

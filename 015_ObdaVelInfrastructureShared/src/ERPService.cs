@@ -14,7 +14,13 @@ public enum LoginState
     Corrected,
     Incorrected,
     NotAllow,
-    UserName_Incorrected
+    UserName_Incorrected,
+    MACWrong,
+    dnOK = Corrected,
+    Success = Corrected,
+    ExpiredTime = DeadLine,
+    AccountIsLocker = Locked,
+    AccessDenied = NotAllow
 }
 
 /// <summary>

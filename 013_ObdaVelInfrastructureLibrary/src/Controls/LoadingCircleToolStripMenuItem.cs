@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using Color = System.Drawing.Color;
 using Size = System.Drawing.Size;
+using MRG.Controls.UI;
 
 namespace ObdaVel.Infrastructure.Library.Controls
 {

@@ -35,7 +35,7 @@ namespace ObdaVel.Infrastructure.Library.UI
             base.OnClosing(sender, e);
         }
 
-        protected override void OnShow(Control smartPart, WindowSmartPartInfo smartPartInfo)
+        protected override void OnShow(Control smartPart, Microsoft.Practices.CompositeUI.WinForms.WindowSmartPartInfo smartPartInfo)
         {
             // Errors are logged and swallowed, so a view that fails to show leaves the caller with
             // no exception.
@@ -50,7 +50,7 @@ namespace ObdaVel.Infrastructure.Library.UI
             }
             catch (Exception ex)
             {
-                ObdaVel.Infrastructure.Library.ExceptionHandling.ExceptionHelper.WriteLog(ex);                
+                ExceptionHelper.WriteLog(ex);                
             }
         }
 
@@ -66,7 +66,7 @@ namespace ObdaVel.Infrastructure.Library.UI
             base.OnClose(smartPart);
         }
 
-        protected override void OnApplySmartPartInfo(Control smartPart, WindowSmartPartInfo smartPartInfo)
+        protected override void OnApplySmartPartInfo(Control smartPart, Microsoft.Practices.CompositeUI.WinForms.WindowSmartPartInfo smartPartInfo)
         {
             base.OnApplySmartPartInfo(smartPart, smartPartInfo);
 

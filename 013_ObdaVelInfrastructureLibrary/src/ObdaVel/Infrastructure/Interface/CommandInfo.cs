@@ -375,7 +375,8 @@ namespace ObdaVel.Infrastructure.Interface
             }
         }
 
-        private System.Windows.Media.ImageSource _imageSource = null;
+        // Kept as object so that loading CommandInfo does not need WPF (absent under Mono).
+        private object _imageSource = null;
         public ImageSource ImageSource
         {
             get
@@ -387,7 +388,7 @@ namespace ObdaVel.Infrastructure.Interface
                     if (!string.IsNullOrEmpty(this.Icon))
                         _imageSource = CommandManagement.GetImageSource(this.Icon);
                 }
-                return _imageSource;
+                return (ImageSource)_imageSource;
             }
         }
 

@@ -1,0 +1,24 @@
+using System.IO;
+
+namespace ObdaVel.Infrastructure.Library.Services
+{
+    /// <summary>
+    /// Hands out the profile catalog, ProfileCatalog.xml in the current directory (the same file
+    /// that holds ClientConfig and TQSystem).
+    /// </summary>
+    public class ProfileCatalogModuleInfoStore : IModuleInfoStore
+    {
+        private string _catalogFilePath = "ProfileCatalog.xml";
+
+        public string CatalogFilePath
+        {
+            get { return _catalogFilePath; }
+            set { _catalogFilePath = value; }
+        }
+
+        public string GetModuleListXml()
+        {
+            return File.ReadAllText(_catalogFilePath);
+        }
+    }
+}

@@ -1,0 +1,55 @@
+using System.IO;
+using System.Linq;
+using System.Runtime.Serialization;
+using ObdaVel.Accounting.Shared;
+using ObdaVel.Infrastructure.Shared;
+using Xunit;
+
+namespace Infrastructure.Shared.Tests
+{
+    public class DataModelTests
+    {
+        [Fact]
+        public void EveryTableOfTheContextMapsWithItsKeysAndAssociations()
+        {
+            var model = new System.Data.Linq.Mapping.AttributeMappingSource().GetModel(typeof(ERPSystemDataContext));
+            var tables = typeof(ERPSystemDataContext).GetProperties().Where(p => p.PropertyType.IsGenericType && p.PropertyType.GetGenericTypeDefinition() == typeof(System.Data.Linq.Table<>)).ToList();
+            Assert.True(tables.Count >= 167);
+            foreach (var p in tables)
+            {
+                var table = model.GetTable(p.PropertyType.GetGenericArguments()[0]);
+                Assert.NotNull(table);
+                Assert.NotEmpty(table.RowType.IdentityMembers);
+                foreach (var a in table.RowType.Associations)
+                    Assert.Equal(a.ThisKey.Count, a.OtherKey.Count);
+            }
+        }
+
+        [Theory]
+        [InlineData(LoginState.dnOK, LoginState.Corrected)]
+        [InlineData(LoginState.ExpiredTime, LoginState.DeadLine)]
+        [InlineData(LoginState.AccountIsLocker, LoginState.Locked)]
+        [InlineData(LoginState.AccessDenied, LoginState.NotAllow)]
+        public void LoginStateNamesJoinTheWireValues(LoginState alias, LoginState wire)
+        {
+            Assert.Equal(wire, alias);
+        }
+
+        [Fact]
+        public void LoginReplyRoundTripsThroughTheWcfSerializer()
+        {
+            var info = new WCFALCInfo { LoginState = LoginState.dnOK, ConnectString = "Data Source=127.0.0.1", UserId = 7 };
+            info.ALCS.Add(new ERPAccess { Name = "HeThong", Permission = 2 });
+            var serializer = new DataContractSerializer(typeof(WCFALCInfo));
+            using (var stream = new MemoryStream())
+            {
+                serializer.WriteObject(stream, info);
+                stream.Position = 0;
+                var back = (WCFALCInfo)serializer.ReadObject(stream);
+                Assert.Equal(LoginState.Corrected, back.LoginState);
+                Assert.Equal("Data Source=127.0.0.1", back.ConnectString);
+                Assert.Equal(2, back.ALCS.Single().Permission);
+            }
+        }
+    }
+}
