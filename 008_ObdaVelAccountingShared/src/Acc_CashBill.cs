@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.ComponentModel;
-using ObdaVel.Infrastructures;
 using ObdaVel;
 namespace ObdaVel.Accounting.Shared
 {

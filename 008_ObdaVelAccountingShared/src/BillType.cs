@@ -4,6 +4,13 @@ namespace ObdaVel.Accounting.Shared
 {
     public static class BillType
     {
+        // Mã loại phiếu kho (Acc_General.BillTypeId), như BillTypeConst: 2 xuất, 3 nhập.
+        public const byte Xuất = 2;
+        public const byte Nhập = 3;
+        public const byte ExportForOther = 2;
+        public const byte Tabular = 3;
+        public const byte ImportPurchaseBill = 3;
+
         /// <summary>
         /// Each read builds a new list of sixteen entries, so edits to it are lost on the next
         /// read. Codes run from one to three letters, so fields holding them must allow for three.

@@ -8,14 +8,26 @@ namespace ObdaVel.Accounting.Shared
         Import = 1,
         Export = 2,
         CashBill = 4,
-        Genaral = 8
+        Genaral = 8,
+        OtherBill = 16,
+        // Tên khác của các giá trị trên, theo cách màn hình gọi.
+        ImportBill = Import,
+        ExportBill = Export,
+        PhieuXuat = Export,
+        Cash = CashBill,
+        Receipt = CashBill,
+        Account = Genaral
     }
 
     public enum MappingIndexType
     {
         Product = 1,
         Account = 2,
-        Contact = 4
-
+        Contact = 4,
+        // Tên khác của các giá trị trên, theo cách màn hình gọi.
+        ERP_Product = Product,
+        PhanTuPhi = Product,
+        Acc_Account = Account,
+        TaiKhoan = Account
     }
 }

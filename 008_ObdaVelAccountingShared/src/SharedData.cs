@@ -82,7 +82,7 @@ namespace ObdaVel.Accounting.Shared
 
         private static System.Collections.Generic.List<ObdaVel.Accounting.Shared.Care_AttachDevice> care_AttachDevice = null;
 
-        public static System.Collections.Generic.List<ObdaVel.Accounting.Shared.Care_AttachDevice> AttachDeviceList(ERPSystemDataContext data)
+        public static System.Collections.Generic.List<ObdaVel.Accounting.Shared.Care_AttachDevice> AttachDeviceList(ERPSystemDataContext data = null)
         {
             // With no context passed, a new one is made for this call; a passed-in context is used
             // as it is, including its load options.
@@ -155,7 +155,7 @@ namespace ObdaVel.Accounting.Shared
 
         private static System.Collections.Generic.List<Accounting.Shared.Shared_Department> localDepartmentList = null;
 
-        public static System.Collections.Generic.List<Accounting.Shared.Shared_Department> DepartmentList(ERPSystemDataContext data)
+        public static System.Collections.Generic.List<Accounting.Shared.Shared_Department> DepartmentList(ERPSystemDataContext data = null)
         {
             if (data == null)
             {
@@ -248,7 +248,7 @@ namespace ObdaVel.Accounting.Shared
 
         private static System.Collections.Generic.List<Store_ImportExportMethod> localMethodList = null;
 
-        public static System.Collections.Generic.List<Store_ImportExportMethod> MethodList(ERPSystemDataContext data)
+        public static System.Collections.Generic.List<Store_ImportExportMethod> MethodList(ERPSystemDataContext data = null)
         {
             if (data == null)
             {
@@ -273,7 +273,7 @@ namespace ObdaVel.Accounting.Shared
 
         private static System.Collections.Generic.List<Acc_BillType> localBillTypeList = null;
 
-        public static System.Collections.Generic.List<Acc_BillType> BillTypeList(ERPSystemDataContext data)
+        public static System.Collections.Generic.List<Acc_BillType> BillTypeList(ERPSystemDataContext data = null)
         {
             if (data == null)
             {
@@ -302,7 +302,7 @@ namespace ObdaVel.Accounting.Shared
         /// Calls EmployeeList only for its refresh side effect, then returns the cached full list
         /// itself, so a caller changing it changes the cache.
         /// </summary>
-        public static System.Collections.Generic.List<ERP_Employee> EmployeeAllList(ERPSystemDataContext data)
+        public static System.Collections.Generic.List<ERP_Employee> EmployeeAllList(ERPSystemDataContext data = null)
         {
             EmployeeList(data);
             return localEmployeeAllList;
@@ -314,7 +314,7 @@ namespace ObdaVel.Accounting.Shared
         /// Refreshes through EmployeeList and returns the cached dictionary itself. A refresh
         /// builds a new dictionary, so a reference kept from an earlier call holds the old entries.
         /// </summary>
-        public static System.Collections.Generic.Dictionary<int, Accounting.Shared.Shared_Person> LookupEmployee(ERPSystemDataContext data)
+        public static System.Collections.Generic.Dictionary<int, Accounting.Shared.Shared_Person> LookupEmployee(ERPSystemDataContext data = null)
         {
             EmployeeList(data);
             return localLookupEmployee;
@@ -324,7 +324,7 @@ namespace ObdaVel.Accounting.Shared
 
         private static System.Collections.Generic.List<Accounting.Shared.ERP_Employee> localEmployeeAllList = null;
 
-        public static System.Collections.Generic.List<Accounting.Shared.ERP_Employee> EmployeeList(ERPSystemDataContext data)
+        public static System.Collections.Generic.List<Accounting.Shared.ERP_Employee> EmployeeList(ERPSystemDataContext data = null)
         {
             if (data == null)
             {
@@ -363,7 +363,7 @@ namespace ObdaVel.Accounting.Shared
 
         private static System.Collections.Generic.List<ERP_Center> localCenterList = null;
 
-        public static System.Collections.Generic.List<ERP_Center> CenterList(ERPSystemDataContext data)
+        public static System.Collections.Generic.List<ERP_Center> CenterList(ERPSystemDataContext data = null)
         {
             if (data == null)
             {
@@ -387,7 +387,7 @@ namespace ObdaVel.Accounting.Shared
 
         private static System.Collections.Generic.List<ObdaVel.Accounting.Shared.Shared_ProductType> localProductTypeList = null;
 
-        public static System.Collections.Generic.List<Accounting.Shared.Shared_ProductType> ProductTypeList(ERPSystemDataContext data)
+        public static System.Collections.Generic.List<Accounting.Shared.Shared_ProductType> ProductTypeList(ERPSystemDataContext data = null)
         {
             if (data == null)
             {
@@ -413,7 +413,7 @@ namespace ObdaVel.Accounting.Shared
 
         private static System.Collections.Generic.List<ObdaVel.Accounting.Shared.Acc_Account> localAccountList;
 
-        public static System.Collections.Generic.List<Accounting.Shared.Acc_Account> AccountList(ERPSystemDataContext data)
+        public static System.Collections.Generic.List<Accounting.Shared.Acc_Account> AccountList(ERPSystemDataContext data = null)
         {
             if (data == null)
             {
@@ -444,7 +444,7 @@ namespace ObdaVel.Accounting.Shared
         /// leaf. Each item scans the whole list, so the cost grows with the square of the account
         /// count.
         /// </summary>
-        public static System.Collections.Generic.List<Accounting.Shared.Acc_Account> AccountEditingList(ERPSystemDataContext data)
+        public static System.Collections.Generic.List<Accounting.Shared.Acc_Account> AccountEditingList(ERPSystemDataContext data = null)
         {
             // This local hides the static field of the same name and holds a copy, not the cache
             // itself.
@@ -460,7 +460,7 @@ namespace ObdaVel.Accounting.Shared
 
         private static System.Collections.Generic.List<Store_ImportExportMethod> localImportExportMethodList = null;
 
-        public static System.Collections.Generic.List<Store_ImportExportMethod> ImportExportMethod(ERPSystemDataContext data)
+        public static System.Collections.Generic.List<Store_ImportExportMethod> ImportExportMethod(ERPSystemDataContext data = null)
         {
             if (data == null)
             {
@@ -485,7 +485,7 @@ namespace ObdaVel.Accounting.Shared
 
         private static System.Collections.Generic.List<ObdaVel.Accounting.Shared.ERP_Unit> localUnitList = null;
 
-        public static System.Collections.Generic.List<Accounting.Shared.ERP_Unit> UnitList(ERPSystemDataContext data)
+        public static System.Collections.Generic.List<Accounting.Shared.ERP_Unit> UnitList(ERPSystemDataContext data = null)
         {
             if (data == null)
             {
@@ -507,7 +507,7 @@ namespace ObdaVel.Accounting.Shared
 
         private static System.Collections.Generic.List<ObdaVel.Accounting.Shared.Shared_Trust> localTrustList = null;
 
-        public static System.Collections.Generic.List<Accounting.Shared.Shared_Trust> TrustList(ERPSystemDataContext data)
+        public static System.Collections.Generic.List<Accounting.Shared.Shared_Trust> TrustList(ERPSystemDataContext data = null)
         {
             if (data == null)
             {
@@ -531,7 +531,7 @@ namespace ObdaVel.Accounting.Shared
 
         private static System.Collections.Generic.List<ObdaVel.Accounting.Shared.Acc_AssetType> localAssetTypeList = null;
 
-        public static System.Collections.Generic.List<Accounting.Shared.Acc_AssetType> AssetTypeList(ERPSystemDataContext data)
+        public static System.Collections.Generic.List<Accounting.Shared.Acc_AssetType> AssetTypeList(ERPSystemDataContext data = null)
         {
             if (data == null)
             {
@@ -554,7 +554,7 @@ namespace ObdaVel.Accounting.Shared
 
         private static System.Collections.Generic.List<ObdaVel.Accounting.Shared.Acc_AssetGroup> localAssetGroupList = null;
 
-        public static System.Collections.Generic.List<Accounting.Shared.Acc_AssetGroup> AssetGroupList(ERPSystemDataContext data)
+        public static System.Collections.Generic.List<Accounting.Shared.Acc_AssetGroup> AssetGroupList(ERPSystemDataContext data = null)
         {
             if (data == null)
             {
@@ -577,7 +577,7 @@ namespace ObdaVel.Accounting.Shared
 
         private static System.Collections.Generic.List<ObdaVel.Accounting.Shared.Acc_AssetMethodBill> localAssetMethodBillList = null;
 
-        public static System.Collections.Generic.List<Accounting.Shared.Acc_AssetMethodBill> AssetMethodBillList(ERPSystemDataContext data)
+        public static System.Collections.Generic.List<Accounting.Shared.Acc_AssetMethodBill> AssetMethodBillList(ERPSystemDataContext data = null)
         {
             if (data == null)
             {
@@ -601,7 +601,7 @@ namespace ObdaVel.Accounting.Shared
 
         private static System.Collections.Generic.List<Accounting.Shared.Shared_ProductGroup> localProductGroupList = null;
 
-        public static System.Collections.Generic.List<Accounting.Shared.Shared_ProductGroup> ProductGroupList(ERPSystemDataContext data)
+        public static System.Collections.Generic.List<Accounting.Shared.Shared_ProductGroup> ProductGroupList(ERPSystemDataContext data = null)
         {
             if (data == null)
             {
@@ -630,7 +630,7 @@ namespace ObdaVel.Accounting.Shared
 
         private static System.Collections.Generic.List<Accounting.Shared.Shared_ContactGroup> localContactGroupList = null;
 
-        public static System.Collections.Generic.List<Accounting.Shared.Shared_ContactGroup> ContactGroupList(ERPSystemDataContext data)
+        public static System.Collections.Generic.List<Accounting.Shared.Shared_ContactGroup> ContactGroupList(ERPSystemDataContext data = null)
         {
             if (data == null)
                 data = ERPSystemHelper.CreateInstance();
@@ -651,7 +651,7 @@ namespace ObdaVel.Accounting.Shared
 
         private static System.Collections.Generic.List<ObdaVel.Accounting.Shared.Shared_Country> localCountryList = null;
 
-        public static System.Collections.Generic.List<Accounting.Shared.Shared_Country> CountryList(ERPSystemDataContext data)
+        public static System.Collections.Generic.List<Accounting.Shared.Shared_Country> CountryList(ERPSystemDataContext data = null)
         {
             if (data == null)
                 data = ERPSystemHelper.CreateInstance();
@@ -670,7 +670,7 @@ namespace ObdaVel.Accounting.Shared
 
         private static System.Collections.Generic.List<ObdaVel.Accounting.Shared.Shared_Province> localProvinceList = null;
 
-        public static System.Collections.Generic.List<Accounting.Shared.Shared_Province> ProvinceList(ERPSystemDataContext data)
+        public static System.Collections.Generic.List<Accounting.Shared.Shared_Province> ProvinceList(ERPSystemDataContext data = null)
         {
             if (data == null)
                 data = ERPSystemHelper.CreateInstance();
@@ -690,7 +690,7 @@ namespace ObdaVel.Accounting.Shared
 
         private static System.Collections.Generic.List<ObdaVel.Accounting.Shared.Shared_District> localDistrictList = null;
 
-        public static System.Collections.Generic.List<Accounting.Shared.Shared_District> DistrictList(ERPSystemDataContext data)
+        public static System.Collections.Generic.List<Accounting.Shared.Shared_District> DistrictList(ERPSystemDataContext data = null)
         {
             if (data == null)
                 data = ERPSystemHelper.CreateInstance();
@@ -710,7 +710,7 @@ namespace ObdaVel.Accounting.Shared
             return list;
         }
 
-        private static System.Collections.Generic.List<Accounting.Shared.ClientClass.ContactTypeInfo> localContactTypeList = null;
+        private static System.Collections.Generic.List<ContactTypeInfo> localContactTypeList = null;
 
         /// <summary>
         /// There is no version check: the list reloads only when IsRefesh is true or it was never
@@ -723,7 +723,7 @@ namespace ObdaVel.Accounting.Shared
             {
                 using (ERPSystemDataContext data = ERPSystemHelper.CreateInstance())
                 {
-                    localContactTypeList = data.Shared_ContactTypes.Select((System.Linq.Expressions.Expression<System.Func<Shared_ContactType, ObdaVel.Accounting.Shared.ClientClass.ContactTypeInfo>>)(c => new ContactTypeInfo
+                    localContactTypeList = data.Shared_ContactTypes.Select((System.Linq.Expressions.Expression<System.Func<Shared_ContactType, ContactTypeInfo>>)(c => new ContactTypeInfo
                     {
                         Id = c.Id,
                         Name = c.Name,
@@ -741,7 +741,7 @@ namespace ObdaVel.Accounting.Shared
             return list;
         }
 
-        private static System.Collections.Generic.List<Accounting.Shared.ClientClass.PaymentTypeInfo> localPaymentTypeList = null;
+        private static System.Collections.Generic.List<PaymentTypeInfo> localPaymentTypeList = null;
 
         /// <summary>
         /// A fixed list built in code, not read from the database, with Ids 0 and 1 only. The items
@@ -772,7 +772,7 @@ namespace ObdaVel.Accounting.Shared
             return list;
         }
 
-        private static System.Collections.Generic.List<Accounting.Shared.ClientClass.OrderStateInfo> localOrderStateList = null;
+        private static System.Collections.Generic.List<OrderStateInfo> localOrderStateList = null;
 
         /// <summary>
         /// A fixed list built in code with ten states, Ids 0 to 9 in ascending order. It is never
@@ -849,13 +849,13 @@ namespace ObdaVel.Accounting.Shared
         /// The cache holds the terms of all centers; only the returned list is narrowed to
         /// SystemConfig.CenterId, on every call.
         /// </summary>
-        public static System.Collections.Generic.List<Accounting.Shared.ERP_AccountTerm> AccountTermList(ERPSystemDataContext data)
+        public static System.Collections.Generic.List<Accounting.Shared.ERP_AccountTerm> AccountTermList(ERPSystemDataContext data = null)
         {
             List<ERP_AccountTerm> term = AccountTermFullList(data);
             return term.Where((ERP_AccountTerm c) => c.CenterId == SystemConfig.CenterId).ToList();
         }
 
-        public static System.Collections.Generic.List<Accounting.Shared.ERP_AccountTerm> AccountTermFullList(ERPSystemDataContext data)
+        public static System.Collections.Generic.List<Accounting.Shared.ERP_AccountTerm> AccountTermFullList(ERPSystemDataContext data = null)
         {
             if (data == null)
                 data = ERPSystemHelper.CreateInstance();
@@ -889,7 +889,7 @@ namespace ObdaVel.Accounting.Shared
 
         private static System.Collections.Generic.List<ObdaVel.Accounting.Shared.Acc_LockBill> localLockBillList = null;
 
-        public static System.Collections.Generic.List<Accounting.Shared.Acc_LockBill> LockBillList(ERPSystemDataContext data)
+        public static System.Collections.Generic.List<Accounting.Shared.Acc_LockBill> LockBillList(ERPSystemDataContext data = null)
         {
             if (data == null)
                 data = ERPSystemHelper.CreateInstance();
@@ -912,9 +912,9 @@ namespace ObdaVel.Accounting.Shared
 
 
 
-        private static System.Collections.Generic.List<Accounting.Shared.Shared_Contact> localContactList = null;
+        private static System.Collections.Generic.List<Infrastructure.Shared.Shared_Contact> localContactList = null;
 
-        public static System.Collections.Generic.List<Accounting.Shared.Shared_Contact> ContactList(ERPSystemDataContext data, bool IsAdmin)
+        public static System.Collections.Generic.List<Infrastructure.Shared.Shared_Contact> ContactList(ERPSystemDataContext data, bool IsAdmin)
         {
             System.Collections.Generic.List<int> staffContactId = null;
             if (data == null)
@@ -948,8 +948,8 @@ namespace ObdaVel.Accounting.Shared
             }
 
 
-            System.Collections.Generic.List<ObdaVel.Accounting.Shared.Shared_Contact> result = new System.Collections.Generic.List<Shared_Contact>();
-            foreach (ObdaVel.Accounting.Shared.Shared_Contact item in localContactList)
+            System.Collections.Generic.List<ObdaVel.Infrastructure.Shared.Shared_Contact> result = new System.Collections.Generic.List<Shared_Contact>();
+            foreach (ObdaVel.Infrastructure.Shared.Shared_Contact item in localContactList)
             {
                 // A null id list means no restriction, so every cached contact is returned.
                 if (staffContactId == null || staffContactId.Contains(item.Id))
@@ -960,7 +960,7 @@ namespace ObdaVel.Accounting.Shared
 
         private static System.Collections.Generic.List<ObdaVel.Accounting.Shared.ERP_Product> localERP_ProductList = null;
 
-        public static System.Collections.Generic.List<Caches_ProductFull> ProductList(ERPSystemDataContext data)
+        public static System.Collections.Generic.List<Caches_ProductFull> ProductList(ERPSystemDataContext data = null)
         {
             
             // New Caches_ProductFull objects are built from the cached products on every call, so
@@ -998,7 +998,7 @@ namespace ObdaVel.Accounting.Shared
             return oie;
         }
 
-        public static System.Collections.Generic.List<Accounting.Shared.ERP_Product> ERP_ProductList(ERPSystemDataContext data)
+        public static System.Collections.Generic.List<Accounting.Shared.ERP_Product> ERP_ProductList(ERPSystemDataContext data = null)
         {
             if (data == null)
                 data = ERPSystemHelper.CreateInstance();
@@ -1032,7 +1032,7 @@ namespace ObdaVel.Accounting.Shared
 
         private static System.Collections.Generic.List<ObdaVel.Accounting.Shared.Acc_Bank> localBankList = null;
 
-        public static System.Collections.Generic.List<Accounting.Shared.Acc_Bank> Banks(ERPSystemDataContext data)
+        public static System.Collections.Generic.List<Accounting.Shared.Acc_Bank> Banks(ERPSystemDataContext data = null)
         {
             if (data == null)
                 data = ERPSystemHelper.CreateInstance();
@@ -1053,7 +1053,7 @@ namespace ObdaVel.Accounting.Shared
 
         private static System.Collections.Generic.List<ObdaVel.Accounting.Shared.ClientClass.BankAccount> localBankAccountList = null;
 
-        public static System.Collections.Generic.List<Accounting.Shared.ClientClass.BankAccount> BankAccount(ERPSystemDataContext data)
+        public static System.Collections.Generic.List<Accounting.Shared.ClientClass.BankAccount> BankAccount(ERPSystemDataContext data = null)
         {
             if (data == null)
                 data = ERPSystemHelper.CreateInstance();
@@ -1088,7 +1088,7 @@ namespace ObdaVel.Accounting.Shared
 
         private static System.Collections.Generic.List<ObdaVel.Accounting.Shared.ERP_ForeignCurrency> localForeignCurrencyList = null;
 
-        public static System.Collections.Generic.List<Accounting.Shared.ERP_ForeignCurrency> ForeignCurrencyList(ERPSystemDataContext data)
+        public static System.Collections.Generic.List<Accounting.Shared.ERP_ForeignCurrency> ForeignCurrencyList(ERPSystemDataContext data = null)
         {
             if (data == null)
                 data = ERPSystemHelper.CreateInstance();
@@ -1115,7 +1115,7 @@ namespace ObdaVel.Accounting.Shared
         /// than a copy. A refresh builds a new dictionary, so a reference kept from an earlier call
         /// holds the old entries.
         /// </summary>
-        public static System.Collections.Generic.Dictionary<int, Accounting.Shared.Care_State> LookupState(ERPSystemDataContext data)
+        public static System.Collections.Generic.Dictionary<int, Accounting.Shared.Care_State> LookupState(ERPSystemDataContext data = null)
         {
             StateList(data);
             return localLookupState;
@@ -1123,7 +1123,7 @@ namespace ObdaVel.Accounting.Shared
 
         private static System.Collections.Generic.List<ObdaVel.Accounting.Shared.Care_State> localStateList = null;
 
-        public static System.Collections.Generic.List<Accounting.Shared.Care_State> StateList(ERPSystemDataContext data)
+        public static System.Collections.Generic.List<Accounting.Shared.Care_State> StateList(ERPSystemDataContext data = null)
         {
             if (data == null)
             {
@@ -1157,7 +1157,7 @@ namespace ObdaVel.Accounting.Shared
         /// Refreshes through LevelList and returns the cached dictionary itself, replaced on each
         /// reload.
         /// </summary>
-        public static System.Collections.Generic.Dictionary<int, Accounting.Shared.Care_Level> LookupLevel(ERPSystemDataContext data)
+        public static System.Collections.Generic.Dictionary<int, Accounting.Shared.Care_Level> LookupLevel(ERPSystemDataContext data = null)
         {
             LevelList(data);
             return localLookupLevel;
@@ -1165,7 +1165,7 @@ namespace ObdaVel.Accounting.Shared
 
         private static System.Collections.Generic.List<ObdaVel.Accounting.Shared.Care_Level> localLevelList;
 
-        public static System.Collections.Generic.List<Accounting.Shared.Care_Level> LevelList(ERPSystemDataContext data)
+        public static System.Collections.Generic.List<Accounting.Shared.Care_Level> LevelList(ERPSystemDataContext data = null)
         {
             if (data == null)
             {
@@ -1198,7 +1198,7 @@ namespace ObdaVel.Accounting.Shared
         /// Refreshes through SolutionList and returns the cached dictionary itself, replaced on
         /// each reload.
         /// </summary>
-        public static System.Collections.Generic.Dictionary<int, Accounting.Shared.Care_Solution> LookupSolution(ERPSystemDataContext data)
+        public static System.Collections.Generic.Dictionary<int, Accounting.Shared.Care_Solution> LookupSolution(ERPSystemDataContext data = null)
         {
             SolutionList(data);
             return localLookupSolution;
@@ -1206,7 +1206,7 @@ namespace ObdaVel.Accounting.Shared
 
         private static System.Collections.Generic.List<ObdaVel.Accounting.Shared.Care_Solution> localSolutionList = null;
 
-        public static System.Collections.Generic.List<Accounting.Shared.Care_Solution> SolutionList(ERPSystemDataContext data)
+        public static System.Collections.Generic.List<Accounting.Shared.Care_Solution> SolutionList(ERPSystemDataContext data = null)
         {
             if (data == null)
             {
@@ -1239,7 +1239,7 @@ namespace ObdaVel.Accounting.Shared
         /// Refreshes through ErrorList and returns the cached dictionary itself, replaced on each
         /// reload.
         /// </summary>
-        public static System.Collections.Generic.Dictionary<int, Accounting.Shared.Care_Error> LookupError(ERPSystemDataContext data)
+        public static System.Collections.Generic.Dictionary<int, Accounting.Shared.Care_Error> LookupError(ERPSystemDataContext data = null)
         {
             ErrorList(data);
             return localLookupError;
@@ -1247,7 +1247,7 @@ namespace ObdaVel.Accounting.Shared
 
         private static System.Collections.Generic.List<ObdaVel.Accounting.Shared.Care_Error> localErrorList = null;
 
-        public static System.Collections.Generic.List<Accounting.Shared.Care_Error> ErrorList(ERPSystemDataContext data)
+        public static System.Collections.Generic.List<Accounting.Shared.Care_Error> ErrorList(ERPSystemDataContext data = null)
         {
             if (data == null)
             {
@@ -1275,7 +1275,7 @@ namespace ObdaVel.Accounting.Shared
 
         private static System.Collections.Generic.List<ObdaVel.Accounting.Shared.Care_ErrorGroup> localErrorGroupList = null;
 
-        public static System.Collections.Generic.List<Accounting.Shared.Care_ErrorGroup> ErrorGroupList(ERPSystemDataContext data)
+        public static System.Collections.Generic.List<Accounting.Shared.Care_ErrorGroup> ErrorGroupList(ERPSystemDataContext data = null)
         {
             if (data == null)
             {

@@ -622,7 +622,10 @@ namespace ObdaVel.Infrastructure.Library
         public static Control GetFocusControl()
         {
             Control ctrl = null;
-            IntPtr focus = GetFocus();
+            IntPtr focus;
+            // Without user32 (Mono) the focused window is not known.
+            try { focus = GetFocus(); }
+            catch (Exception ex) when (ex is EntryPointNotFoundException || ex is DllNotFoundException) { return null; }
             if (focus != IntPtr.Zero)
                 ctrl = Control.FromHandle(focus);
             return ctrl;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Microsoft.Practices.CompositeUI.EventBroker;
 using ObdaVel.Infrastructure.Interface;
 using ObdaVel.Infrastructure.Library;
-using ObdaVel.Infrastructure.Library.Base;
 using ObdaVel.Infrastructure.Module.Utilities;
 using ObdaVel.Infrastructure.Shared;
 

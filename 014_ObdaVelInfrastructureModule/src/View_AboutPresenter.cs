@@ -1,5 +1,3 @@
-using VALDEVIK.Infrastructure.Library;
-using VALDEVIK.Infrastructure.Shared;
 using ObdaVel.Infrastructure.Interface;
 
 namespace ObdaVel.Infrastructure.Module

@@ -6,7 +6,6 @@ using Microsoft.Practices.ObjectBuilder;
 using ObdaVel.Infrastructure.Library;
 using ObdaVel.Infrastructure.Module.Controls;
 using ObdaVel.Infrastructure.Module.Utilities;
-using Infrastructure.Interface;
 
 namespace ObdaVel.Infrastructure.Module
 {
@@ -15,7 +14,7 @@ namespace ObdaVel.Infrastructure.Module
     /// </summary>
     [SmartPart]
     [System.ComponentModel.ToolboxItem(false)]
-    public class View_ChangePassword : IXSATORUserControl, IView_ChangePassword
+    public partial class View_ChangePassword : IXSATORUserControl, IView_ChangePassword
     {
         public View_ChangePassword()
         {
@@ -100,7 +99,17 @@ namespace ObdaVel.Infrastructure.Module
 
         #region Windows Form Designer generated code
 
-        private View_ChangePresenterField _unusedPlaceholder;
+        private View_ChangePasswordPresenter _presenter;
+
+        [CreateNew]
+        public View_ChangePasswordPresenter Presenter
+        {
+            set
+            {
+                this._presenter = value;
+                this._presenter.View = this;
+            }
+        }
 
         #endregion
     }

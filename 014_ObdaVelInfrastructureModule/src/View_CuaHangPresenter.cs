@@ -6,7 +6,6 @@ using Microsoft.Practices.CompositeUI.SmartParts;
 using ObdaVel.Infrastructure.Interface;
 using ObdaVel.Infrastructure.Library;
 using ObdaVel.Infrastructure.Shared;
-using ObdaVel.Infrastructure.Module.Presenters.ERP;
 using ObdaVel.Infrastructure.Library.Controls;
 namespace ObdaVel.Infrastructure.Module
 {

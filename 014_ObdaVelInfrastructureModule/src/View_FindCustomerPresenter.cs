@@ -4,7 +4,6 @@ using System.Linq;
 using ObdaVel.Infrastructure.Interface;
 using ObdaVel.Infrastructure.Library;
 using ObdaVel.Infrastructure.Shared;
-using ObdaVel.Infrastructure.Shared.SharedOld;
 
 namespace ObdaVel.Infrastructure.Module
 {

@@ -19,6 +19,20 @@ namespace ObdaVel.Infrastructure.Module
         }
         #endregion
 
+        #region << Send >>
+        /// <summary>
+        /// Gửi phản hồi của người dùng đang đăng nhập lên máy chủ ERPService.
+        /// </summary>
+        internal void Get_Send(string title, string body)
+        {
+            new ActionItem(View, () =>
+            {
+                ERPClient.Proxy.SenFeedback(SystemConfig.CustomerCode, SystemConfig.UserName, title, body, "");
+                ActionItem.UIThreadCall(() => View.Show_Send());
+            }).Run();
+        }
+        #endregion
+
         #region << Close >>
         public override void OnCloseView()
         {

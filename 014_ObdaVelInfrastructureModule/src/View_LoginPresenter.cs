@@ -37,7 +37,7 @@ namespace ObdaVel.Infrastructure.Module
 
                 // The password is encrypted before the call. This encrypted form is what
                 // ActionLogin stores, and what Get_AutoLogin later sends unchanged.
-                st_password = AlroDex.EnCryptPassword(password);
+                st_password = IXSATORSecurity.EnCryptPassword(password);
                 string[] addr = this.GetPhysicalAddress();
                 if (centerID.HasValue)
                     SystemConfig.CenterId = centerID.Value;
@@ -142,13 +142,22 @@ namespace ObdaVel.Infrastructure.Module
                 ExceptionHelper.WriteMess(ex.Message);
                 MessageHelper.ShowError("Đường truyền mạng có vấn đề. Có thể bạn chưa nối dây cáp mạng");
                 SystemConfig.IsForceClose = true;
-                if (System.Windows.Application.Current != null)
-                    System.Windows.Application.Current.Shutdown();
-                else
-                    Application.Exit();
+                ExitApplication();
             }
 
             return addr;
+        }
+
+        /// <summary>
+        /// Kept apart so that the WPF shell types are loaded only when the program really closes.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        static void ExitApplication()
+        {
+            if (System.Windows.Application.Current != null)
+                System.Windows.Application.Current.Shutdown();
+            else
+                Application.Exit();
         }
 
         /// <summary>
@@ -164,9 +173,9 @@ namespace ObdaVel.Infrastructure.Module
                 // Without auto-save, the password slot is written as a single space. The username,
                 // center, branch and language are still remembered for the next start.
                 if (autosave)
-                    AlroDex.SaveUsernamePassword(LoginConfigFullPath, username, passwordCode, centerId, userinfo.SubBranchId, language);
+                    IXSATORSecurity.SaveUsernamePassword(LoginConfigFullPath, username, passwordCode, centerId, userinfo.SubBranchId, language);
                 else
-                    AlroDex.SaveUsernamePassword(LoginConfigFullPath, username, " ", centerId, userinfo.SubBranchId, language);
+                    IXSATORSecurity.SaveUsernamePassword(LoginConfigFullPath, username, " ", centerId, userinfo.SubBranchId, language);
 
                 SystemConfig.ConnectionString = userinfo.ConnectString;
                 SystemConfig.CustomerCode = userinfo.CustomerCode;

@@ -155,8 +155,8 @@ namespace ObdaVel.Infrastructure.Module
             // TurnAll runs first so every node starts from one state before each is matched
             // against the global tree by CommandName.
             module.TurnAll(true);
-            var list = module.ToList(false);
-            var rootList = CommandManagement.RootModule.ToList(false).Where(c => c.Show && c.Permision > Permission.None).ToList();
+            var list = CommandInfo.ToList(module, false);
+            var rootList = CommandInfo.ToList(CommandManagement.RootModule, false).Where(c => c.Show && c.Permision > Permission.None).ToList();
             foreach (var user in list)
             {
                 var root = rootList.FirstOrDefault(c => c.CommandName == user.CommandName);

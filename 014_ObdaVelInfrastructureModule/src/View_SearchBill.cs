@@ -11,7 +11,6 @@ using Microsoft.Practices.CompositeUI.SmartParts;
 using ObdaVel.Infrastructure.Library;
 using DevExpress.XtraGrid.Columns;
 using Microsoft.Practices.ObjectBuilder;
-using ObdaVel.Infrastructure.Library.Redering;
 using ObdaVel.Infrastructure.Module.Controls;
 
 

@@ -2,15 +2,10 @@ using ObdaVel.Infrastructure.Interface;
 using ObdaVel.Infrastructure.Library;
 using System.Data.Linq;
 using System.Windows.Forms;
-using ObdaVel.Infrastructure.ORM;
-using ObdaVel.Infrastructure.ServiceReference;
 using C1.Win.C1FlexGrid;
 using System.Transactions;
-using ObdaVel.Infrastructure.Shared.BaseClass;
-using ObdaVel.BusinessFacade;
 using System.Reflection;
 using ObdaVel.Infrastructure.Shared;
-using ObdaVel.Infrastructure.Module.Report;
 
 namespace ObdaVel.Infrastructure.Module
 {

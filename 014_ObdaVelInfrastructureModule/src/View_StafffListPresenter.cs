@@ -5,7 +5,6 @@ using ObdaVel.Infrastructure.Interface;
 using System.Data;
 using System.Windows.Forms;
 using ObdaVel.Infrastructure.Module.Utilities;
-using ObdaVel.Infrastructure.Module.Function;
 using ObdaVel.Infrastructure.Shared;
 using ObdaVel.Infrastructure.Library;
 using System.Linq.Expressions;

@@ -214,7 +214,7 @@ namespace ObdaVel.Infrastructure.Module
                                 ERP_UserLogin item;
                                 if (NEW_MODE)
                                 {
-                                    item = new ERP_UserLogin { UserName = userName, Password = AlroDex.EnCryptPassword(password), Id = EmployeeId, ChangePassDeman = aDate, ChangedPass = null, CreatedBy = SystemConfig.UserLoginId, CreatedDate = aDate, CommandMode = 2, TimeoutForEditBill = timeoutForEditBill, AllowInternet = AllowInternet };
+                                    item = new ERP_UserLogin { UserName = userName, Password = IXSATORSecurity.EnCryptPassword(password), Id = EmployeeId, ChangePassDeman = aDate, ChangedPass = null, CreatedBy = SystemConfig.UserLoginId, CreatedDate = aDate, CommandMode = 2, TimeoutForEditBill = timeoutForEditBill, AllowInternet = AllowInternet };
                                     data.ERP_UserLogins.InsertOnSubmit(item);
                                     data.SubmitChanges();
                                 }
@@ -228,7 +228,7 @@ namespace ObdaVel.Infrastructure.Module
                                     // password also resets the change-password stamps.
                                     if (!string.IsNullOrEmpty(password))
                                     {
-                                        item.Password = AlroDex.EnCryptPassword(password);
+                                        item.Password = IXSATORSecurity.EnCryptPassword(password);
                                         item.ChangePassDeman = aDate;
                                         item.ChangedPass = null;
                                     }

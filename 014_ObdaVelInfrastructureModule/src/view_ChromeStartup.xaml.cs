@@ -6,6 +6,7 @@ using System.Windows.Input;
 using ObdaVel.Infrastructure.Interface;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Microsoft.Practices.ObjectBuilder;
+using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.WPF;
 using ObdaVel.Infrastructure.Module.Controls;
 

@@ -32,6 +32,18 @@ namespace ObdaVel.Infrastructure.Library.Services
             }
         }
 
+        private static bool IsModuleInit(Type type)
+        {
+            try
+            {
+                return typeof(ModuleInit).IsAssignableFrom(type) && !type.IsAbstract;
+            }
+            catch (TypeLoadException)
+            {
+                return false;
+            }
+        }
+
         private readonly HashSet<string> _loaded = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
 
         public void Load(WorkItem workItem, params IModuleInfo[] modules)
@@ -41,7 +53,7 @@ namespace ObdaVel.Infrastructure.Library.Services
                 string name = ModuleName(module);
                 if (!_loaded.Add(name)) continue;
                 Assembly assembly = LoadAssembly(module.AssemblyFile);
-                foreach (Type type in LoadableTypes(assembly).Where(t => typeof(ModuleInit).IsAssignableFrom(t) && !t.IsAbstract))
+                foreach (Type type in LoadableTypes(assembly).Where(IsModuleInit))
                 {
                     ModuleInit init = (ModuleInit)workItem.Items.AddNew(type);
                     init.Load();

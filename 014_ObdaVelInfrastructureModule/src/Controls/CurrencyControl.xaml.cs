@@ -6,7 +6,6 @@ using System.Windows.Controls;
 using Excel = Microsoft.Office.Interop.Excel;
 using System.Reflection;
 using ObdaVel.Infrastructure.Shared;
-using ObdaVel.Infrastructure.Module.ViewModel;
 using ObdaVel.Infrastructure.Module.Utilities;
 namespace ObdaVel.Infrastructure.Module.Controls
 {

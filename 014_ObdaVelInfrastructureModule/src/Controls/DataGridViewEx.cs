@@ -8,7 +8,6 @@ using ObdaVel.Infrastructure.Module.Utilities;
 using ObdaVel.Infrastructure.Library.Utilities;
 using ObdaVel.Infrastructure.Library;
 using ObdaVel.Infrastructure.Library.Controls;
-using ObdaVel.Infrastructure.Library.ViewAndResource;
 
 namespace ObdaVel.Infrastructure.Module.Controls
 {

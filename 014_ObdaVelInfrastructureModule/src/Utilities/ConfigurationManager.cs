@@ -492,6 +492,18 @@ namespace ObdaVel.Infrastructure.Module.Utilities
 
             return false;
         }
+                /// <summary>
+        /// Dạng rút gọn: chi nhánh và người dùng không nêu là của phiên đăng nhập hiện tại.
+        /// </summary>
+        public static bool Add<TEntity>(string Module, string ConfigKey, TEntity Value, string Description, ConfigurationScope scope, bool AllowUserEdit = true, int? CenterId = null)
+        {
+            return Add(Module, ConfigKey, Value, Description, scope, AllowUserEdit, CenterId ?? SystemConfig.CenterId, SystemConfig.UserLoginId);
+        }
+
+        public static TEntity GetValue<TEntity>(string Module, string ConfigKey, TEntity DefaultValue, ConfigurationScope scope, int? CenterId = null)
+        {
+            return GetValue(Module, ConfigKey, DefaultValue, scope, CenterId ?? SystemConfig.CenterId, SystemConfig.UserLoginId);
+        }
         #endregion
     }
 }

@@ -33,7 +33,7 @@ namespace ObdaVel.Infrastructure.Module.Utilities
         /// và &lt;sub-units&gt; CoinName". Depends on ReadMoney putting a comma between the whole
         /// and fractional readings.
         /// </summary>
-        public static string WriteMoneyVN(decimal NumberValue, [Optional]string MoneyUnit, [Optional]string CoinName)
+        public static string WriteMoneyVN(this decimal NumberValue, [Optional]string MoneyUnit, [Optional]string CoinName)
         {
             // Rounds to a whole number first, so the Vietnamese reading carries no sub-unit
             // digits, and the sign is dropped, so -1500 reads the same as 1500.

@@ -1,5 +1,3 @@
-using VALDEVIK.Infrastructure.Library;
-using VALDEVIK.Infrastructure.Library.Configuration.Async;
 
 namespace ObdaVel.Infrastructure.Module.Views.NhanVien.View_Staff
 {

@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+using ObdaVel.Infrastructure.Interface;
+using ObdaVel.Infrastructure.Shared;
+using ObdaVel.Infrastructure.Module.Utilities;
+
+namespace ObdaVel.Infrastructure.Module
+{
+    public interface IView_ChangePassword
+    {
+        void Show_Save(bool result);
+        void Show_UserName(string UserName);
+    }
+}

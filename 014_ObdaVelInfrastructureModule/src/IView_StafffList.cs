@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+using ObdaVel.Infrastructure.Interface;
+using ObdaVel.Infrastructure.Shared;
+using ObdaVel.Infrastructure.Module.Utilities;
+
+namespace ObdaVel.Infrastructure.Module
+{
+    public interface IView_StafffList
+    {
+        void Show_Delete();
+        void Show_Search(List<EmployeeFullInfo> sources);
+    }
+}

@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+using ObdaVel.Infrastructure.Interface;
+using ObdaVel.Infrastructure.Shared;
+using ObdaVel.Infrastructure.Module.Utilities;
+
+namespace ObdaVel.Infrastructure.Module
+{
+    public interface IView_ThongTinChiNhanh
+    {
+        void Show_CenterList(List<ERP_Center> Centers, List<CenterLoginInfo> ForeignCenterList);
+        void Show_Save();
+    }
+}
