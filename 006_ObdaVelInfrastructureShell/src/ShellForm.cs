@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 using System;
-using ObdaVel.Infrastructure.Library.CommandManagement;
+using static ObdaVel.Infrastructure.Library.CommandManagement;
 using ObdaVel.Infrastructure.Module.Utilities;
 using ObdaVel.Infrastructure.Interface;
 using ObdaVel.Infrastructure.Library;

@@ -52,20 +52,30 @@ namespace ObdaVel.Infrastructure.Module
 
         /// <summary>
         /// Nạp mẫu báo cáo, gán dữ liệu và tham số; tên và giá trị đi theo cùng vị trí.
+        /// Trả null (đã báo lỗi) khi không nạp được mẫu.
         /// </summary>
         public static ReportDocument Setup(string path, IEnumerable data, List<string> names, List<object> values, IEnumerable logo)
         {
             var report = new ReportDocument();
-            report.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, path.Replace('\\', Path.DirectorySeparatorChar)));
-            if (data != null)
-                report.SetDataSource(data);
-            if (logo != null)
-                foreach (ReportDocument subreport in report.Subreports)
-                    subreport.SetDataSource(logo);
-            if (names != null && values != null)
-                for (int i = 0; i < names.Count && i < values.Count; i++)
-                    report.SetParameterValue(names[i], values[i]);
-            return report;
+            try
+            {
+                report.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, path.Replace('\\', Path.DirectorySeparatorChar)));
+                if (data != null)
+                    report.SetDataSource(data);
+                if (logo != null)
+                    foreach (ReportDocument subreport in report.Subreports)
+                        subreport.SetDataSource(logo);
+                if (names != null && values != null)
+                    for (int i = 0; i < names.Count && i < values.Count; i++)
+                        report.SetParameterValue(names[i], values[i]);
+                return report;
+            }
+            catch (Exception ex)
+            {
+                report.Dispose();
+                ex.WriteLog();
+                return null;
+            }
         }
 
         /// <summary>In thẳng ra máy in mặc định.</summary>

@@ -18,6 +18,11 @@ namespace ObdaVel.Infrastructure.Library.Controls
 
         public event RoutedEventHandler SelectedChanged;
 
+        /// <summary>
+        /// The command pressed last; the menu's owner runs it when the mouse button comes up.
+        /// </summary>
+        public CommandInfo SelectedCommand { get; private set; }
+
         public bool IsSelected
         {
             get { return _isSelected; }
@@ -34,6 +39,7 @@ namespace ObdaVel.Infrastructure.Library.Controls
         {
             Children.Clear();
             _commands.Children.Clear();
+            SelectedCommand = null;
             Button header = new Button { Content = group.TranslateText, FontWeight = FontWeights.Bold, HorizontalContentAlignment = HorizontalAlignment.Left, Background = Brushes.Transparent };
             header.Click += delegate { IsSelected = true; };
             Children.Add(header);
@@ -41,9 +47,9 @@ namespace ObdaVel.Infrastructure.Library.Controls
             {
                 if (!item.Show) continue;
                 CommandInfo command = item;
-                Button button = new Button { Content = command.TranslateText, HorizontalContentAlignment = HorizontalAlignment.Left, Background = Brushes.Transparent, BorderThickness = new Thickness(0) };
-                button.Click += delegate { SystemConfig.RunCommand(command); };
-                _commands.Children.Add(button);
+                TextBlock text = new TextBlock { Text = command.TranslateText, Margin = new Thickness(2), Background = Brushes.Transparent };
+                text.MouseLeftButtonDown += delegate { SelectedCommand = command; };
+                _commands.Children.Add(text);
             }
             _commands.Visibility = _isSelected ? Visibility.Visible : Visibility.Collapsed;
             Children.Add(_commands);

@@ -17,21 +17,8 @@ namespace ObdaVel.Infrastructure.Library.Services
     public class DependentModuleLoaderService : IModuleLoaderService
     {
         /// <summary>
-        /// The types that load here; a module assembly that also holds WPF views still yields its
-        /// ModuleInit where WPF is missing (Mono).
+        /// A type whose field types cannot be loaded here (WPF under Mono) is no module.
         /// </summary>
-        private static Type[] LoadableTypes(Assembly assembly)
-        {
-            try
-            {
-                return assembly.GetTypes();
-            }
-            catch (ReflectionTypeLoadException ex)
-            {
-                return ex.Types.Where(t => t != null).ToArray();
-            }
-        }
-
         private static bool IsModuleInit(Type type)
         {
             try
@@ -58,6 +45,21 @@ namespace ObdaVel.Infrastructure.Library.Services
                     ModuleInit init = (ModuleInit)workItem.Items.AddNew(type);
                     init.Load();
                 }
+            }
+        }
+
+        /// <summary>
+        /// Types whose base classes cannot be loaded here (WPF views under Mono) are skipped.
+        /// </summary>
+        private static IEnumerable<Type> LoadableTypes(Assembly assembly)
+        {
+            try
+            {
+                return assembly.GetTypes();
+            }
+            catch (ReflectionTypeLoadException ex)
+            {
+                return ex.Types.Where(t => t != null);
             }
         }
 

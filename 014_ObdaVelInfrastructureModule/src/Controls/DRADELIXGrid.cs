@@ -5,6 +5,10 @@ namespace ObdaVel.Infrastructure.Module.Controls
     /// </summary>
     public class DRADELIXGridControl : DevExpress.XtraGrid.GridControl
     {
+        public void ExportToExcel(string fileName)
+        {
+            Utilities.ExportExcel.Export(this, fileName);
+        }
     }
 
     /// <summary>
@@ -19,6 +23,10 @@ namespace ObdaVel.Infrastructure.Module.Controls
     /// </summary>
     public class TQCGridControl : DevExpress.XtraGrid.GridControl
     {
+        public void ExportToExcel(string fileName)
+        {
+            Utilities.ExportExcel.Export(this, fileName);
+        }
     }
 
     public class TQCGridView : DevExpress.XtraGrid.Views.Grid.GridView

@@ -1,0 +1,67 @@
+using System.Collections.Generic;
+using ObdaVel.Infrastructure.Library;
+using ObdaVel.Infrastructure.Library.EntityTranslators;
+using ObdaVel.Infrastructure.Interface.Services;
+using ObdaVel.Infrastructure.Library.Services;
+using Xunit;
+
+namespace Infrastructure.Library.Tests
+{
+    public class TranslatorTests
+    {
+        public TranslatorTests()
+        {
+            Translator.DataSource = new Dictionary<string, Dictionary<string, Dictionary<string, string>>>
+            {
+                { "vi", new Dictionary<string, Dictionary<string, string>> { { "en", new Dictionary<string, string> { { "Lưu", "Save" } } } } }
+            };
+        }
+
+        [Theory]
+        [InlineData("&Lưu*", "Save")]
+        [InlineData("Lưu", "Save")]
+        public void A_known_caption_is_translated_without_its_marks(string text, string expected)
+        {
+            Assert.Equal(expected, Translator.Translate(Translator.Vietnamese, Translator.English, text));
+        }
+
+        [Fact]
+        public void An_unknown_caption_stays_and_is_listed_once_for_translation()
+        {
+            Translator.DetectList = new List<ERPTranslateInfo>();
+
+            Assert.Equal("Xóa phiếu", Translator.Translate(Translator.Vietnamese, Translator.English, "Xóa phiếu"));
+            Translator.Translate(Translator.Vietnamese, Translator.English, "xóa phiếu ");
+
+            ERPTranslateInfo detected = Assert.Single(Translator.DetectList);
+            Assert.Equal("en", detected.TagetCode);
+            Assert.Equal("Xóa phiếu", detected.SourceValue);
+        }
+
+        [Fact]
+        public void Text_in_its_own_language_is_left_as_it_is()
+        {
+            Assert.Equal("&Lưu", Translator.Translate(Translator.Vietnamese, Translator.Vietnamese, "&Lưu"));
+        }
+
+        public class Product { public string Code; }
+        public class ProductContract { public string Ma; }
+
+        public class ProductTranslator : EntityMapperTranslator<Product, ProductContract>
+        {
+            protected override ProductContract BusinessToService(IEntityTranslatorService service, Product value) { return new ProductContract { Ma = value.Code }; }
+            protected override Product ServiceToBusiness(IEntityTranslatorService service, ProductContract value) { return new Product { Code = value.Ma }; }
+        }
+
+        [Fact]
+        public void The_entity_translator_service_maps_both_ways_and_refuses_unknown_pairs()
+        {
+            EntityTranslatorService service = new EntityTranslatorService();
+            service.RegisterEntityTranslator(new ProductTranslator());
+
+            Assert.Equal("SP01", service.Translate<ProductContract>(new Product { Code = "SP01" }).Ma);
+            Assert.Equal("SP02", service.Translate<Product>(new ProductContract { Ma = "SP02" }).Code);
+            Assert.Throws<EntityTranslatorException>(() => service.Translate<string>(new Product()));
+        }
+    }
+}
