@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using VALDEVIK.Infrastructure.Library;
-using VALDEVIK.Accounting.Shared;
-using VALDEVIK.Infrastructure.Shared.PagingControl;
 using ObdaVel.Accounting.Shared;
 using ObdaVel.Infrastructure.Interface;
 using ObdaVel.Infrastructure.Library;
@@ -138,7 +135,7 @@ namespace VALDEVIK.Retail.Client
                                      // Average cost grossed up by VAT and rounded to whole units.
                                      // For example, a cost of 900,000 over 10 units at 10% VAT
                                      // gives 90,000 × 1.1 = 99,000.
-                                     pro.CostPrice = Math.Round(AnalyResult.Sum(c => c.CostAmount) / pro.SaleQuantity.GetValueOrDefault() * (((_vAT.GetValueOrDefault((decimal)AccSecurity.VATDefault)) / 100) + 1), 0);
+                                     pro.CostPrice = Math.Round(AnalyResult.Sum(c => c.CostAmount).GetValueOrDefault() / pro.SaleQuantity.GetValueOrDefault() * (((_vAT.GetValueOrDefault((decimal)AccSecurity.VATDefault)) / 100) + 1), 0);
                                      pro.SalePrice = pro.SaleAmount / pro.SaleQuantity;
                                  }
                              }
