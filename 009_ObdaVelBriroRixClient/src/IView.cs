@@ -154,6 +154,10 @@ namespace ObdaVel.BriroRix.Client
         void show_result(List<BaoCaoSLHoTroBHInfo> list_result);
     }
 
+    public interface IView_ChonMaVatTu
+    {
+    }
+
     public interface IView_BaoCaoThang
     {
         void show_result(DataTable dtresult);

@@ -1,7 +1,6 @@
 using System.Windows.Controls;
 using System.Windows;
 using C1.Win.C1FlexGrid;
-using VALDEVIK.Infrastructure.Library;
 using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.ObjectBuilder;
 using ObdaVel.Infrastructure.Interface;

@@ -8,7 +8,6 @@ using System.ServiceModel;
 using System.Resources;
 using ObdaVel.Infrastructure.Module.Utilities;
 using ObdaVel.BriroRix.Client.Utilities;
-using ObdaVel.BriroRix.Client.View;
 
 namespace ObdaVel.BriroRix.Client
 {
@@ -61,10 +60,10 @@ namespace ObdaVel.BriroRix.Client
             CommandInfo careMenu = new CommandInfo("BẢO HÀNH", iconPath + "Baohanh.Baohanh.png", "Bảo hành", true);
             CommandInfo serviceMenu = new CommandInfo("Dịch vụ", iconPath + "Baohanh.Dichvu.dichvu.png", "Dịch vụ", true);
             serviceMenu.Items.Add(new CommandInfo("Phiếu tiếp nhận", iconPath + "Baohanh.Dichvu.phieutiepnhan.png", "Care_PhieuTiepNhan", typeof(View_PhieuTiepNhan)) { HTMLPath = "http://help.example/tu-van/tiep-nhan-sua-chua-bao-hanh-125" });
-            // Both list entries open View_DanhSachDichVu; their topic strings differ, and each
+            // Both list entries open View_DSDichVu; their topic strings differ, and each
             // handler sets a different employeeType.
-            serviceMenu.Items.Add(new CommandInfo("Tiếp nhận", iconPath + "Baohanh.Dichvu.tiepnhan.png", "Care_DSDichVu", typeof(View_DanhSachDichVu)) { HTMLPath = "http://help.example/tu-van/tiep-nhan-sua-chua-bao-hanh-125" });
-            serviceMenu.Items.Add(new CommandInfo("Điều phối", iconPath + "Baohanh.Dichvu.dieuphoi.png", "Care_DSDichVuDieuPhoi", typeof(View_DanhSachDichVu)) { HTMLPath = "http://help.example/tu-van/dieu-phoi-bao-hanh-126" });
+            serviceMenu.Items.Add(new CommandInfo("Tiếp nhận", iconPath + "Baohanh.Dichvu.tiepnhan.png", "Care_DSDichVu", typeof(View_DSDichVu)) { HTMLPath = "http://help.example/tu-van/tiep-nhan-sua-chua-bao-hanh-125" });
+            serviceMenu.Items.Add(new CommandInfo("Điều phối", iconPath + "Baohanh.Dichvu.dieuphoi.png", "Care_DSDichVuDieuPhoi", typeof(View_DSDichVu)) { HTMLPath = "http://help.example/tu-van/dieu-phoi-bao-hanh-126" });
             careMenu.Items.Add(serviceMenu);
             CommandInfo accountingMenu = new CommandInfo("Kế toán", iconPath + "Baohanh.Ketoan.ketoan.png", "Kế toán", true);
             // This entry has a topic but no view type, and no handler in this controller
@@ -169,7 +168,7 @@ namespace ObdaVel.BriroRix.Client
         [EventSubscription("Care_DSDichVu", ThreadOption.UserInterface)]
         public void Care_DSDichVu(object sender, EventArgs e)
         {
-            Viewer<View_DanhSachDichVu> view = new Viewer<View_DanhSachDichVu>("Care_DSDichVu", "TabWorkspace");
+            Viewer<View_DSDichVu> view = new Viewer<View_DSDichVu>("Care_DSDichVu", "TabWorkspace");
             view.Instance.employeeType = Utilities.EmployeeType.Reception;
             view.Show("Danh sách dịch vụ");
         }
@@ -179,7 +178,7 @@ namespace ObdaVel.BriroRix.Client
         {
             // The key passed to Viewer differs from the reception list's key, so both lists can be
             // open at once even though they share a view type.
-            Viewer<View_DanhSachDichVu> view = new Viewer<View_DanhSachDichVu>("Care_DSDichVuDieuPhoi", "TabWorkspace");
+            Viewer<View_DSDichVu> view = new Viewer<View_DSDichVu>("Care_DSDichVuDieuPhoi", "TabWorkspace");
             view.Instance.employeeType = Utilities.EmployeeType.Coordinator;
             view.Show("Điều phối");
         }

@@ -13,8 +13,6 @@ using C1.Win.C1FlexGrid;
 using ObdaVel.Infrastructure.Module.Controls;
 using ObdaVel.Infrastructure.Library;
 using ObdaVel.Infrastructure.Library.InterLinq;
-using ObdaVel.Infrastructure.Library.Winform;
-using ObdaVel.Infrastructure.Module.Settings;
 using ObdaVel.Infrastructure.Module.Utilities;
 using ObdaVel.Infrastructure.Interface;
 using ObdaVel.Infrastructure.Shared;

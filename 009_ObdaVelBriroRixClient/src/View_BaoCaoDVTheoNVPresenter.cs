@@ -6,7 +6,6 @@ using ObdaVel.Accounting.Shared;
 using ObdaVel.Infrastructure.Library;
 using ObdaVel.Infrastructure.Library.InterLinq;
 using System.Text;
-using Infrastructure.Shared;
 using Microsoft.Practices.CompositeUI;
 
 namespace ObdaVel.BriroRix.Client
@@ -58,7 +57,7 @@ namespace ObdaVel.BriroRix.Client
                     options.LoadWith<ERP_SubBranch>(c => c.ERP_Center);
                     db.LoadOptions = options;
                     #region build lista result
-                    var queryFilter = InterLinq.PredicateBuilder.True<Care_Service>();
+                    var queryFilter = PredicateBuilder.True<Care_Service>();
                     // TechnicalId must be non-null here, and the technician filter below relies on
                     // that when it reads TechnicalId.Value.
                     queryFilter = queryFilter.And(c => c.DeleteByName == null && c.TechnicalId != null && branchIds.Contains(c.BranchId) && c.LastStateId == 7);
@@ -232,7 +231,7 @@ namespace ObdaVel.BriroRix.Client
                 if (list_result.Count > 0)
                 {
                     //query
-                    var queryFilter1 = InterLinq.PredicateBuilder.True<BaoCaoDVTheoNVInfo>();
+                    var queryFilter1 = PredicateBuilder.True<BaoCaoDVTheoNVInfo>();
                     // Rows without a ReturnDate are always dropped, even when no return dates are
                     // given.
                     queryFilter1 = queryFilter1.And(c => c.ReturnDate != null);

@@ -16,7 +16,7 @@ using ObdaVel.Infrastructure.Library.Utilities;
 using ObdaVel.Infrastructure.Module.Controls;
 using ObdaVel.Accounting.Shared;
 using ERP_Center = ObdaVel.Accounting.Shared.ERP_Center;
-using Shared_Contact = ObdaVel.Accounting.Shared.Shared_Contact;
+using Shared_Contact = ObdaVel.Infrastructure.Shared.Shared_Contact;
 namespace ObdaVel.BriroRix.Client
 {
 

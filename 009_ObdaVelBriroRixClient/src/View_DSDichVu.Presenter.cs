@@ -35,11 +35,11 @@ namespace ObdaVel.BriroRix.Client
                 madv = madv.Trim().ToUpper();
                 imei = imei.Trim().ToUpper();
                 List<DSDichVuInfo> list_service;
-                Dictionary<int, ObdaVel.Accounting.Shared.ERP_SubBranch> LoockupSubBranch;
+                Dictionary<int, ObdaVel.Infrastructure.Shared.ERP_SubBranch> LoockupSubBranch;
                 Dictionary<int, Caches_ProductFull> LookupProduct;
                 using (var _db = ERPSystemHelper.CreateInstance())
                 {
-                    var q = InterLinq.PredicateBuilder.True<Care_Service>();
+                    var q = PredicateBuilder.True<Care_Service>();
                     
                     // Branch filtering and excluding soft-deleted rows always apply. An empty
                     // branchIds list therefore returns no tickets at all.
@@ -97,7 +97,7 @@ namespace ObdaVel.BriroRix.Client
 
                     //lookup
                     var lookup = _db.ERP_SubBranches.ToList();
-                    LoockupSubBranch = new Dictionary<int, ObdaVel.Accounting.Shared.ERP_SubBranch>();
+                    LoockupSubBranch = new Dictionary<int, ObdaVel.Infrastructure.Shared.ERP_SubBranch>();
                     // Add throws on a duplicate Id, so each sub-branch Id must be unique.
                     lookup.ForEach(c => LoockupSubBranch.Add(c.Id, c));
                 }

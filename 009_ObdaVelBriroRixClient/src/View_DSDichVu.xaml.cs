@@ -178,7 +178,7 @@ namespace ObdaVel.BriroRix.Client
                 // The combo holds Accounting.Shared contacts but the finder takes
                 // Infrastructure.Shared contacts, so each one is copied field by field. An empty
                 // or missing list passes null to the finder.
-                var _list_contact = cbo_khachhang.ItemsSource as List<ObdaVel.Accounting.Shared.Shared_Contact>;
+                var _list_contact = cbo_khachhang.ItemsSource as List<ObdaVel.Infrastructure.Shared.Shared_Contact>;
                 List<ObdaVel.Infrastructure.Shared.Shared_Contact> list_contact = null;
                 if (_list_contact != null && _list_contact.Count > 0)
                 {
@@ -545,7 +545,7 @@ namespace ObdaVel.BriroRix.Client
             var _vipcus = SharedData.ContactList(null, true).ToList();
             // This blank contact is the no-customer choice at index 0. The F1 handler strips
             // entries with Id 0 before opening the finder, so this entry is not offered there.
-            _vipcus.Insert(0, new ObdaVel.Accounting.Shared.Shared_Contact());
+            _vipcus.Insert(0, new ObdaVel.Infrastructure.Shared.Shared_Contact());
             cbo_khachhang.ItemsSource = _vipcus;
             cbo_khachhang.SelectedIndex = 0;
             var _mucDo = SharedData.StateList(null);

@@ -10,13 +10,13 @@ using ObdaVel.BriroRix.Client.Utilities;
 using ObdaVel.Accounting.Shared;
 using ObdaVel.Infrastructure.Library;
 using ObdaVel.Infrastructure.Module.Utilities;
+using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.WPF;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Microsoft.Practices.ObjectBuilder;
 using Microsoft.Practices.CompositeUI.Commands;
 using ObdaVel.BriroRix.Client.Controls;
 using ObdaVel.Infrastructure.Module;
-using ObdaVel.Infrastructure.Library.Helpers;
 using ObdaVel.Infrastructure.Shared;
 
 namespace ObdaVel.BriroRix.Client
@@ -48,7 +48,7 @@ namespace ObdaVel.BriroRix.Client
                 // The combo holds Accounting contacts but the finder takes Infrastructure
                 // contacts, so each one is copied field by field. With an empty or unset combo the
                 // finder gets null.
-                List<Accounting.Shared.Shared_Contact> list1 = cbo_khachhang.ItemsSource as List<Accounting.Shared.Shared_Contact>;
+                List<Infrastructure.Shared.Shared_Contact> list1 = cbo_khachhang.ItemsSource as List<Infrastructure.Shared.Shared_Contact>;
                 List<Infrastructure.Shared.Shared_Contact> list_contact = null;
                 if (list1 != null && list1.Count > 0)
                 {
@@ -218,8 +218,8 @@ namespace ObdaVel.BriroRix.Client
                 cbo_branch.Visibility = lbl_phuthuoc.Visibility = Visibility.Collapsed;
             }
             
-            List<Accounting.Shared.Shared_Contact> list_contact = SharedData.ContactList(null, true).ToList();
-            list_contact.Insert(0, new Accounting.Shared.Shared_Contact());
+            List<Infrastructure.Shared.Shared_Contact> list_contact = SharedData.ContactList(null, true).ToList();
+            list_contact.Insert(0, new Infrastructure.Shared.Shared_Contact());
             cbo_khachhang.ItemsSource = list_contact;
             cbo_khachhang.SelectedIndex = 0;
             

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Linq;
 using ObdaVel.Infrastructure.Library;
 using ObdaVel.Infrastructure.Module.Controls;
-using Utilities = ObdaVel.Infrastructure.Module.Utilities;
+using ObdaVel.Infrastructure.Module.Utilities;
 namespace ObdaVel.BriroRix.Client
 {
     [Microsoft.Practices.CompositeUI.SmartParts.SmartPart]
@@ -64,7 +64,7 @@ namespace ObdaVel.BriroRix.Client
             {
                 if (String.IsNullOrWhiteSpace(item.Code) || String.IsNullOrWhiteSpace(item.Name))
                 {
-                    Utilities.MessageHelper.ShowMessage("Mã hoặc tên giải pháp không được để trống.");
+                    MessageHelper.ShowMessage("Mã hoặc tên giải pháp không được để trống.");
                     e.Cancel = true;
                     return;
                 }
@@ -145,7 +145,7 @@ namespace ObdaVel.BriroRix.Client
         public void Show_Save()
         {
             _presenter.GetData();
-            Utilities.MessageHelper.ShowMessage("Đã lưu thành công.");
+            MessageHelper.ShowMessage("Đã lưu thành công.");
         }
 
         [Microsoft.Practices.ObjectBuilder.CreateNew]

@@ -18,7 +18,6 @@ using ObdaVel.Infrastructure.Library.InterLinq;
 using ObdaVel.Infrastructure.Library.Utilities;
 using ObdaVel.Infrastructure.Module;
 using ObdaVel.Infrastructure.Module.Controls;
-using SYLETRA.Infrastructure.Interfaces;
 using C1.Win.C1FlexGrid;
 using ObdaVel.Infrastructure.Module.Utilities;
 using System.ComponentModel;

@@ -7,13 +7,13 @@ using Microsoft.Practices.CompositeUI.SmartParts;
 using ObdaVel.Infrastructure.Library;
 using ObdaVel.Infrastructure.Module;
 using ObdaVel.Infrastructure.Module.Utilities;
+using Utilities = ObdaVel.Infrastructure.Module.Utilities;
 using C1.Win.C1FlexGrid;
 using Microsoft.Practices.ObjectBuilder;
 using System.Diagnostics;
 using System.ComponentModel;
 using ObdaVel.Accounting.Shared;
 using System.Data;
-using ObdaVel.IndexManager.Client.Controls;
 using System.Drawing;
 
 namespace ObdaVel.IndexManager.Client
@@ -229,7 +229,7 @@ namespace ObdaVel.IndexManager.Client
 
         void CommandCancel_Click(object sender, CancelEventArgs e)
         {
-            CommandReload.Run(sender);
+            CommandReload.Run(sender, null);
         }
 
         void CommandReload_Click(object sender, CancelEventArgs e)

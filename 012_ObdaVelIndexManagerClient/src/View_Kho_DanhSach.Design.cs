@@ -4,7 +4,6 @@ using Microsoft.Practices.ObjectBuilder;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using ObdaVel.Infrastructure.Library;
 using ObdaVel.Infrastructure.Module.Utilities;
-using ObdaVel.Entity.Main;
 
 namespace ObdaVel.IndexManager.Client
 {

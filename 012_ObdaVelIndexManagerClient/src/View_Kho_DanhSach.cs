@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using ObdaVel.Infrastructure.Library;
 using ObdaVel.Infrastructure.Module.Utilities;
-using ObdaVel.Entity.Main;
-using ObdaVel.Main.Shared;
 
 namespace ObdaVel.IndexManager.Client
 {

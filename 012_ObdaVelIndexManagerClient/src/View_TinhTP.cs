@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using ObdaVel.Infrastructure.Module.ExceptionHandling;
 using DevExpress.XtraGrid.Columns;
 using ObdaVel.Infrastructure.Library;
 using Microsoft.Practices.CompositeUI.SmartParts;

@@ -30,13 +30,16 @@ namespace Shell.Tests
             IModuleInfo[] modules = root.Services.Get<IModuleEnumerator>().EnumerateModules();
             Assert.All(modules, m => Assert.True(File.Exists(m.AssemblyFile), m.AssemblyFile + " is not in the shell's folder"));
 
-            // ChromeLayout shows a WPF view, and WPF does not run under Mono.
-            root.Services.Get<IModuleLoaderService>().Load(root, modules.Where(m => m.AssemblyFile != "VALDEVIK.ChromeLayout.dll").ToArray());
+            // ChromeLayout shows a WPF view and the warranty module makes a WPF control when it runs;
+            // WPF does not run under Mono.
+            string[] wpf = { "VALDEVIK.ChromeLayout.dll", "VALDEVIK.BriroRix.Client.dll" };
+            root.Services.Get<IModuleLoaderService>().Load(root, modules.Where(m => !wpf.Contains(m.AssemblyFile)).ToArray());
 
             string[] menus = CommandManagement.RootModule.Items.Select(c => c.Text).ToArray();
             Assert.Contains("HỆ THỐNG", menus);
             Assert.True(root.EventTopics.Contains("e_sytem_Login"));
             Assert.True(root.EventTopics.Contains("SalePont.GiaBanLe"));
+            Assert.True(root.EventTopics.Contains("Index.Product"));
         }
     }
 }

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Data;
 using C1.Win.C1FlexGrid;
 using System.Windows;
-using ObdaVel.BriroRix.Client.View;
 using DevExpress.XtraGrid.Columns;
 using System.Globalization;
 

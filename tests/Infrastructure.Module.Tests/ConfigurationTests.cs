@@ -1,0 +1,39 @@
+using System;
+using ObdaVel.Infrastructure.Module.Utilities;
+using Xunit;
+
+namespace Infrastructure.Module.Tests
+{
+    public class ConfigurationTests
+    {
+        [Theory]
+        [InlineData(ConfigurationScope.System, ConfigurationScope.Global)]
+        [InlineData(ConfigurationScope.Center, ConfigurationScope.Company)]
+        [InlineData(ConfigurationScope.UserCenter, ConfigurationScope.User)]
+        public void A_setting_added_under_one_name_of_a_scope_is_read_under_the_other(ConfigurationScope added, ConfigurationScope read)
+        {
+            var key = Guid.NewGuid().ToString();
+            Assert.True(ConfigurationManager.Add("Test", key, 7, "", added, true, 1, 2));
+            Assert.Equal(7, ConfigurationManager.GetValue("Test", key, 0, read, 1, 2));
+            Assert.False(ConfigurationManager.Add("Test", key, 8, "", read, true, 1, 2));
+        }
+
+        [Fact]
+        public void A_company_setting_belongs_to_its_center_only()
+        {
+            var key = Guid.NewGuid().ToString();
+            ConfigurationManager.Add("Test", key, true, "", ConfigurationScope.Company, true, 1, null);
+            Assert.True(ConfigurationManager.GetValue("Test", key, false, ConfigurationScope.Company, 1, null));
+            Assert.False(ConfigurationManager.GetValue("Test", key, false, ConfigurationScope.Company, 2, null));
+        }
+
+        [Theory]
+        [InlineData(ConfigurationScope.Company)]
+        [InlineData(ConfigurationScope.User)]
+        [InlineData(ConfigurationScope.Local)]
+        public void A_scoped_setting_without_center_or_user_is_rejected(ConfigurationScope scope)
+        {
+            Assert.Throws<Exception>(() => ConfigurationManager.Add("Test", "x", 1, "", scope, true, null, null));
+        }
+    }
+}
