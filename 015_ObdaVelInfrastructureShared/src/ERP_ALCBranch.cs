@@ -23,6 +23,8 @@ namespace ObdaVel.Accounting.Shared
 		
 		private bool _CanUpdate;
 		
+		private int _Permission;
+		
 		private EntityRef<ERP_UserLogin> _ERP_UserLogin;
 		
 		public ERP_ALCBranch()
@@ -116,6 +118,24 @@ namespace ObdaVel.Accounting.Shared
 					this.SendPropertyChanging();
 					this._CanUpdate = value;
 					this.SendPropertyChanged("CanUpdate");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Permission", DbType="Int NOT NULL")]
+		public int Permission
+		{
+			get
+			{
+				return this._Permission;
+			}
+			set
+			{
+				if ((this._Permission != value))
+				{
+					this.SendPropertyChanging();
+					this._Permission = value;
+					this.SendPropertyChanged("Permission");
 				}
 			}
 		}

@@ -13,7 +13,7 @@ namespace ObdaVel.Accounting.Shared
 		
 		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
 		
-		private int _GroupId;
+		private short _GroupId;
 		
 		private int _Id;
 		
@@ -24,8 +24,8 @@ namespace ObdaVel.Accounting.Shared
 			this._ERP_ALC = default(EntityRef<ERP_ALC>);
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_GroupId", DbType="Int NOT NULL")]
-		public int GroupId
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_GroupId", DbType="SmallInt NOT NULL")]
+		public short GroupId
 		{
 			get
 			{

@@ -15,7 +15,7 @@ namespace ObdaVel.Accounting.Shared
 		
 		private string _Description;
 		
-		private int _Id;
+		private short _Id;
 		
 		private string _Name;
 		
@@ -44,8 +44,8 @@ namespace ObdaVel.Accounting.Shared
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Id", AutoSync=AutoSync.OnInsert, DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
-		public int Id
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Id", AutoSync=AutoSync.OnInsert, DbType="SmallInt NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
+		public short Id
 		{
 			get
 			{

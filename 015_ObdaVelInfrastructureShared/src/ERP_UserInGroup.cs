@@ -19,7 +19,7 @@ namespace ObdaVel.Accounting.Shared
 		
 		private System.DateTime _CreatedDate;
 		
-		private int _GroupId;
+		private short _GroupId;
 		
 		private int _UserId;
 		
@@ -84,8 +84,8 @@ namespace ObdaVel.Accounting.Shared
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_GroupId", DbType="Int NOT NULL")]
-		public int GroupId
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_GroupId", DbType="SmallInt NOT NULL")]
+		public short GroupId
 		{
 			get
 			{
