@@ -2,7 +2,6 @@ using System;
 using ObdaVel.Infrastructure.Interface;
 using ObdaVel.Infrastructure.Library;
 using ObdaVel.Accounting.Shared;
-using ObdaVel.Accounting.Shared.Helpers;
 
 namespace ObdaVel.Accounting.Client
 {

@@ -1,5 +1,4 @@
 using System;
-using VALDEVIK.Accounting.Shared;
 using System.Data.Linq;
 namespace ObdaVel.Accounting.Client
 {

@@ -1,5 +1,4 @@
 using System;
-using VALDEVIK.Accounting.Shared;
 
 namespace ObdaVel.Accounting.Client
 {

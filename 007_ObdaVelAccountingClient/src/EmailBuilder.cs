@@ -180,7 +180,7 @@ namespace ObdaVel.Accounting.Client
                 CurrentDebtAmount = Debt[Debt.Count - 1].Remain;
             }
 
-            string orderState = Constants.OrderState.GetName(View_SALE01_DonHangPresenter.GetStateOrder(order.Id));
+            string orderState = Shared.Constants.OrderState.GetName(View_SALE01_DonHangPresenter.GetStateOrder(order.Id));
 
             var details = new List<OrderDetailInfo>();
             #region

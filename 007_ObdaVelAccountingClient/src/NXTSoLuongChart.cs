@@ -3,12 +3,9 @@ using System.Data.Linq;
 using ObdaVel.Infrastructure.Module;
 using ObdaVel.Accounting.Shared;
 using ObdaVel.Infrastructure.Library;
-using ObdaVel.IndexManager.Shared;
 using System.Windows.Controls;
 using System.Windows;
 using C1.Win.C1FlexGrid;
-using ObdaVel.Infrastructure.Shared.DAO;
-using ObdaVel.Accounting.Shared.DTO;
 using DevExpress.XtraCharts;
 using DevExpress.Xpf.Charts;
 

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using System.Data;
-using ObdaVel.Accounting.Client.Views;
-using ObdaVel.Accounting.Client.Views.ReportStatus;
 using ObdaVel.Accounting.Shared;
 using ObdaVel.Accounting.Shared.ClientClass;
 using ObdaVel.Accounting.Client.Entities;
@@ -630,7 +628,7 @@ namespace ObdaVel.Accounting
         /// The first two lists share one element type, so only the parameter position tells the
         /// account index apart from the tax index. Swapping the arguments still compiles.
         /// </summary>
-        void Show_MappingList(List<Shared.ViewAccIndexItem> AccList, List<Shared.ViewAccIndexItem> TaxList, List<Shared.Tax_MapIndex> MapIndexes);
+        void Show_MappingList(List<Shared.ViewAccIndexItem> AccList, List<Shared.ViewAccIndexItem> TaxList, List<Tax_MapIndex> MapIndexes);
         void Show_Save();
         void Show_AutoMapp();
     }

@@ -12,7 +12,6 @@ using ObdaVel.Infrastructure.Library.InterLinq;
 using ObdaVel.Accounting.Client.Utility;
 using System.Transactions;
 using System.Data.Linq;
-using ObdaVel.Accounting.Shared.Data;
 using System.Diagnostics;
 
 namespace ObdaVel.Accounting.Client

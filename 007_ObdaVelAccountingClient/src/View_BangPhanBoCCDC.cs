@@ -6,6 +6,8 @@ using System.Data.Linq;
 using ObdaVel.Infrastructure.Module;
 using ObdaVel.Accounting.Shared;
 using ObdaVel.Infrastructure.Library;
+using ObdaVel.Infrastructure.Library.InterLinq;
+using InterLinq = ObdaVel.Infrastructure.Library.InterLinq;
 using System.Windows.Controls;
 using System.Windows;
 
@@ -68,7 +70,7 @@ namespace ObdaVel.Accounting.Client
     /// One row of the allocation report, holding amounts per account group for a single general
     /// entry.
     /// </summary>
-    public class BangPhanBoCCDCReportInfo
+    public class BangPhanBoCCDCInfo
     {
         int _GeneralId;
 

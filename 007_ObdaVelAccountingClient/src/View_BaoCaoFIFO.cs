@@ -5,15 +5,12 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-using ObdaVel.Infrastructure.Presenter;
 using ObdaVel.Infrastructure.Library;
 using ObdaVel.Infrastructure.Module.Controls;
 using ObdaVel.Infrastructure.Module.Utilities;
 using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Microsoft.Practices.ObjectBuilder;
-using ObdaVel.Infrastructure.Module.EventsArgs;
-using ObdaVel.Infrastructure.Module.ExceptionHandling;
 using ObdaVel.Accounting.Shared;
 using ObdaVel.Accounting.Shared.ClientClass;
 using DevExpress.XtraEditors;

@@ -9,10 +9,7 @@ using System.Data.SqlClient;
 using System.Windows.Controls;
 using Microsoft.Practices.CompositeUI.EventBroker;
 using ObdaVel.IndexManager.Client;
-using ObdaVel.IndexManager.Shared;
 using System.Windows.Resources;
-using ObdaVel.Infrastructure.Shared.DAO;
-using ObdaVel.Infrastructure.Module.Dashboard;
 using DevExpress.XtraCharts;
 
 namespace ObdaVel.Accounting.Client

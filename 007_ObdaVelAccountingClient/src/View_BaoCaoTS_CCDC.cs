@@ -104,7 +104,7 @@ namespace ObdaVel.Accounting.Client
         void CommandReload_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             List<int> list = new List<int>();
-            list = cbo_phongban.GetSelectedItems<ERP_Department>().Select(c => c.Id).ToList();
+            list = cbo_phongban.GetSelectedItems<Shared_Department>().Select(c => c.Id).ToList();
             _presenter.search(list, (short)cbo_nhom.SelectedValue);
         }
 

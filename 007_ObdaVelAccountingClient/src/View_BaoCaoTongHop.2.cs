@@ -13,6 +13,7 @@ using Microsoft.Practices.ObjectBuilder;
 using ObdaVel.Accounting.Client.ReportClass;
 using ObdaVel.Accounting.Client.Utility;
 using ObdaVel.Accounting.Shared;
+using ObdaVel.Infrastructure.Interface;
 using ObdaVel.Infrastructure.Library;
 using ObdaVel.Infrastructure.Module;
 using ObdaVel.Infrastructure.Module.Controls;
@@ -169,7 +170,7 @@ namespace ObdaVel.Accounting.Client
 
         void CommandExcel_Click(object sender, CancelEventArgs e)
         {
-            this.dradelixGridControl1.ExportToExcel("doanhsoban.xls");
+            this.tqcGridControl1.ExportToExcel("doanhsoban.xls");
         }
 
         /// <summary>

@@ -123,7 +123,7 @@ namespace ObdaVel.Accounting.Client
             // going to the end.
             System.Data.DataView dv = new System.Data.DataView(dtSum);
             dv.Sort = " ContactGroupName, ContactName";
-            dradelixGridControl1.DataSource = dv;
+            tqcGridControl1.DataSource = dv;
             gridview.BestFitColumns();
         }
         #endregion
@@ -195,7 +195,7 @@ namespace ObdaVel.Accounting.Client
                 DevExpress.Utils.FormatType.Custom, "P2");
             System.Data.DataView dv = new System.Data.DataView(dtSum);
             dv.Sort = " ContactProvinceName";
-            dradelixGridControl1.DataSource = dv;
+            tqcGridControl1.DataSource = dv;
             gridview.BestFitColumns();
         }
         #endregion
@@ -266,7 +266,7 @@ namespace ObdaVel.Accounting.Client
                  DevExpress.Utils.FormatType.Custom, "P2");
             System.Data.DataView dv = new System.Data.DataView(dtSum);
             dv.Sort = " ProductTypeName";
-            dradelixGridControl1.DataSource = dv;
+            tqcGridControl1.DataSource = dv;
             gridview.BestFitColumns();
         }
         #endregion

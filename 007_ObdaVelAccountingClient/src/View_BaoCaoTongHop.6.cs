@@ -91,7 +91,7 @@ namespace ObdaVel.Accounting.Client
             {
                 Sort = " ProductTypeName, ProductGroupName"
             };
-            this.dradelixGridControl1.DataSource = dv;
+            this.tqcGridControl1.DataSource = dv;
             this.gridview.BestFitColumns();
         }
 
@@ -161,7 +161,7 @@ namespace ObdaVel.Accounting.Client
             // The sort runs on the displayed name, so rows labelled "Unknow" are placed among the
             // names in alphabetical order.
             var dv = new DataView(tableMaster) { Sort = " ContactGroupName, ProductGroupName" };
-            this.dradelixGridControl1.DataSource = dv;
+            this.tqcGridControl1.DataSource = dv;
             this.gridview.BestFitColumns();
         }
 
@@ -241,7 +241,7 @@ namespace ObdaVel.Accounting.Client
             // The sort is by customer name rather than code, so the rows of one customer stay
             // together only while their names are identical.
             var dv = new DataView(tableMaster) { Sort = " ContactName, ProductGroupName" };
-            this.dradelixGridControl1.DataSource = dv;
+            this.tqcGridControl1.DataSource = dv;
             this.gridview.BestFitColumns();
         }
 	}

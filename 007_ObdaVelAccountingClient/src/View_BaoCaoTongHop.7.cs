@@ -12,7 +12,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Data;
 using ObdaVel.Infrastructure.Library;
 using ObdaVel.Infrastructure.Module.Controls;
-using ObdaVel.Infrastructure.Library.Aspects;
 using ObdaVel.Accounting.Shared;
 using DevExpress.XtraGrid.Views.BandedGrid;
 

@@ -4,9 +4,6 @@ using System.Windows.Forms;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using ObdaVel.Infrastructure.Library;
 using ObdaVel.Infrastructure.Shared;
-using ObdaVel.Infrastructure.Shared.CompositeUIEvent;
-using ObdaVel.Infrastructure.Shared.CompositeCommand;
-using ObdaVel.Data;
 using ObdaVel.Accounting.Shared;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Utils;
@@ -16,8 +13,6 @@ using System.Resources;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.Utils.Serializing;
-using ObdaVel.Accounting.Client.Report;
-using VALDEVIK.Accounting.Client.Reports;
 namespace ObdaVel.Accounting.Client
 {
     public partial class View_BaoCaoTongHop : IXSATORUserControl, IView_BaoCaoTongHop

@@ -1,7 +1,6 @@
 using System.Linq;
 using System.Windows.Forms;
 using ObdaVel.Infrastructure.Library;
-using Infrastructure.Interface;
 using ObdaVel.Infrastructure.Module.Controls;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using ObdaVel.Accounting.Shared;
@@ -103,7 +102,7 @@ namespace ObdaVel.Accounting.Client
             // space in the sort string is ignored.
             var dv = new DataView(dss);
             dv.Sort = " SaleStaffName, ProductName";
-            dradelixGridControl1.DataSource = dv;
+            tqcGridControl1.DataSource = dv;
             gridview.BestFitColumns();
         }
 
@@ -167,7 +166,7 @@ namespace ObdaVel.Accounting.Client
             CreateColumn(band2, "Tỉ lệ", "Percent", DevExpress.Data.SummaryItemType.None, "", DevExpress.Utils.FormatType.Custom, "P2");
             var dv = new DataView(dss);
             dv.Sort = " StoreName";
-            dradelixGridControl1.DataSource = dv;
+            tqcGridControl1.DataSource = dv;
             gridview.BestFitColumns();
         }
 
@@ -242,7 +241,7 @@ namespace ObdaVel.Accounting.Client
             var dv = new DataView(dss);
             // Ordered by store name, then product name, so a warehouse's products sit together.
             dv.Sort = " StoreName, ProductName";
-            dradelixGridControl1.DataSource = dv;
+            tqcGridControl1.DataSource = dv;
             gridview.BestFitColumns();
         }
 

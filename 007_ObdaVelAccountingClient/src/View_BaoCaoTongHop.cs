@@ -14,7 +14,6 @@ using DevExpress.XtraGrid.Columns;
 using ObdaVel.Infrastructure.Shared;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using CrystalDecisions.CrystalReports.Engine;
-using CheckBoxComboBox;
 
 namespace ObdaVel.Accounting.Client
 {
@@ -69,16 +68,6 @@ namespace ObdaVel.Accounting.Client
         #endregion
 
         #region Constructors and Destructor
-        /// <summary>
-        /// Khởi tạo
-        /// </summary>
-        public View_BaoCaoTongHop()
-        {
-            // Every control field above stays null until InitializeComponent runs, so any code
-            // that touches a control must come after this call.
-            InitializeComponent();
-
-        }
         #endregion
 
         #region Event Handlers of Form

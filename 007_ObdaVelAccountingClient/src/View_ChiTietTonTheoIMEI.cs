@@ -13,7 +13,6 @@ using DevExpress.Utils;
 using ObdaVel.Accounting.Shared;
 using ObdaVel.Accounting.Shared.ClientClass;
 using ObdaVel.Infrastructure.Library;
-using ObdaVel.Infrastructure.Library.Forms;
 using ObdaVel.Infrastructure.Module;
 using ObdaVel.Infrastructure.Module.Controls;
 using ObdaVel.Infrastructure.Module.Utilities;

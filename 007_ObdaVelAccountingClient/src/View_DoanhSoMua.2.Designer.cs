@@ -11,7 +11,7 @@ namespace ObdaVel.Accounting.Client
         private void InitializeComponent()
         {
             this.ckbIsStock = new System.Windows.Forms.CheckBox();
-            this.dradelixGridControl1 = new ObdaVel.Infrastructure.Module.Controls.DRADELIXGridControl();
+            this.tqcGridControl1 = new ObdaVel.Infrastructure.Module.Controls.TQCGridControl();
             this.gridview = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridView();
             this.lblInputStoreId = new System.Windows.Forms.Label();
             this.lblProductGroupId = new System.Windows.Forms.Label();
@@ -36,7 +36,7 @@ namespace ObdaVel.Accounting.Client
             this.cboReportType = new System.Windows.Forms.ComboBox();
             this.label1 = new System.Windows.Forms.Label();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
-            ((System.ComponentModel.ISupportInitialize)(this.dradelixGridControl1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.tqcGridControl1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridview)).BeginInit();
             this.tableLayoutPanel1.SuspendLayout();
             this.groupBox1.SuspendLayout();
@@ -66,15 +66,15 @@ namespace ObdaVel.Accounting.Client
             this.ckbIsStock.ThreeState = true;
             this.ckbIsStock.UseVisualStyleBackColor = true;
             // 
-            // dradelixGridControl1
+            // tqcGridControl1
             // 
-            this.dradelixGridControl1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.dradelixGridControl1.Location = new System.Drawing.Point(3, 18);
-            this.dradelixGridControl1.MainView = this.gridview;
-            this.dradelixGridControl1.Name = "dradelixGridControl1";
-            this.dradelixGridControl1.Size = new System.Drawing.Size(751, 260);
-            this.dradelixGridControl1.TabIndex = 0;
-            this.dradelixGridControl1.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.tqcGridControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tqcGridControl1.Location = new System.Drawing.Point(3, 18);
+            this.tqcGridControl1.MainView = this.gridview;
+            this.tqcGridControl1.Name = "tqcGridControl1";
+            this.tqcGridControl1.Size = new System.Drawing.Size(751, 260);
+            this.tqcGridControl1.TabIndex = 0;
+            this.tqcGridControl1.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.gridview});
             // 
             // gridview
@@ -87,7 +87,7 @@ namespace ObdaVel.Accounting.Client
             this.gridview.Appearance.HeaderPanel.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             this.gridview.Appearance.HeaderPanel.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
             this.gridview.BestFitMaxRowCount = 100;
-            this.gridview.GridControl = this.dradelixGridControl1;
+            this.gridview.GridControl = this.tqcGridControl1;
             this.gridview.Name = "gridview";
             this.gridview.OptionsBehavior.AllowAddRows = DevExpress.Utils.DefaultBoolean.False;
             this.gridview.OptionsBehavior.AllowDeleteRows = DevExpress.Utils.DefaultBoolean.False;
@@ -395,7 +395,7 @@ namespace ObdaVel.Accounting.Client
             // 
             // groupBox2
             // 
-            this.groupBox2.Controls.Add(this.dradelixGridControl1);
+            this.groupBox2.Controls.Add(this.tqcGridControl1);
             this.groupBox2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.groupBox2.Location = new System.Drawing.Point(3, 139);
             this.groupBox2.Name = "groupBox2";
@@ -411,7 +411,7 @@ namespace ObdaVel.Accounting.Client
             this.Controls.Add(this.tableLayoutPanel1);
             this.Name = "View_DoanhSoMua";
             this.Size = new System.Drawing.Size(763, 423);
-            ((System.ComponentModel.ISupportInitialize)(this.dradelixGridControl1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.tqcGridControl1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridview)).EndInit();
             this.tableLayoutPanel1.ResumeLayout(false);
             this.groupBox1.ResumeLayout(false);
@@ -431,32 +431,5 @@ namespace ObdaVel.Accounting.Client
 }
 
         #endregion
-
-        private System.Windows.Forms.CheckBox ckbIsStock;
-        private Infrastructure.Module.Controls.DRADELIXGridControl dradelixGridControl1;
-        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridView gridview;
-        private System.Windows.Forms.Label lblInputStoreId;
-        private System.Windows.Forms.Label lblProductGroupId;
-        private System.Windows.Forms.Label lblContactGroupId;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
-        private System.Windows.Forms.GroupBox groupBox1;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel2;
-        private System.Windows.Forms.Label lblProductTypeId;
-        private System.Windows.Forms.Label lblContactTypeId;
-        private System.Windows.Forms.Label lblProductId;
-        private System.Windows.Forms.Label lblContactId;
-        private System.Windows.Forms.Label lblBranchId;
-        private DevExpress.XtraEditors.CheckedComboBoxEdit cboProductGroupId;
-        private DevExpress.XtraEditors.CheckedComboBoxEdit cboContactGroupId;
-        private DevExpress.XtraEditors.CheckedComboBoxEdit cboBranchId;
-        private Infrastructure.Module.Controls.WeekControl weekControl1;
-        private DevExpress.XtraEditors.CheckedComboBoxEdit cboInputStoreId;
-        private DevExpress.XtraEditors.CheckedComboBoxEdit cboProductTypeId;
-        private DevExpress.XtraEditors.CheckedComboBoxEdit cboContactTypeId;
-        private DevExpress.CustomEditors.ProductEdit cboProductId;
-        private Infrastructure.Module.Controls.ContactEdit cboContactId;
-        private System.Windows.Forms.ComboBox cboReportType;
-        private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.GroupBox groupBox2;
     }
 }

@@ -17,7 +17,6 @@ using DevExpress.XtraGrid.Views.BandedGrid;
 
 using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraGrid.Columns;
-using ObdaVel.Accounting.Module.DocumentReport;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Base;
 using Infragistics.Win.UltraWinChart;

@@ -9,29 +9,15 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.Data;
 using DevExpress.Utils;
 
-using Status = ObdaVel.Infrastructure.Status;
-using ActionResult = ObdaVel.Infrastructure.ActionResult;
-using ValidatorInfo = ObdaVel.Infrastructure.ValidatorInfo;
-using helper = ObdaVel.Infrastructure.Library.Helpers.VietNamHelper;
 using ObdaVel.Infrastructure.Library;
 
-using ObdaVel.Localization;
-using ObdaVel.Service;
-using ObdaVel.Configuration;
-using ObdaVel.Entity;
 
 using ObdaVel.Infrastructure;
-using ObdaVel.Infrastructure.Library.Infragistics;   
-using ObdaVel.Infrastructure.Module.Presenter; 
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Microsoft.Practices.ObjectBuilder;
 
-using ObdaVel.Accounting.Client.RegisterText;
 
-using VALDEVIK.Services.Accounting;
-using VALDEVIK.Services.Accounting.ExportData;
 
-using ObdaVel.Accounting.Client.Controller;
 
 namespace ObdaVel.Accounting.Client
 {

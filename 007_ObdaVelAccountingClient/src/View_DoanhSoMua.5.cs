@@ -18,9 +18,7 @@ using DevExpress.XtraGrid.Columns;
 using System.Transactions;
 using DevExpress.XtraGrid;
 using System.Data.Linq.SqlClient;
-using ObdaVel.Accounting.LocalAPI;
 using Controls = ObdaVel.Infrastructure.Module.Controls;
-using WebAPI = ObdaVel.Accounting.ServiceAdapter.WebAPI;
 
 #endregion Using
 
@@ -101,7 +99,7 @@ namespace ObdaVel.Accounting.Client
             // The leading space in the sort string has no effect on the field name.
             dview.Sort = " DepartmentName";
 
-            dradelixGridControl1.DataSource = dview;
+            tqcGridControl1.DataSource = dview;
             gridview.BestFitColumns();
         }
 
@@ -171,7 +169,7 @@ namespace ObdaVel.Accounting.Client
             DataView dview = new DataView(tblSource);
             dview.Sort = " DepartmentName, ProductName";
 
-            dradelixGridControl1.DataSource = dview;
+            tqcGridControl1.DataSource = dview;
             gridview.BestFitColumns();
         }
 
@@ -250,7 +248,7 @@ namespace ObdaVel.Accounting.Client
             DataView dview = new DataView(tblSource);
             dview.Sort = " DepartmentName, ContactName";
 
-            dradelixGridControl1.DataSource = dview;
+            tqcGridControl1.DataSource = dview;
             gridview.BestFitColumns();
         }
 

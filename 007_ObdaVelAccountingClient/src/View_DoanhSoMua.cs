@@ -4,6 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using ObdaVel.Accounting.Shared;
+using ObdaVel.Infrastructure.Interface;
 using ObdaVel.Infrastructure.Library;
 using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.SmartParts;
@@ -75,7 +76,7 @@ namespace ObdaVel.Accounting.Client
         {
             // The export goes to a fixed relative file name, so it lands in the process's current
             // directory.
-            dradelixGridControl1.ExportToExcel(@"doanhsomua.xls");
+            tqcGridControl1.ExportToExcel(@"doanhsomua.xls");
         }
         void CommandReload_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
@@ -369,7 +370,7 @@ namespace ObdaVel.Accounting.Client
             // order whatever order the groups were built in.
             DataView view = new DataView(dtb);
             view.Sort = " CreateDate";
-            dradelixGridControl1.DataSource = view;
+            tqcGridControl1.DataSource = view;
             gridview.BestFitColumns();
         }
 
@@ -502,7 +503,7 @@ namespace ObdaVel.Accounting.Client
             // Rows are sorted by date, then by voucher code, so lines of the same voucher stay
             // together within a day.
             view.Sort = " CreateDate, AutoCode";
-            dradelixGridControl1.DataSource = view;
+            tqcGridControl1.DataSource = view;
             gridview.BestFitColumns();
         }
         #endregion

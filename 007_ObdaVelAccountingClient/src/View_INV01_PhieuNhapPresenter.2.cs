@@ -140,9 +140,8 @@ namespace ObdaVel.Accounting.Client
                 StoreFeeDetails = StoreFeeDetailList.Select(c => new Acc_StoreBillFeeDetail
             {
                 StoreBillId = storeBill.Id,
-                AmountSum = c.AmountSum,
-                Description = c.Description,
-                FeeNo = c.FeeNo
+                AccountBillCode = c.AutoCode,
+                Amount = c.Amount
             }).ToList();
             if (StoreFeeDetails.Count > 0)
             {
@@ -360,7 +359,7 @@ namespace ObdaVel.Accounting.Client
 
             // Applies stock quantities for the new bill as an import; the last argument decides
             // whether stock may go negative.
-            data.sp_UpdateQuantity(storeBill.Id, (int)StockType.Import, true, SharedData.AllowNegativeInventory);
+            data.sp_UpdateQuantity(storeBill.Id, (int)CompareType.InputStore, true, SharedData.AllowNegativeInventory);
 
             // Hach toán lại
             if (GeneralDetailsList.Count > 0)
@@ -375,7 +374,7 @@ namespace ObdaVel.Accounting.Client
 
             #region Remove inventory
 
-            InventoryHelper.DecreaseInventory(data, generalOld, storeBillOld, storeBillDetailsOld, (int)StockType.Import, ref eventArgs);
+            InventoryHelper.DecreaseInventory(data, generalOld, storeBillOld, storeBillDetailsOld, (int)CompareType.InputStore, ref eventArgs);
 
             #endregion
 

@@ -13,7 +13,6 @@ namespace ObdaVel.Accounting.Client {
     using System.Linq.Expressions;
     using ObdaVel.Infrastructure.Library;
     using DevComponents.DotNetBar;
-    using ObdaVel.IndexManager.Client.Interface;
     using ObdaVel.IndexManager.Client;
     using Microsoft.Practices.CompositeUI;
     using Microsoft.Practices.CompositeUI.SmartParts;

@@ -345,7 +345,7 @@ namespace ObdaVel.Accounting.Client
                                 dataContext.Acc_GeneralDetails.InsertAllOnSubmit(generalDetailinfo);
                                 dataContext.SubmitChanges();
                                 //Update balance Quantity Update Imei
-                                dataContext.sp_UpdateQuantity(storeBill.Id, (int)InventoryType.ImportPurchaseBill, true, SharedData.AllowNegativeInventory);
+                                dataContext.sp_UpdateQuantity(storeBill.Id, (int)CompareType.InputStore, true, SharedData.AllowNegativeInventory);
 
                                 //Cập nhật số dư
                                 if (generalDetailinfo.Count > 0) LedgerHelper.InsertLedgerBody(dataContext, general, generalDetailinfo, ref removedProductActionList);

@@ -1377,7 +1377,7 @@ namespace ObdaVel.Accounting.Client
             List<ContactTypeInfo> contactTypes = SharedData.ContactTypeList(false);
 
             // Đơn vị
-            List<ObdaVel.Accounting.Shared.Shared_Contact> contacts = SharedData.ContactList(null, true);
+            List<ObdaVel.Infrastructure.Shared.Shared_Contact> contacts = SharedData.ContactList(null, true);
 
             //Employees
             employees = SharedData.EmployeeAllList(null);

@@ -55,7 +55,7 @@ namespace ObdaVel.Accounting.Client
                     var queryPara = PredicateBuilder.True<sp_StoreBillListResult>();
 
                     if (branchIds.Count > 0)
-                        queryPara = queryPara.And(c => branchIds.Contains(c.BranchId));
+                        queryPara = queryPara.And(c => branchIds.Contains((short)c.BranchId));
 
                     if (!string.IsNullOrWhiteSpace(autoCode))
                         queryPara = queryPara.And(c => c.AutoCode.Contains(autoCode));
@@ -103,7 +103,7 @@ namespace ObdaVel.Accounting.Client
                         Description = c.Description,
                         InputStoreName = c.InputStoreName,
                         OutputStoreName = c.OutputStoreName,
-                        Quantity = c.Quantity.GetValueOrDefault(0),
+                        Quantity = (int)c.Quantity.GetValueOrDefault(0),
                         ProductAmount = c.ProductAmount.GetValueOrDefault(0),
                         VAT = c.VAT,
                         VATAmount = c.VATAmount,

@@ -378,13 +378,13 @@ namespace ObdaVel.Accounting.Client
             // columns are shown for goods-in and hidden for goods-out.
             if (BillType == 3)// nhập kho
             {
-                methods = methods.Where(c => c.MethodType == (byte)MethodType.Import).ToList();
+                methods = methods.Where(c => c.MethodType == (byte)ObdaVel.Accounting.Shared.Constants.MethodType.Nhap).ToList();
                 colImportTaxAmount.Visible = true;
                 colCostAmount.Visible = true;
             }
             else if (BillType == 2)// xuất kho
             {
-                methods = methods.Where(c => c.MethodType == (byte)MethodType.Export).ToList();
+                methods = methods.Where(c => c.MethodType == (byte)ObdaVel.Accounting.Shared.Constants.MethodType.Xuat).ToList();
                 colImportTaxAmount.Visible = false;
                 colCostAmount.Visible = false;
             }

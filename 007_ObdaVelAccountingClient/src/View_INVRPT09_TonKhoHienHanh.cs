@@ -72,7 +72,7 @@ namespace ObdaVel.Accounting.Client
 
     void CommandExcel_Click(object sender, CancelEventArgs e)
     {
-      ERPExcelSource.QuickExport(dradelixGridControl1, "TonKhoHienHanh.xls", "TỒN KHO HIỆN HÀNH", String.Format("Tính đến ngày {0}", DateTime.Today.ToString("dd/MM/yyyy")));
+      ERPExcelSource.QuickExport(dradelixGridControl1, "TonKhoHienHanh.xls", "TỒN KHO HIỆN HÀNH", String.Format("Tính đến ngày {0}", DateTime.Today.ToString("dd/MM/yyyy")), "");
     }
 
     void CommandReload_Click(object sender, CancelEventArgs e)
@@ -86,7 +86,7 @@ namespace ObdaVel.Accounting.Client
       // No checked branches means every branch of the center; likewise no checked stores means
       // every store in those branches. Empty group and type lists are passed through as they are.
       if (branchIds.Count <= 0)
-        branchIds = CenterHelper.GetBranchByList(centerId).Select(c=> c.Id).ToList();
+        branchIds = CenterHelper.GetBranchByList(centerId, ObdaVel.Infrastructure.Interface.BranchPermission.View).Select(c=> c.Id).ToList();
 
       var storeIds = cboInputStoreId.Properties.Items.GetCheckedValues().Select(c => (short)c).ToList();
       if (storeIds.Count <= 0)
@@ -104,7 +104,7 @@ namespace ObdaVel.Accounting.Client
       if (center == null) return;
 
       List<Infrastructure.Shared.ERP_SubBranch> subBranches = new List<Infrastructure.Shared.ERP_SubBranch>();
-      subBranches = CenterHelper.GetBranchByList(center.Id);
+      subBranches = CenterHelper.GetBranchByList(center.Id, ObdaVel.Infrastructure.Interface.BranchPermission.View);
       cboBranchId.Properties.DisplayMember = "Name";
       cboBranchId.Properties.ValueMember = "Id";
       cboBranchId.Properties.DataSource = subBranches;
@@ -121,7 +121,7 @@ namespace ObdaVel.Accounting.Client
       {
         var branchIds = cboBranchId.Properties.Items.GetCheckedValues().Select(c => (short)c).ToList();
         if (branchIds.Count <= 0)
-          branchIds = CenterHelper.GetBranchByList(center.Id).Select(c => c.Id).ToList();
+          branchIds = CenterHelper.GetBranchByList(center.Id, ObdaVel.Infrastructure.Interface.BranchPermission.View).Select(c => c.Id).ToList();
 
         // The store list is filtered from the cached stores, so InitData must run before branch
         // changes take effect.
@@ -260,7 +260,7 @@ namespace ObdaVel.Accounting.Client
         // With two stores the total goes in column 7 and the price in column 8; the total sums
         // every inventory line for the product, not just the stores in storeList.
         row[5 + storeList.Count] = productInventory.Sum(c => c.Quantity);
-        row[6 + storeList.Count] = product.Price ?? 0;
+        row[6 + storeList.Count] = product.Price;
         if (!IsDistribution)
           row[7 + storeList.Count] = product.StaffName;
         dt.Rows.Add(row);

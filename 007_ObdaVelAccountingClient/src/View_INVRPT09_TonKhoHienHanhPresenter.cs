@@ -72,7 +72,7 @@ namespace ObdaVel.Accounting.Client
                     }
                     // Unlike the other filters, an empty storeIds list matches no rows, so the
                     // report comes back empty. Only products flagged IsStock are counted.
-                    filter = filter.And(c => storeIds.Contains(c.StoreId) && c.ERP_Product.IsStock);
+                    filter = filter.And(c => storeIds.Contains((short)c.StoreId) && c.ERP_Product.IsStock);
 
                     // When negative stock is not allowed, zero and negative quantities are hidden.
                     // Otherwise every row, including zero, is shown.
@@ -171,7 +171,7 @@ namespace ObdaVel.Accounting.Client
                     filter = filter.And(c => c.ProductId == productId);
                     filter1 = filter1.And(c => c.Id == productId);
                 }
-                filter = filter.And(c => storeIds.Contains(c.StoreId) && c.ERP_Product.IsStock);
+                filter = filter.And(c => storeIds.Contains((short)c.StoreId) && c.ERP_Product.IsStock);
 
                 if (!SharedData.AllowNegativeInventory)
                     filter = filter.And(c => c.Quantity > 0);

@@ -3,16 +3,12 @@ using DevExpress.XtraEditors;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using DevComponents.DotNetBar;
 using ObdaVel.Accounting.Shared;
-using Infrastructure.Interface;
 using ObdaVel.Infrastructure.Library;
 using ObdaVel.IndexManager.Client;
 using ObdaVel.Infrastructure.Shared;
-using ObdaVel.Infrastructure.Exceptions;
-using ObdaVel.Infrastructure.Shared.Exceptions;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
 using CrystalDecisions.CrystalReports.Engine;
-using ObdaVel.Accounting.Client.ThanhToanCuocChoi;
 namespace ObdaVel.Accounting.Client
 {
 	public partial class View_LaiGop : IXSATORUserControl, IView_LaiGop

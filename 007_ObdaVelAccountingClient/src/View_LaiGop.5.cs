@@ -14,9 +14,7 @@ namespace ObdaVel.Accounting.Client
     using Microsoft.Practices.CompositeUI.SmartParts;
     using Microsoft.Practices.CompositeUI.UIElements;
     using Microsoft.Practices.ObjectBuilder;
-    using Presenters;
     using Shared;
-    using ObdaVel.Accounting.Module.CompositeUI.EventConstants;
     using ObdaVel.Infrastructure.Module;
     using ObdaVel.Infrastructure.Module.Controls;
 

@@ -16,9 +16,7 @@ using DevExpress.Utils;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using ObdaVel.Infrastructure.Shared;
-using ObdaVel.Infrastructure.Module.Library;
 using ObdaVel.Infrastructure.Module.Controls;
-using ObdaVel.Infrastructure.Module.Managers;
 using ObdaVel.IndexManager.Client;
 
 namespace ObdaVel.Accounting.Client

@@ -12,7 +12,6 @@ using ObdaVel.Accounting.Shared;
 using System.Collections;
 using ObdaVel.Infrastructure.Module.Controls;
 using System.Reflection;
-using ObdaVel.Infrastructure.System;
 
 namespace ObdaVel.Accounting.Client
 {

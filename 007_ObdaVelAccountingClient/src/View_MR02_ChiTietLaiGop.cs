@@ -15,6 +15,7 @@ using ObdaVel.Accounting.Client.ReportClass;
 using ObdaVel.Infrastructure.Module.Controls;
 using ObdaVel.Infrastructure.Module.Utilities;
 using ObdaVel.Infrastructure.Interface;
+using Microsoft.Practices.ObjectBuilder;
 using DevExpress.Data;
 
 namespace ObdaVel.Accounting.Client
@@ -246,7 +247,7 @@ namespace ObdaVel.Accounting.Client
             List<ERP_Product> dbProducts = SharedData.ERP_ProductList(null);
             List<Shared_ContactGroup> contactGroups = SharedData.ContactGroupList(null);
             List<ContactTypeInfo> contactTypes = SharedData.ContactTypeList(false);
-            List<ObdaVel.Accounting.Shared.Shared_Contact> contacts = SharedData.ContactList(null, IsAdmin);
+            List<ObdaVel.Infrastructure.Shared.Shared_Contact> contacts = SharedData.ContactList(null, IsAdmin);
             List<ProductSearchInfo> products = dbProducts.Select(c => new ProductSearchInfo
             {
                 ProductId = c.Id,

@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using ObdaVel.Infrastructure.Module.Controls;
 using ObdaVel.Infrastructure.Module.Utilities;
-using ObdaVel.Accounting.Client.Core;
-using ObdaVel.SearchEngine;
 using DevExpress.XtraGrid;
 using ObdaVel.Infrastructure.Library;
 using System.ComponentModel;

@@ -2,7 +2,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using Microsoft.Practices.CompositeUI.SmartParts;
-using ObdaVel.Accounting.Client.Core;
 using ObdaVel.Infrastructure.Library;
 using ObdaVel.Infrastructure.Module.Utilities;
 using ObdaVel.Infrastructure.Module;

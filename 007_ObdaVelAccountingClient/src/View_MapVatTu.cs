@@ -11,10 +11,6 @@ using Microsoft.Practices.CompositeUI.Services;
 using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Microsoft.Practices.ObjectBuilder;
-using ObdaVel.Infrastructure.Library.Tree;
-using ObdaVel.Infrastructure.Module.Permission;
-using ObdaVel.Infrastructure.Module.Search;
-using ObdaVel.Infrastructure.Library.Search;
 using ObdaVel.Accounting.Shared;
 using System.Linq;
 

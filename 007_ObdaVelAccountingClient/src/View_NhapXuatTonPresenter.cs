@@ -3,9 +3,6 @@ using ObdaVel.Infrastructure.Interface;
 using ObdaVel.Infrastructure.Library;
 using ObdaVel.Accounting.Shared;
 using ObdaVel.Accounting.Client.Entities;
-using ObdaVel.Accounting.Units;
-using ObdaVel.Accounting.Products;
-using ObdaVel.Accounting.Shared.Helpers;
 using ObdaVel.Infrastructure.Module.Controls;
 
 namespace ObdaVel.Accounting.Client

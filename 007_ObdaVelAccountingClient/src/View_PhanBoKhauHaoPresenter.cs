@@ -60,7 +60,7 @@ namespace ObdaVel.Accounting.Client
                     if (GeneralId.Count() > 0)
                     {
                         MessageHelper.ShowMessage("Tài sản đã được khấu hao trong tháng " + month);
-                        var AssetDepreciationInfoList = (from s in dataContext.Acc_AssetDepreciationDetails
+                        var SavedDepreciationInfoList = (from s in dataContext.Acc_AssetDepreciationDetails
                                                                  where GeneralId.Contains(s.Acc_AssetDepreciation.Id)
                                                                  select new AssetDepreciationInfo
                                                                  {
@@ -76,7 +76,7 @@ namespace ObdaVel.Accounting.Client
                                                                      DepartmentId = s.DepartmentId,
                                                                      DepartmentName = s.Shared_Department.Name
                                                                  }).ToList();
-                        ActionItem.UIThreadCall(() => View.showDetail(GeneralId[0], AssetDepreciationInfoList, month, General[0].AutoCode));
+                        ActionItem.UIThreadCall(() => View.showDetail(GeneralId[0], SavedDepreciationInfoList, month, General[0].AutoCode));
                         return;
                     }
 
@@ -155,11 +155,11 @@ namespace ObdaVel.Accounting.Client
             string AutoCode;
             if (AssetTypeId == 1)
             {
-                AutoCode = AutoGenerateCode.Generate(data, "PhieuKhauHaoTSCD", c.CreateDate);
+                AutoCode = AutoGenerateCode.Generate(data, "PhieuKhauHaoTSCD", c.CreateDate, "");
                 IsAsset = true;
             }
             else
-                AutoCode = AutoGenerateCode.Generate(data, "PhieuPhanBoCCDC", c.CreateDate);
+                AutoCode = AutoGenerateCode.Generate(data, "PhieuPhanBoCCDC", c.CreateDate, "");
             c.AutoCode = AutoCode;
             // Bill type 13 is the type that HuyPhieu passes when it cancels this voucher.
             c.BillTypeId = (byte)13;

@@ -142,7 +142,7 @@ namespace ObdaVel.Accounting.Client
             List<ERP_Product> erp_products = SharedData.ERP_ProductList(null);
             List<Shared_ContactGroup> contactGroups = SharedData.ContactGroupList(null);
             List<ContactTypeInfo> contactTypes = SharedData.ContactTypeList(false);
-            List<ObdaVel.Accounting.Shared.Shared_Contact> contacts = SharedData.ContactList(null, this.IsAdmin);
+            List<ObdaVel.Infrastructure.Shared.Shared_Contact> contacts = SharedData.ContactList(null, this.IsAdmin);
             List<ERP_Employee> employees = SharedData.EmployeeList(null);
             // Staff are listed by person, sorted by full name. The staff combo's value is
             // Shared_Person.Id, and those ids are what the reload passes as staffIds.

@@ -650,7 +650,7 @@ namespace ObdaVel.Accounting.Client
         #region IView_PhieuKeToan Members
 
 
-        public void ShowDataConfig(List<Accounting.Shared.Shared_Contact> contactList, List<Acc_Account> accountList)
+        public void ShowDataConfig(List<Infrastructure.Shared.Shared_Contact> contactList, List<Acc_Account> accountList)
         {
             var data = SharedData.DepartmentList(null);
             cboDept.DataSource = data.Select(c => new FindNameCodeInfo { Code = c.Code, Id = c.Id.ToString(), Name = c.Name }).ToList();

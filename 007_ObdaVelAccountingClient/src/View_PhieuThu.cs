@@ -622,7 +622,7 @@ namespace ObdaVel.Accounting.Client
                         var groupData = gridData.Where(c => c.AccountId > 0).GroupBy( c => c.AccountId).ToList();
                             foreach (var grItem in groupData)
                             {
-                                var  groupDetail = grItem.GroupBy(s => new { s.ContactId ,s .DepartmentId,s.BillCode,s.ReportTaxCode}).ToList();
+                                var  groupDetail = grItem.GroupBy(s => new { s.ContactId ,s .DepartmentId,BillCode = s.BillNo,s.ReportTaxCode}).ToList();
                                 foreach (var detail in groupDetail)
                                 {
                                     lst.Add(new Acc_GeneralDetail
@@ -662,7 +662,7 @@ namespace ObdaVel.Accounting.Client
                         });
                         foreach (var grItem in groupData)
                         {
-                            var groupDetail = grItem.GroupBy(s => new { s.ContactId, s.StoreId, s.DepartmentId, s.BillCode, s.ReportTaxCode }).ToList();
+                            var groupDetail = grItem.GroupBy(s => new { s.ContactId, s.StoreId, s.DepartmentId, BillCode = s.BillNo, s.ReportTaxCode }).ToList();
                             foreach (var detail in groupDetail)
                             {
                                 lst.Add(new Acc_GeneralDetail

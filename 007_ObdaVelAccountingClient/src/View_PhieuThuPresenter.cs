@@ -8,6 +8,7 @@ using ObdaVel.Infrastructure.Library;
 using ObdaVel.Infrastructure.Module;
 using System.Transactions;
 using ObdaVel.Accounting.Client.Utility;
+using Utilities = ObdaVel.Infrastructure.Module.Utilities;
 
 namespace ObdaVel.Accounting.Client
 {

@@ -7,7 +7,6 @@ using ObdaVel.Infrastructure.Module;
 using ObdaVel.Infrastructure.Module.Utilities;
 using ObdaVel.Accounting.Shared;
 using System.Windows.Forms;
-using ObdaVel.Infrastructure.Library.CustomUserControl;
 using ObdaVel.Infrastructure.Library;
 using ObdaVel.Accounting.Client.Utility;
 

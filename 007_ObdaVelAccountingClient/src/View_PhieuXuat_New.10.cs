@@ -10,9 +10,7 @@ using System.Linq.Expressions;
 using ObdaVel.Accounting.Shared;
 using ObdaVel.Accounting.Client.Entities;
 using System.ComponentModel;
-using ObdaVel.Accounting.Client.WindowForm;
 using ObdaVel.Infrastructure.Shared;
-using Infrastructure.Interface;
 using System.Windows.Forms;
 
 namespace ObdaVel.Accounting.Client

@@ -14,14 +14,9 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using ObdaVel.Infrastructure.Library;
-using ObdaVel.Infrastructure.Module.Constants;
-using ObdaVel.Infrastructure.Module.Forms;
 using ObdaVel.Infrastructure.Module.Utilities;
-using ObdaVel.Infrastructure.Shared.Repository;
-using ObdaVel.IndexManager.Services;
 using ObdaVel.Accounting.Client.Utility;
 using ObdaVel.Accounting.Shared;
-using ObdaVel.Infrastructure.Library.IndexServices;
 using ObdaVel.Accounting.Client.ReportClass;
 using ObdaVel.Infrastructure.Module;
 using ObdaVel.Accounting.Client.Entities;
@@ -61,13 +56,13 @@ namespace ObdaVel.Accounting.Client
             txtDiscountDescription.Text = "Chiết khấu thương mại";
 
             // Rows can be added through the bottom new-item row but not deleted from the grid.
-            dradelixGridViewProduct.OptionsBehavior.Editable = true;
-            dradelixGridViewProduct.OptionsBehavior.ReadOnly = false;
-            dradelixGridViewProduct.OptionsView.ShowAutoFilterRow = false;
-            dradelixGridViewProduct.OptionsView.ShowGroupPanel = false;
-            dradelixGridViewProduct.OptionsBehavior.AllowDeleteRows = DevExpress.Utils.DefaultBoolean.False;
-            dradelixGridViewProduct.OptionsBehavior.AllowAddRows = DevExpress.Utils.DefaultBoolean.True;
-            dradelixGridViewProduct.OptionsView.NewItemRowPosition = NewItemRowPosition.Bottom;
+            tqcGridViewProduct.OptionsBehavior.Editable = true;
+            tqcGridViewProduct.OptionsBehavior.ReadOnly = false;
+            tqcGridViewProduct.OptionsView.ShowAutoFilterRow = false;
+            tqcGridViewProduct.OptionsView.ShowGroupPanel = false;
+            tqcGridViewProduct.OptionsBehavior.AllowDeleteRows = DevExpress.Utils.DefaultBoolean.False;
+            tqcGridViewProduct.OptionsBehavior.AllowAddRows = DevExpress.Utils.DefaultBoolean.True;
+            tqcGridViewProduct.OptionsView.NewItemRowPosition = NewItemRowPosition.Bottom;
             colForeignVATAmount.Visible = false;
 
             // The care service code column is shown only to users for whom AccSecurity.IsSO is
@@ -418,23 +413,23 @@ namespace ObdaVel.Accounting.Client
 
         private void btnProductName_EditValueChanged(object sender, EventArgs e)
         {
-            ProductEdit editor = dradelixGridViewProduct.ActiveEditor as ProductEdit;
+            ProductEdit editor = tqcGridViewProduct.ActiveEditor as ProductEdit;
             if (editor != null)
             {
                 if (editor.ProductId.HasValue)
                 {
-                    dradelixGridViewProduct.SetRowCellValue(dradelixGridViewProduct.FocusedRowHandle, colProductId, editor.ProductId.Value);
+                    tqcGridViewProduct.SetRowCellValue(tqcGridViewProduct.FocusedRowHandle, colProductId, editor.ProductId.Value);
 
                     // When a product is picked on the new-item row, that row is committed and the
                     // cursor moves past it, so the next entry starts on a fresh new-item row. The
                     // same sequence runs in cboProductId_EditValueChanged.
-                    if (dradelixGridViewProduct.IsNewItemRow(dradelixGridViewProduct.FocusedRowHandle))
+                    if (tqcGridViewProduct.IsNewItemRow(tqcGridViewProduct.FocusedRowHandle))
                     {
-                        dradelixGridViewProduct.AddNewRow();
-                        dradelixGridViewProduct.MoveNext();
-                        dradelixGridViewProduct.HideEditor();
-                        dradelixGridViewProduct.CancelUpdateCurrentRow();
-                        dradelixGridViewProduct.MoveNext();
+                        tqcGridViewProduct.AddNewRow();
+                        tqcGridViewProduct.MoveNext();
+                        tqcGridViewProduct.HideEditor();
+                        tqcGridViewProduct.CancelUpdateCurrentRow();
+                        tqcGridViewProduct.MoveNext();
                     }
                 }
             }
@@ -442,17 +437,17 @@ namespace ObdaVel.Accounting.Client
 
         private void cboProductId_EditValueChanged(object sender, EventArgs e)
         {
-            if (dradelixGridViewProduct.ActiveEditor != null)
+            if (tqcGridViewProduct.ActiveEditor != null)
             {
-                dradelixGridViewProduct.SetRowCellValue(dradelixGridViewProduct.FocusedRowHandle, colProductId.FieldName, dradelixGridViewProduct.ActiveEditor.EditValue);
+                tqcGridViewProduct.SetRowCellValue(tqcGridViewProduct.FocusedRowHandle, colProductId.FieldName, tqcGridViewProduct.ActiveEditor.EditValue);
 
-                if (dradelixGridViewProduct.IsNewItemRow(dradelixGridViewProduct.FocusedRowHandle))
+                if (tqcGridViewProduct.IsNewItemRow(tqcGridViewProduct.FocusedRowHandle))
                 {
-                    dradelixGridViewProduct.AddNewRow();
-                    dradelixGridViewProduct.MoveNext();
-                    dradelixGridViewProduct.HideEditor();
-                    dradelixGridViewProduct.CancelUpdateCurrentRow();
-                    dradelixGridViewProduct.MoveNext();
+                    tqcGridViewProduct.AddNewRow();
+                    tqcGridViewProduct.MoveNext();
+                    tqcGridViewProduct.HideEditor();
+                    tqcGridViewProduct.CancelUpdateCurrentRow();
+                    tqcGridViewProduct.MoveNext();
                 }
             }
         }
@@ -521,14 +516,14 @@ namespace ObdaVel.Accounting.Client
             }
         }
 
-        private void dradelixGridViewProduct_InvalidRowException(object sender, InvalidRowExceptionEventArgs e)
+        private void tqcGridViewProduct_InvalidRowException(object sender, InvalidRowExceptionEventArgs e)
         {
             // Row validation errors are ignored, so an invalid row does not stop the user with a
             // message box.
             e.ExceptionMode = DevExpress.XtraEditors.Controls.ExceptionMode.Ignore;
         }
 
-        private void dradelixGridViewProduct_InvalidValueException(object sender, DevExpress.XtraEditors.Controls.InvalidValueExceptionEventArgs e)
+        private void tqcGridViewProduct_InvalidValueException(object sender, DevExpress.XtraEditors.Controls.InvalidValueExceptionEventArgs e)
         {
             e.WindowCaption = "Lỗi dữ liệu";
         }

@@ -12,12 +12,8 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using CrystalDecisions.CrystalReports.Engine;
 using System.Windows.Forms;
-using VALDEVIK.IndexManager.Shared;
-using ObdaVel.Accounting.Client.View_Report;
 using DevExpress.Utils;
-using ObdaVel.Accounting.Client.Print;
 using DevExpress.XtraGrid.Columns;
-using VALDEVIK.IndexManager.Shared.Controller;
 
 namespace ObdaVel.Accounting.Client
 {

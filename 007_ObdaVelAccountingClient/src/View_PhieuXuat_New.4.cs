@@ -9,22 +9,15 @@ using ObdaVel.Infrastructure.Library;
 using ObdaVel.Infrastructure.Shared;
 using ObdaVel.Infrastructure.Module;
 using ObdaVel.Infrastructure.Module.Utilities;
-using ObdaVel.Accounting.Client.ClientItem;
 using ObdaVel.Accounting.Client.Utility;
-using ObdaVel.Accounting.Client.ClientEntity;
-using ObdaVel.Accounting.Client.ClientRepos;
 using ObdaVel.Accounting.Client.ReportClass;
-using ObdaVel.Accounting.Client.ClientDataSet;
 using ObdaVel.Accounting.Shared.ClientClass;
 using C1.Win.C1FlexGrid;
 using CrystalDecisions.Shared;
-using ObdaVel.Infrastructure.ClientItem;
 using System.Windows.Forms;
 using ObdaVel.Accounting.Client.Entities;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
-using IndexManager.Client;
-using ObdaVel.Accounting.Client.ClientManager;
 using System.ComponentModel;
 namespace ObdaVel.Accounting.Client
 {

@@ -7,15 +7,11 @@ using System.Windows.Forms;
 using ObdaVel.Infrastructure.Library;
 using ObdaVel.Infrastructure.Module;
 using ObdaVel.Infrastructure.Module.Utilities;
-using ObdaVel.Infrastructure.Linq;
-using ObdaVel.Infrastructure.Link;
 using ObdaVel.Accounting.Client.Entities;
-using ObdaVel.Accounting.Client.Service;
 using ObdaVel.Accounting.Shared;
 using ObdaVel.Accounting.Shared.ClientClass;
 using ObdaVel.Accounting.Client.ReportClass;
 using ObdaVel.Accounting.Client.Utility;
-using ObdaVel.Infrastructure.Library.ClientPermission;
 using ObdaVel.Infrastructure.Module.Controls;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
@@ -606,7 +602,7 @@ namespace ObdaVel.Accounting.Client
         {
             // Exports the product grid as it is shown to a file named PhieuXuat.xls in the old
             // Excel format.
-            dradelixGridControlProduct.ExportToExcel("PhieuXuat.xls");
+            tqcGridControlProduct.ExportToExcel("PhieuXuat.xls");
         }
 
         #endregion

@@ -6,21 +6,16 @@ using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using ObdaVel.Infrastructure.Library;
 using ObdaVel.Infrastructure.Module;
-using ObdaVel.Infrastructure.Module.Bonus;
-using ObdaVel.XtraGridSupport;
 using DevExpress.XtraGrid.Views.Layout;
 using System.Linq;
 using ObdaVel.Infrastructure.Module.Utilities;
 using ObdaVel.Accounting.Shared;
-using ObdaVel.Infrastructure.Shared.Search;
 using ObdaVel.Infrastructure.Shared;
-using ObdaVel.Infrastructure.Library.Module.Search;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using ObdaVel.Accounting.Client.Utility;
 using ObdaVel.Accounting.Client.Entities;
 using DevExpress.XtraGrid.Columns;
-using ObdaVel.Infrastructure.Shared.AccountingInterface;
 using ObdaVel.Accounting.Client.ReportClass;
 
 namespace ObdaVel.Accounting.Client
@@ -32,7 +27,7 @@ namespace ObdaVel.Accounting.Client
         {
             // The store list is loaded before the checks below, so it is fetched even when
             // printing stops at a check.
-            var stores = SharedData.StoreListAll();
+            var stores = SharedData.StoreListAll(null, true);
             // An unsaved voucher has nothing to print, and the report needs generalOld, at least
             // one line and a chosen output store. Only the unsaved case and the missing store show
             // a message; the others return without a word.

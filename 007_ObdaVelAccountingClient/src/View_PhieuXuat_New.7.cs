@@ -4,25 +4,17 @@ using System.Linq;
 using System.Windows.Forms;
 using ObdaVel.Infrastructure.Library;
 using ObdaVel.Accounting.Shared;
-using ObdaVel.Infrastructure.Module.Presenters;
 using Microsoft.Practices.CompositeUI.SmartParts;
-using ObdaVel.Infrastructure.Shared.Entities;
 using ObdaVel.Accounting.Client.Utility;
 using ObdaVel.Infrastructure.Module.Controls;
 using ObdaVel.Infrastructure.Module;
 using ObdaVel.Infrastructure.Shared;
-using ObdaVel.Infrastructure.Library.EvenHandle;
-using ObdaVel.Infrastructure.Module.Presenters.Log;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using ObdaVel.Accounting.Client.Entities;
 using System.Linq.Expressions;
-using ObdaVel.Infrastructure.Module.Common.Extensions;
 using ObdaVel.Infrastructure.Module.Utilities;
-using ObdaVel.Accounting.Client.Print;
 using System.Windows;
-using ObdaVel.Infrastructure.Shared.Helper;
-using ObdaVel.Accounting.ServiceCenter;
 using CrystalDecisions.CrystalReports.Engine;
 
 namespace ObdaVel.Accounting.Client
@@ -239,7 +231,7 @@ namespace ObdaVel.Accounting.Client
             }
             // Everything from here on runs only after every validation has passed, so no check can
             // see a partly built record.
-            general.BillTypeId = (byte)BillIn_Out.Export;
+            general.BillTypeId = ObdaVel.Accounting.Shared.Constants.BillTypeConst.Store_Export;
             general.CreatedById = SystemConfig.UserLoginId;
             general.Description = txtDescription.Text;
             general.InternalNote = txtInternalNote.Text;
@@ -436,7 +428,7 @@ namespace ObdaVel.Accounting.Client
             // not cleared by ClearControl or DataDefault.
             _presenter.GetNextBillNo();
         }
-        private void dradelixGridViewProduct_KeyDown(object sender, KeyEventArgs e)
+        private void tqcGridViewProduct_KeyDown(object sender, KeyEventArgs e)
         {
             // Grid keys act only while adding or editing; in every other state the key press is
             // ignored.
@@ -452,7 +444,7 @@ namespace ObdaVel.Accounting.Client
                 _View.Show("Danh sách Dịch vụ");
                 if (_View.Instance.Service != null)
                 {
-                    var item = dradelixGridViewProduct.GetRow(dradelixGridViewProduct.FocusedRowHandle) as StoreBillDetailInfo;
+                    var item = tqcGridViewProduct.GetRow(tqcGridViewProduct.FocusedRowHandle) as StoreBillDetailInfo;
                     // With no focused row, the chosen service goes onto a new line added at the
                     // end of the list.
                     if (item == null)
@@ -465,14 +457,14 @@ namespace ObdaVel.Accounting.Client
                     int moveIndex = bdlStoreDetail.IndexOf(item);
                     // Moves the focus by the offset from the focused row to the edited item, so
                     // the edited line ends up focused.
-                    dradelixGridViewProduct.MoveBy(moveIndex - dradelixGridViewProduct.FocusedRowHandle);
+                    tqcGridViewProduct.MoveBy(moveIndex - tqcGridViewProduct.FocusedRowHandle);
                     bdlStoreDetail.ResetBindings();
                 }
             }
             else if (e.KeyCode == Keys.Delete)
             {
 
-                var item = dradelixGridViewProduct.GetRow(dradelixGridViewProduct.FocusedRowHandle) as StoreBillDetailInfo;
+                var item = tqcGridViewProduct.GetRow(tqcGridViewProduct.FocusedRowHandle) as StoreBillDetailInfo;
                 if (item != null)
                 {
                     // Lines cannot be deleted once the slip is marked FireCompleted, or when a

@@ -68,7 +68,7 @@ namespace ObdaVel.Accounting.Client
             cboPayment.ValueMember = "Id";
             cboPayment.DataSource = listPaymentType;
             bdlStoreDetail = new BindingList<StoreBillDetailInfo>();
-            dradelixGridControlProduct.DataSource = bdlStoreDetail;
+            tqcGridControlProduct.DataSource = bdlStoreDetail;
         }
 
         private void DataDefault()
@@ -128,8 +128,8 @@ namespace ObdaVel.Accounting.Client
                     // editable.
                     if (this.storeBillOld.FireCompleted ?? false)
                     {
-                        dradelixGridViewProduct.OptionsBehavior.AllowAddRows = DevExpress.Utils.DefaultBoolean.False;
-                        dradelixGridViewProduct.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.None;
+                        tqcGridViewProduct.OptionsBehavior.AllowAddRows = DevExpress.Utils.DefaultBoolean.False;
+                        tqcGridViewProduct.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.None;
                         colProductId.OptionsColumn.AllowEdit = false;
                         colProductId.OptionsColumn.ReadOnly = true;
                         colProductName.OptionsColumn.AllowEdit = false;
@@ -139,8 +139,8 @@ namespace ObdaVel.Accounting.Client
                     }
                     else
                     {
-                        dradelixGridViewProduct.OptionsBehavior.AllowAddRows = DevExpress.Utils.DefaultBoolean.True;
-                        dradelixGridViewProduct.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
+                        tqcGridViewProduct.OptionsBehavior.AllowAddRows = DevExpress.Utils.DefaultBoolean.True;
+                        tqcGridViewProduct.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
                         colProductId.OptionsColumn.AllowEdit = true;
                         colProductId.OptionsColumn.ReadOnly = false;
                         colProductName.OptionsColumn.AllowEdit = true;
@@ -225,19 +225,19 @@ namespace ObdaVel.Accounting.Client
             this.txtDebitAmount.ReadOnly = true;
             num_Unpaid.ReadOnly = locked;
 
-            this.dradelixGridViewProduct.OptionsBehavior.Editable = !locked;
-            this.dradelixGridViewProduct.OptionsBehavior.ReadOnly = locked;
+            this.tqcGridViewProduct.OptionsBehavior.Editable = !locked;
+            this.tqcGridViewProduct.OptionsBehavior.ReadOnly = locked;
             // Locking leaves the column flags unchanged. Unlocking always restores them, so any
             // FireCompleted restriction must be re-applied after LockControl(false).
             if (locked)
             {
-                dradelixGridViewProduct.OptionsBehavior.AllowAddRows = DevExpress.Utils.DefaultBoolean.False;
-                dradelixGridViewProduct.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.None;
+                tqcGridViewProduct.OptionsBehavior.AllowAddRows = DevExpress.Utils.DefaultBoolean.False;
+                tqcGridViewProduct.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.None;
             }
             else
             {
-                dradelixGridViewProduct.OptionsBehavior.AllowAddRows = DevExpress.Utils.DefaultBoolean.True;
-                dradelixGridViewProduct.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
+                tqcGridViewProduct.OptionsBehavior.AllowAddRows = DevExpress.Utils.DefaultBoolean.True;
+                tqcGridViewProduct.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
                 colProductId.OptionsColumn.AllowEdit = true;
                 colProductId.OptionsColumn.ReadOnly = false;
                 colProductName.OptionsColumn.AllowEdit = true;
@@ -311,7 +311,7 @@ namespace ObdaVel.Accounting.Client
             // voucher.
             bdlStoreDetail = new BindingList<StoreBillDetailInfo>();
             this.accountPanel1.SetDataSource(new List<Acc_GeneralDetail>());
-            dradelixGridControlProduct.DataSource = bdlStoreDetail;
+            tqcGridControlProduct.DataSource = bdlStoreDetail;
             num_Unpaid.Value = 0;
             // The VAT and store defaults are re-applied because clear() has reset their combos to
             // index 0.
@@ -394,7 +394,7 @@ namespace ObdaVel.Accounting.Client
                 this.txtBillNo.Text = storeBill.BillNo;
                 txtReportTaxCode.Text = storeBill.ReportTaxCode;
                 txtSeriNo.Text = storeBill.SerriNo;
-                num_Unpaid.Value = storeBill.ForeignUnpaidAmount ?? 0;
+                num_Unpaid.Value = storeBill.ForeignUnpaidAmount;
                 // The output store comes from the first line that has one. If no line has a store,
                 // the current selection stays.
                 var detail = listDetail.FirstOrDefault(c => c.OutputStoreId != null);
@@ -431,7 +431,7 @@ namespace ObdaVel.Accounting.Client
                 var listInfo = listDetail.Select(c => new StoreBillDetailInfo(c)).ToList();
                 this.accountPanel1.SetDataSource(generalDetail);
                 bdlStoreDetail = new BindingList<StoreBillDetailInfo>(listInfo);
-                dradelixGridControlProduct.DataSource = bdlStoreDetail;
+                tqcGridControlProduct.DataSource = bdlStoreDetail;
 
                 // Inventory is read from products below, so these two calls come first.
                 this.FilDataProduct();
@@ -444,7 +444,7 @@ namespace ObdaVel.Accounting.Client
                     // counts as 0. Lines with no matching product keep their current Inventory.
                     foreach (var item in listInfo)
                     {
-                        var product = products.FirstOrDefault(c => c.Id == item.ProductId);
+                        var product = products.FirstOrDefault(c => c.ProductId == item.ProductId);
                         if (product != null)
                             item.Inventory = product.Quantity ?? 0;
                     }

@@ -18,6 +18,7 @@ namespace ObdaVel.Accounting.Client
     public partial class View_PhieuXuat_New : IXSATORUserControl, IView_PhieuXuat_New
     {
         #region Proverties
+        byte itr;
         public byte MethodId
         {
             get { return itr; }

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using PopupEditHelper;
 using ObdaVel.Accounting.Client.Controls;
 using ObdaVel.Accounting.Client.Entities;
 using ObdaVel.Accounting.Client.Utility;
@@ -17,8 +16,6 @@ using Microsoft.Practices.CompositeUI.EventBroker;
 using Microsoft.Practices.ObjectBuilder;
 using ObdaVel.Infrastructure.Library;
 using ObdaVel.Infrastructure.Module;
-using ObdaVel.Infrastructure.Module.Converter;
-using ObdaVel.Infrastructure.Module.Services;
 using ObdaVel.Infrastructure.Module.Utilities;
 
 using ObdaVel.Accounting.Shared.ClientClass;
@@ -26,7 +23,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.Utils;
 using ObdaVel.Infrastructure.Module.Controls;
 using DevExpress.XtraGrid.Columns;
-using ObdaVel.Accounting.Client.CrystalReportTemplate;
 
 using System.Collections.Concurrent;
 using System.IO.Compression;

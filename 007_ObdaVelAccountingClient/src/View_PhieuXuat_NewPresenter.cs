@@ -131,7 +131,7 @@ namespace ObdaVel.Accounting.Client
 
                     // Only a slip of the issue type belonging to the current center is returned;
                     // otherwise the view receives null.
-                    var storeBill = data.Acc_StoreBills.FirstOrDefault(c => c.Acc_General.ERP_SubBranch.CenterId == SystemConfig.CenterId && c.Acc_General.BillTypeId == (int)BillTypes.PhieuXuat && c.Id == id);
+                    var storeBill = data.Acc_StoreBills.FirstOrDefault(c => c.Acc_General.ERP_SubBranch.CenterId == SystemConfig.CenterId && c.Acc_General.BillTypeId == ObdaVel.Accounting.Shared.Constants.BillTypeConst.Store_Export && c.Id == id);
                     ActionItem.UIThreadCall(() => View.Show_DataById(storeBill));
                 }
             });
@@ -210,7 +210,7 @@ namespace ObdaVel.Accounting.Client
                 data.GetSOOrderState(orderId, ref state);
                 // An order at or past the export-accepted state already has a slip, so a second
                 // one is refused.
-                if (state >= (int)SoOrderState.AcceptExport)
+                if (state >= ObdaVel.Accounting.Shared.Constants.OrderState.DaTaoPhieuXuat)
                 {
                     var order = data.SO_Orders.FirstOrDefault(c => c.Id == orderId);
                     throw new Exception($"Đơn hàng {order.AutoCode} đã được tạo phiếu xuất.");

@@ -475,7 +475,7 @@ namespace ObdaVel.Accounting.Client
                         // A request may keep the current state or move it forward, but never to a
                         // lower state than the one the order already has.
                         if (currentState > stateId)
-                            throw new Exception($"Đơn hàng {order.AutoCode} đã được xử lý.\nTrạng thái hiện tại là: {Constants.OrderState.GetName(currentState.GetValueOrDefault(0))}");
+                            throw new Exception($"Đơn hàng {order.AutoCode} đã được xử lý.\nTrạng thái hiện tại là: {Shared.Constants.OrderState.GetName(currentState.GetValueOrDefault(0))}");
 
 
 

@@ -562,6 +562,21 @@ namespace ObdaVel.Accounting.Client
         }
 
 
+        /// <summary>
+        /// Trạng thái đơn hàng sau khi duyệt (approve) hay không duyệt ở bước QuyenXem; null khi bước
+        /// đó không duyệt. Không duyệt công nợ thì đơn chuyển sang chờ bảo lãnh.
+        /// </summary>
+        public static int? ReviewState(int quyenXem, bool approve)
+        {
+            switch (quyenXem)
+            {
+                case 4: return approve ? ObdaVel.Accounting.Shared.Constants.OrderState.DaDuyetGia : ObdaVel.Accounting.Shared.Constants.OrderState.TuChoi;
+                case 1: return approve ? ObdaVel.Accounting.Shared.Constants.OrderState.DaDuyetCongNo : ObdaVel.Accounting.Shared.Constants.OrderState.ChoBaoLanh;
+                case 3: return approve ? ObdaVel.Accounting.Shared.Constants.OrderState.DaBaoLanh : ObdaVel.Accounting.Shared.Constants.OrderState.TuChoi;
+                default: return null;
+            }
+        }
+
         public static int StateOrder(int orderId)
         {
             using (var plp = ERPSystemHelper.CreateInstance())

@@ -8,7 +8,6 @@ using ObdaVel.Infrastructure.Module.Utilities;
 using ObdaVel.Infrastructure.Module.Controls;
 using DevExpress.XtraGrid.Columns;
 using System.ComponentModel;
-using Infrastructure.Interface;
 using System.Drawing;
 
 namespace ObdaVel.Accounting.Client

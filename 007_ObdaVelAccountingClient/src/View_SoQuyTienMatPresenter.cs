@@ -6,6 +6,7 @@ using ObdaVel.Infrastructure.Library;
 using ObdaVel.Accounting.Shared;
 using System.Data.Linq;
 using ObdaVel.Infrastructure.Module.Utilities;
+using ObdaVel.Infrastructure.Library.InterLinq;
 
 namespace ObdaVel.Accounting.Client
 {

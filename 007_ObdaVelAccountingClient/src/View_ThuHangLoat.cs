@@ -20,6 +20,7 @@ using Microsoft.Practices.ObjectBuilder;
 using Microsoft.Practices.CompositeUI.Commands;
 using ObdaVel.Infrastructure.Module.Utilities;
 using Microsoft.Practices.CompositeUI.SmartParts;
+using ClientClass = ObdaVel.Accounting.Shared.ClientClass;
 
 namespace ObdaVel.Accounting.Client
 {
@@ -214,7 +215,7 @@ namespace ObdaVel.Accounting.Client
             List<ERP_Product> products = SharedData.ERP_ProductList(null);
             List<Shared_ContactGroup> contactGroups = SharedData.ContactGroupList(null);
             List<ContactTypeInfo> contactTypes = SharedData.ContactTypeList(false);
-            List<ObdaVel.Accounting.Shared.Shared_Contact> contacts = SharedData.ContactList(null, true);
+            List<ObdaVel.Infrastructure.Shared.Shared_Contact> contacts = SharedData.ContactList(null, true);
             employees = SharedData.EmployeeAllList(null);
 
             // BillType 3 keeps methods with MethodType 1 and BillType 2 keeps MethodType 2, each

@@ -40,7 +40,7 @@ namespace ObdaVel.Accounting.Client
                     // because Count is read directly.
                     if (branchIds.Count > 0)
                     {
-                        predicate = PredicateBuilder.And<sp_StoreBillListResult>(predicate, c => branchIds.Contains(c.BranchId));
+                        predicate = PredicateBuilder.And<sp_StoreBillListResult>(predicate, c => branchIds.Contains((short)c.BranchId));
                     }
                     if (methodIds.Count > 0)
                     {
@@ -86,7 +86,7 @@ namespace ObdaVel.Accounting.Client
                                           Description = c.Description,
                                           InputStoreName = c.InputStoreName,
                                           OutputStoreName = c.OutputStoreName,
-                                          Quantity = c.Quantity ?? 0,
+                                          Quantity = (int)(c.Quantity ?? 0),
                                           ProductAmount = c.ProductAmount ?? 0,
                                           VAT = (short?)c.VAT ,
                                           VATAmount = c.VATAmount,

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using ObdaVel.Accounting.Shared;
-using ObdaVel.Accounting.Client.Location;
 using ObdaVel.Infrastructure.Interface;
 using Library = ObdaVel.Infrastructure.Library;
 using System.Data.SqlClient;

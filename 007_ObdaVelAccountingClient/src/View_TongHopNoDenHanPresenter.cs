@@ -9,7 +9,6 @@ using ObdaVel.Accounting.Client.Utility;
 using ObdaVel.Accounting.Shared;
 using ObdaVel.Infrastructure.Interface;
 using ObdaVel.Infrastructure.Library;
-using ObdaVel.Infrastructure.Library.Localization;
 
 namespace ObdaVel.Accounting.Client
 {

@@ -51,13 +51,13 @@ namespace ObdaVel.Accounting.Client
                     
                     if (storeImei != null)
                     {
-                        List<Shared.Store_LogImei> lstImei = db.Store_LogImeis.Where(s => s.ImeiId == storeImei.Id).ToList();
+                        List<Store_LogImei> lstImei = db.Store_LogImeis.Where(s => s.ImeiId == storeImei.Id).ToList();
                         // If the serial exists but has no log rows, the list stays empty and the
                         // product, branch and flag are still filled in below.
                         if (lstImei.Count > 0)
                         {
                             lstResult = new List<TraCuuImei>();
-                            foreach (Shared.Store_LogImei itemImei in lstImei)
+                            foreach (Store_LogImei itemImei in lstImei)
                             {
                                 TraCuuImei itemResult = new TraCuuImei();
                                 itemResult.BranchId = itemImei.Acc_StoreBillDetail.Acc_StoreBill.Acc_General.BranchId;
@@ -97,7 +97,7 @@ namespace ObdaVel.Accounting.Client
                         if (storeImei != null)
                         {
                             // A null flag counts as false.
-                            rac = storeImei.AddByUser ?? false;
+                            rac = storeImei.AddByUser;
 
                             // Product and center come from the serial's last recorded ids. They
                             // stay empty strings when no matching row exists.

@@ -10,7 +10,6 @@ using ObdaVel.Accounting.Client;
 using ObdaVel.Accounting.Client.Utility;
 using System.Data.SqlClient;
 using Microsoft.Practices.CompositeUI.EventBroker;
-using ObdaVel.Accounting.Client.VMPD01;
 using Microsoft.Practices.CompositeUI.Commands;
 using System.Windows.Controls;
 

@@ -25,7 +25,7 @@ namespace ObdaVel.Accounting.Shared
         [DataMember]
         public int CurrentValue { get; set; }
         [DataMember]
-        public int DepartmentId { get; set; }
+        public int? DepartmentId { get; set; }
         [DataMember]
         public string Name { get; set; }
         [DataMember]
@@ -136,7 +136,7 @@ namespace ObdaVel.Accounting.Shared
         [DataMember]
         public string ContactCode { get; set; }
         [DataMember]
-        public short ContactGroupId { get; set; }
+        public short? ContactGroupId { get; set; }
         [DataMember]
         public string ContactGroupName { get; set; }
         [DataMember]
@@ -144,7 +144,7 @@ namespace ObdaVel.Accounting.Shared
         [DataMember]
         public string ContactName { get; set; }
         [DataMember]
-        public int ContactProvinceId { get; set; }
+        public short? ContactProvinceId { get; set; }
         [DataMember]
         public string ContactProvinceName { get; set; }
         [DataMember]
@@ -232,7 +232,7 @@ namespace ObdaVel.Accounting.Shared
         [DataMember]
         public string SeriNo { get; set; }
         [DataMember]
-        public int? StoreId { get; set; }
+        public short? StoreId { get; set; }
         [DataMember]
         public string StoreName { get; set; }
         [DataMember]
@@ -472,6 +472,14 @@ namespace ObdaVel.Accounting.Shared
         public string ProductCode { get; set; }
         [DataMember]
         public string ProductName { get; set; }
+        [DataMember]
+        public decimal? Debit { get; set; }
+        [DataMember]
+        public decimal? Credit { get; set; }
+        [DataMember]
+        public decimal? ForeignDebit { get; set; }
+        [DataMember]
+        public decimal? ForeignCredit { get; set; }
     }
 
     [DataContract]
@@ -586,6 +594,24 @@ namespace ObdaVel.Accounting.Shared
         public decimal? PaidAmount { get; set; }
         [DataMember]
         public decimal ForeignPriceAfterTax { get; set; }
+        [DataMember]
+        public decimal ForeignPrice { get; set; }
+        [DataMember]
+        public decimal Amount { get; set; }
+        [DataMember]
+        public decimal ForeignAmount { get; set; }
+        [DataMember]
+        public decimal ProductAmount { get; set; }
+        [DataMember]
+        public decimal ForeignProductAmount { get; set; }
+        [DataMember]
+        public decimal? VATAmount { get; set; }
+        [DataMember]
+        public decimal? ForeignVATAmount { get; set; }
+        [DataMember]
+        public decimal? ForeignFeeAmount { get; set; }
+        [DataMember]
+        public string ReferenceExport { get; set; }
     }
 
     /// <summary>

@@ -15,7 +15,7 @@ namespace ObdaVel.Accounting.Shared
 		
 		private int _Id;
 		
-		private string _Quanity;
+		private int _Quanity;
 		
 		private int _ProductId;
 		
@@ -46,8 +46,8 @@ namespace ObdaVel.Accounting.Shared
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Quanity", DbType="NVarChar(255)")]
-		public string Quanity
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Quanity", DbType="Int NOT NULL")]
+		public int Quanity
 		{
 			get
 			{

@@ -43,7 +43,7 @@ namespace ObdaVel.Infrastructure.Module
         /// Nạp mẫu báo cáo (đường dẫn tính từ thư mục chương trình), gán dữ liệu, tham số theo từng cặp tên/giá trị
         /// và hiện báo cáo này.
         /// </summary>
-        public ReportDocument SetupReport(string path, IEnumerable data, List<string> names, List<object> values, IEnumerable logo = null)
+        public ReportDocument SetupReport(string path, IEnumerable data, IList<string> names, IList<object> values, IEnumerable logo = null)
         {
             ReportDocument report = Setup(path, data, names, values, logo);
             ReportSouce = report;
@@ -54,7 +54,7 @@ namespace ObdaVel.Infrastructure.Module
         /// Nạp mẫu báo cáo, gán dữ liệu và tham số; tên và giá trị đi theo cùng vị trí.
         /// Trả null (đã báo lỗi) khi không nạp được mẫu.
         /// </summary>
-        public static ReportDocument Setup(string path, IEnumerable data, List<string> names, List<object> values, IEnumerable logo)
+        public static ReportDocument Setup(string path, IEnumerable data, IList<string> names, IList<object> values, IEnumerable logo)
         {
             var report = new ReportDocument();
             try

@@ -19,7 +19,7 @@ namespace ObdaVel.Accounting.Shared
 		
 		private decimal _Amount;
 		
-		private System.DateTime _BillDate;
+		private System.Nullable<System.DateTime> _BillDate;
 		
 		private string _BillNo;
 		
@@ -35,7 +35,7 @@ namespace ObdaVel.Accounting.Shared
 		
 		private int _CostItemId;
 		
-		private int _DepartmentId;
+		private System.Nullable<int> _DepartmentId;
 		
 		private string _Description;
 		
@@ -45,11 +45,11 @@ namespace ObdaVel.Accounting.Shared
 		
 		private int _Id;
 		
-		private int _ProjectId;
+		private System.Nullable<int> _ProjectId;
 		
 		private string _ReportTaxCode;
 		
-		private int _SaleEmpId;
+		private System.Nullable<int> _SaleEmpId;
 		
 		private string _SerialNo;
 		
@@ -131,8 +131,8 @@ namespace ObdaVel.Accounting.Shared
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_BillDate", DbType="DateTime NOT NULL")]
-		public System.DateTime BillDate
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_BillDate", DbType="DateTime")]
+		public System.Nullable<System.DateTime> BillDate
 		{
 			get
 			{
@@ -275,8 +275,8 @@ namespace ObdaVel.Accounting.Shared
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DepartmentId", DbType="Int NOT NULL")]
-		public int DepartmentId
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DepartmentId", DbType="Int")]
+		public System.Nullable<int> DepartmentId
 		{
 			get
 			{
@@ -365,8 +365,8 @@ namespace ObdaVel.Accounting.Shared
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ProjectId", DbType="Int NOT NULL")]
-		public int ProjectId
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ProjectId", DbType="Int")]
+		public System.Nullable<int> ProjectId
 		{
 			get
 			{
@@ -401,8 +401,8 @@ namespace ObdaVel.Accounting.Shared
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_SaleEmpId", DbType="Int NOT NULL")]
-		public int SaleEmpId
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_SaleEmpId", DbType="Int")]
+		public System.Nullable<int> SaleEmpId
 		{
 			get
 			{
@@ -568,7 +568,7 @@ namespace ObdaVel.Accounting.Shared
 					}
 					else
 					{
-						this._ProjectId = default(int);
+						this._ProjectId = default(System.Nullable<int>);
 					}
 					this.SendPropertyChanged("ERP_Project");
 				}
@@ -632,7 +632,7 @@ namespace ObdaVel.Accounting.Shared
 					}
 					else
 					{
-						this._DepartmentId = default(int);
+						this._DepartmentId = default(System.Nullable<int>);
 					}
 					this.SendPropertyChanged("Shared_Department");
 				}

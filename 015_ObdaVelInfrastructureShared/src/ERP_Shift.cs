@@ -19,7 +19,7 @@ namespace ObdaVel.Accounting.Shared
 		
 		private string _Name;
 		
-		private string _OrderInDay;
+		private short _OrderInDay;
 		
 		private EntitySet<SO_ShiftDefine> _SO_ShiftDefines;
 		
@@ -82,8 +82,8 @@ namespace ObdaVel.Accounting.Shared
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_OrderInDay", DbType="NVarChar(255)")]
-		public string OrderInDay
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_OrderInDay", DbType="SmallInt NOT NULL")]
+		public short OrderInDay
 		{
 			get
 			{

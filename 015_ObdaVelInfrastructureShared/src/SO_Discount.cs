@@ -31,7 +31,7 @@ namespace ObdaVel.Accounting.Shared
 		
 		private int _OffForReferId;
 		
-		private string _OffForType;
+		private int _OffForType;
 		
 		private int _TakeReferId;
 		
@@ -220,8 +220,8 @@ namespace ObdaVel.Accounting.Shared
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_OffForType", DbType="NVarChar(255)")]
-		public string OffForType
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_OffForType", DbType="Int NOT NULL")]
+		public int OffForType
 		{
 			get
 			{

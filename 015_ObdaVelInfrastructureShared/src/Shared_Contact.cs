@@ -31,6 +31,8 @@ namespace ObdaVel.Infrastructure.Shared
 		
 		private string _Fax;
 		
+		private System.Nullable<int> _ParentId;
+		
 		private int _Id;
 		
 		private bool _Inactive;
@@ -228,6 +230,24 @@ namespace ObdaVel.Infrastructure.Shared
 					this.SendPropertyChanging();
 					this._Email = value;
 					this.SendPropertyChanged("Email");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ParentId", DbType="Int")]
+		public System.Nullable<int> ParentId
+		{
+			get
+			{
+				return this._ParentId;
+			}
+			set
+			{
+				if ((this._ParentId != value))
+				{
+					this.SendPropertyChanging();
+					this._ParentId = value;
+					this.SendPropertyChanged("ParentId");
 				}
 			}
 		}

@@ -23,9 +23,12 @@ namespace ObdaVel.Accounting.Shared
 		
 		private EntityRef<ERP_Product> _ERP_Product;
 		
+		private EntityRef<ERP_Store> _ERP_Store;
+		
 		public Store_CurrentInventory()
 		{
 			this._ERP_Product = default(EntityRef<ERP_Product>);
+			this._ERP_Store = default(EntityRef<ERP_Store>);
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Id", AutoSync=AutoSync.OnInsert, DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
@@ -130,6 +133,21 @@ namespace ObdaVel.Accounting.Shared
 					}
 					this.SendPropertyChanged("ERP_Product");
 				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="ERP_Store_Store_CurrentInventory", Storage="_ERP_Store", ThisKey="StoreId", OtherKey="Id", IsForeignKey=true)]
+		public ERP_Store ERP_Store
+		{
+			get
+			{
+				return this._ERP_Store.Entity;
+			}
+			set
+			{
+				this.SendPropertyChanging();
+				this._ERP_Store.Entity = value;
+				this.SendPropertyChanged("ERP_Store");
 			}
 		}
 		

@@ -10,7 +10,7 @@ namespace ObdaVel.Accounting.Shared
 	public partial class sp_OrderListResult
 	{
 		
-		private decimal _Amount;
+		private System.Nullable<decimal> _Amount;
 		
 		private string _AutoCode;
 		
@@ -40,9 +40,9 @@ namespace ObdaVel.Accounting.Shared
 		
 		private int _OrderId;
 		
-		private decimal _ProductAmount;
+		private System.Nullable<decimal> _ProductAmount;
 		
-		private decimal _Quantity;
+		private System.Nullable<int> _Quantity;
 		
 		private System.DateTime _ReviewByDate;
 		
@@ -62,10 +62,10 @@ namespace ObdaVel.Accounting.Shared
 		
 		private string _StoreName;
 		
-		private string _Timestamp;
+		private System.Data.Linq.Binary _Timestamp;
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Amount", DbType="Money NOT NULL")]
-		public decimal Amount
+		public System.Nullable<decimal> Amount
 		{
 			get
 			{
@@ -305,7 +305,7 @@ namespace ObdaVel.Accounting.Shared
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ProductAmount", DbType="Money NOT NULL")]
-		public decimal ProductAmount
+		public System.Nullable<decimal> ProductAmount
 		{
 			get
 			{
@@ -321,7 +321,7 @@ namespace ObdaVel.Accounting.Shared
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Quantity", DbType="Money NOT NULL")]
-		public decimal Quantity
+		public System.Nullable<int> Quantity
 		{
 			get
 			{
@@ -481,7 +481,7 @@ namespace ObdaVel.Accounting.Shared
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Timestamp", DbType="NVarChar(255)")]
-		public string Timestamp
+		public System.Data.Linq.Binary Timestamp
 		{
 			get
 			{

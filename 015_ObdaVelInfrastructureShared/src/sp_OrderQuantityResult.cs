@@ -10,9 +10,9 @@ namespace ObdaVel.Accounting.Shared
 	public partial class sp_OrderQuantityResult
 	{
 		
-		private System.Nullable<decimal> _ExportQuantity;
+		private System.Nullable<int> _ExportQuantity;
 		
-		private System.Nullable<decimal> _OrderQuantity;
+		private System.Nullable<int> _OrderQuantity;
 		
 		private string _ProductCode;
 		
@@ -25,7 +25,7 @@ namespace ObdaVel.Accounting.Shared
 		private string _StoreName;
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ExportQuantity", DbType="Money")]
-		public System.Nullable<decimal> ExportQuantity
+		public System.Nullable<int> ExportQuantity
 		{
 			get
 			{
@@ -41,7 +41,7 @@ namespace ObdaVel.Accounting.Shared
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_OrderQuantity", DbType="Money")]
-		public System.Nullable<decimal> OrderQuantity
+		public System.Nullable<int> OrderQuantity
 		{
 			get
 			{

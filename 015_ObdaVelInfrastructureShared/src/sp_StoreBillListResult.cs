@@ -26,6 +26,10 @@ namespace ObdaVel.Accounting.Shared
 		
 		private System.Nullable<int> _ContactId;
 		
+		private System.Nullable<short> _ContactGroupId;
+		
+		private System.Nullable<short> _ContactType;
+		
 		private string _ContactName;
 		
 		private string _ContactTaxCode;
@@ -188,6 +192,38 @@ namespace ObdaVel.Accounting.Shared
 				if ((this._ContactAddress != value))
 				{
 					this._ContactAddress = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ContactGroupId", DbType="SmallInt")]
+		public System.Nullable<short> ContactGroupId
+		{
+			get
+			{
+				return this._ContactGroupId;
+			}
+			set
+			{
+				if ((this._ContactGroupId != value))
+				{
+					this._ContactGroupId = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ContactType", DbType="SmallInt")]
+		public System.Nullable<short> ContactType
+		{
+			get
+			{
+				return this._ContactType;
+			}
+			set
+			{
+				if ((this._ContactType != value))
+				{
+					this._ContactType = value;
 				}
 			}
 		}

@@ -99,7 +99,7 @@ namespace VALDEVIK.Retail.Client
         private void Analys(bool IsCall)
         {
             this.dradelixGridView1.CloseEditor();
-            _presenter.GetAnalys(weekControl1.FromDate, weekControl1.ToDate, SystemConfig.CenterId, BranchId, ContactGroupId, IsCall);
+            _presenter.GetAnalys(weekControl1.FromDate.Value, weekControl1.ToDate.Value, SystemConfig.CenterId, BranchId, ContactGroupId, IsCall);
         }
 
         /// <summary>

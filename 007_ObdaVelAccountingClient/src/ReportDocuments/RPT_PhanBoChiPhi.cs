@@ -12,7 +12,7 @@ namespace ObdaVel.Accounting.Client.ReportDocuments
 	/// indexed 0 to 3, and both dates come first. Code that fills center details by index from the
 	/// other two reports would therefore write dates here.
 	/// </summary>
-	public class RPT_PhanBoChiPhi : ReportClass
+	public class RPT_PhanBoChiPhi : CrystalDecisions.CrystalReports.Engine.ReportClass
 	{
 		public RPT_PhanBoChiPhi()
 		{

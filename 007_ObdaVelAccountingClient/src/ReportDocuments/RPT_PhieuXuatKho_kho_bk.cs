@@ -12,7 +12,7 @@ namespace ObdaVel.Accounting.Client.ReportDocuments
 	/// voucher, sections and parameters are bound by position, so the order in the .rpt decides
 	/// which field each property returns.
 	/// </summary>
-	public class RPT_PhieuXuatKho_kho_bk : ReportClass
+	public class RPT_PhieuXuatKho_kho_bk : CrystalDecisions.CrystalReports.Engine.ReportClass
 	{
 		public RPT_PhieuXuatKho_kho_bk()
 		{

@@ -9,7 +9,7 @@ namespace ObdaVel.Accounting.Client.ReportDocuments
 	/// Typed wrapper over the embedded rpt_ChiTietLaiGop.rpt. As with the journal report, all
 	/// access is by position and tied to that file's layout.
 	/// </summary>
-	public class rpt_ChiTietLaiGop : ReportClass
+	public class rpt_ChiTietLaiGop : CrystalDecisions.CrystalReports.Engine.ReportClass
 	{
 		public rpt_ChiTietLaiGop()
 		{

@@ -13,7 +13,7 @@ namespace ObdaVel.Accounting.Client.ReportDocuments
 	/// Reordering or inserting a parameter in the designer shifts all later indexes, and these
 	/// properties then return a different field without any error.
 	/// </summary>
-	public class rpt_KeToanPhieuNhapHang : ReportClass
+	public class rpt_KeToanPhieuNhapHang : CrystalDecisions.CrystalReports.Engine.ReportClass
 	{
 		public rpt_KeToanPhieuNhapHang()
 		{

@@ -9,7 +9,7 @@ namespace ObdaVel.Accounting.Client.ReportDocuments
 	/// Typed wrapper over the embedded rpt_NhatKyNhapXuat.rpt. Every section and parameter is
 	/// reached by position, so this class and the .rpt file must change together.
 	/// </summary>
-	public class rpt_NhatKyNhapXuat : ReportClass
+	public class rpt_NhatKyNhapXuat : CrystalDecisions.CrystalReports.Engine.ReportClass
 	{
 		public rpt_NhatKyNhapXuat()
 		{

@@ -7,7 +7,7 @@ namespace ObdaVel.Accounting.Client.ReportDocuments
     /// <summary>
     /// Summary description for rpt_PhieuXuatKho_Garvevia.
     /// </summary>
-    public class rpt_PhieuXuatKho_Garvevia : ReportClass
+    public class rpt_PhieuXuatKho_Garvevia : CrystalDecisions.CrystalReports.Engine.ReportClass
     {
         public rpt_PhieuXuatKho_Garvevia() : base()
         {

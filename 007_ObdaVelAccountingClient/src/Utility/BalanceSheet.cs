@@ -11,7 +11,6 @@ using Microsoft.Practices.CompositeUI.UIElements;
 using DevExpress.XtraEditors;
 using ObdaVel.Accounting.Client.Utility;
 using ObdaVel.Accounting.Shared;
-using VALDEVIK.Infrastructure.Shared;
 
 namespace ObdaVel.Accounting.Client.Utility
 {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ObdaVel.Accounting.Shared;
+using ObdaVel.Accounting.Shared.ClientClass;
 
 namespace ObdaVel.Accounting.Client.Utility
 {

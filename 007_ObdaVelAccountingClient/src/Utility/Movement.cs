@@ -132,6 +132,60 @@ namespace ObdaVel.Accounting.Client.Utility
         }
 
         /// <summary>
+        /// Chạy các bút toán kết chuyển theo thứ tự của mẫu. Mỗi bút toán có số được thêm vào
+        /// MovementResult và ghi vào phát sinh tháng của hai tài khoản, để bút toán sau (911) thấy
+        /// số đã chuyển. Bút toán cuối chuyển lãi (Có 421) hoặc lỗ (Nợ 421) của 911.
+        /// </summary>
+        public void Build()
+        {
+            MovementResult = new List<MovementInfo>();
+            foreach (var action in actionList)
+            {
+                var result = CreateMovementBill(action);
+                if (result == null) continue;
+                MovementResult.Add(result);
+                Post(result.DebitCode, result.Value, 0);
+                Post(result.CreditCode, 0, result.Value);
+            }
+            var account421 = AccountList.Where(c => c.Code.StartsWith("421")).OrderByDescending(c => c.Code.StartsWith("4212")).ThenBy(c => c.Code).FirstOrDefault();
+            if (account421 == null) return;
+            var summaries911 = ledgerList.Where(c => c.Acc_Account.Code.Equals("911")).SelectMany(c => c.Acc_LedgerSummaries).ToList();
+            decimal profit = summaries911.Sum(c => c.CreditInMonth) - summaries911.Sum(c => c.DebitInMonth);
+            if (profit == 0) return;
+            var last = profit > 0
+                ? new MovementInfo("911", account421.Code, false, false) { Value = profit }
+                : new MovementInfo(account421.Code, "911", true, true) { Value = -profit };
+            last.Description = account421.Name;
+            MovementResult.Add(last);
+            Post(last.DebitCode, last.Value, 0);
+            Post(last.CreditCode, 0, last.Value);
+        }
+
+        /// <summary>
+        /// Cộng một bút toán vào phát sinh tháng Month của sổ tài khoản (tạo sổ trong bộ nhớ nếu
+        /// kỳ chưa có sổ của tài khoản đó).
+        /// </summary>
+        private void Post(string code, decimal debit, decimal credit)
+        {
+            var ledger = ledgerList.FirstOrDefault(c => c.Acc_Account.Code.Equals(code));
+            if (ledger == null)
+            {
+                var account = AccountList.FirstOrDefault(c => c.Code == code);
+                if (account == null) return;
+                ledger = new Acc_Ledger() { TermId = (short)TermId, Acc_Account = account };
+                ledgerList.Add(ledger);
+            }
+            var summary = ledger.Acc_LedgerSummaries.FirstOrDefault(c => c.Month == Month);
+            if (summary == null)
+            {
+                summary = new Acc_LedgerSummary() { Month = Month };
+                ledger.Acc_LedgerSummaries.Add(summary);
+            }
+            summary.DebitInMonth += debit;
+            summary.CreditInMonth += credit;
+        }
+
+        /// <summary>
         /// Returns the filled entry, or null when the account's balance does not have the sign this
         /// rule closes.
         /// </summary>

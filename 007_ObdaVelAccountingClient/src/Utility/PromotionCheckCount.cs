@@ -1,6 +1,3 @@
-using VALDEVIK.Accounting.Client.Printing;
-using VALDEVIK.Infrastructure.Module.Builder;
-using VALDEVIK.Accounting.Client.Views;
 using Microsoft.Practices.CompositeUI;
 using ObdaVel.Accounting.Client.Utility;
 

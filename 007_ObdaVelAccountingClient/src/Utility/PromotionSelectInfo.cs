@@ -1,7 +1,4 @@
 using System;
-using VALDEVIK.Accounting.Client.Printing;
-using VALDEVIK.Infrastructure.Module.Builder;
-using VALDEVIK.Accounting.Client.Views;
 using Microsoft.Practices.CompositeUI;
 using ObdaVel.Accounting.Client.Utility;
 

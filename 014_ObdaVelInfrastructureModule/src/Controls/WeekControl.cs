@@ -25,9 +25,9 @@ namespace ObdaVel.Infrastructure.Module.Controls
             setDefaultValue();
         }
 
-        public DateTime FromDate { get; set; }
+        public DateTime? FromDate { get; set; }
 
-        public DateTime ToDate { get; set; }
+        public DateTime? ToDate { get; set; }
 
         public int SelectedWeek
         {
@@ -35,7 +35,7 @@ namespace ObdaVel.Infrastructure.Module.Controls
         }
 
         /// <summary>Tuần của ngày theo lịch đang dùng, tuần bắt đầu từ thứ Hai.</summary>
-        public int GetWeekByDate(DateTime date)
+        public static int GetWeekByDate(DateTime date)
         {
             return CultureInfo.CurrentCulture.Calendar.GetWeekOfYear(date, CalendarWeekRule.FirstDay, DayOfWeek.Monday);
         }

@@ -6,7 +6,6 @@ using ObdaVel.Infrastructure.Library;
 using ObdaVel.Accounting.Shared;
 using ObdaVel.Accounting.Client.Utility;
 using System.Transactions;
-using ObdaVel.Infrastructure.Library.CustomForm;
 
 namespace ObdaVel.Accounting
 {

@@ -5,12 +5,6 @@ using System.Collections.Generic;
 
 using ObdaVel;
 
-using ObdaVel.Data;
-using ObdaVel.Collection;
-using ObdaVel.Construct;
-using ObdaVel.Controls;
-using ObdaVel.Extension;
-using ObdaVel.Resources;
 using ObdaVel.Infrastructure.Interface;
 
 using ObdaVel.Infrastructure.Library;

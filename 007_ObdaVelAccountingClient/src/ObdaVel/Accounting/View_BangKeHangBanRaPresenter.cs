@@ -25,7 +25,7 @@ namespace ObdaVel.Accounting
 
         internal void GetAndDisplay_CenterAndBranch()
         {
-            List<ObdaVel.Infrastructure.Shared.ERP_Center> centerList = new List<ObdaVel.Infrastructure.Shared.ERP_Center>();
+            List<ObdaVel.Accounting.Shared.ERP_Center> centerList = new List<ObdaVel.Accounting.Shared.ERP_Center>();
 
             //From UIThread - Get Data
             centerList = CenterHelper.GetChildList(SystemConfig.CenterId);

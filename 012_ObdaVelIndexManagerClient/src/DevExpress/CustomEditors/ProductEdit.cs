@@ -39,6 +39,7 @@ namespace DevExpress.CustomEditors
         public ProductSearchInfo SelectedItem
         {
             get { return ProductId == null || Properties.DataSource == null ? null : Properties.DataSource.FirstOrDefault(c => c.ProductId == ProductId); }
+            set { ProductId = value == null ? null : (int?)value.ProductId; }
         }
 
         public string ProductCode

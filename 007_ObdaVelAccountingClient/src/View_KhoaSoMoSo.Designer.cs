@@ -1,0 +1,106 @@
+namespace ObdaVel.Accounting.Client
+{
+    partial class View_KhoaSoMoSo
+    {
+        /// <summary> 
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                if (this._presenter != null)
+                {
+                    this._presenter.Dispose();
+                }
+
+                if (components != null)
+                {
+                    components.Dispose();
+                }
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        /// <summary> 
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.panel_Top = new System.Windows.Forms.Panel();
+            this.label_Nam = new System.Windows.Forms.Label();
+            this.numNam = new System.Windows.Forms.NumericUpDown();
+            this.gridControl1 = new ObdaVel.Infrastructure.Module.Controls.DRADELIXGridControl();
+            this.gridView1 = new ObdaVel.Infrastructure.Module.Controls.DRADELIXGridView();
+            ((System.ComponentModel.ISupportInitialize)(this.gridControl1)).BeginInit();
+            this.panel_Top.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // label_Nam
+            // 
+            this.label_Nam.Name = "label_Nam";
+            this.label_Nam.AutoSize = true;
+            this.label_Nam.Location = new System.Drawing.Point(6, 11);
+            this.label_Nam.Text = "Năm";
+            // 
+            // numNam
+            // 
+            this.numNam.Name = "numNam";
+            this.numNam.Location = new System.Drawing.Point(36, 7);
+            this.numNam.Size = new System.Drawing.Size(50, 22);
+            // 
+            // panel_Top
+            // 
+            this.panel_Top.Controls.Add(this.numNam);
+            this.panel_Top.Controls.Add(this.label_Nam);
+            this.panel_Top.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel_Top.Name = "panel_Top";
+            this.panel_Top.Size = new System.Drawing.Size(900, 36);
+            // 
+            // gridControl1
+            // 
+            this.gridControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gridControl1.MainView = this.gridView1;
+            this.gridControl1.Name = "gridControl1";
+            this.gridControl1.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gridView1 });
+            // 
+            // gridView1
+            // 
+            this.gridView1.GridControl = this.gridControl1;
+            this.gridView1.Name = "gridView1";
+            this.gridView1.OptionsBehavior.Editable = true;
+            this.gridView1.OptionsView.ShowGroupPanel = false;
+            // 
+            // View_KhoaSoMoSo
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.gridControl1);
+            this.Controls.Add(this.panel_Top);
+            this.Name = "View_KhoaSoMoSo";
+            this.Size = new System.Drawing.Size(900, 500);
+            ((System.ComponentModel.ISupportInitialize)(this.gridControl1)).EndInit();
+            this.panel_Top.ResumeLayout(false);
+            this.panel_Top.PerformLayout();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.Panel panel_Top;
+        private System.Windows.Forms.Label label_Nam;
+        private System.Windows.Forms.NumericUpDown numNam;
+        private ObdaVel.Infrastructure.Module.Controls.DRADELIXGridControl gridControl1;
+        private ObdaVel.Infrastructure.Module.Controls.DRADELIXGridView gridView1;
+    }
+}

@@ -1,0 +1,60 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using Microsoft.Practices.CompositeUI;
+using ObdaVel.Accounting.Client;
+using ObdaVel.Infrastructure.Interface.Services;
+using ObdaVel.Infrastructure.Library;
+using ObdaVel.Infrastructure.Library.Services;
+using ObdaVel.Infrastructure.Library.UI;
+using Xunit;
+
+namespace Accounting.Client.Tests
+{
+    public class ReasonJobTests
+    {
+        static T Field<T>(object view, string name)
+        {
+            return (T)view.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+        }
+
+        static void Click(Button button)
+        {
+            typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(button, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Editing or deleting a voucher asks for a reason in a modal window: an empty reason keeps
+        /// the window open; "Đồng ý" closes it with the reason, "Hủy" closes it with none.
+        /// </summary>
+        [Theory]
+        [InlineData(true, "Sai đơn giá")]
+        [InlineData(false, null)]
+        public void The_reason_window_hands_back_what_was_confirmed(bool confirm, string reason)
+        {
+            WorkItem root = new WorkItem();
+            root.Services.AddNew<WorkspaceLocatorService, IWorkspaceLocatorService>();
+            ViewHelper.WorkItem = CommandManagement.WorkItem = root;
+            WPFWindowWorkspace windows = new WPFWindowWorkspace();
+            root.Workspaces.Add(windows, "ModalWindows");
+            var viewer = new Viewer<View_ReasonUpdate>("View_ReasonUpdate", "ModalWindows") { ShowCommandBar = false };
+            bool keptOpenWhenEmpty = false;
+            Timer user = new Timer { Interval = 200 };
+            user.Tick += delegate
+            {
+                user.Stop();
+                Click(Field<Button>(viewer.Instance, "button_DongY"));
+                keptOpenWhenEmpty = windows.SmartParts.Contains(viewer.Instance);
+                Field<TextBox>(viewer.Instance, "textBox_LyDo").Text = " Sai đơn giá ";
+                Click(Field<Button>(viewer.Instance, confirm ? "button_DongY" : "button_Huy"));
+            };
+            user.Start();
+
+            viewer.Show("Lý do");
+
+            Assert.True(keptOpenWhenEmpty);
+            Assert.Equal(reason, viewer.Instance.Reason);
+            Assert.Empty(windows.SmartParts);
+        }
+    }
+}
