@@ -221,7 +221,7 @@ namespace ObdaVel.Accounting.Client
                 IsStock = c.IsStock,
                 OutputStoreId = cboOutputStoreId.SelectedValue as short?,
                 Quantity = c.Quantity,
-                StoreInStock = tqcApplication1.GetStoreInStockDependCloseBillPeriodDate(c.ProductId, (short)cboOutputStoreId.SelectedValue, c.Quantity),
+                Inventory = tqcApplication1.GetStoreInStockDependCloseBillPeriodDate(c.ProductId, (short)cboOutputStoreId.SelectedValue, c.Quantity),
                 UnitListId = c.UnitListId,
             })).ToList();
 

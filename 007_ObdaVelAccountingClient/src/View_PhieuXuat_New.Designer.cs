@@ -119,6 +119,9 @@ namespace ObdaVel.Accounting.Client
             this.label3 = new System.Windows.Forms.Label();
             this.txtDebitAmount = new System.Windows.Forms.TextBox();
             this.foreignCurrency1 = new ForeignCurrency();
+            this.components = new System.ComponentModel.Container();
+            this.tqcApplication1 = new TQCApplication();
+            this.components.Add(this.tqcApplication1);
             this.txtSeriNo = new System.Windows.Forms.TextBox();
             this.lblSeriNo = new System.Windows.Forms.Label();
             this.dtpBillDate = new System.Windows.Forms.DateTimePicker();
@@ -973,5 +976,7 @@ namespace ObdaVel.Accounting.Client
         }
 
         #endregion
+
+        private TQCApplication tqcApplication1;
     }
 }

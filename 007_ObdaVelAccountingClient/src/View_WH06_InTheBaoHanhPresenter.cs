@@ -69,7 +69,7 @@ namespace ObdaVel.Accounting.Client
                                     ImeiList i = new ImeiList();
                                     i.Model = item.Model;
                                     i.Name = item.Name;
-                                    i.ImeiNo = it.ImeiId;
+                                    i.ImeiNo = it.ImeiId.ToString();
                                     // Body warranty is 14 months from the bill's creation date,
                                     // accessories 7; e.g. 15/03/2023 gives 15/05/2024 and
                                     // 15/10/2023.
@@ -111,7 +111,7 @@ namespace ObdaVel.Accounting.Client
                     {
                         // Only the first entry with a matching serial number supplies the
                         // declaration; rows without a match keep an empty one.
-                        var importTagDetail = billToPrint.Source.FirstOrDefault(p => p.Imei == item.ImeiNo);
+                        var importTagDetail = billToPrint.Source.FirstOrDefault(p => p.Imei.ToString() == item.ImeiNo);
                         if (importTagDetail != null)
                             item.Declaration = importTagDetail.ToKhai;
                         item.Body = body;

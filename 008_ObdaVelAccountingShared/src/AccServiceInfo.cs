@@ -612,6 +612,12 @@ namespace ObdaVel.Accounting.Shared
         public decimal? ForeignFeeAmount { get; set; }
         [DataMember]
         public string ReferenceExport { get; set; }
+        [DataMember]
+        public short? OutputStoreId { get; set; }
+        [DataMember]
+        public string Description { get; set; }
+        [DataMember]
+        public int? UnitListId { get; set; }
     }
 
     /// <summary>

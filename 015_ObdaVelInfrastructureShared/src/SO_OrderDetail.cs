@@ -49,6 +49,8 @@ namespace ObdaVel.Infrastructure.Shared
 		
 		private System.Nullable<System.DateTime> _FireExportCompleteDate;
 		
+		private System.Nullable<int> _UnitListId;
+		
 		private EntitySet<Acc_StoreBillDetail> _Acc_StoreBillDetails;
 		
 		private EntityRef<ERP_Product> _ERP_Product;
@@ -379,6 +381,24 @@ namespace ObdaVel.Infrastructure.Shared
 					this.SendPropertyChanging();
 					this._FireExportCompleteDate = value;
 					this.SendPropertyChanged("FireExportCompleteDate");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_UnitListId", DbType="Int")]
+		public System.Nullable<int> UnitListId
+		{
+			get
+			{
+				return this._UnitListId;
+			}
+			set
+			{
+				if ((this._UnitListId != value))
+				{
+					this.SendPropertyChanging();
+					this._UnitListId = value;
+					this.SendPropertyChanged("UnitListId");
 				}
 			}
 		}

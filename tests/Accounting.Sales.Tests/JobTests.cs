@@ -1,0 +1,113 @@
+using System.Linq;
+using System.Reflection;
+using Microsoft.Practices.CompositeUI;
+using Microsoft.Practices.CompositeUI.EventBroker;
+using ObdaVel.Infrastructure.Interface;
+using Xunit;
+
+namespace Accounting.Sales.Tests
+{
+    /// <summary>
+    /// The module as Module.Load joins it: its controller in a ControlledWorkItem of the root
+    /// WorkItem, run once; views are built but never loaded, so no query runs.
+    /// </summary>
+    public class ModuleFixture : Shell
+    {
+        public ModuleFixture()
+        {
+            Root.WorkItems.AddNew<ControlledWorkItem<ObdaVel.Accounting.Client.ModuleController>>().Controller.Run();
+        }
+
+        public object Fire(string topic, RecordingWorkspace workspace, string title)
+        {
+            int before = workspace.Shown.Count;
+            Root.EventTopics[topic].Fire(this, new EventArgs<string>(string.Empty), null, PublicationScope.Global);
+            Assert.Equal(before + 1, workspace.Shown.Count);
+            Assert.Equal(title, workspace.Titles.Last());
+            AssertBound(workspace.Shown.Last());
+            return workspace.Shown.Last();
+        }
+
+        public static object Member(object view, string name)
+        {
+            var field = view.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public);
+            return field != null ? field.GetValue(view) : view.GetType().GetProperty(name).GetValue(view);
+        }
+    }
+
+    public class JobTests : IClassFixture<ModuleFixture>
+    {
+        readonly ModuleFixture _module;
+
+        public JobTests(ModuleFixture module)
+        {
+            _module = module;
+        }
+
+        /// <summary>
+        /// M012, M014, M030–M033, M073–M080, M107, M110, H01, H03, H39–H47, H51–H56, H58, H59, H66, H67:
+        /// each sales, order and chart command opens its screen in the tab workspace, bound to its
+        /// presenter, with the flags of the entry.
+        /// </summary>
+        [Theory]
+        [InlineData("CỬA HÀNG, ĐẠI LÝ", "Sơ đồ bán hàng", "View_RetailMenu", "")]
+        [InlineData("Acc.ReportSaleTotal", "Doanh số bán", "View_BaoCaoTongHop", "")]
+        [InlineData("Retail.DoanhSoBan", "Doanh số bán", "View_BaoCaoTongHop", "")]
+        [InlineData("Acc.ReportSaleIMEI", "Lãi gộp IMEI, Serial", "View_IMEIBanRa", "")]
+        [InlineData("SCM.SalesChart", "Biểu đồ doanh số", "View_CS01_BieuDoDoanhSo", "")]
+        [InlineData("SCM.GrossProfitChart", "Biểu đồ lãi gộp", "View_CS02_BieuDoLaiGop", "")]
+        [InlineData("SCM.InventoryChart", "Biểu đồ tồn kho", "View_NhapXuatTon", "")]
+        [InlineData("SCM.CostChart", "Biểu đồ chi phí", "View_CS04_BieuDoChiPhi", "")]
+        [InlineData("SCM.SaleBill", "Đơn hàng", "View_SALE01_DonHang", "IdCurrent=0")]
+        [InlineData("SO.OrderList", "Tổng hợp đơn hàng", "View_SALE02_DonHang_List", "QuyenXem=0;IsGroupOrderId=True")]
+        [InlineData("Price.OrderList", "Duyệt giá", "View_SALE02_DonHang_List", "QuyenXem=4")]
+        [InlineData("Debt.OrderList", "Duyệt công nợ", "View_SALE02_DonHang_List", "QuyenXem=1")]
+        [InlineData("Ceo.OrderList", "Bảo lãnh", "View_SALE02_DonHang_List", "QuyenXem=3")]
+        [InlineData("Acc.OrderList", "Đơn hàng tạo phiếu xuất", "View_SALE02_DonHang_List", "QuyenXem=2")]
+        [InlineData("SO.OrderListByproduct", "Chi tiết đơn hàng", "View_SALE02_DonHang_List", "QuyenXem=0;IsGroupOrderId=False")]
+        [InlineData("Acc.Report.TonKhoBanHang", "Tồn kho bán hàng", "View_TonKhoBanHang", "")]
+        [InlineData("SalePoint.DanhSachBanLe", "Danh sách bán lẻ", "View_DSBanLe", "")]
+        [InlineData("SalePont.Sale_BangGiaSim", "Bảng giá IMEI", "View_BangGiaSim", "")]
+        [InlineData("ketoan_BangKeSIMKichHoat", "Báo cáo SIM kích hoạt", "View_BCGuiBan", "")]
+        [InlineData("Retail.ReportSaleGeneral", "Tổng hợp bán hàng", "View_SALE04_BaoCaoTongHopBanHang", "IsAdmin=True")]
+        [InlineData("Acc.ReportSaleDetail", "Chi tiết bán hàng", "View_SALE05_BaoCaoChiTietBanHang", "")]
+        [InlineData("Retail.ReportSaleDetail", "Chi tiết bán hàng", "View_SALE05_BaoCaoChiTietBanHang", "IsAdmin=True")]
+        [InlineData("Acc.GrossProfitAggregate", "Tổng hợp lãi gộp", "View_MR01_TongHopLaiGop", "")]
+        [InlineData("Retail.GrossProfitAggregate", "Tổng hợp lãi gộp", "View_MR01_TongHopLaiGop", "IsAdmin=True")]
+        [InlineData("Acc.GrossProfitDetail", "Chi tiết lãi gộp", "View_MR02_ChiTietLaiGop", "")]
+        [InlineData("Retail.GrossProfitDetail", "Chi tiết lãi gộp", "View_MR02_ChiTietLaiGop", "IsAdmin=True")]
+        [InlineData("Online.MapContact", "Ánh xạ khách hàng web", "View_MapKhachHang", "")]
+        [InlineData("Online.MapProduct", "Ánh xạ vật tư web", "View_MapVatTu", "")]
+        [InlineData("Online.OnlineOrderList", "Đơn hàng Online", "View_SALE08_DonHangOnline", "")]
+        [InlineData("SO_DoanhSoTheoNgay", "Báo cáo giai đoạn", "View_BaoCaoGiaiDoan", "")]
+        [InlineData("SO_PhatSinhBanHang", "Báo cáo phát sinh", "View_PhatSinhBanHang", "")]
+        [InlineData("SalePoint.NhapXuatTonTheoCa", "Nhập xuất theo ca", "View_NhapXuatTonTheoCa", "")]
+        [InlineData("SalePoint.TinhThuong", "Tính thưởng", "View_TinhThuong", "")]
+        [InlineData("SalePoint.ChiTietTinhThuong", "Chi tiết tính thưởng", "View_ChiTietTinhThuong", "")]
+        [InlineData("Acc.SalesStatistical", "Thống kê Doanh số", "View_SA01_TongHopDoanhSo", "")]
+        [InlineData("Acc.GrossProfitStatistical", "Thống kê Lãi gộp", "View_SA02_TongHopLaiGop", "")]
+        public void A_sales_command_opens_its_screen(string topic, string title, string view, string flags)
+        {
+            object shown = _module.Fire(topic, _module.Tabs, title);
+
+            Assert.Equal(view, shown.GetType().Name);
+            foreach (var flag in flags.Split(new[] { ';' }, System.StringSplitOptions.RemoveEmptyEntries))
+            {
+                var pair = flag.Split('=');
+                Assert.Equal(pair[1], ModuleFixture.Member(shown, pair[0]).ToString());
+            }
+        }
+
+        /// <summary>
+        /// M106: the retail invoice opens as a modal window in edit mode.
+        /// </summary>
+        [Fact]
+        public void The_retail_invoice_opens_modal_in_edit_mode()
+        {
+            object shown = _module.Fire("SalePoint.HoaDonBanLe", _module.Modal, "Hóa đơn bán lẻ");
+
+            Assert.Equal("View_BanLe", shown.GetType().Name);
+            Assert.Equal(true, ModuleFixture.Member(shown, "EditMode"));
+        }
+    }
+}
