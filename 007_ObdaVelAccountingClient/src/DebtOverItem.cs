@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using ObdaVel.Accounting.Client.Entities;
+
 namespace ObdaVel.Accounting.Client
 {
     /// <summary>
@@ -18,5 +21,12 @@ namespace ObdaVel.Accounting.Client
         public string Fax { get; set; }
         public string Staffname { get; set; }
         public int? MaxDeadline { get; set; }
+        public int GeneralId { get; set; }
+        public string Mobile { get; set; }
+        public string ContactEmail { get; set; }
+        public decimal? Range2 { get; set; }
+        public IEnumerable<DebtDetailItem> Detail { get; set; }
+        public IEnumerable<DebtDetailItem> PaymentDetail { get; set; }
+        public IEnumerable<DebtDetailItem> IncurredDetail { get; set; }
     }
 }

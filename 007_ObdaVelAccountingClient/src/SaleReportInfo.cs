@@ -27,15 +27,15 @@ namespace ObdaVel.Accounting.Client
         public string SaleType { get; set; }
         public int Quantity { get; set; }
         public int QuantityExport { get; set; }
-        public int QuantityImport { get; set; }
+        public int? QuantityImport { get; set; }
         public decimal ProductAmount { get; set; }
         public decimal ProductAmountExport { get; set; }
-        public decimal ProductAmountImport { get; set; }
+        public decimal? ProductAmountImport { get; set; }
         public decimal? DiscountAmount { get; set; }
         public decimal? PercentDiscount { get; set; }
         public decimal Amount { get; set; }
         public decimal AmountExport { get; set; }
-        public decimal AmountImport { get; set; }
+        public decimal? AmountImport { get; set; }
     }
 
     /// <summary>

@@ -78,8 +78,8 @@ namespace ObdaVel.Accounting.Client
                                         {
                                             // The dictionary indexer needs every grouped ContactId
                                             // to be a key in lockupContact.
-                                            ContactCode = lockupContact[gcs.Key.ContactId].ContactCode,
-                                            ContactName = lockupContact[gcs.Key.ContactId].ContactName,
+                                            Code = lockupContact[gcs.Key.ContactId].ContactCode,
+                                            Name = lockupContact[gcs.Key.ContactId].ContactName,
                                             ContactId = gcs.Key.ContactId,
                                             GeneralId = gcs.Key.GeneralId,
                                             Mobile = lockupContact[gcs.Key.ContactId].Mobile,
@@ -90,7 +90,7 @@ namespace ObdaVel.Accounting.Client
                                             Detail = from p in gcs orderby p.AutoCode ascending, p.CreateDate ascending select p,
                                             PaymentDetail = from p in debtdetailList where p.Debit.HasValue orderby p.AutoCode ascending, p.CreateDate ascending select p,
                                             IncurredDetail = from p in debtdetailList where p.Credit.HasValue orderby p.AutoCode ascending, p.CreateDate ascending select p,
-                                            StaffName = gcs.Select(c => c.StaffName).LastOrDefault()
+                                            Staffname = gcs.Select(c => c.StaffName).LastOrDefault()
                                         };
 
                 // AddRange enumerates q1 here, before debtdetailList is reassigned for the next
@@ -113,8 +113,8 @@ namespace ObdaVel.Accounting.Client
                              into gcs
                              select new DebtOverItem
                              {
-                                 ContactCode = lockupContact[gcs.Key.ContactId].ContactCode,
-                                 ContactName = lockupContact[gcs.Key.ContactId].ContactName,
+                                 Code = lockupContact[gcs.Key.ContactId].ContactCode,
+                                 Name = lockupContact[gcs.Key.ContactId].ContactName,
                                  ContactId = gcs.Key.ContactId,
                                  GeneralId = gcs.Key.GeneralId,
                                  Mobile = lockupContact[gcs.Key.ContactId].Mobile,
@@ -125,7 +125,7 @@ namespace ObdaVel.Accounting.Client
                                  Detail = from p in gcs orderby p.AutoCode ascending, p.CreateDate ascending select p,
                                  PaymentDetail = from p in debtdetailList where p.Debit.HasValue orderby p.AutoCode ascending, p.CreateDate ascending select p,
                                  IncurredDetail = from p in debtdetailList where p.Credit.HasValue orderby p.AutoCode ascending, p.CreateDate ascending select p,
-                                 StaffName = gcs.Select(c => c.StaffName).LastOrDefault()
+                                 Staffname = gcs.Select(c => c.StaffName).LastOrDefault()
                              };
 
                 result.AddRange(q2);
@@ -146,8 +146,8 @@ namespace ObdaVel.Accounting.Client
                              into gcs
                              select new DebtOverItem
                              {
-                                 ContactCode = lockupContact[gcs.Key.ContactId].ContactCode,
-                                 ContactName = lockupContact[gcs.Key.ContactId].ContactName,
+                                 Code = lockupContact[gcs.Key.ContactId].ContactCode,
+                                 Name = lockupContact[gcs.Key.ContactId].ContactName,
                                  ContactId = gcs.Key.ContactId,
                                  GeneralId = gcs.Key.GeneralId,
                                  Mobile = lockupContact[gcs.Key.ContactId].Mobile,
@@ -158,7 +158,7 @@ namespace ObdaVel.Accounting.Client
                                  Detail = from p in gcs orderby p.AutoCode ascending, p.CreateDate ascending select p,
                                  PaymentDetail = from p in debtdetailList where p.Debit.HasValue orderby p.AutoCode ascending, p.CreateDate ascending select p,
                                  IncurredDetail = from p in debtdetailList where p.Credit.HasValue orderby p.AutoCode ascending, p.CreateDate ascending select p,
-                                 StaffName = gcs.Select(c => c.StaffName).LastOrDefault()
+                                 Staffname = gcs.Select(c => c.StaffName).LastOrDefault()
                              };
 
                 result.AddRange(q3);

@@ -55,7 +55,7 @@ namespace ObdaVel.Accounting.Client
                     }
                     // Store and stock-item conditions always apply, whatever other filters are
                     // set. An empty storeIds list therefore returns no rows and an empty board.
-                    predStore = predStore.And(c => storeIds.Contains(c.StoreId) && c.ERP_Product.IsStock == true);
+                    predStore = predStore.And(c => storeIds.Contains((short)c.StoreId) && c.ERP_Product.IsStock == true);
                     // When negative inventory is not allowed, rows with zero or negative quantity
                     // are dropped. Otherwise they are kept and shown.
                     if (!SharedData.AllowNegativeInventory) predStore = predStore.And(c => c.Quantity > 0);

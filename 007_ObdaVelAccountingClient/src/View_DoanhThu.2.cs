@@ -11,6 +11,8 @@ using ObdaVel.Accounting.Client.Utility;
 using ObdaVel.Accounting.Shared;
 using ObdaVel.Infrastructure.Library;
 using ObdaVel.Infrastructure.Module.Utilities;
+using ObdaVel.Infrastructure.Interface;
+using ObdaVel.Infrastructure.Module.Controls;
 using ObdaVel.Infrastructure.Shared;
 
 namespace ObdaVel.Accounting.Client

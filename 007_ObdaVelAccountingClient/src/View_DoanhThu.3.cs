@@ -8,13 +8,7 @@ using Microsoft.Practices.CompositeUI.SmartParts;
 using ObdaVel.Infrastructure.Library;
 using ObdaVel.Infrastructure.Module.Controls;
 
-using ObdaVel.Collections;
-using ObdaVel.Entities;
-using ObdaVel.WAF;
-using ObdaVel.WAF.ChainOfResponsibility;
 using ObdaVel.Infrastructure.Shared;
-using ObdaVel.ServiceModel.Messages;
-using ObdaVel.ServiceModel;
 
 using ObdaVel.Accounting.Shared;
 

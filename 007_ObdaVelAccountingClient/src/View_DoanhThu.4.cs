@@ -14,8 +14,6 @@ using Microsoft.Practices.CompositeUI.Utility;
 using Microsoft.Practices.ObjectBuilder;
 using Microsoft.Practices.CompositeUI.Commands;
 
-using VALDEVIK_Infrastructure;
-using VALDEVIK_Accounting_Shared;
 
 using ObdaVel.Infrastructure.Library;
 using ObdaVel.Infrastructure.Interface;

@@ -12,7 +12,6 @@ using Microsoft.Practices.CompositeUI.SmartParts;
 using ObdaVel.Accounting.Shared;
 using ObdaVel.Infrastructure.Library;
 using ObdaVel.Infrastructure.Module.Controls;
-using ObdaVel.Infrastructure.Module.Support;
 using ObdaVel.Infrastructure.Shared;
 
 #endregion

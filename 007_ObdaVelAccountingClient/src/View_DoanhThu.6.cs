@@ -9,7 +9,6 @@ using DevExpress.XtraGrid.Views.BandedGrid;
 using ObdaVel.Accounting.Shared;
 using ObdaVel.Infrastructure.Library;
 using ObdaVel.Infrastructure.Module;
-using ObdaVel.Infrastructure.Module.SSDA;
 
 namespace ObdaVel.Accounting.Client {
     public partial class View_DoanhThu : IXSATORUserControl, IView_DoanhThu {

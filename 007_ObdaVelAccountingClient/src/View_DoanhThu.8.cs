@@ -15,7 +15,6 @@ using DevExpress.Utils;
 using DevExpress.XtraGrid.Views.Card.ViewInfo;
 using ObdaVel.Accounting.Shared;
 using ObdaVel.Infrastructure.Shared;
-using ObdaVel.Infrastructure.Client;
 using DevExpress.Utils.Paint;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using System.ServiceModel;

@@ -9,12 +9,10 @@ using ObdaVel.Accounting.Shared;
 using ObdaVel.Accounting.Client.ReportClass;
 using ObdaVel.Infrastructure.Shared;
 using ObdaVel.Infrastructure.Library;
-using ObdaVel.Infrastructure.Library.Crystal;
 using System.Windows.Forms;
 
 using ObdaVel.Infrastructure.Module;
 using ObdaVel.Infrastructure.Module.Controls;
-using ObdaVel.Infrastructure.Utilities;
 
 
 

@@ -434,7 +434,7 @@ namespace ObdaVel.Accounting.Client
                  // The margin is profit over net revenue. Example: revenue 1,000, discount 100,
                  // profit 180 gives 180 / 900 = 0.20, shown with P2 as 20.00%. Zero net revenue
                  // leaves Margin as DBNull.
-                 decimal margin = item.Sum(c => c.ProductAmount) - item.Sum(c => c.DiscountAmount ?? 0);
+                 decimal? margin = item.Sum(c => c.ProductAmount) - item.Sum(c => c.DiscountAmount ?? 0);
                  if(margin!=0)
                  row["Margin"] = item.Sum(c => c.Profit) / margin;
                  source.Rows.Add(row);
@@ -576,7 +576,7 @@ namespace ObdaVel.Accounting.Client
         /// </summary>
         private void LoaiKhach()
         {
-            var records = localBillExportDetail.AsParallel().GroupBy(c => new { ConTactTypeId = c.ContactTypeId ?? 0, c.ContactTypeName }).ToList();
+            var records = localBillExportDetail.AsParallel().GroupBy(c => new { ConTactTypeId = c.ContactTypeId, c.ContactTypeName }).ToList();
             var source = new List<TmpProductByContactType>();
             foreach (var item in records)
             {
@@ -906,7 +906,7 @@ namespace ObdaVel.Accounting.Client
             foreach (var item in records)
             {
                 TmpProductByUser tmp = new TmpProductByUser();
-                tmp.UserSalePersonId = item.Key.UserSalePersonId??0;
+                tmp.UserSalePersonId = item.Key.UserSalePersonId;
                 tmp.UserSalePersonName = item.Key.UserSalePersonName;
                 tmp.Quantity = item.Sum(c => c.Quantity);
                 tmp.ProductAmount = item.Sum(c => c.ProductAmount);
@@ -943,12 +943,12 @@ namespace ObdaVel.Accounting.Client
         {
             // Null group and contact ids are turned into 0 inside the key, so lines without a
             // group or contact merge with any real id 0.
-            var records = localBillExportDetail.AsParallel().GroupBy(c => new { c.UserSalePersonId, c.UserSalePersonName, SalePersonGroup = c.SalePersonGroupName, SalePersonGroupId = c.SalePersonGroupId??0, ContactId = c.ContactId??0, c.ContactCode, c.ContactName }).ToList();
+            var records = localBillExportDetail.AsParallel().GroupBy(c => new { c.UserSalePersonId, c.UserSalePersonName, SalePersonGroup = c.SalePersonGroupName, SalePersonGroupId = c.SalePersonGroupId, ContactId = c.ContactId, c.ContactCode, c.ContactName }).ToList();
             var source = new List<TmpProductByUserAndContact>();
             foreach (var item in records)
             {
                 TmpProductByUserAndContact tmp = new TmpProductByUserAndContact();
-                tmp.UserSalePersonId = item.Key.UserSalePersonId??0;
+                tmp.UserSalePersonId = item.Key.UserSalePersonId;
                 tmp.UserSalePersonName = item.Key.UserSalePersonName;
                 tmp.SalePersonGroup = item.Key.SalePersonGroup;
                 tmp.SalePersonGroupId = item.Key.SalePersonGroupId;
@@ -996,9 +996,9 @@ namespace ObdaVel.Accounting.Client
             foreach (var item in records)
             {
                 TmpProductByUserAndProduct tmp = new TmpProductByUserAndProduct();
-                tmp.UserSalePersonId = item.Key.UserSalePersonId??0;
+                tmp.UserSalePersonId = item.Key.UserSalePersonId;
                 tmp.UserSalePersonName = item.Key.UserSalePersonName;
-                tmp.SalePersonGroupId = item.Key.SalePersonGroupId??0;
+                tmp.SalePersonGroupId = item.Key.SalePersonGroupId;
                 tmp.SalePersonGroupName = item.Key.SalePersonGroupName;
                 tmp.Product_Id = item.Key.Product_Id;
                 tmp.ProductCode = item.Key.ProductCode;
@@ -1142,7 +1142,7 @@ namespace ObdaVel.Accounting.Client
         /// </summary>
         private void BoPhan_KhachHang()
         {
-            var records = localBillExportDetail.AsParallel().GroupBy(c => new { c.DepartmentId, c.DepartmentName, ContactId = c.ContactId??0, c.ContactCode, c.ContactName }).ToList();
+            var records = localBillExportDetail.AsParallel().GroupBy(c => new { c.DepartmentId, c.DepartmentName, ContactId = c.ContactId, c.ContactCode, c.ContactName }).ToList();
             var source = new List<TmpProductByDepartmentAndContact>();
             foreach (var item in records)
             {
@@ -1275,7 +1275,7 @@ namespace ObdaVel.Accounting.Client
         /// </summary>
         private void Kho_KhachHang()
         {
-            var records = localBillExportDetail.AsParallel().GroupBy(c => new { c.InventoryId, c.InventoryCode, c.InventoryName, ContactId = c.ContactId??0, c.ContactCode, c.ContactName }).ToList();
+            var records = localBillExportDetail.AsParallel().GroupBy(c => new { c.InventoryId, c.InventoryCode, c.InventoryName, ContactId = c.ContactId, c.ContactCode, c.ContactName }).ToList();
             var source = new List<TmpProductByStoreAndContact>();
             foreach (var item in records)
             {

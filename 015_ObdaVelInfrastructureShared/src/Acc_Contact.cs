@@ -332,6 +332,25 @@ namespace ObdaVel.Infrastructure.Shared
 			}
 		}
 		
+		#region Thông tin liên hệ (Shared_Contact, không phải cột của bảng)
+
+		/// <summary>
+		/// Read from the loaded Shared_Contact row; the contact table keeps one phone number, so Mobile is that number.
+		/// </summary>
+		public string ContactCode { get { return this.Shared_Contact.Code; } }
+
+		public string ContactName { get { return this.Shared_Contact.Name; } }
+
+		public string ContactEmail { get { return this.Shared_Contact.Email; } }
+
+		public string Phone { get { return this.Shared_Contact.Phone; } }
+
+		public string Mobile { get { return this.Shared_Contact.Phone; } }
+
+		public string Address { get { return this.Shared_Contact.Address; } }
+
+		#endregion
+		
 		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="Acc_Contact_PO_Order", Storage="_PO_Orders", ThisKey="Id", OtherKey="ContactId")]
 		public EntitySet<PO_Order> PO_Orders
 		{

@@ -20,6 +20,10 @@ namespace ObdaVel.Accounting.Client.Entities
         public string Description { get; set; }
         public int DebtAge { get; set; }
         /// <summary>
+        /// Hạn nợ tối đa (ngày) của đối tượng.
+        /// </summary>
+        public Nullable<int> MaxDeadline { get; set; }
+        /// <summary>
         /// Computed on each read. It has no setter and is never stored.
         /// </summary>
         public decimal Remain

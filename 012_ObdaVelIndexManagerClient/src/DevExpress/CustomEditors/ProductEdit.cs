@@ -47,6 +47,15 @@ namespace DevExpress.CustomEditors
             get { return SelectedItem == null ? null : SelectedItem.ProductCode; }
         }
 
+        /// <summary>Raised when another product is picked.</summary>
+        public event EventHandler SelectionChanged;
+
+        protected override void OnEditValueChanged()
+        {
+            base.OnEditValueChanged();
+            SelectionChanged?.Invoke(this, EventArgs.Empty);
+        }
+
         private IEnumerable<ProductSearchInfo> Candidates
         {
             get

@@ -8,6 +8,7 @@ namespace ObdaVel.Infrastructure.Interface
     {
         View = 1,
         Read = View,
+        ReadOnly = View,
         Show = View,
         CanView = View,
         ViewList = View,
