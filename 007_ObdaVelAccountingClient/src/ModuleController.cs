@@ -14,7 +14,6 @@ using Microsoft.Practices.CompositeUI.EventBroker;
 using Microsoft.Practices.CompositeUI.UIElements.ToolbarCommandBuilders;
 using ObdaVel.Infrastructure.Interface;
 using ObdaVel.Infrastructure.Library;
-using ObdaVel.Infrastructure.InterfaceEntity;
 using ObdaVel.Infrastructure.Module;
 using ObdaVel.Infrastructure.Module.Utilities;
 using ObdaVel.Infrastructure.Shared;

@@ -24,6 +24,7 @@ namespace ObdaVel.Accounting.Client
 
         private View_INV01_PhieuNhapPresenter _presenter = null;
         private BindingList<StoreBillDetailInfo> bdlStoreDetail = new BindingList<StoreBillDetailInfo>();
+        private ViewStore_Bill storeBillFromInside;
         private List<Caches_ProductFull> products = new List<Caches_ProductFull>();
         private Acc_StoreBill storeBillOld = null;
         private List<StoreFeeDetailInfo> storeFeeDetails = new List<StoreFeeDetailInfo>();
@@ -98,6 +99,47 @@ namespace ObdaVel.Accounting.Client
             isLoad = true;
             if (idCurrent > 0)
                 _presenter.GetDataById(idCurrent);
+            else if (storeBillFromInside != null)
+                OnFillDataFromInsideBill(storeBillFromInside);
+        }
+
+        /// <summary>
+        /// Fills a new receipt from a bill copied from inside the system ("Sao chép chứng từ"); before
+        /// the screen has loaded it is kept and filled on load.
+        /// </summary>
+        internal void FillDataFromInsideBill(ViewStore_Bill storeBill, bool AutoSave)
+        {
+            storeBillFromInside = storeBill;
+            if (isLoad)
+                OnFillDataFromInsideBill(storeBill);
+            if (AutoSave)
+                CommandSave.Run(null, null);
+        }
+
+        private void OnFillDataFromInsideBill(ViewStore_Bill storeBill)
+        {
+            dtpCreateDate.Value = storeBill.Acc_General.CreateDate;
+            dtpBillDate.Value = storeBill.Acc_General.CreateDate;
+            cboMethodId.SelectedValue = storeBill.MethodId;
+            cboContactId.SelectedValue = storeBill.Acc_General.ContactId;
+            bdlStoreDetail.Clear();
+            foreach (ViewStore_BillDetail d in storeBill.Store_BillDetails)
+            {
+                bdlStoreDetail.Add(new StoreBillDetailInfo
+                {
+                    ProductId = d.ProductId,
+                    ProductCode = d.ProductCode,
+                    ProductName = d.ProductName,
+                    Description = d.Description,
+                    UnitId = d.UnitId,
+                    UnitName = d.UnitName,
+                    IsStock = d.IsStock,
+                    Quantity = d.Quantity,
+                    ForeignPrice = d.Price,
+                    UnitListId = d.UnitListId
+                });
+            }
+            UpdateAmount();
         }
 
         void btnAdd_Click(object sender, EventArgs e)

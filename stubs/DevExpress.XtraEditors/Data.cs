@@ -19,6 +19,12 @@ namespace DevExpress.Data
     }
 
     public delegate void SelectionChangedEventHandler(object sender, SelectionChangedEventArgs e);
+
+    /// <summary>The data controller's switch for its cross-thread check; the stand-in's grids make no such check.</summary>
+    public class CurrencyDataController
+    {
+        public static bool DisableThreadingProblemsDetection { get; set; }
+    }
 }
 
 namespace DevExpress.Data.Filtering

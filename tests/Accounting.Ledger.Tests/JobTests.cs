@@ -56,7 +56,7 @@ namespace Accounting.Ledger.Tests
             ViewHelper.WorkItem = CommandManagement.WorkItem = ActionItem.WorkItem = Root;
             Root.Workspaces.Add(Tabs, "TabWorkspace");
             Root.Workspaces.Add(Modal, "ModalWindows");
-            Root.WorkItems.AddNew<ControlledWorkItem<ModuleController>>().Controller.Run();
+            Root.WorkItems.AddNew<ControlledWorkItem<ObdaVel.Accounting.Client.ModuleController>>().Controller.Run();
         }
 
         public object Fire(string topic, string title)

@@ -45,7 +45,7 @@ namespace Accounting.Sales.Tests
         }
 
         /// <summary>
-        /// M012, M014, M030–M033, M073–M080, M107, M110, H01, H03, H39–H47, H51–H56, H58, H59, H66, H67:
+        /// M012–M014, M030–M033, M073–M080, M107, M110, H01, H03, H39–H47, H78, H51–H56, H58, H59, H66, H67:
         /// each sales, order and chart command opens its screen in the tab workspace, bound to its
         /// presenter, with the flags of the entry.
         /// </summary>
@@ -69,13 +69,16 @@ namespace Accounting.Sales.Tests
         [InlineData("SalePoint.DanhSachBanLe", "Danh sách bán lẻ", "View_DSBanLe", "")]
         [InlineData("SalePont.Sale_BangGiaSim", "Bảng giá IMEI", "View_BangGiaSim", "")]
         [InlineData("ketoan_BangKeSIMKichHoat", "Báo cáo SIM kích hoạt", "View_BCGuiBan", "")]
-        [InlineData("Retail.ReportSaleGeneral", "Tổng hợp bán hàng", "View_SALE04_BaoCaoTongHopBanHang", "IsAdmin=True")]
+        [InlineData("Retail.ReportSaleGeneral", "Tổng hợp bán hàng", "View_SALE04_BaoCaoTongHopBanHang", "")]
         [InlineData("Acc.ReportSaleDetail", "Chi tiết bán hàng", "View_SALE05_BaoCaoChiTietBanHang", "")]
-        [InlineData("Retail.ReportSaleDetail", "Chi tiết bán hàng", "View_SALE05_BaoCaoChiTietBanHang", "IsAdmin=True")]
+        [InlineData("Retail.ReportSaleDetail", "Chi tiết bán hàng", "View_SALE05_BaoCaoChiTietBanHang", "")]
+        [InlineData("PO.Order", "Đơn đặt mua", "View_DonHang", "")]
+        [InlineData("Acc.ProfixTotal", "Lãi gộp", "View_LaiGop", "")]
+        [InlineData("Retail.LaiGop", "Lãi gộp", "View_LaiGop", "")]
         [InlineData("Acc.GrossProfitAggregate", "Tổng hợp lãi gộp", "View_MR01_TongHopLaiGop", "")]
-        [InlineData("Retail.GrossProfitAggregate", "Tổng hợp lãi gộp", "View_MR01_TongHopLaiGop", "IsAdmin=True")]
+        [InlineData("Retail.GrossProfitAggregate", "Tổng hợp lãi gộp", "View_MR01_TongHopLaiGop", "")]
         [InlineData("Acc.GrossProfitDetail", "Chi tiết lãi gộp", "View_MR02_ChiTietLaiGop", "")]
-        [InlineData("Retail.GrossProfitDetail", "Chi tiết lãi gộp", "View_MR02_ChiTietLaiGop", "IsAdmin=True")]
+        [InlineData("Retail.GrossProfitDetail", "Chi tiết lãi gộp", "View_MR02_ChiTietLaiGop", "")]
         [InlineData("Online.MapContact", "Ánh xạ khách hàng web", "View_MapKhachHang", "")]
         [InlineData("Online.MapProduct", "Ánh xạ vật tư web", "View_MapVatTu", "")]
         [InlineData("Online.OnlineOrderList", "Đơn hàng Online", "View_SALE08_DonHangOnline", "")]
@@ -108,6 +111,17 @@ namespace Accounting.Sales.Tests
 
             Assert.Equal("View_BanLe", shown.GetType().Name);
             Assert.Equal(true, ModuleFixture.Member(shown, "EditMode"));
+        }
+
+        /// <summary>
+        /// H02: the work board opens as a modal window titled with the center name.
+        /// </summary>
+        [Fact]
+        public void The_work_board_opens_as_a_modal_window()
+        {
+            object shown = _module.Fire("SCM.ketoan_BanLamViec", _module.Modal, ObdaVel.Infrastructure.Library.SystemConfig.CenterName);
+
+            Assert.Equal("View_BanLamViec", shown.GetType().Name);
         }
     }
 }

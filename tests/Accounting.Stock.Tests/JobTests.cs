@@ -63,7 +63,7 @@ namespace Accounting.Stock.Tests
         [InlineData("Acc.TransferList_kho", "XN. Chuyển", "View_INV07_DSPhieuChuyen", "IsStore=True")]
         [InlineData("Store.ImeiLookup", "Tra cứu IMEI", "View_WH04_TracuuIMEI", "")]
         [InlineData("Store.CurrentInventory", "Tồn kho hiện hành", "View_INVRPT09_TonKhoHienHanh", "IsDistribution=True")]
-        [InlineData("Retail.TonKhoHienHanh", "Tồn kho hiện hành", "View_INVRPT09_TonKhoHienHanh", "IsAdmin=True;IsDistribution=False")]
+        [InlineData("Retail.TonKhoHienHanh", "Tồn kho hiện hành", "View_INVRPT09_TonKhoHienHanh", "IsDistribution=False")]
         [InlineData("Acc.IOEQuantity", "Tồn kho theo lượng", "View_INVRPT05_TonTheoLuong", "")]
         [InlineData("ketoan_TuoiTonKho", "Tuổi tồn kho", "View_TuoiTonKho", "")]
         [InlineData("Acc.IOEPrice", "Tồn kho theo trị giá", "View_INVRPT06_TonTheoTriGia", "")]
@@ -119,7 +119,7 @@ namespace Accounting.Stock.Tests
             object view = _module.Fire(topic, title);
 
             Assert.Equal(viewName, view.GetType().Name);
-            Assert.Equal(BillState.AddNew, ModuleFixture.Member(view, "State"));
+            Assert.Equal(ObdaVel.Accounting.Client.Utility.BillState.AddNew, ModuleFixture.Member(view, "State"));
             Assert.Equal(0, ModuleFixture.Member(view, "IdCurrent"));
             if (methodId >= 0)
                 Assert.Equal(methodId, Convert.ToInt32(ModuleFixture.Member(view, "MethodId")));

@@ -40,6 +40,7 @@ namespace Shell.Tests
             Assert.True(root.EventTopics.Contains("e_sytem_Login"));
             Assert.True(root.EventTopics.Contains("SalePont.GiaBanLe"));
             Assert.True(root.EventTopics.Contains("Index.Product"));
+            Assert.True(root.EventTopics.Contains("Acc.Export"));
         }
     }
 }
