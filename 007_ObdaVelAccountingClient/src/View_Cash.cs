@@ -142,9 +142,9 @@ namespace ObdaVel.Accounting.Client {
                 if(subaccount131 == null) return;
                 short subaccountid = subaccount131.Id;
                 if(viewer.Instance.SelectedList!=null && viewer.Instance.SelectedList.Count>0) {
-                    BindingList<ObdaVel.Accounting.Shared.CashBillDetailEx> generalList = gridcontrol.DataSource as BindingList<ObdaVel.Accounting.Shared.CashBillDetailEx>;
+                    BindingList<CashBillDetailEx> generalList = gridcontrol.DataSource as BindingList<CashBillDetailEx>;
                     if(generalList == null)
-                        generalList = new BindingList<ObdaVel.Accounting.Shared.CashBillDetailEx>();
+                        generalList = new BindingList<CashBillDetailEx>();
 
                     foreach(var item in viewer.Instance.SelectedList) {
                         generalList.Add(new CashBillDetailEx {

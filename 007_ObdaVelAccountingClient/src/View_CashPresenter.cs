@@ -8,7 +8,6 @@ using ObdaVel.Infrastructure.Interface;
 using ObdaVel.Infrastructure.Library;
 using ObdaVel.Infrastructure.Module.Utilities;
 using System.Data.Linq;
-using ObdaVel.Accounting.Shared.Logic;
 using ObdaVel.Accounting.Client.Utility;
 using System.Data.SqlTypes;
 using System.Transactions;

@@ -7,10 +7,7 @@ using ObdaVel.Infrastructure.Module.Controls;
 using ObdaVel.Accounting.Shared;
 using DevExpress.XtraEditors;
 using Microsoft.Practices.ObjectBuilder;
-using CheckBoxComboBox;
-using ObdaVel.Accounting.LocalAPI;
 using System.Data.Linq.SqlClient;
-using WebAPI = ObdaVel.Accounting.ServiceAdapter.WebAPI;
 using System.Transactions;
 
 namespace ObdaVel.Accounting.Client

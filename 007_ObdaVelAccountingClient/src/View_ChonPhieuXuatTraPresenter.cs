@@ -40,7 +40,7 @@ namespace ObdaVel.Accounting.Client
                         // called, so the view keeps whatever list it showed before.
                         if (storeBillDetails.Count() <= 0)
                         {
-                            CLienJalvonorBox.Information("Không tồn tại dữ liệu trong khoảng thời gian này!");
+                            Infrastructure.Module.Utilities.MessageHelper.ShowMessage("Không tồn tại dữ liệu trong khoảng thời gian này!");
 
                             return;
                         }

@@ -28,28 +28,38 @@ namespace ObdaVel.Accounting.Client
         {
             new ActionItem(View, () =>
             {
-                var lines = View_SALE05_BaoCaoChiTietBanHangPresenter.SaleLines(branchIds, storeIds, productGroupIds, productTypeIds, productId,
-                    contactGroupIds, contactTypeIds, contactId, isStock, fromDate, toDate, new List<int>(), IsAdmin, SystemConfig.UserLoginId)
-                    .Where(c => c.Value.QuantityExport > 0).ToDictionary(c => c.Key, c => c.Value);
-                DateTime endDate = toDate.Date.AddDays(1);
-                List<Store_LogImei> logs;
-                using (ERPSystemDataContext db = ERPSystemHelper.CreateInstance())
-                {
-                    logs = (from l in db.Store_LogImeis
-                            join d in db.Acc_StoreBillDetails on l.BillDetailId equals d.Id
-                            join g in db.Acc_Generals on d.StoreBillId equals g.Id
-                            where g.BillTypeId == 2 && !g.ReplaceById.HasValue && g.CreateDate >= fromDate.Date && g.CreateDate < endDate && branchIds.Contains(g.BranchId)
-                            select l).ToList();
-                }
-                var result = new List<SaleReportIMEIInfo>();
-                foreach (var l in logs)
-                {
-                    SaleReportDetailInfo r;
-                    if (lines.TryGetValue(l.BillDetailId, out r))
-                        result.Add(ToImei(r, l));
-                }
+                var result = Rows(branchIds, storeIds, productGroupIds, productTypeIds, productId, contactGroupIds, contactTypeIds, contactId, isStock, fromDate, toDate, IsAdmin);
                 ActionItem.UIThreadCall(() => View.Show_Data(result));
             }).Run();
+        }
+
+        /// <summary>
+        /// The IMEI rows of the sales in the range (also read by View_BaoCaoBanHangTheoIMEIPresenter).
+        /// </summary>
+        public static List<SaleReportIMEIInfo> Rows(List<short> branchIds, List<short> storeIds, List<int> productGroupIds, List<short> productTypeIds, int productId,
+            List<short> contactGroupIds, List<short> contactTypeIds, int contactId, bool? isStock, DateTime fromDate, DateTime toDate, bool IsAdmin)
+        {
+            var lines = View_SALE05_BaoCaoChiTietBanHangPresenter.SaleLines(branchIds, storeIds, productGroupIds, productTypeIds, productId,
+                contactGroupIds, contactTypeIds, contactId, isStock, fromDate, toDate, new List<int>(), IsAdmin, SystemConfig.UserLoginId)
+                .Where(c => c.Value.QuantityExport > 0).ToDictionary(c => c.Key, c => c.Value);
+            DateTime endDate = toDate.Date.AddDays(1);
+            List<Store_LogImei> logs;
+            using (ERPSystemDataContext db = ERPSystemHelper.CreateInstance())
+            {
+                logs = (from l in db.Store_LogImeis
+                        join d in db.Acc_StoreBillDetails on l.BillDetailId equals d.Id
+                        join g in db.Acc_Generals on d.StoreBillId equals g.Id
+                        where g.BillTypeId == 2 && !g.ReplaceById.HasValue && g.CreateDate >= fromDate.Date && g.CreateDate < endDate && branchIds.Contains(g.BranchId)
+                        select l).ToList();
+            }
+            var result = new List<SaleReportIMEIInfo>();
+            foreach (var l in logs)
+            {
+                SaleReportDetailInfo r;
+                if (lines.TryGetValue(l.BillDetailId, out r))
+                    result.Add(ToImei(r, l));
+            }
+            return result;
         }
 
         /// <summary>

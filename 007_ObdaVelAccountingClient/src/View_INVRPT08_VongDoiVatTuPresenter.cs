@@ -11,12 +11,10 @@ using C1.Win.C1FlexGrid;
 using ObdaVel.Infrastructure.Interface;
 using ObdaVel.Infrastructure.Library;
 using ObdaVel.Infrastructure.Module;
-using ObdaVel.Infrastructure.Module.CommonForms;
 using ObdaVel.Accounting.Shared;
 using System.Data.Linq.SqlClient;
 using System.ServiceModel;
 using ObdaVel.Accounting.Client.Utility;
-using ObdaVel.Infrastructure.Module.RAD;
 using Microsoft.Practices.CompositeUI;
 
 namespace ObdaVel.Accounting.Client

@@ -60,6 +60,8 @@ namespace ObdaVel.Accounting.Client
             InitializeComponent();
             this.CommandInsert.Click += new System.ComponentModel.CancelEventHandler(this.CommandInsert_Click);
             this.CommandSave.Click += new System.ComponentModel.CancelEventHandler(this.CommandSave_Click);
+            this.CommandUpdate.Click += new System.ComponentModel.CancelEventHandler(this.CommandUpdate_Click);
+            this.CommandCancel.Click += new System.ComponentModel.CancelEventHandler(this.CommandCancel_Click);
             this.CommandExcel.Click += new System.ComponentModel.CancelEventHandler(this.CommandExcel_Click);
             btnImportFile.Click += new EventHandler(btnImportFile_Click);
             dradelixGridView1.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(dradelixGridView1_CellValueChanged);

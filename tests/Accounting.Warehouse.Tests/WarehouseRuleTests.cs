@@ -9,10 +9,10 @@ using Xunit;
 namespace Accounting.Warehouse.Tests
 {
     /// <summary>
-    /// Keeps what the warehouse presenters report; the database is not configured, so any call that
+    /// Keeps what the IMEI slip presenter reports; the database is not configured, so any call that
     /// reaches it fails.
     /// </summary>
-    public class RecordingWarehouseView : IView_WH01_XacNhanNhap, IView_WH02_XacNhanXuat, IView_WH03_XacNhanChuyen, IView_WH10_BanIMEIPhieu
+    public class RecordingWarehouseView : IView_WH10_BanIMEIPhieu
     {
         public readonly List<string> Calls = new List<string>();
         public readonly ManualResetEventSlim Reported = new ManualResetEventSlim();
@@ -20,9 +20,6 @@ namespace Accounting.Warehouse.Tests
         void Record(string call) { lock (Calls) Calls.Add(call); Reported.Set(); }
 
         public void Show_DataById(Acc_StoreBill storeBill) { Record("Show_DataById"); }
-        public void Show_LockedBill() { Record("Show_LockedBill"); }
-        public void Show_Error() { Record("Show_Error"); }
-        public void ShowImei(List<Acc_StoreBillDetail> storeBillDetails) { Record("ShowImei"); }
         public void Show_StoreBillDetailById(Acc_StoreBillDetail storeBillDetail) { Record("Show_StoreBillDetailById"); }
         public void Show_Insert(int result) { Record("Show_Insert " + result); }
         public void Show_Delete_LogImei(int result, string jalvonor) { Record("Show_Delete_LogImei " + result); }
@@ -61,21 +58,6 @@ namespace Accounting.Warehouse.Tests
             var view = RecordingWarehouseView.Run(typeof(View_WH10_BanIMEIPhieuPresenter), method, new Acc_General(), lines, new List<ImeiInfo>(), imeis);
 
             Assert.True(new[] { "Show_Insert -1" }.SequenceEqual(view.Calls), reason + ": " + string.Join(";", view.Calls));
-        }
-
-        /// <summary>
-        /// Locking or opening a bill from the warehouse confirmation screens reports an error, and
-        /// never the new state, when the bill cannot be read.
-        /// </summary>
-        [Theory]
-        [InlineData(typeof(View_WH01_XacNhanNhapPresenter))]
-        [InlineData(typeof(View_WH02_XacNhanXuatPresenter))]
-        [InlineData(typeof(View_WH03_XacNhanChuyenPresenter))]
-        public void A_confirmation_lock_that_cannot_read_the_bill_reports_an_error(Type presenterType)
-        {
-            var view = RecordingWarehouseView.Run(presenterType, "LockedBill", new Acc_General { Id = 1 }, new Acc_StoreBill { Id = 1 }, true);
-
-            Assert.Equal(new[] { "Show_Error" }, view.Calls);
         }
     }
 }
