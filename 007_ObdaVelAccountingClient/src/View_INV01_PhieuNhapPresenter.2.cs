@@ -374,7 +374,7 @@ namespace ObdaVel.Accounting.Client
 
             #region Remove inventory
 
-            InventoryHelper.DecreaseInventory(data, generalOld, storeBillOld, storeBillDetailsOld, (int)CompareType.InputStore, ref eventArgs);
+            InventoryHelper.DecreaseInventory(data, generalOld, storeBillOld, storeBillDetailsOld, BillType.Nhập, ref eventArgs);
 
             #endregion
 

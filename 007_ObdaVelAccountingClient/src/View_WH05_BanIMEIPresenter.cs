@@ -215,8 +215,7 @@ namespace ObdaVel.Accounting.Client
                         var listIN = listImeiInfo.Where(c => c.State == 1);
                         foreach (var imeiInfo in listIN)
                         {
-                            // Direction 1 here, while the stock posting above uses the issue
-                            // procedure.
+                            // Direction 1 here, while the scanned count above is that of an issue.
                             result3 = ImeiLog.Insert(db, storeBillDetail.Id, imeiInfo, 1);
                         }
                     }

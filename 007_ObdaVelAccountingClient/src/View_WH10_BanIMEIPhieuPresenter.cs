@@ -114,8 +114,8 @@ namespace ObdaVel.Accounting.Client
 
                 using (var db = ERPSystemHelper.CreateInstance())
                 {
-                    // BillCode must not be null, and the procedure must return at least one row,
-                    // or First throws.
+                    // The slip is the bill already saved under this header; a header with no bill gives
+                    // no id.
                     result = db.Acc_StoreBills.Where(c => c.Id == general.Id).Select(c => (int?)c.Id).FirstOrDefault();
                 }
 

@@ -19,17 +19,17 @@ namespace ObdaVel.Accounting.Client.Utility
         /// <summary>
         /// Update credit/debit general to summary
         /// </summary>
-        public static void Insert(ObdaVel.Accounting.Shared.ERPSystemDataContext data, ObdaVel.Accounting.Shared.Acc_General General, List<Acc_GeneralDetail> GeneralDetail, ref List<object> result)
+        public static void Insert(ObdaVel.Accounting.Shared.ERPSystemDataContext data, ObdaVel.Accounting.Shared.Acc_General General, List<ObdaVel.Accounting.Shared.Acc_GeneralDetail> GeneralDetail, ref List<object> result)
         {
             //Get account uses debt book
             CheckDebtAccount(data);
             List<DebtDetailCustom> CustomList = new List<DebtDetailCustom>();
             //Get List debt GeneralDetail list
-            List<Acc_GeneralDetail> GeneralDebtDetails = GeneralDetail.Where(c => AccountIdList.Contains(c.AccountId)).ToList();
+            List<ObdaVel.Accounting.Shared.Acc_GeneralDetail> GeneralDebtDetails = GeneralDetail.Where(c => AccountIdList.Contains(c.AccountId)).ToList();
             //Kiểm tra có thông tin thông tin không
             if (GeneralDebtDetails.Any(c => !c.ContactId.HasValue)) throw new Exception("Bạn chưa nhập thông tin đơn vị");
             //Add an custom debt detail to the list
-            foreach (Acc_GeneralDetail itemGeneral in GeneralDebtDetails)
+            foreach (ObdaVel.Accounting.Shared.Acc_GeneralDetail itemGeneral in GeneralDebtDetails)
             {
                 CustomList.Add(new DebtDetailCustom()
                 {
@@ -57,17 +57,17 @@ namespace ObdaVel.Accounting.Client.Utility
         /// <summary>
         /// Update credit/debit general CASH to summary
         /// </summary>
-        public static void Insert(ObdaVel.Accounting.Shared.ERPSystemDataContext data, ObdaVel.Accounting.Shared.Acc_General General, List<Acc_GeneralDetail> GeneralDetail, List<ObdaVel.Accounting.Shared.Acc_CashBillDetail> CashBillDetails, ref List<object> result)
+        public static void Insert(ObdaVel.Accounting.Shared.ERPSystemDataContext data, ObdaVel.Accounting.Shared.Acc_General General, List<ObdaVel.Accounting.Shared.Acc_GeneralDetail> GeneralDetail, List<ObdaVel.Accounting.Shared.Acc_CashBillDetail> CashBillDetails, ref List<object> result)
         {
             CheckDebtAccount(data);
             List<DebtDetailCustom> CustomList = new List<DebtDetailCustom>();
             //Get List debt GeneralDetail list
-            List<Acc_GeneralDetail> GeneralDebtDetails = GeneralDetail.Where(c => AccountIdList.Contains(c.AccountId)).ToList();
+            List<ObdaVel.Accounting.Shared.Acc_GeneralDetail> GeneralDebtDetails = GeneralDetail.Where(c => AccountIdList.Contains(c.AccountId)).ToList();
             //Kiểm tra có thông tin thông tin không
             if (GeneralDebtDetails.Any(c => !c.ContactId.HasValue)) throw new Exception("Bạn chưa nhập thông tin đơn vị");
             ObdaVel.Accounting.Shared.Acc_CashBillDetail BillDetail;
             //Add an custom debt detail to the list
-            foreach (Acc_GeneralDetail itemGeneral in GeneralDebtDetails)
+            foreach (ObdaVel.Accounting.Shared.Acc_GeneralDetail itemGeneral in GeneralDebtDetails)
             {
                 decimal? Amount = itemGeneral.Credit;
                 if (!Amount.HasValue) Amount = itemGeneral.Debit;
@@ -99,26 +99,26 @@ namespace ObdaVel.Accounting.Client.Utility
         /// <summary>
         /// Update credit/debit general BILL to summary
         /// </summary>
-        public static void Insert(ObdaVel.Accounting.Shared.ERPSystemDataContext data, ObdaVel.Accounting.Shared.Acc_General General, List<Acc_GeneralDetail> GeneralDetail, ObdaVel.Accounting.Shared.Acc_StoreBill StoreBill, List<Acc_StoreBillDetail> BillDetails, ref List<object> result)
+        public static void Insert(ObdaVel.Accounting.Shared.ERPSystemDataContext data, ObdaVel.Accounting.Shared.Acc_General General, List<ObdaVel.Accounting.Shared.Acc_GeneralDetail> GeneralDetail, ObdaVel.Accounting.Shared.Acc_StoreBill StoreBill, List<ObdaVel.Accounting.Shared.Acc_StoreBillDetail> BillDetails, ref List<object> result)
         {
             CheckDebtAccount(data);
             List<DebtDetailCustom> CustomList = new List<DebtDetailCustom>();
             //Get List debt GeneralDetail list
-            List<Acc_GeneralDetail> GeneralDebtDetails = GeneralDetail.Where(c => AccountIdList.Contains(c.AccountId)).ToList();
+            List<ObdaVel.Accounting.Shared.Acc_GeneralDetail> GeneralDebtDetails = GeneralDetail.Where(c => AccountIdList.Contains(c.AccountId)).ToList();
             //Kiểm tra có thông tin thông tin không
             if (GeneralDebtDetails.Any(c => !c.ContactId.HasValue)) throw new Exception("Bạn chưa nhập thông tin đơn vị");
             short? StoreId = null;
             int? MachineCount = 0;
             if (BillDetails != null)
             {
-                Acc_StoreBillDetail Detail = BillDetails.FirstOrDefault();
+                ObdaVel.Accounting.Shared.Acc_StoreBillDetail Detail = BillDetails.FirstOrDefault();
                 if (Detail != null)
                     StoreId = Detail.OutputStoreId.HasValue ? Detail.OutputStoreId : Detail.InputStoreId;
                 //Get summary machine
                 MachineCount = BillDetails.Where(c => ProductHasIMEI.Contains(c.ProductId)).Sum(c => c.Quantity);
             }
             //Add an custom debt detail to the list
-            foreach (Acc_GeneralDetail itemGeneral in GeneralDebtDetails)
+            foreach (ObdaVel.Accounting.Shared.Acc_GeneralDetail itemGeneral in GeneralDebtDetails)
             {
                 CustomList.Add(new DebtDetailCustom()
                 {
@@ -152,7 +152,7 @@ namespace ObdaVel.Accounting.Client.Utility
             //Get account uses debt book
             CheckDebtAccount(data);
             //Lấy Danh sách debt Detail 
-            List<Acc_DebtDetail> DebtDetails = data.Acc_DebtDetails.Where(c => c.Acc_GeneralDetail.GeneralId == general.Id).ToList();
+            List<ObdaVel.Accounting.Shared.Acc_DebtDetail> DebtDetails = data.Acc_DebtDetails.Where(c => c.Acc_GeneralDetail.GeneralId == general.Id).ToList();
             if (DebtDetails.Count > 0)
             {
                 // Only committed details change the monthly summary. Uncommitted ones are just
@@ -160,15 +160,15 @@ namespace ObdaVel.Accounting.Client.Utility
                 if (DebtDetails.Any(c => c.IsCommit.HasValue))
                 {
                     //Chi tiết nợ vi đã được đối trừ (không xóa được nợ vi đã đối trừ)
-                    List<Acc_DebtDetail> DebtDetailCommit = DebtDetails.Where(c => c.IsCommit.HasValue).ToList();
+                    List<ObdaVel.Accounting.Shared.Acc_DebtDetail> DebtDetailCommit = DebtDetails.Where(c => c.IsCommit.HasValue).ToList();
                     //Danh sách debt book cần cập nhật lại
                     List<int> debtBookIdList = DebtDetailCommit.Select(c => c.DebtBookId).ToList();
                     // The month is matched by the posting's CreateDate month, so each summary row
                     // found belongs to that month of the book's term.
-                    List<Acc_DebtSummary> DebtSummarys = data.Acc_DebtSummaries.Where(c => debtBookIdList.Contains(c.DebtBookId) && c.Month == general.CreateDate.Month).ToList();
-                    foreach (Acc_DebtDetail detail in DebtDetailCommit)
+                    List<ObdaVel.Accounting.Shared.Acc_DebtSummary> DebtSummarys = data.Acc_DebtSummaries.Where(c => debtBookIdList.Contains(c.DebtBookId) && c.Month == general.CreateDate.Month).ToList();
+                    foreach (ObdaVel.Accounting.Shared.Acc_DebtDetail detail in DebtDetailCommit)
                     {
-                        Acc_DebtSummary summary = DebtSummarys.FirstOrDefault(c => c.DebtBookId == detail.DebtBookId);
+                        ObdaVel.Accounting.Shared.Acc_DebtSummary summary = DebtSummarys.FirstOrDefault(c => c.DebtBookId == detail.DebtBookId);
                         if (summary != null)
                         {
                             if (detail.Acc_GeneralDetail.Credit.HasValue)
@@ -191,15 +191,15 @@ namespace ObdaVel.Accounting.Client.Utility
         /// </summary>
         static void InsertByDetailCustom(ObdaVel.Accounting.Shared.ERPSystemDataContext data, short TermId, List<DebtDetailCustom> CustomList, ref List<object> result)
         {
-            List<Acc_DebtDetail> InsertDetailList = new List<Acc_DebtDetail>();
+            List<ObdaVel.Accounting.Shared.Acc_DebtDetail> InsertDetailList = new List<ObdaVel.Accounting.Shared.Acc_DebtDetail>();
             //Nơi lưu thông tin công nợ
-            Acc_DebtBook debtBook;
+            ObdaVel.Accounting.Shared.Acc_DebtBook debtBook;
             //Get all debt book list to comparison
             int[] ContactIds = CustomList.Select(c => c.ContactId).Distinct().ToArray();
             short[] AccountIds = CustomList.Select(c => c.AccountId).Distinct().ToArray();
             // Loads every candidate book for the term in one query. Branch is matched in memory
             // below.
-            List<Acc_DebtBook> DebtBookList = data.Acc_DebtBooks.Where(c => c.TermId == TermId
+            List<ObdaVel.Accounting.Shared.Acc_DebtBook> DebtBookList = data.Acc_DebtBooks.Where(c => c.TermId == TermId
                 && ContactIds.Contains(c.ContactId) && AccountIds.Contains(c.AccountId)).ToList();
             foreach (DebtDetailCustom item in CustomList)
             {
@@ -209,7 +209,7 @@ namespace ObdaVel.Accounting.Client.Utility
                 if (debtBook == null)
                 {
                     //Khởi tạo debt book
-                    debtBook = new Acc_DebtBook()
+                    debtBook = new ObdaVel.Accounting.Shared.Acc_DebtBook()
                     {
                         TermId = TermId,
                         BranchId = item.BranchId,
@@ -234,12 +234,12 @@ namespace ObdaVel.Accounting.Client.Utility
                     // account and contact reuses it instead of creating a duplicate.
                     DebtBookList.Add(debtBook);
                     //Kh?i t?o các d? li?u Summary
-                    List<Acc_DebtSummary> Summarys = new List<Acc_DebtSummary>();
+                    List<ObdaVel.Accounting.Shared.Acc_DebtSummary> Summarys = new List<ObdaVel.Accounting.Shared.Acc_DebtSummary>();
                     // Every new book gets one zeroed summary per calendar month, 1 to 12, so later
                     // updates can find a row for any month.
                     for (int month = 1; month <= 12; month++)
                     {
-                        Summarys.Add(new Acc_DebtSummary()
+                        Summarys.Add(new ObdaVel.Accounting.Shared.Acc_DebtSummary()
                         {
                             DebtBookId = debtBook.Id,
                             Month = month,
@@ -259,7 +259,7 @@ namespace ObdaVel.Accounting.Client.Utility
                 // inserted in bulk below.
                 data.SubmitChanges();
                 //Thêm thông tin nợ chi tiết
-                InsertDetailList.Add(new Acc_DebtDetail()
+                InsertDetailList.Add(new ObdaVel.Accounting.Shared.Acc_DebtDetail()
                 {
                     DebtBookId = debtBook.Id,
                     MachineCount = item.MachineCount,
