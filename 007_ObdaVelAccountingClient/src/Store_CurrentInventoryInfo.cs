@@ -24,7 +24,7 @@ namespace ObdaVel.Accounting.Client
         public string ProductTypeName { get; set; }
         public bool IsStock { get; set; }
         public int? MinInventory { get; set; }
-        public decimal Price { get; set; }
+        public decimal? Price { get; set; }
         public string StaffName { get; set; }
     }
 }

@@ -260,7 +260,7 @@ namespace ObdaVel.Accounting.Client
         // With two stores the total goes in column 7 and the price in column 8; the total sums
         // every inventory line for the product, not just the stores in storeList.
         row[5 + storeList.Count] = productInventory.Sum(c => c.Quantity);
-        row[6 + storeList.Count] = product.Price;
+        row[6 + storeList.Count] = product.Price ?? 0;
         if (!IsDistribution)
           row[7 + storeList.Count] = product.StaffName;
         dt.Rows.Add(row);

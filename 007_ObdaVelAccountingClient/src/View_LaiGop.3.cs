@@ -576,7 +576,7 @@ namespace ObdaVel.Accounting.Client
         /// </summary>
         private void LoaiKhach()
         {
-            var records = localBillExportDetail.AsParallel().GroupBy(c => new { ConTactTypeId = c.ContactTypeId, c.ContactTypeName }).ToList();
+            var records = localBillExportDetail.AsParallel().GroupBy(c => new { ConTactTypeId = c.ContactTypeId ?? 0, c.ContactTypeName }).ToList();
             var source = new List<TmpProductByContactType>();
             foreach (var item in records)
             {
@@ -906,7 +906,7 @@ namespace ObdaVel.Accounting.Client
             foreach (var item in records)
             {
                 TmpProductByUser tmp = new TmpProductByUser();
-                tmp.UserSalePersonId = item.Key.UserSalePersonId;
+                tmp.UserSalePersonId = item.Key.UserSalePersonId??0;
                 tmp.UserSalePersonName = item.Key.UserSalePersonName;
                 tmp.Quantity = item.Sum(c => c.Quantity);
                 tmp.ProductAmount = item.Sum(c => c.ProductAmount);
@@ -943,12 +943,12 @@ namespace ObdaVel.Accounting.Client
         {
             // Null group and contact ids are turned into 0 inside the key, so lines without a
             // group or contact merge with any real id 0.
-            var records = localBillExportDetail.AsParallel().GroupBy(c => new { c.UserSalePersonId, c.UserSalePersonName, SalePersonGroup = c.SalePersonGroupName, SalePersonGroupId = c.SalePersonGroupId, ContactId = c.ContactId, c.ContactCode, c.ContactName }).ToList();
+            var records = localBillExportDetail.AsParallel().GroupBy(c => new { c.UserSalePersonId, c.UserSalePersonName, SalePersonGroup = c.SalePersonGroupName, SalePersonGroupId = c.SalePersonGroupId??0, ContactId = c.ContactId, c.ContactCode, c.ContactName }).ToList();
             var source = new List<TmpProductByUserAndContact>();
             foreach (var item in records)
             {
                 TmpProductByUserAndContact tmp = new TmpProductByUserAndContact();
-                tmp.UserSalePersonId = item.Key.UserSalePersonId;
+                tmp.UserSalePersonId = item.Key.UserSalePersonId??0;
                 tmp.UserSalePersonName = item.Key.UserSalePersonName;
                 tmp.SalePersonGroup = item.Key.SalePersonGroup;
                 tmp.SalePersonGroupId = item.Key.SalePersonGroupId;
@@ -996,9 +996,9 @@ namespace ObdaVel.Accounting.Client
             foreach (var item in records)
             {
                 TmpProductByUserAndProduct tmp = new TmpProductByUserAndProduct();
-                tmp.UserSalePersonId = item.Key.UserSalePersonId;
+                tmp.UserSalePersonId = item.Key.UserSalePersonId??0;
                 tmp.UserSalePersonName = item.Key.UserSalePersonName;
-                tmp.SalePersonGroupId = item.Key.SalePersonGroupId;
+                tmp.SalePersonGroupId = item.Key.SalePersonGroupId??0;
                 tmp.SalePersonGroupName = item.Key.SalePersonGroupName;
                 tmp.Product_Id = item.Key.Product_Id;
                 tmp.ProductCode = item.Key.ProductCode;

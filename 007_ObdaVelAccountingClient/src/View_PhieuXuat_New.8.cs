@@ -394,7 +394,7 @@ namespace ObdaVel.Accounting.Client
                 this.txtBillNo.Text = storeBill.BillNo;
                 txtReportTaxCode.Text = storeBill.ReportTaxCode;
                 txtSeriNo.Text = storeBill.SerriNo;
-                num_Unpaid.Value = storeBill.ForeignUnpaidAmount;
+                num_Unpaid.Value = storeBill.ForeignUnpaidAmount ?? 0;
                 // The output store comes from the first line that has one. If no line has a store,
                 // the current selection stays.
                 var detail = listDetail.FirstOrDefault(c => c.OutputStoreId != null);
@@ -428,7 +428,7 @@ namespace ObdaVel.Accounting.Client
                 this.nameCodeEdit1.ContactId = string.Format("{0}", general.DepartmentId ?? 0); ;
 
 
-                var listInfo = listDetail.Select(c => new StoreBillDetailInfo(c)).ToList();
+                var listInfo = listDetail.Select(new StoreBillDetailMapper { Owner = this, storeBill = storeBill }.ToDetailInfo).ToList();
                 this.accountPanel1.SetDataSource(generalDetail);
                 bdlStoreDetail = new BindingList<StoreBillDetailInfo>(listInfo);
                 tqcGridControlProduct.DataSource = bdlStoreDetail;

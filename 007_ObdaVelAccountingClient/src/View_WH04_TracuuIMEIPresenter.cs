@@ -97,7 +97,7 @@ namespace ObdaVel.Accounting.Client
                         if (storeImei != null)
                         {
                             // A null flag counts as false.
-                            rac = storeImei.AddByUser;
+                            rac = storeImei.AddByUser ?? false;
 
                             // Product and center come from the serial's last recorded ids. They
                             // stay empty strings when no matching row exists.

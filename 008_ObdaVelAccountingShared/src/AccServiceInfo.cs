@@ -148,7 +148,7 @@ namespace ObdaVel.Accounting.Shared
         [DataMember]
         public string ContactProvinceName { get; set; }
         [DataMember]
-        public int ContactTypeId { get; set; }
+        public int? ContactTypeId { get; set; }
         [DataMember]
         public string ContactTypeName { get; set; }
         [DataMember]
@@ -222,7 +222,7 @@ namespace ObdaVel.Accounting.Shared
         [DataMember]
         public string SO { get; set; }
         [DataMember]
-        public int SalePersonGroupId { get; set; }
+        public int? SalePersonGroupId { get; set; }
         [DataMember]
         public string SalePersonGroupName { get; set; }
         [DataMember]
@@ -238,7 +238,7 @@ namespace ObdaVel.Accounting.Shared
         [DataMember]
         public string UnitName { get; set; }
         [DataMember]
-        public int UserSalePersonId { get; set; }
+        public int? UserSalePersonId { get; set; }
         [DataMember]
         public string UserSalePersonName { get; set; }
         [DataMember]

@@ -45,7 +45,7 @@ namespace ObdaVel.Accounting.Shared
 		
 		private decimal _ForeignTotalAmount;
 		
-		private decimal _ForeignUnpaidAmount;
+		private System.Nullable<decimal> _ForeignUnpaidAmount;
 		
 		private int _Gen_RefID;
 		
@@ -412,8 +412,8 @@ namespace ObdaVel.Accounting.Shared
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ForeignUnpaidAmount", DbType="Money NOT NULL")]
-		public decimal ForeignUnpaidAmount
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ForeignUnpaidAmount", DbType="Money")]
+		public System.Nullable<decimal> ForeignUnpaidAmount
 		{
 			get
 			{

@@ -13,7 +13,7 @@ namespace ObdaVel.Accounting.Shared
 		
 		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
 		
-		private bool _AddByUser;
+		private System.Nullable<bool> _AddByUser;
 		
 		private long _Id;
 		
@@ -36,8 +36,8 @@ namespace ObdaVel.Accounting.Shared
 			this._Shared_Product = default(EntityRef<Shared_Product>);
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_AddByUser", DbType="Bit NOT NULL")]
-		public bool AddByUser
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_AddByUser", DbType="Bit")]
+		public System.Nullable<bool> AddByUser
 		{
 			get
 			{

@@ -93,64 +93,6 @@ namespace ObdaVel.Accounting.Client.Entities
 
         private System.Nullable<long> _IMEI;
 
-        public StoreBillDetailInfo()
-        {
-        }
-
-        /// <summary>
-        /// A saved line as the bill screens show it: product, unit and service are read from the
-        /// line's loaded references.
-        /// </summary>
-        public StoreBillDetailInfo(Acc_StoreBillDetail c)
-        {
-            Id = c.Id;
-            GeneralId = c.StoreBillId;
-            ProductId = c.ProductId;
-            ProductCode = c.ERP_Product.Shared_Product.Code;
-            ProductName = c.ERP_Product.Shared_Product.Name;
-            ProductTypeId = c.ERP_Product.Shared_Product.ProductTypeId;
-            ProductGroupId = c.ERP_Product.Shared_Product.ProductGroupId;
-            IsStock = c.ERP_Product.IsStock;
-            UnitId = c.UnitId;
-            UnitName = c.ERP_Unit.Name;
-            Description = c.Description;
-            ReferenceExport = c.ReferenceExport;
-            InputStoreId = c.InputStoreId;
-            OutputStoreId = c.OutputStoreId;
-            Quantity = c.Quantity;
-            VAT = c.VAT;
-            Price = c.Price;
-            ForeignPrice = c.ForeignPrice;
-            ForeignPriceAfterTax = c.ForeignPriceWithTax ?? c.ForeignPrice * (1 + c.VAT.GetValueOrDefault() / 100m);
-            ProductAmount = c.ProductAmount;
-            ForeignProductAmount = c.ForeignProductAmount;
-            DiscountAmount = c.DiscountAmount;
-            ForeignDiscountAmount = c.ForeignDiscountAmount;
-            FeeAmount = c.FeeAmount;
-            ForeignFeeAmount = c.ForeignFeeAmount;
-            ImportTaxRate = c.ImportTaxRate;
-            ImportTaxAmount = c.ImportTaxAmount;
-            ForeignImportTaxAmount = c.ForeignImportTaxAmount;
-            ImportCostPrice = c.ImportCostPrice;
-            ForeignCostAmount = c.ForeignCostAmount.GetValueOrDefault();
-            PaidAmount = c.PaidAmount;
-            ForeignPaidAmount = c.ForeignPaidAmount;
-            UnpaidAmount = c.UnpaidAmount;
-            ForeignUnpaidAmount = c.ForeignUnpaidAmount;
-            VATAmount = c.VATAmount;
-            ForeignVATAmount = c.ForeignVATAmount;
-            Amount = c.Amount;
-            ForeignAmount = c.ForeignAmount;
-            FiredImei = c.FiredImei;
-            CareServiceId = c.CareServiceId;
-            CareServiceCode = c.Care_Service == null ? null : c.Care_Service.AutoCode;
-            SOOrderDetailId = c.SOOrderDetailId;
-            PromotionId = c.PromotionId;
-            AddBySystem = c.AddBySystem;
-            Timestamp = c.Timestamp;
-            _Sys_LastId = c.Id;
-        }
-
         public int Id { get { return _Id; } set { _Id = value; } }
 
         public int GeneralId { get { return _GeneralId; } set { _GeneralId = value; } }
