@@ -1,20 +1,16 @@
 using System;
-using System.Collections.Generic;
-using System.ComponentModel;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Microsoft.Practices.ObjectBuilder;
 using ObdaVel.Accounting.Client.Utility;
 using ObdaVel.Infrastructure.Library;
-using ObdaVel.Infrastructure.Module.Utilities;
 
 namespace ObdaVel.Accounting.Client
 {
     /// <summary>
     /// Màn hình danh sách phiếu nhập công cụ: lọc theo ngày, nhấp đúp một phiếu để mở và sửa phiếu đó.
     /// </summary>
-    [ToolboxItem(false)]
     [SmartPart]
-    public partial class View_DSNhapCC : IXSATORUserControl, IView_DSNhapCC
+    public class View_DSNhapCC : AssetBillListView, IView_DSNhapCC
     {
         #region Khởi tạo
 
@@ -30,14 +26,13 @@ namespace ObdaVel.Accounting.Client
             }
         }
 
-        public View_DSNhapCC()
+        protected override void Dispose(bool disposing)
         {
-            InitializeComponent();
-            dtpFromDate.Value = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
-            dtpToDate.Value = DateTime.Today;
-            CommandReload.Click += CommandReload_Click;
-            btnXem.Click += delegate { CommandReload.Run(null, null); };
-            gridView1.DoubleClick += gridView1_DoubleClick;
+            if (disposing && this._presenter != null)
+            {
+                this._presenter.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         #endregion
@@ -48,39 +43,20 @@ namespace ObdaVel.Accounting.Client
         {
             this._presenter.OnViewReady();
             base.OnLoad(e);
-            CommandReload.Run(null, null);
         }
 
-        void CommandReload_Click(object sender, CancelEventArgs e)
+        protected override void LoadData(DateTime fromDate, DateTime toDate)
         {
-            _presenter.GetData(dtpFromDate.Value, dtpToDate.Value);
+            _presenter.GetData(fromDate, toDate);
         }
 
-        void gridView1_DoubleClick(object sender, EventArgs e)
+        protected override void OpenBill(AssetBillInfo bill)
         {
-            var bill = gridView1.GetFocusedRow() as AssetBillInfo;
-            if (bill == null)
-                return;
             var v = new Viewer<View_PhieuNhapCongCu>("ShowBill", "ModalWindows") { ShowCommandBar = true, IsMaximum = true };
             v.Instance.iState = BillState.Edit;
             v.Instance.AssetBillId = bill.Id;
             v.Instance.EditMode = true;
             v.Show("Nhập công cụ");
-            CommandReload.Run(null, null);
-        }
-
-        #endregion
-
-        #region IView_DSNhapCC
-
-        public void Show_AllData(List<AssetBillInfo> assetImportTool)
-        {
-            gridControl1.DataSource = assetImportTool;
-        }
-
-        public void Show_Message(string jalvonor)
-        {
-            MessageHelper.ShowMessage(jalvonor);
         }
 
         #endregion

@@ -1,6 +1,6 @@
 namespace ObdaVel.Accounting.Client
 {
-    partial class View_DanhSachPhieuNhapTS
+    partial class AssetBillListView
     {
         /// <summary>
         /// Required designer variable.
@@ -15,11 +15,6 @@ namespace ObdaVel.Accounting.Client
         {
             if (disposing)
             {
-                if (this._presenter != null)
-                {
-                    this._presenter.Dispose();
-                }
-
                 if (components != null)
                 {
                     components.Dispose();
@@ -157,13 +152,13 @@ namespace ObdaVel.Accounting.Client
             this.colCreatedDate.DisplayFormat.FormatString = "dd/MM/yyyy";
             this.colCreatedDate.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
             // 
-            // View_DanhSachPhieuNhapTS
+            // AssetBillListView
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.gridControl1);
             this.Controls.Add(this.panel_Top);
-            this.Name = "View_DanhSachPhieuNhapTS";
+            this.Name = "AssetBillListView";
             this.Size = new System.Drawing.Size(900, 500);
             ((System.ComponentModel.ISupportInitialize)(this.gridControl1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridView1)).EndInit();
