@@ -9,7 +9,8 @@ namespace ObdaVel.Infrastructure.Library
     /// <summary>
     /// Opens a view in a workspace of the root WorkItem ("TabWorkspace", "ModalWindows",
     /// "Windows"). The view is built (with its presenter) in the root WorkItem under the smart part
-    /// id; a view still open under that id is shown again instead. In "ModalWindows" Show returns
+    /// id, with the rights and key of the attached command (SystemConfig.AttachCommand); a view still
+    /// open under that id is shown again instead. In "ModalWindows" Show returns
     /// when the window is closed, so Instance then holds what the user entered.
     /// </summary>
     public class Viewer<T>
@@ -56,6 +57,13 @@ namespace ObdaVel.Infrastructure.Library
                     {
                         _instance = (T)workItem.SmartParts.AddNew(typeof(T));
                         workItem.SmartParts.Add(_instance, _smartPartId);
+                        // The view takes the rights and key of the command that opens it.
+                        IVHHUserControl control = _instance as IVHHUserControl;
+                        if (control != null)
+                        {
+                            control.SystemPermission = SystemConfig.AttachPremissions;
+                            control.SystemViewKey = SystemConfig.CurrentKey;
+                        }
                     }
                     _hasInstance = true;
                 }
