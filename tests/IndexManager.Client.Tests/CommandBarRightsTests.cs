@@ -1,0 +1,72 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Microsoft.Practices.CompositeUI.WinForms.Workspaces;
+using ObdaVel.Infrastructure.Interface;
+using ObdaVel.Infrastructure.Library;
+using ObdaVel.Infrastructure.Library.UI;
+using Xunit;
+
+namespace IndexManager.Client.Tests
+{
+    public class CommandBarRightsTests : IClassFixture<ModuleFixture>
+    {
+        readonly ModuleFixture _module;
+
+        public CommandBarRightsTests(ModuleFixture module)
+        {
+            _module = module;
+        }
+
+        /// <summary>
+        /// The province list's Add opens its editing window, in edit mode, in the shell's window
+        /// workspace with the command bar: Save is on when the command the user opened carries
+        /// Add/Edit rights, and off when it carries only View.
+        /// </summary>
+        [Theory]
+        [InlineData(Permission.BaseView | Permission.Add | Permission.Edit, true)]
+        [InlineData(Permission.BaseView, false)]
+        public void Save_on_the_command_bar_follows_the_rights_of_the_attached_command(Permission rights, bool saveEnabled)
+        {
+            // The shell's form hands its timer to SystemConfig; the command bars refresh on it.
+            if (SystemConfig.GlobalTimer == null) SystemConfig.GlobalTimer = new Timer { Interval = 100, Enabled = true };
+            _module.Root.Workspaces.Add(new WPFWindowWorkspace(), "ModalWindows");
+            SystemConfig.AttachCommand(new CommandInfo("Tỉnh - Thành phố", "", "Index.Provincies") { Permision = rights });
+            bool? seen = null;
+            int ticks = 0;
+            EventHandler user = null;
+            user = delegate
+            {
+                Form window = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Controls.OfType<CommandBar>().Any());
+                // This handler runs before the bar's own: the bar has refreshed from the view once
+                // the window has been seen on an earlier tick.
+                if (window == null || ticks++ == 0) return;
+                SystemConfig.GlobalTimer.Tick -= user;
+                try
+                {
+                    CommandBar bar = window.Controls.OfType<CommandBar>().Single();
+                    seen = ((ToolStripButton)typeof(CommandBar).GetField("button_luu", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(bar)).Enabled;
+                }
+                finally
+                {
+                    window.Close();
+                }
+            };
+            SystemConfig.GlobalTimer.Tick += user;
+            try
+            {
+                var list = (IXSATORUserControl)_module.Fire("Index.Provincies", _module.Tabs);
+                list.CommandInsert.Run();
+            }
+            finally
+            {
+                SystemConfig.GlobalTimer.Tick -= user;
+                _module.Root.Workspaces.Add(_module.Modal, "ModalWindows");
+                SystemConfig.AttachCommand(new CommandInfo("", "", "") { Permision = Permission.None });
+            }
+
+            Assert.Equal(saveEnabled, seen);
+        }
+    }
+}
