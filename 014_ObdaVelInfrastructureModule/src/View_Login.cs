@@ -531,14 +531,7 @@ namespace ObdaVel.Infrastructure.Module
                     }
                     MessageHelper.ShowMessage(err);
                     SystemConfig.IsForceClose = true;
-                    if (System.Windows.Application.Current != null)
-                    {
-                        System.Windows.Application.Current.Shutdown();
-                    }
-                    else
-                    {
-                        System.Windows.Forms.Application.Exit();
-                    }
+                    View_LoginPresenter.ExitApplication();
                 }
             }
 

@@ -152,7 +152,7 @@ namespace ObdaVel.Infrastructure.Module
         /// Kept apart so that the WPF shell types are loaded only when the program really closes.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        static void ExitApplication()
+        internal static void ExitApplication()
         {
             if (System.Windows.Application.Current != null)
                 System.Windows.Application.Current.Shutdown();

@@ -1,0 +1,64 @@
+using System;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Microsoft.Practices.CompositeUI.EventBroker;
+using ObdaVel.Infrastructure.Module;
+using Xunit;
+
+namespace Infrastructure.Module.Tests
+{
+    [Collection("Shell")]
+    public class LoginRefusalTests
+    {
+        readonly ModuleFixture _shell;
+
+        public LoginRefusalTests(ModuleFixture shell)
+        {
+            _shell = shell;
+        }
+
+        static T Field<T>(object view, string name)
+        {
+            return (T)view.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+        }
+
+        static void WaitFor(Func<bool> done)
+        {
+            var until = DateTime.Now.AddSeconds(20);
+            while (!done() && DateTime.Now < until)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>
+        /// The login screen as the program opens it, against the licence server stand-in: the
+        /// user signs in, the server refuses, and the refusal shows under the fields.
+        /// </summary>
+        [Fact]
+        public void A_refused_sign_in_shows_the_refusal_on_the_login_screen()
+        {
+            _shell.Modals.Shown.Clear();
+            _shell.Root.EventTopics["e_sytem_Login"].Fire(null, EventArgs.Empty, null, PublicationScope.Global);
+            var view = Assert.IsType<View_Login>(Assert.Single(_shell.Modals.Shown).Value);
+            // The third refusal in a row shows a message box and closes the program.
+            View_Login.Count = 0;
+            using (var window = new Form())
+            {
+                window.Controls.Add(view);
+                window.Show();
+                // Loading asks the licence server for its companies and shifts, then clears the fields.
+                WaitFor(() => Field<ComboBox>(view, "comboBox_Center").DataSource != null);
+                Field<TextBox>(view, "textBox_username").Text = "admin";
+                Field<TextBox>(view, "textBox_password").Text = "123456";
+                Field<Button>(view, "button_Login").PerformClick();
+                var status = Field<Label>(view, "label_errorStatus");
+                WaitFor(() => status.Text != "");
+
+                Assert.Equal("Yêu cầu bị từ chối.", status.Text);
+            }
+        }
+    }
+}
