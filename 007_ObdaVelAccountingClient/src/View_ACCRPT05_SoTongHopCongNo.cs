@@ -6,6 +6,9 @@ using System.Windows.Forms;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Microsoft.Practices.ObjectBuilder;
 using ObdaVel.Accounting.Client.Entities;
+using ObdaVel.Accounting.Client.ReportClass;
+using ObdaVel.Accounting.Client.ReportDocuments;
+using ObdaVel.Accounting.Client.Utility;
 using ObdaVel.Infrastructure.Interface;
 using ObdaVel.Infrastructure.Library;
 using ObdaVel.Infrastructure.Module.Utilities;
@@ -35,6 +38,7 @@ namespace ObdaVel.Accounting.Client
             InitializeComponent();
             CommandReload.Click += new CancelEventHandler(CommandReload_Click);
             CommandExcel.Click += new CancelEventHandler(CommandExcel_Click);
+            CommandPrint.Click += new CancelEventHandler(CommandPrint_Click);
         }
 
         protected override void Dispose(bool disposing)
@@ -50,6 +54,30 @@ namespace ObdaVel.Accounting.Client
         void CommandExcel_Click(object sender, CancelEventArgs e)
         {
             gridControl1.ExportToExcel("sotonghopcongno.xls");
+        }
+
+        /// <summary>
+        /// In sổ đang xem, mỗi đối tượng với mã và tên của nó.
+        /// </summary>
+        void CommandPrint_Click(object sender, CancelEventArgs e)
+        {
+            var rows = gridControl1.DataSource as List<SoTongHopCongNoInfo>;
+            if (rows == null) return;
+            var contacts = repContact.DataSource as List<Shared_Contact> ?? new List<Shared_Contact>();
+            var data = rows.Select(r =>
+            {
+                var contact = contacts.FirstOrDefault(c => c.Id == r.ContactId) ?? new Shared_Contact();
+                return new CR_SoTongHopCongNo
+                {
+                    ContactId = r.ContactId, ContactCode = contact.Code, ContactName = contact.Name, DebitBalance = r.DebitBalance, CreditBalance = r.CreditBalance,
+                    DebitInMonth = r.DebitInMonth, CreditInMonth = r.CreditInMonth, TotalDebit = r.TotalDebit, TotalCredit = r.TotalCredit
+                };
+            }).ToList();
+            SmartPrint.ShowReport(new rpt_SoTongHopCongNo(), data,
+                new[] { "CenterName", "CenterAddress", "CenterTaxCode", "FromToDate", "CurrentDate", "CreatedBy", "Accounting", "Director" },
+                SystemConfig.CompanyName, SystemConfig.CenterAddress, SystemConfig.TaxCode,
+                string.Format("Từ ngày {0:dd/MM/yyyy} đến ngày {1:dd/MM/yyyy}", dtpFromDate.Value, dtpToDate.Value),
+                string.Format("Ngày {0:dd} tháng {0:MM} năm {0:yyyy}", DateTime.Today), SystemConfig.FullName, AccSecurity.KeToanTruong, AccSecurity.GiamDoc);
         }
 
         /// <summary>

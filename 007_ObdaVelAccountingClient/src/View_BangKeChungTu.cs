@@ -8,6 +8,7 @@ using Microsoft.Practices.ObjectBuilder;
 using ObdaVel.Infrastructure.Library;
 using ObdaVel.Infrastructure.Module.Utilities;
 using ObdaVel.Accounting.Shared;
+using ObdaVel.Accounting.Client.Utility;
 
 namespace ObdaVel.Accounting.Client
 {
@@ -69,9 +70,13 @@ namespace ObdaVel.Accounting.Client
         }
 
         /// <summary>
-        /// Mở chứng từ để sửa (View_BangKeChungTu.Bills.cs, built with the voucher screens).
+        /// Mở chứng từ trong màn hình của loại phiếu; lưu xong thì nạp lại bảng kê.
         /// </summary>
-        partial void OpenBill(int generalId);
+        void OpenBill(int generalId)
+        {
+            if (AccountUtility.ShowBill(generalId, false))
+                CommandReload.Run(null, null);
+        }
 
         #endregion
 

@@ -5,6 +5,8 @@ using System.Linq;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Microsoft.Practices.ObjectBuilder;
 using ObdaVel.Infrastructure.Library;
+using ObdaVel.Accounting.Client.ReportDocuments;
+using ObdaVel.Accounting.Client.Utility;
 
 namespace ObdaVel.Accounting.Client
 {
@@ -35,6 +37,7 @@ namespace ObdaVel.Accounting.Client
             InitializeComponent();
             numThang.Value = DateTime.Today.Month;
             CommandReload.Click += CommandReload_Click;
+            CommandPrint.Click += CommandPrint_Click;
             CommandExcel.Click += delegate { gridControl1.ExportToExcel("BangPhanBoCCDC"); };
             btnXem.Click += delegate { CommandReload.Run(null, null); };
         }
@@ -58,6 +61,18 @@ namespace ObdaVel.Accounting.Client
         {
             short department = cboBoPhan.SelectedValue is int ? (short)(int)cboBoPhan.SelectedValue : (short)0;
             _presenter.Get_SearchData(SharedData.CurrentTermId, (int)numThang.Value, department);
+        }
+
+        /// <summary>
+        /// In bảng phân bổ của tháng đang xem.
+        /// </summary>
+        void CommandPrint_Click(object sender, CancelEventArgs e)
+        {
+            var rows = gridControl1.DataSource as List<BangPhanBoCCDCInfo>;
+            if (rows == null) return;
+            SmartPrint.ShowReport(new RPT_PhanBoChiPhi(), rows, new[] { "CreatedDate", "CurrentDate", "CenterName", "CenterAddress" },
+                string.Format("Tháng {0} năm {1}", numThang.Value, SystemConfig.WorkingDate.Year),
+                string.Format("Ngày {0:dd} tháng {0:MM} năm {0:yyyy}", DateTime.Today), SystemConfig.CompanyName, SystemConfig.CenterAddress);
         }
 
         #endregion

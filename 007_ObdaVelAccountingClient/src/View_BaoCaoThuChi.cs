@@ -87,7 +87,8 @@ namespace ObdaVel.Accounting.Client
             var item = gridView1.GetRow(gridView1.FocusedRowHandle) as View_BaoCaoThuChiPresenter.CashBillDetailInfo;
             if (item != null)
             {
-                var viewer = new Viewer<View_PhieuThu>("View_PhieuThu", IsCallFromSale ? "ModalWindows" : "TabWorkspace");
+                // Mỗi phiếu một id: phiếu chỉ nạp khi màn hình mở, nên tab của phiếu khác không dùng lại được.
+                var viewer = new Viewer<View_PhieuThu>("View_PhieuThu." + item.AutoCode, IsCallFromSale ? "ModalWindows" : "TabWorkspace");
                 viewer.Instance.BillTypeId = BillTypeId;
                 viewer.Instance.AutoCode = item.AutoCode;
                 viewer.Show(item.AutoCode);

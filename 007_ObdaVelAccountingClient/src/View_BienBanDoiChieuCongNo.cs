@@ -6,6 +6,8 @@ using System.Windows.Forms;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Microsoft.Practices.ObjectBuilder;
 using ObdaVel.Accounting.Client.Entities;
+using ObdaVel.Accounting.Client.ReportDocuments;
+using ObdaVel.Accounting.Client.Utility;
 using ObdaVel.Infrastructure.Interface;
 using ObdaVel.Infrastructure.Library;
 using ObdaVel.Infrastructure.Module.Utilities;
@@ -35,6 +37,7 @@ namespace ObdaVel.Accounting.Client
             InitializeComponent();
             CommandReload.Click += new CancelEventHandler(CommandReload_Click);
             CommandExcel.Click += new CancelEventHandler(CommandExcel_Click);
+            CommandPrint.Click += new CancelEventHandler(CommandPrint_Click);
         }
 
         protected override void Dispose(bool disposing)
@@ -50,6 +53,16 @@ namespace ObdaVel.Accounting.Client
         void CommandExcel_Click(object sender, CancelEventArgs e)
         {
             gridControl1.ExportToExcel("doichieucongno.xls");
+        }
+
+        /// <summary>
+        /// In biên bản đối chiếu của khách hàng đang xem.
+        /// </summary>
+        void CommandPrint_Click(object sender, CancelEventArgs e)
+        {
+            var rows = gridControl1.DataSource as List<DebtDetailItem>;
+            if (rows != null)
+                SmartPrint.ShowReport(new rpt_CongNoKhachHang(), rows, new[] { "CenterName", "CenterAddress", "MST" }, SystemConfig.CompanyName, SystemConfig.CenterAddress, SystemConfig.TaxCode);
         }
 
         protected override void OnLoad(EventArgs e)

@@ -8,6 +8,8 @@ using Microsoft.Practices.ObjectBuilder;
 using ObdaVel.Infrastructure.Library;
 using ObdaVel.Infrastructure.Module.Utilities;
 using ObdaVel.Accounting.Shared;
+using ObdaVel.Accounting.Client.ReportDocuments;
+using ObdaVel.Accounting.Client.Utility;
 
 namespace ObdaVel.Accounting.Client
 {
@@ -36,6 +38,7 @@ namespace ObdaVel.Accounting.Client
         {
             InitializeComponent();
             CommandReload.Click += CommandReload_Click;
+            CommandPrint.Click += CommandPrint_Click;
             dateTu.Value = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
         }
 
@@ -44,10 +47,14 @@ namespace ObdaVel.Accounting.Client
         #region Properties
 
         /// <summary>
-        /// Loại chứng từ xem sẵn (5: danh sách hạch toán, chỉ chứng từ của người lập trừ khi là
-        /// quản trị); 0 là chứng từ ghi sổ của mọi người lập.
+        /// Loại chứng từ xem sẵn (5: danh sách hạch toán); 0 là mọi loại.
         /// </summary>
         public byte BillTypeId { get; set; }
+
+        /// <summary>
+        /// Xem chứng từ của mọi người lập; nếu không chỉ xem chứng từ của người đăng nhập.
+        /// </summary>
+        public new bool IsAdmin { get; set; }
 
         #endregion
 
@@ -65,7 +72,20 @@ namespace ObdaVel.Accounting.Client
             var center = cboDonVi.SelectedItem as ERP_Center;
             var billType = cboLoaiPhieu.SelectedItem as Acc_BillType;
             _presenter.GetData(center == null ? SystemConfig.CenterId : center.Id, dateTu.Value.Date, dateDen.Value.Date,
-                billType == null || billType.Id == 0 ? (byte?)null : (byte)billType.Id, chkTongHop.Checked, IsAdmin || BillTypeId == 0);
+                billType == null || billType.Id == 0 ? (byte?)null : (byte)billType.Id, chkTongHop.Checked, IsAdmin || SystemConfig.IsAdmin);
+        }
+
+        /// <summary>
+        /// In các bút toán đang xem.
+        /// </summary>
+        void CommandPrint_Click(object sender, CancelEventArgs e)
+        {
+            var rows = gridControl1.DataSource as List<ChungTuGhiSo>;
+            if (rows == null) return;
+            SmartPrint.ShowReport(new RPT_ChungTuGhiSo(), rows, new[] { "Center", "Address", "TaxCode", "TuNgay", "NgayTao", "NguoiLap", "KeToanTruong", "GiamDoc" },
+                SystemConfig.CompanyName, SystemConfig.CenterAddress, SystemConfig.TaxCode,
+                string.Format("Từ ngày {0:dd/MM/yyyy} đến ngày {1:dd/MM/yyyy}", dateTu.Value, dateDen.Value),
+                string.Format("Ngày {0:dd} tháng {0:MM} năm {0:yyyy}", DateTime.Today), SystemConfig.FullName, AccSecurity.KeToanTruong, AccSecurity.GiamDoc);
         }
 
         #endregion

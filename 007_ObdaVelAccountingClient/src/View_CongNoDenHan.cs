@@ -54,13 +54,16 @@ namespace ObdaVel.Accounting.Client
         }
 
         /// <summary>
-        /// Đặt chi nhánh, khách hàng và ngày báo cáo; báo cáo chạy khi màn hình mở.
+        /// Đặt chi nhánh, khách hàng và ngày báo cáo; báo cáo chạy khi màn hình mở, hoặc ngay khi
+        /// màn hình đã mở.
         /// </summary>
         public void SetPara(int centerId, int contactId, DateTime toDate)
         {
             cboCenter.EditValue = centerId;
             cboContact.EditValue = contactId;
             dtpReportDate.Value = toDate;
+            if (Created)
+                CommandReload.Run(null, null);
         }
 
         protected override void OnLoad(EventArgs e)

@@ -37,6 +37,7 @@ namespace ObdaVel.Accounting.Client
             InitializeComponent();
             CommandReload.Click += CommandReload_Click;
             CommandSave.Click += CommandSave_Click;
+            gridView1.KeyDown += gridView1_KeyDown;
             numNam.Minimum = 2000;
             numNam.Maximum = 2100;
             numNam.Value = DateTime.Today.Year;
@@ -58,6 +59,15 @@ namespace ObdaVel.Accounting.Client
             _presenter.GetLock((int)numNam.Value);
         }
 
+        /// <summary>
+        /// Phím Delete xóa khoảng khóa đang chọn (khi lưu, khoảng không còn trong bảng bị xóa).
+        /// </summary>
+        void gridView1_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Delete && MessageHelper.ShowQuestion("Bạn có muốn xóa dòng đang chọn không?"))
+                gridView1.DeleteRow(gridView1.FocusedRowHandle);
+        }
+
         void CommandSave_Click(object sender, CancelEventArgs e)
         {
             var source = gridControl1.DataSource as BindingList<Acc_LockBill>;
@@ -73,6 +83,8 @@ namespace ObdaVel.Accounting.Client
         public void Show_Lock(List<Acc_LockBill> source)
         {
             gridControl1.DataSource = new BindingList<Acc_LockBill>(source);
+            // Bảng khóa đã nạp thì sửa và lưu được.
+            EditMode = true;
         }
 
         public void Show_Save()

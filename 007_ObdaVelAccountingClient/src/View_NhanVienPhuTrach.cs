@@ -95,6 +95,8 @@ namespace ObdaVel.Accounting.Client
         public void ShowDataByEmployee(List<SaleContactInfo> result)
         {
             gridControl2.DataSource = result;
+            // Khách hàng của nhân viên đã nạp thì đánh dấu và lưu được.
+            EditMode = true;
         }
 
         public void ShowSave()

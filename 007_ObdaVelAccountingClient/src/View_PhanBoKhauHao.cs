@@ -93,6 +93,8 @@ namespace ObdaVel.Accounting.Client
             // Phiếu đã lưu chỉ xem và hủy; bảng vừa tính thì lưu được.
             CommandSave.CustomEnable = generalId == 0 && result.Count > 0;
             CommandDelete.CustomEnable = generalId != 0;
+            // Lưu cần chế độ sửa, hủy phiếu thì không (thanh lệnh).
+            EditMode = generalId == 0;
         }
 
         public void affterDelete()

@@ -6,6 +6,8 @@ using System.Windows.Forms;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Microsoft.Practices.ObjectBuilder;
 using ObdaVel.Accounting.Client.Entities;
+using ObdaVel.Accounting.Client.ReportDocuments;
+using ObdaVel.Accounting.Client.Utility;
 using ObdaVel.Infrastructure.Interface;
 using ObdaVel.Infrastructure.Library;
 using ObdaVel.Infrastructure.Module.Utilities;
@@ -35,6 +37,7 @@ namespace ObdaVel.Accounting.Client
             InitializeComponent();
             CommandReload.Click += new CancelEventHandler(CommandReload_Click);
             CommandExcel.Click += new CancelEventHandler(CommandExcel_Click);
+            CommandPrint.Click += new CancelEventHandler(CommandPrint_Click);
         }
 
         protected override void Dispose(bool disposing)
@@ -50,6 +53,23 @@ namespace ObdaVel.Accounting.Client
         void CommandExcel_Click(object sender, CancelEventArgs e)
         {
             gridControl1.ExportToExcel("soquy.xls");
+        }
+
+        /// <summary>
+        /// In sổ đang xem: dòng đầu là số dư đầu kỳ, hai dòng cuối là tổng cộng và số dư cuối kỳ.
+        /// </summary>
+        void CommandPrint_Click(object sender, CancelEventArgs e)
+        {
+            var rows = gridControl1.DataSource as List<BookCashDetail>;
+            var account = cboAccount.GetSelectedDataRow() as Acc_Account;
+            if (rows == null || rows.Count < 3 || account == null) return;
+            var total = rows[rows.Count - 2];
+            SmartPrint.ShowReport(new RPT_SoKTChiTietQuyTienMat(), rows,
+                new[] { "CenterName", "CenterAddress", "CenterTaxCode", "AccountCode", "FromToDate", "AccountName", "PrintDate", "DauKy", "TongNo", "TongCo", "NoCuoiKy", "Accounting", "Director", "CreatedBy" },
+                SystemConfig.CompanyName, SystemConfig.CenterAddress, SystemConfig.TaxCode, account.Code,
+                string.Format("Từ ngày {0:dd/MM/yyyy} đến ngày {1:dd/MM/yyyy}", dtpFromDate.Value, dtpToDate.Value), account.Name,
+                string.Format("Ngày {0:dd} tháng {0:MM} năm {0:yyyy}", DateTime.Today), rows[0].Save.GetValueOrDefault(), total.Receipt.GetValueOrDefault(),
+                total.Payment.GetValueOrDefault(), rows[rows.Count - 1].Save.GetValueOrDefault(), AccSecurity.KeToanTruong, AccSecurity.GiamDoc, SystemConfig.FullName);
         }
 
         /// <summary>

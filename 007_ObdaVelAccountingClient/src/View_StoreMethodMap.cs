@@ -37,6 +37,7 @@ namespace ObdaVel.Accounting.Client
             InitializeComponent();
             CommandReload.Click += CommandReload_Click;
             CommandSave.Click += CommandSave_Click;
+            gridView1.KeyDown += gridView1_KeyDown;
         }
 
         #endregion
@@ -55,6 +56,15 @@ namespace ObdaVel.Accounting.Client
             _presenter.GetData();
         }
 
+        /// <summary>
+        /// Phím Delete xóa dòng đang chọn (khi lưu, định khoản không còn trong bảng bị xóa).
+        /// </summary>
+        void gridView1_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Delete && MessageHelper.ShowQuestion("Bạn có muốn xóa dòng đang chọn không?"))
+                gridView1.DeleteRow(gridView1.FocusedRowHandle);
+        }
+
         void CommandSave_Click(object sender, CancelEventArgs e)
         {
             var source = gridControl1.DataSource as BindingList<Acc_StoreMethodMap>;
@@ -70,6 +80,8 @@ namespace ObdaVel.Accounting.Client
         public void ShowData(List<Acc_StoreMethodMap> storeMethodMaps)
         {
             gridControl1.DataSource = new BindingList<Acc_StoreMethodMap>(storeMethodMaps);
+            // Bảng đã nạp thì sửa và lưu được.
+            EditMode = true;
         }
 
         public void ShowSave()

@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using System.Linq;
+using ObdaVel.Accounting.Client.Entities;
 using ObdaVel.Accounting.Shared;
 using ObdaVel.Accounting.Shared.Constants;
 using ObdaVel.Infrastructure.Library;
@@ -19,7 +21,15 @@ namespace ObdaVel.Accounting.Client.Utility
             Acc_General general;
             using (ERPSystemDataContext data = ERPSystemHelper.CreateInstance())
                 general = data.Acc_Generals.FirstOrDefault(c => c.Id == generalId);
-            if (general == null) return false;
+            return general != null && ShowBill(general, isView);
+        }
+
+        /// <summary>
+        /// Mở chứng từ đã đọc theo màn hình của loại phiếu.
+        /// </summary>
+        public static bool ShowBill(Acc_General general, bool isView)
+        {
+            int generalId = general.Id;
             BillState state = isView ? BillState.View : BillState.Edit;
             switch (general.BillTypeId)
             {
@@ -66,6 +76,23 @@ namespace ObdaVel.Accounting.Client.Utility
                     exportAsset.Instance.iState = state;
                     exportAsset.Instance.AssetBillId = generalId;
                     exportAsset.Show("Xuất tài sản");
+                    return false;
+                case BillTypeConst.AccountingBill:
+                    var account = new Viewer<View_PhieuKeToan>("ShowBill", "ModalWindows") { ShowCommandBar = true, IsMaximum = true };
+                    account.Instance.GeneralBrowseList = new List<GeneralBrowseItem> { new GeneralBrowseItem(generalId, general.CreatedById, SystemConfig.CenterId, general.AutoCode, general.Timestamp, general.CreateDate) };
+                    account.Show("Phiếu hạch toán");
+                    return false;
+                case BillTypeConst.ImportTool:
+                    var importTool = new Viewer<View_PhieuNhapCongCu>("ShowBill", "ModalWindows") { ShowCommandBar = true, IsMaximum = true };
+                    importTool.Instance.iState = state;
+                    importTool.Instance.AssetBillId = generalId;
+                    importTool.Show("Nhập công cụ");
+                    return false;
+                case BillTypeConst.ExportTool:
+                    var exportTool = new Viewer<View_PhieuXuatCongCu>("ShowBill", "ModalWindows") { ShowCommandBar = true, IsMaximum = true };
+                    exportTool.Instance.iState = state;
+                    exportTool.Instance.AssetBillId = generalId;
+                    exportTool.Show("Xuất công cụ");
                     return false;
             }
             return false;

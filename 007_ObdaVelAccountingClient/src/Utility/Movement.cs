@@ -133,8 +133,8 @@ namespace ObdaVel.Accounting.Client.Utility
 
         /// <summary>
         /// Chạy các bút toán kết chuyển theo thứ tự của mẫu. Mỗi bút toán có số được thêm vào
-        /// MovementResult và ghi vào phát sinh tháng của hai tài khoản, để bút toán sau (911) thấy
-        /// số đã chuyển. Bút toán cuối chuyển lãi (Có 421) hoặc lỗ (Nợ 421) của 911.
+        /// MovementResult và ghi vào phát sinh tháng của hai tài khoản, để bút toán sau (như 511 sau
+        /// 521, 632 sau 627) thấy số đã chuyển. Chỉ có các bút toán mà các dòng mẫu nêu.
         /// </summary>
         public void Build()
         {
@@ -147,18 +147,6 @@ namespace ObdaVel.Accounting.Client.Utility
                 Post(result.DebitCode, result.Value, 0);
                 Post(result.CreditCode, 0, result.Value);
             }
-            var account421 = AccountList.Where(c => c.Code.StartsWith("421")).OrderByDescending(c => c.Code.StartsWith("4212")).ThenBy(c => c.Code).FirstOrDefault();
-            if (account421 == null) return;
-            var summaries911 = ledgerList.Where(c => c.Acc_Account.Code.Equals("911")).SelectMany(c => c.Acc_LedgerSummaries).ToList();
-            decimal profit = summaries911.Sum(c => c.CreditInMonth) - summaries911.Sum(c => c.DebitInMonth);
-            if (profit == 0) return;
-            var last = profit > 0
-                ? new MovementInfo("911", account421.Code, false, false) { Value = profit }
-                : new MovementInfo(account421.Code, "911", true, true) { Value = -profit };
-            last.Description = account421.Name;
-            MovementResult.Add(last);
-            Post(last.DebitCode, last.Value, 0);
-            Post(last.CreditCode, 0, last.Value);
         }
 
         /// <summary>

@@ -1325,5 +1325,22 @@ namespace ObdaVel.Accounting.Client.Utility
             }
             return outputReport;
         }
+
+        /// <summary>
+        /// In báo cáo của một màn hình: gán dữ liệu và tham số (tên, giá trị theo cùng vị trí) rồi
+        /// hiện trong View_ShowReport như lệnh In phiếu; đóng báo cáo khi cửa sổ đóng.
+        /// </summary>
+        public static void ShowReport(ReportDocument report, System.Collections.IEnumerable data, string[] names, params object[] values)
+        {
+            report.SetDataSource(data);
+            for (int i = 0; i < names.Length; i++)
+                report.SetParameterValue(names[i], values[i]);
+            var viewer = new Viewer<View_ShowReport>("View_ShowReport", "ModalWindows");
+            viewer.Instance.ReportSouce = report;
+            viewer.IsMaximum = true;
+            viewer.Show("In báo cáo");
+            report.Close();
+            report.Dispose();
+        }
     }
 }

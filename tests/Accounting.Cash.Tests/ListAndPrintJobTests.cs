@@ -1,0 +1,110 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using CrystalDecisions.CrystalReports.Engine;
+using Microsoft.Practices.CompositeUI;
+using Microsoft.Practices.CompositeUI.EventBroker;
+using Microsoft.Practices.CompositeUI.SmartParts;
+using ObdaVel.Accounting.Client;
+using ObdaVel.Accounting.Client.Entities;
+using ObdaVel.Accounting.Client.ReportDocuments;
+using ObdaVel.Infrastructure.Interface;
+using ObdaVel.Infrastructure.Library;
+using ObdaVel.Infrastructure.Module;
+using ObdaVel.Infrastructure.Module.Controls;
+using Xunit;
+
+namespace Accounting.Cash.Tests
+{
+    public class ListAndPrintJobTests : IClassFixture<ListAndPrintJobTests.Topics>
+    {
+        readonly Topics _module;
+
+        public ListAndPrintJobTests(Topics module)
+        {
+            _module = module;
+        }
+
+        /// <summary>
+        /// The module's topics joined as ModuleFixture joins them; the module's Run, which registers
+        /// its services once a process, is left to ModuleFixture.
+        /// </summary>
+        public class Topics : Shell
+        {
+            public Topics()
+            {
+                Root.WorkItems.AddNew<ControlledWorkItem<ObdaVel.Accounting.Client.ModuleController>>();
+            }
+
+            public object Fire(string topic)
+            {
+                Root.EventTopics[topic].Fire(this, new EventArgs<string>(string.Empty), null, PublicationScope.Global);
+                return Tabs.Shown.Last();
+            }
+        }
+
+        /// <summary>
+        /// The modal workspace, keeping also the data the report of a shown report viewer held then
+        /// (the print closes its report once the window is closed).
+        /// </summary>
+        class ReportWorkspace : RecordingWorkspace, IWorkspace
+        {
+            public object Data;
+
+            void IWorkspace.Show(object smartPart, ISmartPartInfo smartPartInfo)
+            {
+                Data = ((ReportDocument)((View_ShowReport)smartPart).ReportSouce).DataSource;
+                Show(smartPart, smartPartInfo);
+            }
+        }
+
+        /// <summary>
+        /// H30: two lines of the receipt list opened one after the other give two vouchers, each
+        /// on its own receipt.
+        /// </summary>
+        [Fact]
+        public void Each_line_of_the_receipt_list_opens_its_own_voucher()
+        {
+            var list = (View_BaoCaoThuChi)_module.Fire("Acc.Report.ReceiptCash");
+            list.ShowData(new List<View_BaoCaoThuChiPresenter.CashBillDetailInfo>
+            {
+                new View_BaoCaoThuChiPresenter.CashBillDetailInfo { AutoCode = "PT0001" },
+                new View_BaoCaoThuChiPresenter.CashBillDetailInfo { AutoCode = "PT0002" }
+            });
+            var vouchers = new List<View_PhieuThu>();
+            foreach (int row in new[] { 0, 1 })
+            {
+                Shell.Field<DRADELIXGridView>(list, "gridView1").FocusedRowHandle = row;
+                Shell.Call(list, "gridView1_DoubleClick");
+                vouchers.Add((View_PhieuThu)_module.Tabs.Shown.Last());
+            }
+
+            Assert.NotSame(vouchers[0], vouchers[1]);
+            Assert.Equal(new[] { "PT0001", "PT0002" }, vouchers.Select(c => c.AutoCode));
+        }
+
+        /// <summary>
+        /// H65: Print hands the debt reconciliation report the rows on screen and the unit's name,
+        /// address and tax code.
+        /// </summary>
+        [Fact]
+        public void The_debt_reconciliation_prints_its_rows()
+        {
+            var view = (View_BienBanDoiChieuCongNo)_module.Fire("Acc.DebtCompare");
+            var rows = new List<DebtDetailItem> { new DebtDetailItem { GeneralId = 3, ContactId = 9, Debit = 500000 } };
+            view.ShowData(rows);
+            SystemConfig.CompanyName = "Công ty A";
+            SystemConfig.CenterAddress = "1 Lê Lợi";
+            SystemConfig.TaxCode = "0101";
+            var modal = new ReportWorkspace();
+            _module.Root.Workspaces.Add(modal, "ModalWindows");
+
+            view.CommandPrint.Run(null, null);
+
+            var report = Assert.IsType<rpt_CongNoKhachHang>(((View_ShowReport)modal.Shown.Single()).ReportSouce);
+            Assert.Same(rows, modal.Data);
+            Assert.Equal(new object[] { "Công ty A", "1 Lê Lợi", "0101" }, new[] { "CenterName", "CenterAddress", "MST" }.Select(report.GetParameterValue));
+            SystemConfig.CompanyName = SystemConfig.CenterAddress = SystemConfig.TaxCode = null;
+        }
+    }
+}
