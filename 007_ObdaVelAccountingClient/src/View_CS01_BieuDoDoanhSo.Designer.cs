@@ -22,6 +22,7 @@ namespace ObdaVel.Accounting.Client
             this.chkByQuantity = new System.Windows.Forms.CheckBox();
             this.lblchkByQuantity = new System.Windows.Forms.Label();
             this.dradelixGridControl1 = new ObdaVel.Infrastructure.Module.Controls.DRADELIXGridControl();
+            this.chartControl1 = new DevExpress.XtraCharts.ChartControl();
             this.dradelixGridView1 = new ObdaVel.Infrastructure.Module.Controls.DRADELIXGridView();
             ((System.ComponentModel.ISupportInitialize)(this.dradelixGridControl1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dradelixGridView1)).BeginInit();
@@ -86,9 +87,16 @@ namespace ObdaVel.Accounting.Client
             this.chkByQuantity.AutoSize = true;
             this.chkByQuantity.Margin = new System.Windows.Forms.Padding(3, 5, 3, 0);
             // 
+            // chartControl1
+            // 
+            this.chartControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.chartControl1.Name = "chartControl1";
+            this.chartControl1.Titles.Add(new DevExpress.XtraCharts.ChartTitle { Text = "Doanh số theo kỳ" });
+            // 
             // dradelixGridControl1
             // 
-            this.dradelixGridControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dradelixGridControl1.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.dradelixGridControl1.Height = 180;
             this.dradelixGridControl1.MainView = this.dradelixGridView1;
             this.dradelixGridControl1.Name = "dradelixGridControl1";
             this.dradelixGridControl1.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
@@ -102,6 +110,7 @@ namespace ObdaVel.Accounting.Client
             // 
             // View_CS01_BieuDoDoanhSo
             // 
+            this.Controls.Add(this.chartControl1);
             this.Controls.Add(this.dradelixGridControl1);
             this.Controls.Add(this.panelFilter);
             this.Name = "View_CS01_BieuDoDoanhSo";
@@ -130,6 +139,7 @@ namespace ObdaVel.Accounting.Client
         private System.Windows.Forms.CheckBox chkByQuantity;
         private System.Windows.Forms.Label lblchkByQuantity;
         private ObdaVel.Infrastructure.Module.Controls.DRADELIXGridControl dradelixGridControl1;
+        private DevExpress.XtraCharts.ChartControl chartControl1;
         private ObdaVel.Infrastructure.Module.Controls.DRADELIXGridView dradelixGridView1;
     }
 }

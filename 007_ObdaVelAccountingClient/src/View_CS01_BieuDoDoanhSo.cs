@@ -10,11 +10,12 @@ using ObdaVel.Infrastructure.Library;
 using ObdaVel.Infrastructure.Module.Controls;
 using ObdaVel.Infrastructure.Module.Utilities;
 using ObdaVel.Accounting.Shared;
+using ObdaVel.Accounting.Client.Utility;
 
 namespace ObdaVel.Accounting.Client
 {
     /// <summary>
-    /// Biểu đồ doanh số: doanh số theo kỳ thống kê (tháng, quý, năm) do máy chủ tính, hiện thành bảng.
+    /// Biểu đồ doanh số: doanh số theo kỳ thống kê (tháng, quý, năm) do máy chủ tính, hiện thành bảng và biểu đồ cột.
     /// </summary>
     [SmartPart]
     public partial class View_CS01_BieuDoDoanhSo : IXSATORUserControl, IView_CS01_BieuDoDoanhSo
@@ -66,6 +67,7 @@ namespace ObdaVel.Accounting.Client
             dradelixGridControl1.DataSource = result;
             dradelixGridView1.PopulateColumns();
             dradelixGridView1.BestFitColumns();
+            StatisticChart.ShowBars(chartControl1, result);
         }
 
         #endregion

@@ -10,11 +10,12 @@ using ObdaVel.Infrastructure.Library;
 using ObdaVel.Infrastructure.Module.Controls;
 using ObdaVel.Infrastructure.Module.Utilities;
 using ObdaVel.Accounting.Shared;
+using ObdaVel.Accounting.Client.Utility;
 
 namespace ObdaVel.Accounting.Client
 {
     /// <summary>
-    /// Biểu đồ lãi gộp: lãi gộp theo kỳ thống kê do máy chủ tính, hiện thành bảng.
+    /// Biểu đồ lãi gộp: lãi gộp theo kỳ thống kê do máy chủ tính, hiện thành bảng và biểu đồ cột.
     /// </summary>
     [SmartPart]
     public partial class View_CS02_BieuDoLaiGop : IXSATORUserControl, IView_CS02_BieuDoLaiGop
@@ -66,6 +67,7 @@ namespace ObdaVel.Accounting.Client
             dradelixGridControl1.DataSource = result;
             dradelixGridView1.PopulateColumns();
             dradelixGridView1.BestFitColumns();
+            StatisticChart.ShowBars(chartControl1, result);
         }
 
         #endregion

@@ -13,6 +13,7 @@ namespace ObdaVel.Accounting.Client
             this.dtpToDate = new System.Windows.Forms.DateTimePicker();
             this.lbldtpToDate = new System.Windows.Forms.Label();
             this.dradelixGridControl1 = new ObdaVel.Infrastructure.Module.Controls.DRADELIXGridControl();
+            this.chartControl1 = new DevExpress.XtraCharts.ChartControl();
             this.dradelixGridView1 = new ObdaVel.Infrastructure.Module.Controls.DRADELIXGridView();
             ((System.ComponentModel.ISupportInitialize)(this.dradelixGridControl1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dradelixGridView1)).BeginInit();
@@ -41,9 +42,16 @@ namespace ObdaVel.Accounting.Client
             this.dtpToDate.Name = "dtpToDate";
             this.dtpToDate.Size = new System.Drawing.Size(150, 20);
             // 
+            // chartControl1
+            // 
+            this.chartControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.chartControl1.Name = "chartControl1";
+            this.chartControl1.Titles.Add(new DevExpress.XtraCharts.ChartTitle { Text = "Chi phí phát sinh" });
+            // 
             // dradelixGridControl1
             // 
-            this.dradelixGridControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dradelixGridControl1.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.dradelixGridControl1.Height = 180;
             this.dradelixGridControl1.MainView = this.dradelixGridView1;
             this.dradelixGridControl1.Name = "dradelixGridControl1";
             this.dradelixGridControl1.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
@@ -57,6 +65,7 @@ namespace ObdaVel.Accounting.Client
             // 
             // View_CS04_BieuDoChiPhi
             // 
+            this.Controls.Add(this.chartControl1);
             this.Controls.Add(this.dradelixGridControl1);
             this.Controls.Add(this.panelFilter);
             this.Name = "View_CS04_BieuDoChiPhi";
@@ -76,6 +85,7 @@ namespace ObdaVel.Accounting.Client
         private System.Windows.Forms.DateTimePicker dtpToDate;
         private System.Windows.Forms.Label lbldtpToDate;
         private ObdaVel.Infrastructure.Module.Controls.DRADELIXGridControl dradelixGridControl1;
+        private DevExpress.XtraCharts.ChartControl chartControl1;
         private ObdaVel.Infrastructure.Module.Controls.DRADELIXGridView dradelixGridView1;
     }
 }

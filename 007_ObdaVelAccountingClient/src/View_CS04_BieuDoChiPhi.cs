@@ -10,11 +10,13 @@ using ObdaVel.Infrastructure.Library;
 using ObdaVel.Infrastructure.Module.Controls;
 using ObdaVel.Infrastructure.Module.Utilities;
 using ObdaVel.Accounting.Shared;
+using ObdaVel.Accounting.Client.Utility;
+using DevExpress.XtraCharts;
 
 namespace ObdaVel.Accounting.Client
 {
     /// <summary>
-    /// Biểu đồ chi phí: chi phí phát sinh trong khoảng ngày, cộng theo mã chi phí.
+    /// Biểu đồ chi phí: chi phí phát sinh trong khoảng ngày, cộng theo mã chi phí, hiện thành bảng và biểu đồ tròn.
     /// </summary>
     [SmartPart]
     public partial class View_CS04_BieuDoChiPhi : IXSATORUserControl, IView_CS04_BieuDoChiPhi
@@ -62,6 +64,9 @@ namespace ObdaVel.Accounting.Client
         {
             dradelixGridControl1.DataSource = result;
             dradelixGridView1.BestFitColumns();
+            List<PieChartChiPhi> rows = result.Select(c => new PieChartChiPhi { Name = c.Name, GiaTri = c.CurrentValue }).ToList();
+            chartControl1.Series.Clear();
+            chartControl1.Series.Add(StatisticChart.Bind(new Series("Chi phí", ViewType.Pie), rows, "Name", "GiaTri"));
         }
 
         #endregion

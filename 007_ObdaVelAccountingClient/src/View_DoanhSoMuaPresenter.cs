@@ -40,52 +40,58 @@ namespace ObdaVel.Accounting.Client
                     .Where(c => contactTypeIds.Count == 0 || contactTypeIds.Contains(c.ContactTypeId))
                     .Where(c => contactId == 0 || c.Row.ContactId == contactId)
                     .Where(c => !trackStock.HasValue || c.Row.IsStock == trackStock.Value)
-                    .Select(c =>
-                    {
-                        string department = null;
-                        if (c.DepartmentId.HasValue) departments.TryGetValue(c.DepartmentId.Value, out department);
-                        decimal vatRate = c.Row.VAT.GetValueOrDefault() / 100m;
-                        decimal discount = c.Row.DiscountAmount.GetValueOrDefault();
-                        return new PurchaseReportDetailInfo
-                        {
-                            GeneralId = c.Row.GeneralId,
-                            AutoCode = c.Row.AutoCode,
-                            BillNo = c.Row.BillNo,
-                            SeriNo = c.SeriNo,
-                            BillDate = c.Row.BillDate ?? c.Row.CreateDate,
-                            CreateDate = c.Row.CreateDate,
-                            BranchId = (short)c.Row.BrachId,
-                            ContactId = c.Row.ContactId,
-                            ContactCode = c.ContactCode,
-                            ContactName = c.Row.ContactName,
-                            ContactAddress = c.Row.ContactAddress,
-                            ContactGroupId = c.ContactGroupId,
-                            ContactGroupName = c.ContactGroupName,
-                            DepartmentId = c.DepartmentId.GetValueOrDefault(),
-                            DepartmentName = department,
-                            StoreId = c.InputStoreId.GetValueOrDefault(),
-                            StoreName = c.Row.InputStoreName,
-                            ProductId = c.Row.ProductId,
-                            ProductCode = c.Row.ProductCode,
-                            ProductName = c.Row.ProductName,
-                            ProductGroupId = c.ProductGroupId,
-                            ProductGroupName = c.Row.ProductGroupName,
-                            ProductTypeId = c.ProductTypeId,
-                            ProductTypeName = c.Row.ProductTypeName,
-                            UnitName = c.Row.UnitName,
-                            Quantity = c.Row.Quantity,
-                            ProductAmount = c.Row.ProductAmount,
-                            DiscountAmount = discount,
-                            Amount = c.Row.Amount,
-                            AmountWithTax = c.Row.Amount + c.Row.VATAmount.GetValueOrDefault(),
-                            DiscountAmountWithTax = discount * (1 + vatRate),
-                            PercentDiscount = c.Row.ProductAmount != 0 ? discount * 100 / c.Row.ProductAmount : 0,
-                            PriceImportWithTax = c.Row.Price * (1 + vatRate),
-                            PriceAfterDiscountWithTax = c.Row.Quantity != 0 ? (c.Row.Amount + c.Row.VATAmount.GetValueOrDefault()) / c.Row.Quantity : 0
-                        };
-                    }).ToList();
+                    .Select(c => ToLine(c, departments)).ToList();
                 ActionItem.UIThreadCall(() => View.Show_Data(result));
             }).Run();
+        }
+
+        /// <summary>
+        /// One purchased line of the report with its prices including the line's VAT. The discount rate is a
+        /// fraction of the goods amount (0.05 for 5 %), as the "% Giảm" column shows it with P2.
+        /// </summary>
+        public static PurchaseReportDetailInfo ToLine(View_INVRPT01_BaoCaoNhapPresenter.ReportRow c, Dictionary<int, string> departments)
+        {
+            string department = null;
+            if (c.DepartmentId.HasValue) departments.TryGetValue(c.DepartmentId.Value, out department);
+            decimal vatRate = c.Row.VAT.GetValueOrDefault() / 100m;
+            decimal discount = c.Row.DiscountAmount.GetValueOrDefault();
+            return new PurchaseReportDetailInfo
+            {
+                GeneralId = c.Row.GeneralId,
+                AutoCode = c.Row.AutoCode,
+                BillNo = c.Row.BillNo,
+                SeriNo = c.SeriNo,
+                BillDate = c.Row.BillDate ?? c.Row.CreateDate,
+                CreateDate = c.Row.CreateDate,
+                BranchId = (short)c.Row.BrachId,
+                ContactId = c.Row.ContactId,
+                ContactCode = c.ContactCode,
+                ContactName = c.Row.ContactName,
+                ContactAddress = c.Row.ContactAddress,
+                ContactGroupId = c.ContactGroupId,
+                ContactGroupName = c.ContactGroupName,
+                DepartmentId = c.DepartmentId.GetValueOrDefault(),
+                DepartmentName = department,
+                StoreId = c.InputStoreId.GetValueOrDefault(),
+                StoreName = c.Row.InputStoreName,
+                ProductId = c.Row.ProductId,
+                ProductCode = c.Row.ProductCode,
+                ProductName = c.Row.ProductName,
+                ProductGroupId = c.ProductGroupId,
+                ProductGroupName = c.Row.ProductGroupName,
+                ProductTypeId = c.ProductTypeId,
+                ProductTypeName = c.Row.ProductTypeName,
+                UnitName = c.Row.UnitName,
+                Quantity = c.Row.Quantity,
+                ProductAmount = c.Row.ProductAmount,
+                DiscountAmount = discount,
+                Amount = c.Row.Amount,
+                AmountWithTax = c.Row.Amount + c.Row.VATAmount.GetValueOrDefault(),
+                DiscountAmountWithTax = discount * (1 + vatRate),
+                PercentDiscount = c.Row.ProductAmount != 0 ? discount / c.Row.ProductAmount : 0,
+                PriceImportWithTax = c.Row.Price * (1 + vatRate),
+                PriceAfterDiscountWithTax = c.Row.Quantity != 0 ? (c.Row.Amount + c.Row.VATAmount.GetValueOrDefault()) / c.Row.Quantity : 0
+            };
         }
     }
 }

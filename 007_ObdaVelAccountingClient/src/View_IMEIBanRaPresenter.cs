@@ -63,7 +63,7 @@ namespace ObdaVel.Accounting.Client
         }
 
         /// <summary>
-        /// One unit of the sale line: its amounts divided by the line quantity.
+        /// One unit of the sale line: its amounts divided by the line quantity; its model is the product's code.
         /// </summary>
         public static SaleReportIMEIInfo ToImei(SaleReportDetailInfo r, Store_LogImei log)
         {
@@ -82,6 +82,7 @@ namespace ObdaVel.Accounting.Client
                 ProductId = r.ProductId,
                 ProductCode = r.ProductCode,
                 ProductName = r.ProductName,
+                Model = r.ProductCode,
                 UnitName = r.UnitName,
                 ProductGroupId = r.ProductGroupId,
                 ProductGroupName = r.ProductGroupName,

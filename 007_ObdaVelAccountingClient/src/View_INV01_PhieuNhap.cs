@@ -7,6 +7,7 @@ using Microsoft.Practices.ObjectBuilder;
 using ObdaVel.Accounting.Client.Entities;
 using ObdaVel.Accounting.Client.Utility;
 using ObdaVel.Accounting.Shared;
+using ObdaVel.Accounting.Shared.Constants;
 using ObdaVel.Infrastructure.Interface;
 using ObdaVel.Infrastructure.Library;
 using ObdaVel.Infrastructure.Module.Utilities;
@@ -35,12 +36,35 @@ namespace ObdaVel.Accounting.Client
         /// Set once the voucher has been saved, so the caller can reload its list.
         /// </summary>
         public bool IsSave = false;
-        public BillState State = BillState.Waiting;
+        private BillState state = BillState.Waiting;
         /// <summary>
         /// Import method chosen when the screen opens (3: customer return); 0 keeps the first one.
         /// </summary>
         public byte MethodId;
-        public string HTMLPath;
+
+        /// <summary>
+        /// Phiếu đang xem (View) thì khóa các ô nhập và không lưu được; các trạng thái khác được lưu (EditMode).
+        /// </summary>
+        public BillState State
+        {
+            get { return state; }
+            set
+            {
+                state = value;
+                EditMode = value != BillState.View;
+                SetReadOnly(this, !EditMode, tqcGridControl1);
+                btnAdd.Enabled = btnRemove.Enabled = EditMode;
+            }
+        }
+
+        /// <summary>
+        /// Trang hướng dẫn của màn hình, mở từ nút trợ giúp của thanh lệnh.
+        /// </summary>
+        public new string HTMLPath
+        {
+            get { return CommandBarHTMLPath; }
+            set { CommandBarHTMLPath = value; }
+        }
 
         /// <summary>
         /// Id of the voucher shown; once the screen is loaded, setting it loads that voucher.
@@ -83,7 +107,7 @@ namespace ObdaVel.Accounting.Client
             base.OnLoad(e);
             cboMethodId.DisplayMember = "Name";
             cboMethodId.ValueMember = "Id";
-            cboMethodId.DataSource = SharedData.MethodList(null).Where(c => c.MethodType == 1).ToList();
+            cboMethodId.DataSource = SharedData.MethodList(null).Where(c => c.MethodType == MethodType.Nhap).ToList();
             if (MethodId > 0)
                 cboMethodId.SelectedValue = MethodId;
             cboInputStoreId.DisplayMember = "Name";

@@ -92,7 +92,7 @@ namespace ObdaVel.Accounting.Client
         /// <summary>
         /// A bill line of the report with the keys it is filtered on.
         /// </summary>
-        internal class ReportRow
+        public class ReportRow
         {
             public StoreBillReportInfo Row;
             public short? InputStoreId;

@@ -18,6 +18,7 @@ namespace ObdaVel.Accounting.Client
             this.cboProductTypeId = new DevExpress.XtraEditors.CheckedComboBoxEdit();
             this.lblcboProductTypeId = new System.Windows.Forms.Label();
             this.dradelixGridControl1 = new ObdaVel.Infrastructure.Module.Controls.DRADELIXGridControl();
+            this.chartControl1 = new DevExpress.XtraCharts.ChartControl();
             this.dradelixGridView1 = new ObdaVel.Infrastructure.Module.Controls.DRADELIXGridView();
             ((System.ComponentModel.ISupportInitialize)(this.dradelixGridControl1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dradelixGridView1)).BeginInit();
@@ -64,9 +65,16 @@ namespace ObdaVel.Accounting.Client
             this.cboProductTypeId.Name = "cboProductTypeId";
             this.cboProductTypeId.Size = new System.Drawing.Size(180, 20);
             // 
+            // chartControl1
+            // 
+            this.chartControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.chartControl1.Name = "chartControl1";
+            this.chartControl1.Titles.Add(new DevExpress.XtraCharts.ChartTitle { Text = "Nhập, xuất, tồn theo nhóm vật tư" });
+            // 
             // dradelixGridControl1
             // 
-            this.dradelixGridControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dradelixGridControl1.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.dradelixGridControl1.Height = 180;
             this.dradelixGridControl1.MainView = this.dradelixGridView1;
             this.dradelixGridControl1.Name = "dradelixGridControl1";
             this.dradelixGridControl1.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
@@ -80,6 +88,7 @@ namespace ObdaVel.Accounting.Client
             // 
             // View_NhapXuatTon
             // 
+            this.Controls.Add(this.chartControl1);
             this.Controls.Add(this.dradelixGridControl1);
             this.Controls.Add(this.panelFilter);
             this.Name = "View_NhapXuatTon";
@@ -104,6 +113,7 @@ namespace ObdaVel.Accounting.Client
         private DevExpress.XtraEditors.CheckedComboBoxEdit cboProductTypeId;
         private System.Windows.Forms.Label lblcboProductTypeId;
         private ObdaVel.Infrastructure.Module.Controls.DRADELIXGridControl dradelixGridControl1;
+        private DevExpress.XtraCharts.ChartControl chartControl1;
         private ObdaVel.Infrastructure.Module.Controls.DRADELIXGridView dradelixGridView1;
     }
 }

@@ -10,11 +10,13 @@ using ObdaVel.Infrastructure.Library;
 using ObdaVel.Infrastructure.Module.Controls;
 using ObdaVel.Infrastructure.Module.Utilities;
 using ObdaVel.Accounting.Shared;
+using ObdaVel.Accounting.Client.Utility;
+using DevExpress.XtraCharts;
 
 namespace ObdaVel.Accounting.Client
 {
     /// <summary>
-    /// Biểu đồ tồn kho: nhập, xuất, tồn theo kỳ thống kê do máy chủ tính, hiện thành bảng.
+    /// Biểu đồ tồn kho: nhập, xuất, tồn theo kỳ thống kê do máy chủ tính, hiện thành bảng và biểu đồ cột theo nhóm vật tư.
     /// </summary>
     [SmartPart]
     public partial class View_NhapXuatTon : IXSATORUserControl, IView_NhapXuatTon
@@ -64,6 +66,25 @@ namespace ObdaVel.Accounting.Client
             dradelixGridControl1.DataSource = result;
             dradelixGridView1.PopulateColumns();
             dradelixGridView1.BestFitColumns();
+            // Mỗi dòng một nhóm vật tư: ba cột số đầu tiên là nhập, xuất, tồn (thiếu cột nào tính 0).
+            DataColumn group = StatisticChart.ArgumentColumn(result);
+            List<DataColumn> figures = StatisticChart.ValueColumns(result);
+            List<NXTSoLuongChart> rows = result.Rows.Cast<DataRow>().Select(r => new NXTSoLuongChart
+            {
+                ProductGroupName = group == null ? null : Convert.ToString(r[group]),
+                Nhap = Quantity(r, figures, 0),
+                Xuat = Quantity(r, figures, 1),
+                Ton = Quantity(r, figures, 2)
+            }).ToList();
+            chartControl1.Series.Clear();
+            chartControl1.Series.Add(StatisticChart.Bind(new Series("Nhập", ViewType.Bar), rows, "ProductGroupName", "Nhap"));
+            chartControl1.Series.Add(StatisticChart.Bind(new Series("Xuất", ViewType.Bar), rows, "ProductGroupName", "Xuat"));
+            chartControl1.Series.Add(StatisticChart.Bind(new Series("Tồn", ViewType.Bar), rows, "ProductGroupName", "Ton"));
+        }
+
+        private static int Quantity(DataRow row, List<DataColumn> figures, int index)
+        {
+            return index < figures.Count && row[figures[index]] != DBNull.Value ? Convert.ToInt32(row[figures[index]]) : 0;
         }
 
         #endregion

@@ -149,6 +149,12 @@ namespace ObdaVel.Accounting.Client
             this.colForeignUnpaidAmountWithVAT = new GridColumn();
             this.gridColumn1 = new GridColumn();
             this.btnThemKH = new System.Windows.Forms.Button();
+            this.btnPrint = new System.Windows.Forms.Button();
+            this.btnCardPrint = new System.Windows.Forms.Button();
+            this.btn_BanGiaoHangHoa = new System.Windows.Forms.Button();
+            this.btn_GTGTCao = new System.Windows.Forms.Button();
+            this.lblSubContact = new System.Windows.Forms.Label();
+            this.cboSubContact = new ContactEdit();
             ((System.ComponentModel.ISupportInitialize)(this.tqcGridControlProduct)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.tqcGridViewProduct)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridView1)).BeginInit();
@@ -813,6 +819,43 @@ namespace ObdaVel.Accounting.Client
             this.btnThemKH.Name = "btnThemKH";
             this.btnThemKH.AutoSize = true;
             this.btnThemKH.Text = "Thêm KH";
+            // 
+            // btnPrint
+            // 
+            this.btnPrint.Name = "btnPrint";
+            this.btnPrint.AutoSize = true;
+            this.btnPrint.Text = "In phiếu xuất";
+            this.btnPrint.Click += new System.EventHandler(this.btnPrint_Click);
+            // 
+            // btnCardPrint
+            // 
+            this.btnCardPrint.Name = "btnCardPrint";
+            this.btnCardPrint.AutoSize = true;
+            this.btnCardPrint.Text = "In thẻ cào";
+            this.btnCardPrint.Click += new System.EventHandler(this.btnCardPrint_Click);
+            // 
+            // btn_BanGiaoHangHoa
+            // 
+            this.btn_BanGiaoHangHoa.Name = "btn_BanGiaoHangHoa";
+            this.btn_BanGiaoHangHoa.AutoSize = true;
+            this.btn_BanGiaoHangHoa.Text = "Biên bản bàn giao";
+            this.btn_BanGiaoHangHoa.Click += new System.EventHandler(this.btn_BanGiaoHangHoa_Click);
+            // 
+            // btn_GTGTCao
+            // 
+            this.btn_GTGTCao.Name = "btn_GTGTCao";
+            this.btn_GTGTCao.AutoSize = true;
+            this.btn_GTGTCao.Text = "HĐ GTGT thẻ cào";
+            this.btn_GTGTCao.Click += new System.EventHandler(this.btn_GTGTCao_Click);
+            // 
+            // cboSubContact
+            // 
+            this.lblSubContact.Name = "lblSubContact";
+            this.lblSubContact.AutoSize = true;
+            this.lblSubContact.Text = "Đối tượng phụ";
+            this.cboSubContact.Name = "cboSubContact";
+            this.cboSubContact.Width = 160;
+            this.cboSubContact.SelectionChanged += new System.EventHandler(this.cboSubContact_SelectionChanged);
             this.tableLayoutPanel2.ColumnCount = 8;
             this.tableLayoutPanel2.AutoSize = true;
             this.tableLayoutPanel2.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -880,6 +923,8 @@ namespace ObdaVel.Accounting.Client
             this.tableLayoutPanel4.Controls.Add(this.txtPaymentType);
             this.tableLayoutPanel4.Controls.Add(this.label13);
             this.tableLayoutPanel4.Controls.Add(this.txtDiscountDescription);
+            this.tableLayoutPanel4.Controls.Add(this.lblSubContact);
+            this.tableLayoutPanel4.Controls.Add(this.cboSubContact);
             this.tableLayoutPanel4.Controls.Add(this.chkIsVAT);
             this.tableLayoutPanel4.Controls.Add(this.accountPanel1);
             this.flowLayoutPanel1.AutoSize = true;
@@ -891,6 +936,10 @@ namespace ObdaVel.Accounting.Client
             this.flowLayoutPanel1.Controls.Add(this.btnGTGT_SauGiam);
             this.flowLayoutPanel1.Controls.Add(this.btnInSauGiam);
             this.flowLayoutPanel1.Controls.Add(this.btnXuatKhoSL);
+            this.flowLayoutPanel1.Controls.Add(this.btnPrint);
+            this.flowLayoutPanel1.Controls.Add(this.btnCardPrint);
+            this.flowLayoutPanel1.Controls.Add(this.btn_BanGiaoHangHoa);
+            this.flowLayoutPanel1.Controls.Add(this.btn_GTGTCao);
             this.groupBox1.AutoSize = true;
             this.groupBox1.Dock = System.Windows.Forms.DockStyle.Top;
             this.groupBox1.Controls.Add(this.tableLayoutPanel2);
@@ -978,5 +1027,11 @@ namespace ObdaVel.Accounting.Client
         #endregion
 
         private TQCApplication tqcApplication1;
+        private System.Windows.Forms.Button btnPrint;
+        private System.Windows.Forms.Button btnCardPrint;
+        private System.Windows.Forms.Button btn_BanGiaoHangHoa;
+        private System.Windows.Forms.Button btn_GTGTCao;
+        private System.Windows.Forms.Label lblSubContact;
+        private ContactEdit cboSubContact;
     }
 }

@@ -23,6 +23,14 @@ namespace ObdaVel.Accounting.Client
             this.btnAdd = new System.Windows.Forms.Button();
             this.dradelixGridControl1 = new ObdaVel.Infrastructure.Module.Controls.DRADELIXGridControl();
             this.dradelixGridView1 = new ObdaVel.Infrastructure.Module.Controls.DRADELIXGridView();
+            this.col0 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.col1 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.col2 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.col3 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.col4 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.col5 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.col6 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.col7 = new DevExpress.XtraGrid.Columns.GridColumn();
             ((System.ComponentModel.ISupportInitialize)(this.dradelixGridControl1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dradelixGridView1)).BeginInit();
             this.panelFilter.SuspendLayout();
@@ -99,9 +107,97 @@ namespace ObdaVel.Accounting.Client
             // 
             // dradelixGridView1
             // 
+            this.dradelixGridView1.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.col0,
+            this.col1,
+            this.col2,
+            this.col3,
+            this.col4,
+            this.col5,
+            this.col6,
+            this.col7});
             this.dradelixGridView1.GridControl = this.dradelixGridControl1;
             this.dradelixGridView1.Name = "dradelixGridView1";
             this.dradelixGridView1.OptionsView.ShowFooter = true;
+            // 
+            // col0
+            // 
+            this.col0.Caption = "Mã hàng";
+            this.col0.FieldName = "ProductCode";
+            this.col0.Name = "col0";
+            this.col0.OptionsColumn.AllowEdit = false;
+            this.col0.Visible = true;
+            this.col0.VisibleIndex = 0;
+            // 
+            // col1
+            // 
+            this.col1.Caption = "Tên hàng";
+            this.col1.FieldName = "ProductName";
+            this.col1.Name = "col1";
+            this.col1.OptionsColumn.AllowEdit = false;
+            this.col1.Visible = true;
+            this.col1.VisibleIndex = 1;
+            // 
+            // col2
+            // 
+            this.col2.Caption = "ĐVT";
+            this.col2.FieldName = "UnitName";
+            this.col2.Name = "col2";
+            this.col2.OptionsColumn.AllowEdit = false;
+            this.col2.Visible = true;
+            this.col2.VisibleIndex = 2;
+            // 
+            // col3
+            // 
+            this.col3.Caption = "Số lượng";
+            this.col3.FieldName = "Quantity";
+            this.col3.Name = "col3";
+            this.col3.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.col3.DisplayFormat.FormatString = "N0";
+            this.col3.Visible = true;
+            this.col3.VisibleIndex = 3;
+            // 
+            // col4
+            // 
+            this.col4.Caption = "Đơn giá";
+            this.col4.FieldName = "Price";
+            this.col4.Name = "col4";
+            this.col4.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.col4.DisplayFormat.FormatString = "N0";
+            this.col4.Visible = true;
+            this.col4.VisibleIndex = 4;
+            // 
+            // col5
+            // 
+            this.col5.Caption = "Thành tiền";
+            this.col5.FieldName = "ProductAmount";
+            this.col5.Name = "col5";
+            this.col5.OptionsColumn.AllowEdit = false;
+            this.col5.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.col5.DisplayFormat.FormatString = "N0";
+            this.col5.Visible = true;
+            this.col5.VisibleIndex = 5;
+            // 
+            // col6
+            // 
+            this.col6.Caption = "Chiết khấu";
+            this.col6.FieldName = "DiscountAmount";
+            this.col6.Name = "col6";
+            this.col6.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.col6.DisplayFormat.FormatString = "N0";
+            this.col6.Visible = true;
+            this.col6.VisibleIndex = 6;
+            // 
+            // col7
+            // 
+            this.col7.Caption = "Tổng tiền";
+            this.col7.FieldName = "Amount";
+            this.col7.Name = "col7";
+            this.col7.OptionsColumn.AllowEdit = false;
+            this.col7.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.col7.DisplayFormat.FormatString = "N0";
+            this.col7.Visible = true;
+            this.col7.VisibleIndex = 7;
             // 
             // View_SALE01_DonHang
             // 
@@ -134,5 +230,13 @@ namespace ObdaVel.Accounting.Client
         private System.Windows.Forms.Button btnAdd;
         private ObdaVel.Infrastructure.Module.Controls.DRADELIXGridControl dradelixGridControl1;
         private ObdaVel.Infrastructure.Module.Controls.DRADELIXGridView dradelixGridView1;
+        private DevExpress.XtraGrid.Columns.GridColumn col0;
+        private DevExpress.XtraGrid.Columns.GridColumn col1;
+        private DevExpress.XtraGrid.Columns.GridColumn col2;
+        private DevExpress.XtraGrid.Columns.GridColumn col3;
+        private DevExpress.XtraGrid.Columns.GridColumn col4;
+        private DevExpress.XtraGrid.Columns.GridColumn col5;
+        private DevExpress.XtraGrid.Columns.GridColumn col6;
+        private DevExpress.XtraGrid.Columns.GridColumn col7;
     }
 }

@@ -26,7 +26,20 @@ namespace ObdaVel.Accounting.Client
         private SO_Order current;
         private readonly BindingList<OrderDetailInfo> details = new BindingList<OrderDetailInfo>();
 
-        public BillState State { get; set; }
+        private BillState state;
+
+        /// <summary>
+        /// Đơn hàng mới (AddNew) hoặc đang sửa (Edit) thì được lưu (EditMode), như phiếu xuất kho.
+        /// </summary>
+        public BillState State
+        {
+            get { return state; }
+            set
+            {
+                state = value;
+                EditMode = value == BillState.AddNew || value == BillState.Edit;
+            }
+        }
         public int IdCurrent { get; set; }
 
         /// <summary>
@@ -73,12 +86,34 @@ namespace ObdaVel.Accounting.Client
                 details.Add(NewLine((int)cboProductId.SelectedValue, null, null, StoreId, (int)numQuantity.Value, 0, null));
         }
 
+        private void CommandInsert_Click(object sender, CancelEventArgs e)
+        {
+            current = null;
+            IdCurrent = 0;
+            OrderOnlineId = 0;
+            State = BillState.AddNew;
+            lblAutoCode.Text = "";
+            txtDescription.Text = "";
+            details.Clear();
+        }
+
+        private void CommandUpdate_Click(object sender, CancelEventArgs e)
+        {
+            if (current == null)
+            {
+                e.Cancel = true;
+                return;
+            }
+            State = BillState.Edit;
+        }
+
         private void CommandSave_Click(object sender, CancelEventArgs e)
         {
             var contact = cboContactId.SelectedItem as Shared_Contact;
             if (contact == null || details.Count == 0)
             {
                 MessageHelper.ShowMessage(MessageHelper.GetMess("0004") + (contact == null ? "khách hàng" : "vật tư"));
+                e.Cancel = true;
                 return;
             }
             foreach (var d in details) d.UpdateAmountItem();
@@ -117,6 +152,10 @@ namespace ObdaVel.Accounting.Client
             InitializeComponent();
             CommandReload.Click += CommandReload_Click;
             CommandExcel.Click += CommandExcel_Click;
+            CommandInsert.Click += CommandInsert_Click;
+            CommandUpdate.Click += CommandUpdate_Click;
+            CommandSave.Click += CommandSave_Click;
+            btnAdd.Click += btnAdd_Click;
         }
 
         protected override void OnLoad(EventArgs e)
@@ -135,8 +174,6 @@ namespace ObdaVel.Accounting.Client
             cboProductId.ValueMember = "Id";
             cboProductId.DataSource = SharedData.ProductList(null).Where(c => c.IsStock).ToList();
             numQuantity.Minimum = 1;
-            btnAdd.Click += btnAdd_Click;
-            CommandSave.Click += CommandSave_Click;
             if (OrderOnlineId > 0)
                 _presenter.GetDataFromOderOnline(OrderOnlineId).Run();
             else

@@ -202,22 +202,6 @@ namespace DevExpress.XtraTreeList.Columns
     }
 }
 
-namespace DevExpress.XtraCharts
-{
-    /// <summary>Placeholder chart control (the namespace is only named in using lines).</summary>
-    public class ChartControl : Control
-    {
-    }
-}
-
-namespace DevExpress.Xpf.Charts
-{
-    /// <summary>Placeholder WPF chart type (the namespace is only named in using lines).</summary>
-    public class ChartControl
-    {
-    }
-}
-
 namespace DevExpress
 {
     /// <summary>Version of the DevExpress surface this stand-in provides.</summary>
