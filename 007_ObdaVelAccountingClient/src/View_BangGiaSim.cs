@@ -24,11 +24,11 @@ namespace ObdaVel.Accounting.Client
         private BindingList<SimPriceInfo> sources = new BindingList<SimPriceInfo>();
 
         /// <summary>
-        /// Lưu các dòng đã sửa giá.
+        /// Lưu cả bảng giá trên lưới: giá của IMEI không còn trong bảng bị xóa.
         /// </summary>
         private void CommandSave_Click(object sender, CancelEventArgs e)
         {
-            _presenter.SaveData(null, sources.Where(c => c.IsUpdate).ToList());
+            _presenter.SaveData(null, sources.ToList());
         }
 
         /// <summary>

@@ -198,9 +198,9 @@ namespace ObdaVel.Accounting.Client
             var result = new CheckDiscountInfo();
             result.Description = string.Format("{0}", discount.Name);
             if (discount.TakeType == 0)
-                result.Description += " (Giảm " + discount.TakeValue.GetValueOrDefault().ToString("N0") + " đ)";
+                result.Description += " (Giảm " + discount.TakeValue.ToString("N0") + " đ)";
             else if (discount.TakeType == 1)
-                result.Description += " (Giảm " + discount.TakeValue.GetValueOrDefault().ToString("N0") + " %)";
+                result.Description += " (Giảm " + discount.TakeValue.ToString("N0") + " %)";
             else
                 result.Description += " (Quà tặng)";
             result.Used = string.Format("{0}", discount.CurrentUseTime.GetValueOrDefault());

@@ -154,7 +154,7 @@ namespace ObdaVel.Accounting.Shared
         [DataMember]
         public double Cost3 { get; set; }
         [DataMember]
-        public decimal? CostAmount { get; set; }
+        public decimal CostAmount { get; set; }
         [DataMember]
         public decimal? CostAmountExport { get; set; }
         [DataMember]

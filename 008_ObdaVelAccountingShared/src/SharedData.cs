@@ -914,6 +914,11 @@ namespace ObdaVel.Accounting.Shared
 
         private static System.Collections.Generic.List<Infrastructure.Shared.Shared_Contact> localContactList = null;
 
+        public static System.Collections.Generic.List<Infrastructure.Shared.Shared_Contact> ContactList(bool IsAdmin)
+        {
+            return ContactList(null, IsAdmin);
+        }
+
         public static System.Collections.Generic.List<Infrastructure.Shared.Shared_Contact> ContactList(ERPSystemDataContext data, bool IsAdmin)
         {
             System.Collections.Generic.List<int> staffContactId = null;

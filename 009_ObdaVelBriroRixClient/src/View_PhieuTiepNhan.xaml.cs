@@ -595,7 +595,7 @@ namespace ObdaVel.BriroRix.Client
             var str_kemtheo = SharedData.AttachDeviceList();
 
             
-            contactControl1.Setup(SharedData.ContactList(null, true));
+            contactControl1.Setup(SharedData.ContactList(true));
 
             var data_kemtheo = new List<object>();
             // CheckboxList takes a list of object, so each attach device is boxed into one.

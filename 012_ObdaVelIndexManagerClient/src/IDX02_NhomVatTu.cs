@@ -229,7 +229,7 @@ namespace ObdaVel.IndexManager.Client
 
         void CommandCancel_Click(object sender, CancelEventArgs e)
         {
-            CommandReload.Run(sender, null);
+            CommandReload.Run(sender);
         }
 
         void CommandReload_Click(object sender, CancelEventArgs e)

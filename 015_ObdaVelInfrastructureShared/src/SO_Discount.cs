@@ -37,7 +37,7 @@ namespace ObdaVel.Accounting.Shared
 		
 		private int _TakeType;
 		
-		private System.Nullable<decimal> _TakeValue;
+		private decimal _TakeValue;
 		
 		private System.Nullable<System.DateTime> _ToDate;
 		
@@ -274,8 +274,8 @@ namespace ObdaVel.Accounting.Shared
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TakeValue", DbType="Money")]
-		public System.Nullable<decimal> TakeValue
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TakeValue", DbType="Money NOT NULL")]
+		public decimal TakeValue
 		{
 			get
 			{

@@ -53,9 +53,9 @@ namespace VALDEVIK.Retail.Client
                     // TakeType 0 is an amount, 1 a percentage, any other a gift; N0 uses current
                     // culture separators, e.g. 15000 gives "15,000".
                     if (r.TakeType == 0)
-                        inf.Description += " (Giảm " + r.TakeValue.GetValueOrDefault().ToString("N0") + " đ)";
+                        inf.Description += " (Giảm " + r.TakeValue.ToString("N0") + " đ)";
                     else if (r.TakeType == 1)
-                        inf.Description += " (Giảm " + r.TakeValue.GetValueOrDefault().ToString("N0") + " %)";
+                        inf.Description += " (Giảm " + r.TakeValue.ToString("N0") + " %)";
                     else inf.Description += " (Quà tặng)";
                     // A null count shows as 0; a limit is appended only when positive, e.g.
                     // "3/10", or "3" with none.

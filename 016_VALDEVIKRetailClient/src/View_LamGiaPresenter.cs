@@ -135,7 +135,7 @@ namespace VALDEVIK.Retail.Client
                                      // Average cost grossed up by VAT and rounded to whole units.
                                      // For example, a cost of 900,000 over 10 units at 10% VAT
                                      // gives 90,000 × 1.1 = 99,000.
-                                     pro.CostPrice = Math.Round(AnalyResult.Sum(c => c.CostAmount).GetValueOrDefault() / pro.SaleQuantity.GetValueOrDefault() * (((_vAT.GetValueOrDefault((decimal)AccSecurity.VATDefault)) / 100) + 1), 0);
+                                     pro.CostPrice = Math.Round(AnalyResult.Sum(c => c.CostAmount) / pro.SaleQuantity.GetValueOrDefault() * (((_vAT.GetValueOrDefault((decimal)AccSecurity.VATDefault)) / 100) + 1), 0);
                                      pro.SalePrice = pro.SaleAmount / pro.SaleQuantity;
                                  }
                              }

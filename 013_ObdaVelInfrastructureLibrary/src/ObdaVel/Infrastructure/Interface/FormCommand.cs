@@ -40,7 +40,7 @@ namespace ObdaVel.Infrastructure.Interface
         /// <summary>
         /// Calls the handlers; a null e is replaced, so a handler may always set Cancel.
         /// </summary>
-        public void Run(object sender, CancelEventArgs e)
+        public void Run(object sender, CancelEventArgs e = null)
         {
             CancelEventHandler click = Click;
             if (click != null) click(sender, e ?? new CancelEventArgs());
