@@ -2,7 +2,6 @@
 // .Windows.Forms). A renderer that can't be had here: the documents keep the file, data source, parameters and
 // print options they are handed; nothing is rendered, printed or written.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -40,56 +39,9 @@ namespace CrystalDecisions.Shared
         public ParameterValues CurrentValues { get; } = new ParameterValues();
     }
 
-    public class ParameterFields : List<ParameterField>
-    {
-        public ParameterField this[string name]
-        {
-            get { return Find(p => string.Equals(p.Name, name, StringComparison.OrdinalIgnoreCase)); }
-        }
-    }
-
-    public enum ExportFormatType
-    {
-        NoFormat,
-        CrystalReport,
-        RichText,
-        WordForWindows,
-        Excel,
-        PortableDocFormat
-    }
-
-    public enum ExportDestinationType
-    {
-        NoDestination,
-        DiskFile
-    }
-
-    public class DiskFileDestinationOptions
-    {
-        public string DiskFileName { get; set; }
-    }
-
-    /// <summary>Export settings a caller hands to a document.</summary>
+    /// <summary>Export settings; the generated report classes name the type for their toolbox bitmap.</summary>
     public class ExportOptions
     {
-        public ExportFormatType ExportFormatType { get; set; }
-        public ExportDestinationType ExportDestinationType { get; set; }
-        public object ExportDestinationOptions { get; set; }
-        public object ExportFormatOptions { get; set; }
-    }
-
-    public enum PaperOrientation
-    {
-        DefaultPaperOrientation,
-        Portrait,
-        Landscape
-    }
-
-    public enum PaperSize
-    {
-        DefaultPaperSize,
-        PaperA4 = 9,
-        PaperA5 = 11
     }
 
     /// <summary>The request a cached report is built for.</summary>
@@ -119,7 +71,6 @@ namespace CrystalDecisions.CrystalReports.Engine
 {
     public class ReportObject
     {
-        public string Name { get; set; }
     }
 
     public class TextObject : ReportObject
@@ -133,7 +84,6 @@ namespace CrystalDecisions.CrystalReports.Engine
 
     public class Section
     {
-        public string Name { get; set; }
         public ReportObjects ReportObjects { get; } = new ReportObjects();
     }
 
@@ -145,18 +95,6 @@ namespace CrystalDecisions.CrystalReports.Engine
     public class ReportDefinition
     {
         public Sections Sections { get; } = new Sections();
-        public ReportObjects ReportObjects
-        {
-            get
-            {
-                var all = new ReportObjects();
-                foreach (Section section in Sections)
-                {
-                    all.AddRange(section.ReportObjects);
-                }
-                return all;
-            }
-        }
     }
 
     public class ParameterFieldDefinition : ParameterField
@@ -164,14 +102,9 @@ namespace CrystalDecisions.CrystalReports.Engine
     }
 
     /// <summary>Parameter fields by position or name; a name not seen yet is added on first use.</summary>
-    public class ParameterFieldDefinitions : IEnumerable
+    public class ParameterFieldDefinitions
     {
         private readonly List<ParameterFieldDefinition> items = new List<ParameterFieldDefinition>();
-
-        public int Count
-        {
-            get { return items.Count; }
-        }
 
         public ParameterFieldDefinition this[int index]
         {
@@ -198,11 +131,6 @@ namespace CrystalDecisions.CrystalReports.Engine
                 return field;
             }
         }
-
-        public IEnumerator GetEnumerator()
-        {
-            return items.GetEnumerator();
-        }
     }
 
     public class DataDefinition
@@ -213,13 +141,11 @@ namespace CrystalDecisions.CrystalReports.Engine
     public class PrintOptions
     {
         public string PrinterName { get; set; }
-        public PaperOrientation PaperOrientation { get; set; }
-        public PaperSize PaperSize { get; set; }
     }
 
     /// <summary>
     /// A report document: keeps the file it was loaded from, its data source, parameter values and
-    /// print/export options. Rendering, printing and exporting are left to the real engine.
+    /// print options. Rendering, printing and exporting are left to the real engine.
     /// </summary>
     public class ReportDocument : Component
     {
@@ -230,7 +156,6 @@ namespace CrystalDecisions.CrystalReports.Engine
         public ReportDefinition ReportDefinition { get; } = new ReportDefinition();
         public DataDefinition DataDefinition { get; } = new DataDefinition();
         public PrintOptions PrintOptions { get; } = new PrintOptions();
-        public ExportOptions ExportOptions { get; } = new ExportOptions();
         public int PrintedCopies { get; private set; }
         public List<ReportDocument> Subreports { get; } = new List<ReportDocument>();
 
@@ -250,20 +175,6 @@ namespace CrystalDecisions.CrystalReports.Engine
             ParameterFieldDefinition field = DataDefinition.ParameterFields[name];
             field.CurrentValues.Clear();
             field.CurrentValues.AddValue(val);
-        }
-
-        public virtual void SetParameterValue(int index, object val)
-        {
-            ParameterFieldDefinition field = DataDefinition.ParameterFields[index];
-            field.CurrentValues.Clear();
-            field.CurrentValues.AddValue(val);
-        }
-
-        /// <summary>The value last set for a parameter, or null.</summary>
-        public object GetParameterValue(string name)
-        {
-            ParameterValues values = DataDefinition.ParameterFields[name].CurrentValues;
-            return values.Count > 0 ? ((ParameterDiscreteValue)values[0]).Value : null;
         }
 
         public virtual void PrintToPrinter(int nCopies, bool collated, int startPageN, int endPageN)
@@ -294,26 +205,5 @@ namespace CrystalDecisions.Windows.Forms
     {
         public object ReportSource { get; set; }
         public bool DisplayGroupTree { get; set; }
-        public bool DisplayToolbar { get; set; } = true;
-        public bool ShowRefreshButton { get; set; } = true;
-        public bool ShowExportButton { get; set; } = true;
-        public bool ShowPrintButton { get; set; } = true;
-        public int ZoomLevel { get; private set; } = 100;
-
-        public void Zoom(int zoomLevel)
-        {
-            ZoomLevel = zoomLevel;
-        }
-
-        public void RefreshReport()
-        {
-            Invalidate();
-        }
-
-        /// <summary>Prints the shown document, when it is one.</summary>
-        public void PrintReport()
-        {
-            (ReportSource as CrystalDecisions.CrystalReports.Engine.ReportDocument)?.PrintToPrinter(1, false, 0, 0);
-        }
     }
 }

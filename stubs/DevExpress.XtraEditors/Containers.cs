@@ -1,5 +1,5 @@
-// Stands in for the DevExpress.XtraEditors container and simple controls (GroupControl, PanelControl, LabelControl,
-// SimpleButton, XtraForm, XtraUserControl, XtraMessageBox, ControlNavigator).
+// Stands in for the DevExpress.XtraEditors container and simple controls (GroupControl, PanelControl, SimpleButton,
+// ControlNavigator).
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -10,10 +10,9 @@ using DevExpress.XtraEditors.Controls;
 namespace DevExpress.XtraEditors
 {
 
-    /// <summary>Panel with an optional border.</summary>
+    /// <summary>Panel with a border.</summary>
     public class PanelControl : Panel, ISupportInitialize
     {
-        private BorderStyles _borderStyle;
         public PanelControl()
         {
             Appearance = new AppearanceObject();
@@ -23,13 +22,11 @@ namespace DevExpress.XtraEditors
         public void BeginInit() { }
         public void EndInit() { }
         public AppearanceObject Appearance { get; }
-        public new BorderStyles BorderStyle { get => _borderStyle; set { _borderStyle = value; Invalidate(); } }
 
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            if (_borderStyle != BorderStyles.NoBorder)
-                ControlPaint.DrawBorder(e.Graphics, ClientRectangle, SystemColors.ControlDark, ButtonBorderStyle.Solid);
+            ControlPaint.DrawBorder(e.Graphics, ClientRectangle, SystemColors.ControlDark, ButtonBorderStyle.Solid);
         }
     }
 
@@ -37,7 +34,6 @@ namespace DevExpress.XtraEditors
     public class GroupControl : PanelControl
     {
         private Image _captionImage;
-        private bool _showCaption = true;
 
         public GroupControl()
         {
@@ -47,12 +43,11 @@ namespace DevExpress.XtraEditors
 
         public AppearanceObject AppearanceCaption { get; }
         public Image CaptionImage { get => _captionImage; set { _captionImage = value; PerformLayout(); Invalidate(); } }
-        public bool ShowCaption { get => _showCaption; set { _showCaption = value; PerformLayout(); Invalidate(); } }
 
         private Font CaptionFont => AppearanceCaption.Options.UseFont ? AppearanceCaption.Font : Font;
 
         /// <summary>Height of the caption bar.</summary>
-        public int CaptionHeight => !_showCaption ? 0 : Math.Max(CaptionFont.Height, _captionImage?.Height ?? 0) + 6;
+        public int CaptionHeight => Math.Max(CaptionFont.Height, _captionImage?.Height ?? 0) + 6;
 
         public override Rectangle DisplayRectangle
         {
@@ -69,7 +64,6 @@ namespace DevExpress.XtraEditors
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            if (!_showCaption) return;
             var bar = new Rectangle(0, 0, Width, CaptionHeight);
             using (var b = new SolidBrush(AppearanceCaption.Options.UseBackColor ? AppearanceCaption.BackColor : SystemColors.ControlLight))
                 e.Graphics.FillRectangle(b, bar);
@@ -84,25 +78,6 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    /// <summary>Label whose Appearance sets font, colours and alignment.</summary>
-    public class LabelControl : Label
-    {
-        public LabelControl()
-        {
-            AutoSize = true;
-            Appearance = new AppearanceObject();
-            Appearance.Changed += (s, e) =>
-            {
-                Appearance.ApplyTo(this);
-                if (Appearance.Options.UseTextOptions) TextAlign = Appearance.TextOptions.ToContentAlignment();
-            };
-        }
-        public AppearanceObject Appearance { get; }
-        public LabelAutoSizeMode AutoSizeMode { get => AutoSize ? LabelAutoSizeMode.Default : LabelAutoSizeMode.None; set => AutoSize = value != LabelAutoSizeMode.None; }
-    }
-
-    public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
-
     /// <summary>Push button whose Appearance sets font and colours.</summary>
     public class SimpleButton : Button
     {
@@ -114,59 +89,29 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; }
     }
 
-    public class XtraForm : Form
-    {
-    }
-
-    public class XtraUserControl : UserControl
-    {
-    }
-
-    /// <summary>Message box with the DevExpress call shapes.</summary>
-    public static class XtraMessageBox
-    {
-        public static DialogResult Show(string text) => MessageBox.Show(text);
-        public static DialogResult Show(string text, string caption) => MessageBox.Show(text, caption);
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) => MessageBox.Show(text, caption, buttons);
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show(text, caption, buttons, icon);
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show(owner, text, caption, buttons, icon);
-    }
-
     /// <summary>Record navigator bar of a data control; keeps its tooltip text.</summary>
     public class ControlNavigator : Control
     {
         private readonly ToolTip _tip = new ToolTip();
         private string _toolTip;
         public string ToolTip { get => _toolTip; set { _toolTip = value; _tip.SetToolTip(this, value); } }
-        public ControlNavigatorButtons Buttons { get; } = new ControlNavigatorButtons();
         protected override void Dispose(bool disposing) { if (disposing) _tip.Dispose(); base.Dispose(disposing); }
-    }
-
-    public class ControlNavigatorButtons
-    {
-        public bool ShowToolTips { get; set; } = true;
     }
 }
 
 namespace DevExpress.XtraEditors.DXErrorProvider
 {
-    /// <summary>Error provider with the DevExpress name.</summary>
+    /// <summary>Placeholder error provider (the namespace is only named in using lines).</summary>
     public class DXErrorProvider : ErrorProvider
     {
-        public DXErrorProvider() { }
-        public DXErrorProvider(IContainer container) : base(container) { }
     }
 }
 
 namespace DevExpress.LookAndFeel
 {
-    /// <summary>Skin settings (the stand-in draws with the system look).</summary>
+    /// <summary>Placeholder skin settings (the namespace is only named in using lines).</summary>
     public class UserLookAndFeel
     {
-        public static UserLookAndFeel Default { get; } = new UserLookAndFeel();
-        public string SkinName { get; set; } = "";
-        public bool UseDefaultLookAndFeel { get; set; } = true;
-        public void SetSkinStyle(string skinName) { SkinName = skinName; }
     }
 }
 
@@ -180,7 +125,6 @@ namespace DevExpress.XtraPrinting
         public XlsExportOptions() { }
         public XlsExportOptions(TextExportMode mode) { TextExportMode = mode; }
         public bool ShowGridLines { get; set; }
-        public string SheetName { get; set; } = "Sheet";
         public TextExportMode TextExportMode { get; set; } = TextExportMode.Value;
     }
 }
@@ -195,10 +139,9 @@ namespace DevExpress.XtraTreeList
 
 namespace DevExpress.XtraTreeList.Columns
 {
+    /// <summary>Placeholder tree list column (the namespace is only named in using lines).</summary>
     public class TreeListColumn
     {
-        public string FieldName { get; set; }
-        public string Caption { get; set; }
     }
 }
 
@@ -215,14 +158,5 @@ namespace DevExpress.Xpf.Charts
     /// <summary>Placeholder WPF chart type (the namespace is only named in using lines).</summary>
     public class ChartControl
     {
-    }
-}
-
-namespace DevExpress
-{
-    /// <summary>Version of the DevExpress surface this stand-in provides.</summary>
-    public static class AssemblyInfo
-    {
-        public const string Version = "stand-in";
     }
 }

@@ -111,23 +111,12 @@ namespace DevExpress.XtraEditors.Controls
 
         /// <summary>Adds an item, or a new item for a plain value.</summary>
         public CheckedListBoxItem Add(object value) { var i = value as CheckedListBoxItem ?? new CheckedListBoxItem(value); base.Add(i); return i; }
-        public CheckedListBoxItem Add(object value, bool isChecked) { var i = new CheckedListBoxItem(value, isChecked); base.Add(i); return i; }
-        public CheckedListBoxItem Add(object value, string description) { var i = new CheckedListBoxItem(value, description); base.Add(i); return i; }
-        public CheckedListBoxItem Add(object value, string description, CheckState state, bool enabled)
-        {
-            var i = new CheckedListBoxItem(value, description, state) { Enabled = enabled }; base.Add(i); return i;
-        }
-        public void AddRange(CheckedListBoxItem[] items) { BeginUpdate(); try { foreach (var i in items) base.Add(i); } finally { EndUpdate(); } }
 
         public void BeginUpdate() { _lock++; }
         public void EndUpdate() { if (--_lock == 0) Raise(); }
 
         /// <summary>The values of the checked items, in list order.</summary>
         public List<object> GetCheckedValues() => this.Where(i => i.CheckState == CheckState.Checked).Select(i => i.Value).ToList();
-
-        public void CheckAll() { SetAll(CheckState.Checked); }
-        public void UncheckAll() { SetAll(CheckState.Unchecked); }
-        private void SetAll(CheckState s) { BeginUpdate(); try { foreach (var i in this) if (i.Enabled) i.CheckState = s; } finally { EndUpdate(); } }
 
         private void Item_CheckStateChanged(object sender, EventArgs e) { Raise(); }
         private void Raise() { if (_lock == 0) ListChanged?.Invoke(this, EventArgs.Empty); }
@@ -228,7 +217,6 @@ namespace DevExpress.XtraEditors.Mask
         public MaskType MaskType { get => _maskType; set { _maskType = value; Changed?.Invoke(this, EventArgs.Empty); } }
         public string EditMask { get => _editMask; set { _editMask = value ?? ""; Changed?.Invoke(this, EventArgs.Empty); } }
         public bool UseMaskAsDisplayFormat { get => _useMaskAsDisplayFormat; set { _useMaskAsDisplayFormat = value; Changed?.Invoke(this, EventArgs.Empty); } }
-        public bool IgnoreMaskBlank { get; set; } = true;
         public void Assign(MaskProperties m) { _maskType = m._maskType; _editMask = m._editMask; _useMaskAsDisplayFormat = m._useMaskAsDisplayFormat; Changed?.Invoke(this, EventArgs.Empty); }
     }
 }
@@ -348,10 +336,7 @@ namespace DevExpress.XtraEditors.Registrator
             Reg("SearchLookUpEdit", typeof(SearchLookUpEdit), typeof(RepositoryItemSearchLookUpEdit));
             Reg("CheckedComboBoxEdit", typeof(CheckedComboBoxEdit), typeof(RepositoryItemCheckedComboBoxEdit));
             Reg("PopupContainerEdit", typeof(PopupContainerEdit), typeof(RepositoryItemPopupContainerEdit));
-            Reg("ComboBoxEdit", typeof(ComboBoxEdit), typeof(RepositoryItemComboBox));
             Reg("SpinEdit", typeof(SpinEdit), typeof(RepositoryItemSpinEdit));
-            Reg("CalcEdit", typeof(CalcEdit), typeof(RepositoryItemCalcEdit));
-            Reg("MemoEdit", typeof(MemoEdit), typeof(RepositoryItemMemoEdit));
             Reg("DateEdit", typeof(DateEdit), typeof(RepositoryItemDateEdit));
         }
     }

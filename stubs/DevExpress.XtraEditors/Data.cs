@@ -6,8 +6,6 @@ using System.Globalization;
 namespace DevExpress.Data
 {
     public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
-    public enum ColumnSortOrder { None, Ascending, Descending }
-    public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
 
     /// <summary>Row selection change: what happened and to which row handle.</summary>
     public class SelectionChangedEventArgs : EventArgs
@@ -118,28 +116,6 @@ namespace DevExpress.Data
             if (row is DataRow dr) return dr.Table.Columns.Contains(member) ? dr[member] : null;
             var p = TypeDescriptor.GetProperties(row).Find(member, true);
             return p?.GetValue(row);
-        }
-
-        /// <summary>Sets a field of a row (ignored when the row has no such writable field).</summary>
-        public static void SetValue(object row, string member, object value)
-        {
-            if (row == null || string.IsNullOrEmpty(member)) return;
-            if (row is DataRowView drv) { drv[member] = value ?? DBNull.Value; return; }
-            if (row is DataRow dr) { dr[member] = value ?? DBNull.Value; return; }
-            var p = TypeDescriptor.GetProperties(row).Find(member, true);
-            if (p == null || p.IsReadOnly) return;
-            p.SetValue(row, ChangeType(value, p.PropertyType));
-        }
-
-        /// <summary>Converts a value to a property type (nullable and numeric types included).</summary>
-        public static object ChangeType(object value, Type type)
-        {
-            if (value == null || value is DBNull) return null;
-            var t = Nullable.GetUnderlyingType(type) ?? type;
-            if (t.IsInstanceOfType(value)) return value;
-            if (value is string s && s.Length == 0 && t != typeof(string)) return null;
-            if (t.IsEnum) return Enum.ToObject(t, value);
-            return Convert.ChangeType(value, t, System.Globalization.CultureInfo.CurrentCulture);
         }
 
         /// <summary>Equality that treats numbers of different types (short 3 and int 3) as equal.</summary>

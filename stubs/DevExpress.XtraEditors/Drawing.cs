@@ -6,8 +6,6 @@ using System.Drawing.Drawing2D;
 
 namespace DevExpress.Utils.Drawing
 {
-    public enum ObjectState { Normal = 0, Hot = 1, Pressed = 2, Disabled = 4, Selected = 8 }
-
     /// <summary>Wraps a Graphics and keeps the brushes it hands out until disposed.</summary>
     public class GraphicsCache : IDisposable
     {
@@ -24,15 +22,6 @@ namespace DevExpress.Utils.Drawing
             return b;
         }
 
-        public Brush GetSolidBrush(Color color)
-        {
-            var b = new SolidBrush(color);
-            _owned.Add(b);
-            return b;
-        }
-
-        public void FillRectangle(Brush brush, Rectangle rect) { Graphics.FillRectangle(brush, rect); }
-
         public void Dispose()
         {
             foreach (var d in _owned) d.Dispose();
@@ -45,8 +34,6 @@ namespace DevExpress.Utils.Drawing
     {
         public GraphicsCache Cache { get; set; }
         public Rectangle Bounds { get; set; }
-        public ObjectState State { get; set; }
-        public Graphics Graphics => Cache?.Graphics;
     }
 
     /// <summary>Header element info (caption, its rectangle and the inner elements such as sort glyphs).</summary>
@@ -78,7 +65,6 @@ namespace DevExpress.Utils.Drawing
         public DrawElementInfo(ObjectPainter painter, ObjectInfoArgs info) { ElementPainter = painter; ElementInfo = info; }
         public ObjectPainter ElementPainter { get; set; }
         public ObjectInfoArgs ElementInfo { get; set; }
-        public bool Visible { get; set; } = true;
     }
 
     public class DrawElementInfoCollection : System.Collections.ObjectModel.Collection<DrawElementInfo>

@@ -70,7 +70,6 @@ namespace DevExpress.XtraEditors
         public RepositoryItem Properties => _properties;
 
         public event EventHandler EditValueChanged;
-        public event ChangingEventHandler EditValueChanging;
 
         /// <summary>The value edited; setting it shows it and raises EditValueChanged.</summary>
         [Bindable(true)]
@@ -81,7 +80,6 @@ namespace DevExpress.XtraEditors
             {
                 if (Equals(_editValue, value)) return;
                 var changing = new ChangingEventArgs(_editValue, value);
-                EditValueChanging?.Invoke(this, changing);
                 _properties.RaiseEditValueChanging(this, changing);
                 if (changing.Cancel) { if (!Syncing) UpdateDisplay(); return; }
                 _editValue = changing.NewValue;
@@ -130,18 +128,11 @@ namespace DevExpress.XtraEditors
             _properties.Appearance.ApplyTo(Inner);
         }
 
-        [Browsable(false)]
-        public bool IsModified { get; set; }
-        public bool ReadOnly => _properties.ReadOnly;
-
         public override string Text
         {
             get => Inner != null ? Inner.Text : base.Text;
             set { if (Inner != null) Inner.Text = value; else base.Text = value; }
         }
-
-        [Browsable(false)]
-        public virtual string DisplayText => _properties.GetDisplayText(_editValue);
 
         public string ToolTip { get => _toolTipText; set { _toolTipText = value; UpdateToolTip(); } }
         public string ToolTipTitle { get => _toolTipTitle; set { _toolTipTitle = value; UpdateToolTip(); } }
@@ -201,10 +192,6 @@ namespace DevExpress.XtraEditors
             _properties.RaiseValidating(this, e);
         }
 
-        /// <summary>Hands the edited value on (the stand-in keeps EditValue current while typing).</summary>
-        public virtual bool DoValidate() { var e = new CancelEventArgs(); OnValidating(e); return !e.Cancel; }
-
-        public virtual void Reset() { EditValue = null; }
         public virtual void BeginInit() { }
         public virtual void EndInit() { OnPropertiesChanged(); }
 
@@ -276,30 +263,6 @@ namespace DevExpress.XtraEditors
         }
 
         public void SelectAll() { TextBox?.SelectAll(); }
-        public void DeselectAll() { TextBox?.DeselectAll(); }
-        public int SelectionStart { get => TextBox?.SelectionStart ?? 0; set { if (TextBox != null) TextBox.SelectionStart = value; } }
-        public int SelectionLength { get => TextBox?.SelectionLength ?? 0; set { if (TextBox != null) TextBox.SelectionLength = value; } }
-        public string SelectedText { get => TextBox?.SelectedText ?? ""; set { if (TextBox != null) TextBox.SelectedText = value; } }
-    }
-
-    /// <summary>Multi-line text editor.</summary>
-    public class MemoEdit : TextEdit
-    {
-        public override string EditorTypeName => "MemoEdit";
-        public new RepositoryItemMemoEdit Properties => (RepositoryItemMemoEdit)base.Properties;
-        protected override Size DefaultSize => new Size(100, 96);
-        protected override Control CreateInnerControl()
-        {
-            var t = (TextBox)base.CreateInnerControl();
-            t.Multiline = true;
-            t.AcceptsReturn = true;
-            return t;
-        }
-        protected override void ApplyProperties()
-        {
-            base.ApplyProperties();
-            if (TextBox is TextBox t) { t.WordWrap = Properties.WordWrap; t.ScrollBars = Properties.ScrollBars; }
-        }
     }
 
     /// <summary>Text editor with buttons at its right; a click raises ButtonClick.</summary>
@@ -321,7 +284,6 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemButtonEdit Properties => (RepositoryItemButtonEdit)base.Properties;
 
         public event ButtonPressedEventHandler ButtonClick;
-        public event ButtonPressedEventHandler ButtonPressed;
 
         /// <summary>Whether a button gets a face on the control (popup editors draw their own drop arrow).</summary>
         protected virtual bool ShowButton(EditorButton button) => button.Visible;
@@ -364,7 +326,6 @@ namespace DevExpress.XtraEditors
         private void OnPressButton(EditorButton button)
         {
             var e = new ButtonPressedEventArgs(button);
-            ButtonPressed?.Invoke(this, e);
             Properties.RaiseButtonPressed(this, e);
         }
 
@@ -434,22 +395,18 @@ namespace DevExpress.XtraEditors
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public new RepositoryItemPopupBase Properties => (RepositoryItemPopupBase)base.Properties;
 
-        public event EventHandler Popup;
-        public event EventHandler CloseUp;
         public bool IsPopupOpen { get; protected set; }
 
         public virtual void ShowPopup()
         {
             if (Properties.ReadOnly || !Enabled) return;
             IsPopupOpen = true;
-            Popup?.Invoke(this, EventArgs.Empty);
         }
 
         public virtual void ClosePopup()
         {
             if (!IsPopupOpen) return;
             IsPopupOpen = false;
-            CloseUp?.Invoke(this, EventArgs.Empty);
         }
 
         protected override void OnClickButton(EditorButtonObjectInfoArgs buttonInfo)
@@ -462,26 +419,6 @@ namespace DevExpress.XtraEditors
         {
             base.OnKeyDown(e);
             if (!e.Handled && (e.KeyCode == Keys.F4 || (e.Alt && e.KeyCode == Keys.Down))) ShowPopup();
-        }
-    }
-
-    /// <summary>Numeric editor (the value is typed; EditValue is a decimal).</summary>
-    public class CalcEdit : PopupBaseEdit
-    {
-        public override string EditorTypeName => "CalcEdit";
-        public new RepositoryItemCalcEdit Properties => (RepositoryItemCalcEdit)base.Properties;
-        public decimal Value { get => EditValue == null ? 0m : Convert.ToDecimal(EditValue, CultureInfo.CurrentCulture); set => EditValue = value; }
-
-        protected override object ParseText(string text)
-        {
-            if (string.IsNullOrWhiteSpace(text)) return null;
-            return decimal.TryParse(text, NumberStyles.Number, CultureInfo.CurrentCulture, out var d) ? (object)d : EditValue;
-        }
-
-        protected override void ApplyProperties()
-        {
-            base.ApplyProperties();
-            if (TextBox is TextBox t && !Properties.Appearance.Options.UseTextOptions) t.TextAlign = HorizontalAlignment.Right;
         }
     }
 
@@ -532,56 +469,6 @@ namespace DevExpress.XtraEditors
         {
             base.ShowPopup();
             if (IsPopupOpen) { Picker.Focus(); SendKeys.Send("%{DOWN}"); ClosePopup(); }
-        }
-    }
-
-    /// <summary>Combo box with a fixed list; EditValue is the chosen item or the typed text.</summary>
-    public class ComboBoxEdit : PopupBaseEdit
-    {
-        public override string EditorTypeName => "ComboBoxEdit";
-        public new RepositoryItemComboBox Properties => (RepositoryItemComboBox)base.Properties;
-        protected override bool ShowButton(EditorButton button) => button.Visible && button.Kind != ButtonPredefines.Combo;
-        private string _itemsKey;
-
-        protected override Control CreateInnerControl()
-        {
-            var c = new ComboBox { DropDownStyle = ComboBoxStyle.DropDown };
-            c.SelectedIndexChanged += (s, e) => { if (!Syncing && c.SelectedIndex >= 0) SetEditValueFromUser(c.SelectedItem); };
-            c.TextChanged += (s, e) => { if (!Syncing && c.SelectedIndex < 0) SetEditValueFromUser(c.Text); };
-            return c;
-        }
-
-        private ComboBox Combo => (ComboBox)Inner;
-        public int SelectedIndex { get => Combo.SelectedIndex; set => EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value] : null; }
-        public object SelectedItem { get => SelectedIndex >= 0 ? Properties.Items[SelectedIndex] : null; set => EditValue = value; }
-
-        protected override void ApplyProperties()
-        {
-            base.ApplyProperties();
-            string key = string.Join("\u0001", Properties.Items.Select(Convert.ToString));
-            if (key != _itemsKey)
-            {
-                _itemsKey = key;
-                Sync(() => { Combo.Items.Clear(); Combo.Items.AddRange(Properties.Items.ToArray()); });
-            }
-            Combo.MaxDropDownItems = Math.Max(1, Properties.DropDownRows);
-            Combo.Enabled = !Properties.ReadOnly;
-        }
-
-        protected override void UpdateDisplay()
-        {
-            Sync(() =>
-            {
-                int i = Properties.Items.IndexOf(EditValue);
-                Combo.SelectedIndex = i;
-                if (i < 0) Combo.Text = Properties.GetDisplayText(EditValue);
-            });
-        }
-
-        public override void ShowPopup()
-        {
-            base.ShowPopup();
-            if (IsPopupOpen) { Combo.DroppedDown = true; ClosePopup(); }
         }
     }
 
@@ -707,11 +594,6 @@ namespace DevExpress.XtraEditors
             }
         }
 
-        /// <summary>The DataSource row of the edit value.</summary>
-        public object GetSelectedDataRow() => Properties.GetRowByKeyValue(EditValue);
-
-        public object GetColumnValue(string fieldName) => ListHelper.GetValue(GetSelectedDataRow(), fieldName);
-
         public override string Text
         {
             get => Combo != null ? (Combo.SelectedItem is LookUpItem li ? li.Text : AllowTyping ? Combo.Text : "") : base.Text;
@@ -818,9 +700,6 @@ namespace DevExpress.XtraEditors
             SetEditValueFromUser(Properties.GetCheckedEditValue());
             UpdateDisplay();
         }
-
-        public void CheckAll() { Properties.Items.CheckAll(); }
-        public void UncheckAll() { Properties.Items.UncheckAll(); }
 
         protected override void UpdateDisplay()
         {

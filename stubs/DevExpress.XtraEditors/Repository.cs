@@ -22,7 +22,7 @@ namespace DevExpress.XtraEditors.Repository
     {
         private int _lockUpdate;
         private bool _changedWhileLocked;
-        private bool _readOnly, _autoHeight = true, _enabled = true;
+        private bool _readOnly, _autoHeight = true;
         private string _nullText = "";
 
         public RepositoryItem()
@@ -45,7 +45,6 @@ namespace DevExpress.XtraEditors.Repository
         public FormatInfo DisplayFormat { get; }
         public FormatInfo EditFormat { get; }
         public bool ReadOnly { get => _readOnly; set { if (_readOnly == value) return; _readOnly = value; OnPropertiesChanged(); } }
-        public bool Enabled { get => _enabled; set { if (_enabled == value) return; _enabled = value; OnPropertiesChanged(); } }
         public bool AutoHeight { get => _autoHeight; set { _autoHeight = value; OnPropertiesChanged(); } }
         public string NullText { get => _nullText; set { _nullText = value ?? ""; OnPropertiesChanged(); } }
         public bool AllowFocused { get; set; } = true;
@@ -75,7 +74,6 @@ namespace DevExpress.XtraEditors.Repository
                 OnPropertiesChanged();
             }
         }
-        public virtual void CancelUpdate() { if (_lockUpdate > 0) _lockUpdate--; }
         public virtual void BeginInit() { BeginUpdate(); }
         public virtual void EndInit() { EndUpdate(); }
 
@@ -96,7 +94,7 @@ namespace DevExpress.XtraEditors.Repository
             try
             {
                 Name = item.Name; Tag = item.Tag;
-                _readOnly = item._readOnly; _enabled = item._enabled; _autoHeight = item._autoHeight; _nullText = item._nullText;
+                _readOnly = item._readOnly; _autoHeight = item._autoHeight; _nullText = item._nullText;
                 AllowFocused = item.AllowFocused; BorderStyle = item.BorderStyle;
                 Appearance.Assign(item.Appearance); AppearanceDisabled.Assign(item.AppearanceDisabled); AppearanceFocused.Assign(item.AppearanceFocused);
                 DisplayFormat.Assign(item.DisplayFormat); EditFormat.Assign(item.EditFormat);
@@ -183,13 +181,6 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 
-    public class RepositoryItemMemoEdit : RepositoryItemTextEdit
-    {
-        public override string EditorTypeName => "MemoEdit";
-        public bool WordWrap { get; set; } = true;
-        public ScrollBars ScrollBars { get; set; } = ScrollBars.Vertical;
-    }
-
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
     {
         private TextEditStyles _textEditStyle;
@@ -244,7 +235,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         public Size PopupFormSize { get; set; }
         public Size PopupFormMinSize { get; set; }
-        public bool ShowPopupCloseButton { get; set; } = true;
         public override void Assign(RepositoryItem item)
         {
             base.Assign(item);
@@ -265,35 +255,6 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 
-    public class RepositoryItemCalcEdit : RepositoryItemPopupBase
-    {
-        public override string EditorTypeName => "CalcEdit";
-        public int Precision { get; set; } = 6;
-        public override void Assign(RepositoryItem item)
-        {
-            base.Assign(item);
-            if (item is RepositoryItemCalcEdit s) Precision = s.Precision;
-        }
-    }
-
-    /// <summary>Combo box with a fixed list of items.</summary>
-    public class RepositoryItemComboBox : RepositoryItemPopupBase
-    {
-        public override string EditorTypeName => "ComboBoxEdit";
-        public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
-        public int DropDownRows { get; set; } = 7;
-        public override void Assign(RepositoryItem item)
-        {
-            base.Assign(item);
-            if (item is RepositoryItemComboBox s) { Items.Clear(); foreach (var o in s.Items) Items.Add(o); DropDownRows = s.DropDownRows; }
-        }
-    }
-
-    public class ComboBoxItemCollection : Collection<object>
-    {
-        public void AddRange(object[] items) { foreach (var o in items) Add(o); }
-    }
-
     /// <summary>Settings of an editor that picks a row of DataSource and keeps its ValueMember field as EditValue.</summary>
     public class RepositoryItemLookUpEditBase : RepositoryItemPopupBase
     {
@@ -306,7 +267,6 @@ namespace DevExpress.XtraEditors.Repository
         public string ValueMember { get => _valueMember; set { _valueMember = value ?? ""; OnPropertiesChanged(); } }
         public int DropDownRows { get => _dropDownRows; set { _dropDownRows = value; OnPropertiesChanged(); } }
         public bool ImmediatePopup { get; set; }
-        public TextEditStyles TextEditStyleDefault => TextEditStyles.Standard;
 
         /// <summary>The rows of DataSource.</summary>
         public IList GetRows() => ListHelper.GetList(_dataSource);
@@ -404,7 +364,6 @@ namespace DevExpress.XtraEditors.Repository
         }
         public override string EditorTypeName => "CheckedComboBoxEdit";
         public CheckedListBoxItemCollection Items { get; private set; }
-        public char SeparatorChar { get => _separatorChar; set { _separatorChar = value; OnPropertiesChanged(); } }
         public string DisplayMember { get => _displayMember; set { _displayMember = value ?? ""; FillItems(); } }
         public string ValueMember { get => _valueMember; set { _valueMember = value ?? ""; FillItems(); } }
         public object DataSource { get => _dataSource; set { _dataSource = value; FillItems(); } }
@@ -535,26 +494,10 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 
-    /// <summary>The repository items a grid (or a PersistentRepository) holds for its columns.</summary>
+    /// <summary>The repository items a grid holds for its columns.</summary>
     public class RepositoryItemCollection : Collection<RepositoryItem>
     {
         public void AddRange(RepositoryItem[] items) { foreach (var i in items) if (!Contains(i)) Add(i); }
         public RepositoryItem this[string name] => this.FirstOrDefault(i => i.Name == name);
-        public RepositoryItem Add(string editorTypeName)
-        {
-            var info = EditorRegistrationInfo.Default.Editors[editorTypeName];
-            if (info == null) return null;
-            var item = info.CreateRepositoryItem();
-            Add(item);
-            return item;
-        }
-    }
-
-    /// <summary>Holds repository items shared by several controls.</summary>
-    public class PersistentRepository : Component
-    {
-        public PersistentRepository() { }
-        public PersistentRepository(IContainer container) { container?.Add(this); }
-        public RepositoryItemCollection Items { get; } = new RepositoryItemCollection();
     }
 }

@@ -1,4 +1,4 @@
-// Stands in for DevExpress.Utils (appearance, format and option classes, enums, WaitDialogForm): a small working replacement.
+// Stands in for DevExpress.Utils (appearance, format and option classes, enums): a small working replacement.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -13,7 +13,6 @@ namespace DevExpress.Utils
     public enum VertAlignment { Default, Top, Center, Bottom }
     public enum WordWrap { Default, Wrap, NoWrap }
     public enum HKeyPrefix { Default, None, Show, Hide }
-    public enum Trimming { Default, None, Character, Word, EllipsisCharacter, EllipsisWord, EllipsisPath }
     public enum ToolTipIconType { None, Application, Asterisk, Error, Exclamation, Hand, Information, Question, Warning, WindowsLogo }
 
     /// <summary>Which appearance settings are in force.</summary>
@@ -33,13 +32,12 @@ namespace DevExpress.Utils
     public class TextOptions
     {
         internal event EventHandler Changed;
-        private HorzAlignment _h; private VertAlignment _v; private WordWrap _w; private HKeyPrefix _k; private Trimming _t;
+        private HorzAlignment _h; private VertAlignment _v; private WordWrap _w; private HKeyPrefix _k;
         private void Raise() { Changed?.Invoke(this, EventArgs.Empty); }
         public HorzAlignment HAlignment { get => _h; set { _h = value; Raise(); } }
         public VertAlignment VAlignment { get => _v; set { _v = value; Raise(); } }
         public WordWrap WordWrap { get => _w; set { _w = value; Raise(); } }
         public HKeyPrefix HotkeyPrefix { get => _k; set { _k = value; Raise(); } }
-        public Trimming Trimming { get => _t; set { _t = value; Raise(); } }
 
         /// <summary>The WinForms content alignment these options name (left/middle when default).</summary>
         public ContentAlignment ToContentAlignment()
@@ -63,7 +61,7 @@ namespace DevExpress.Utils
         public static Font DefaultFont { get => _defaultFont ?? Control.DefaultFont; set => _defaultFont = value; }
 
         public event EventHandler Changed;
-        private Color _backColor = Color.Empty, _backColor2 = Color.Empty, _foreColor = Color.Empty, _borderColor = Color.Empty;
+        private Color _backColor = Color.Empty, _foreColor = Color.Empty;
         private Font _font;
 
         public AppearanceObject()
@@ -79,9 +77,7 @@ namespace DevExpress.Utils
         public AppearanceOptions Options { get; }
         public TextOptions TextOptions { get; }
         public Color BackColor { get => _backColor; set { _backColor = value; Options.UseBackColor = true; OnChanged(); } }
-        public Color BackColor2 { get => _backColor2; set { _backColor2 = value; OnChanged(); } }
         public Color ForeColor { get => _foreColor; set { _foreColor = value; Options.UseForeColor = true; OnChanged(); } }
-        public Color BorderColor { get => _borderColor; set { _borderColor = value; Options.UseBorderColor = true; OnChanged(); } }
         public Font Font { get => _font ?? DefaultFont; set { _font = value; Options.UseFont = value != null; OnChanged(); } }
 
         /// <summary>Copies the settings in use onto a WinForms control.</summary>
@@ -95,7 +91,7 @@ namespace DevExpress.Utils
         public void Assign(AppearanceObject source)
         {
             if (source == null) return;
-            _backColor = source._backColor; _backColor2 = source._backColor2; _foreColor = source._foreColor; _borderColor = source._borderColor; _font = source._font;
+            _backColor = source._backColor; _foreColor = source._foreColor; _font = source._font;
             Options.UseFont = source.Options.UseFont; Options.UseBackColor = source.Options.UseBackColor; Options.UseForeColor = source.Options.UseForeColor;
             Options.UseTextOptions = source.Options.UseTextOptions; Options.UseBorderColor = source.Options.UseBorderColor;
             TextOptions.HAlignment = source.TextOptions.HAlignment; TextOptions.VAlignment = source.TextOptions.VAlignment;
@@ -162,36 +158,5 @@ namespace DevExpress.Utils
         }
 
         public override string ToString() => _formatString;
-    }
-
-    /// <summary>Small modeless "please wait" window; it shows as soon as it is created and goes with Close().</summary>
-    public class WaitDialogForm : Form
-    {
-        private readonly Label _label;
-        public WaitDialogForm() : this("Loading Data. Please Wait.", "") { }
-        public WaitDialogForm(string caption) : this(caption, "") { }
-        public WaitDialogForm(string caption, string title)
-        {
-            FormBorderStyle = FormBorderStyle.FixedToolWindow;
-            StartPosition = FormStartPosition.CenterScreen;
-            ShowInTaskbar = false;
-            ControlBox = false;
-            Size = new Size(260, 80);
-            Text = title;
-            _label = new Label { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter, Text = caption };
-            Controls.Add(_label);
-            Show();
-            Application.DoEvents();
-        }
-        public string Caption { get => _label.Text; set { _label.Text = value; Application.DoEvents(); } }
-        public void SetCaption(string caption) { Caption = caption; }
-    }
-
-    /// <summary>Tooltip text holder shared by controls that show DevExpress-style tooltips.</summary>
-    public class ToolTipController : Component
-    {
-        private static ToolTipController _default;
-        public static ToolTipController DefaultController => _default ?? (_default = new ToolTipController());
-        internal readonly ToolTip ToolTip = new ToolTip();
     }
 }

@@ -168,8 +168,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         }
 
         internal void SetOwnerBand(GridBand band) { _ownerBand = band; }
-        public int ColVIndex => _ownerBand == null ? -1 : _ownerBand.Columns.IndexOf(this);
-        public int RowIndex { get; set; }
     }
 
     /// <summary>The columns of a banded view, or of one band.</summary>
@@ -184,12 +182,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public new BandedGridColumn this[string fieldName] => (BandedGridColumn)ColumnByFieldName(fieldName);
         public void Add(BandedGridColumn column) { base.Add(column); }
         public void AddRange(BandedGridColumn[] columns) { foreach (var c in columns) Add(c); }
-        public BandedGridColumn AddVisible(string fieldName, string caption)
-        {
-            var c = new BandedGridColumn { FieldName = fieldName, Caption = caption, Visible = true };
-            Add(c);
-            return c;
-        }
 
         internal override void OnBandColumnAdded(GridColumn c)
         {
@@ -232,13 +224,11 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public OptionsBand OptionsBand { get; }
         public AppearanceObjectEx AppearanceHeader { get; }
         public string Name { get; set; } = "";
-        public object Tag { get; set; }
         public int Width { get; set; } = 75;
         public int MinWidth { get; set; } = 20;
         public string Caption { get => _caption; set { _caption = value ?? ""; View?.InnerGrid?.Invalidate(); } }
         public bool Visible { get => _visible; set { _visible = value; View?.RebuildColumns(); } }
         public FixedStyle Fixed { get => _fixed; set { _fixed = value; View?.RebuildColumns(); } }
-        public int Index => (ParentBand?.Children ?? View?.Bands)?.IndexOf(this) ?? -1;
         public int VisibleIndex => Visible ? (ParentBand?.Children ?? View?.Bands)?.Where(b => b.Visible).ToList().IndexOf(this) ?? -1 : -1;
 
         /// <summary>This band's columns and those of its child bands.</summary>
@@ -268,13 +258,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         private BandedGridView View => _view ?? _parent?.View;
 
         public void AddRange(GridBand[] bands) { foreach (var b in bands) Add(b); }
-
-        public GridBand AddBand(string caption)
-        {
-            var b = new GridBand { Caption = caption };
-            Add(b);
-            return b;
-        }
 
         public GridBand this[string name] => this.FirstOrDefault(b => b.Name == name);
 
@@ -312,7 +295,5 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public bool AllowPress { get; set; } = true;
         public bool AllowSize { get; set; } = true;
         public bool ShowInCustomizationForm { get; set; } = true;
-        public bool ShowCaption { get; set; } = true;
-        public bool FixedWidth { get; set; }
     }
 }

@@ -41,7 +41,6 @@ namespace DevExpress.XtraGrid.Columns
         /// <summary>The view that holds the column, or null.</summary>
         public GridView View { get; internal set; }
         public string Name { get; set; } = "";
-        public object Tag { get; set; }
         public string Caption { get => _caption; set { _caption = value ?? ""; Changed(); } }
         /// <summary>Caption, or the field name when no caption is set.</summary>
         public string GetTextCaption() => _caption.Length > 0 ? _caption : _fieldName;
@@ -149,27 +148,11 @@ namespace DevExpress.XtraGrid.Columns
 
         public void AddRange(GridColumn[] columns) { foreach (var c in columns) Add(c); }
 
-        /// <summary>Adds a new visible column bound to the field.</summary>
-        public GridColumn AddField(string fieldName)
-        {
-            var c = View != null ? View.CreateColumn() : new GridColumn();
-            c.FieldName = fieldName;
-            c.Visible = true;
-            Add(c);
-            return c;
-        }
-
         public GridColumn this[string fieldName] => ColumnByFieldName(fieldName);
 
         public GridColumn ColumnByFieldName(string fieldName)
         {
             foreach (var c in this) if (c.FieldName == fieldName) return c;
-            return null;
-        }
-
-        public GridColumn ColumnByName(string name)
-        {
-            foreach (var c in this) if (c.Name == name) return c;
             return null;
         }
 

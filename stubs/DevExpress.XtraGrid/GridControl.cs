@@ -80,7 +80,6 @@ namespace DevExpress.XtraGrid
         }
 
         public BaseView DefaultView => _mainView;
-        public BaseView FocusedView => _mainView;
 
         public void BeginInit() { _init++; }
 
@@ -99,9 +98,6 @@ namespace DevExpress.XtraGrid
 
         /// <summary>Lets the main view handle a dialog key (Enter) before the DataGridView moves on; true when handled.</summary>
         internal Func<Keys, bool> DialogKeyHook { get; set; }
-
-        /// <summary>Writes the main view's visible rows and columns to an Excel-readable file.</summary>
-        public void ExportToXls(string filePath) { ExportToXls(filePath, new XlsExportOptions()); }
 
         public void ExportToXls(string filePath, XlsExportOptions options)
         {
@@ -189,7 +185,6 @@ namespace DevExpress.XtraGrid
         public SummaryItemType SummaryType { get => _type; set { _type = value; Column?.Changed(); } }
         public string DisplayFormat { get => _displayFormat; set { _displayFormat = value ?? ""; Column?.Changed(); } }
         public string FieldName { get => string.IsNullOrEmpty(_fieldName) && Column != null ? Column.FieldName : _fieldName; set => _fieldName = value ?? ""; }
-        public object Tag { get; set; }
 
         /// <summary>The value over the rows the view shows now (null when there is no view or no summary).</summary>
         public object SummaryValue => Column?.View?.CalcSummary(this);

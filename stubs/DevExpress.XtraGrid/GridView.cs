@@ -146,20 +146,16 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         /// <summary>True when the focused row is the last data row.</summary>
         public bool IsLastRow => FocusedRowHandle == _rows.Count - 1;
-        public bool IsFirstRow => FocusedRowHandle == 0;
 
         /// <summary>The in-place repository editor open now, or null.</summary>
         public BaseEdit ActiveEditor => _activeEditor;
-        public bool IsEditing => _activeEditor != null || (Grid?.IsCurrentCellInEditMode ?? false);
 
         #endregion
 
         #region Events
 
         public event FocusedRowChangedEventHandler FocusedRowChanged;
-        public event FocusedColumnChangedEventHandler FocusedColumnChanged;
         public event CellValueChangedEventHandler CellValueChanged;
-        public event CellValueChangedEventHandler CellValueChanging;
         public event ValidateRowEventHandler ValidateRow;
         public event InvalidRowExceptionEventHandler InvalidRowException;
         public event BaseContainerValidateEditorEventHandler ValidatingEditor;
@@ -172,15 +168,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event RowClickEventHandler RowClick;
         public event SelectionChangedEventHandler SelectionChanged;
         public event CancelEventHandler ShowingEditor;
-        public event EventHandler ShownEditor;
-        public event EventHandler HiddenEditor;
         public event EventHandler DoubleClick;
-        public event EventHandler Click;
         public event KeyEventHandler KeyDown;
-        public event KeyEventHandler KeyUp;
-        public event KeyPressEventHandler KeyPress;
-        public event MouseEventHandler MouseDown;
-        public event EventHandler RowCountChanged;
 
         #endregion
 
@@ -239,12 +228,6 @@ namespace DevExpress.XtraGrid.Views.Grid
                 c.Visible = true;
                 _columns.Add(c);
             }
-        }
-
-        public GridColumn GetVisibleColumn(int visibleIndex)
-        {
-            var v = VisibleColumns;
-            return visibleIndex >= 0 && visibleIndex < v.Count ? v[visibleIndex] : null;
         }
 
         #endregion
@@ -418,8 +401,6 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (!c.OptionsColumn.FixedWidth) c.Width = CalcColumnBestWidth(c);
         }
 
-        public void BestFitColumns(bool fast) { BestFitColumns(); }
-
         /// <summary>The width that fits the column's caption and the values of the first rows.</summary>
         public int CalcColumnBestWidth(GridColumn column)
         {
@@ -579,7 +560,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (i >= 0 && Grid != null && i < Grid.RowCount) Grid.InvalidateRow(i);
         }
 
-        public void LayoutChanged() { RebuildColumns(); }
         internal void InvalidateCells() { Grid?.Invalidate(); }
         public void UpdateTotalSummary() { GridControl?.Footer.Invalidate(); }
 
@@ -598,7 +578,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         private void Reload(bool buildRows)
         {
             var g = Grid;
-            int before = _rows.Count;
             if (g == null || IsInitializing || _hooked != g) { BuildRows(); return; }
             int focused = _lastFocused;
             var col = FocusedColumn ?? _lastFocusedColumn;
@@ -631,7 +610,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             GridControl.Footer.Invalidate();
             g.Invalidate();
             RaiseFocusChanges();
-            if (before != _rows.Count) RowCountChanged?.Invoke(this, EventArgs.Empty);
         }
 
         #endregion
@@ -668,35 +646,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         public object GetFocusedRow() => GetRow(FocusedRowHandle);
-        public DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as DataRowView)?.Row;
-        public DataRow GetFocusedDataRow() => GetDataRow(FocusedRowHandle);
         public bool IsNewItemRow(int rowHandle) => rowHandle == GridControl.NewItemRowHandle;
-        public bool IsValidRowHandle(int rowHandle) => (rowHandle >= 0 && rowHandle < _rows.Count) || (rowHandle == GridControl.NewItemRowHandle && _newRow != null);
-        public bool IsDataRow(int rowHandle) => rowHandle >= 0 && rowHandle < _rows.Count;
-        public bool IsFilterRow(int rowHandle) => rowHandle == GridControl.AutoFilterRowHandle;
-
-        /// <summary>Index of the row in the data source list.</summary>
-        public int GetDataSourceRowIndex(int rowHandle)
-        {
-            var r = GetRow(rowHandle);
-            return r == null || _list == null ? -1 : _list.IndexOf(r);
-        }
-
-        /// <summary>Row handle of the data source item at listIndex.</summary>
-        public int GetRowHandle(int listIndex)
-        {
-            if (_list == null || listIndex < 0 || listIndex >= _list.Count) return GridControl.InvalidRowHandle;
-            int h = _rows.IndexOf(_list[listIndex]);
-            return h >= 0 ? h : GridControl.InvalidRowHandle;
-        }
 
         public object GetRowCellValue(int rowHandle, GridColumn column) => column == null ? null : GetValue(GetRow(rowHandle), column.FieldName);
-        public object GetRowCellValue(int rowHandle, string fieldName) => GetValue(GetRow(rowHandle), fieldName);
-        public object GetFocusedRowCellValue(GridColumn column) => GetRowCellValue(FocusedRowHandle, column);
-        public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(FocusedRowHandle, fieldName);
         public string GetRowCellDisplayText(int rowHandle, GridColumn column) => GetDisplayText(column, GetRowCellValue(rowHandle, column));
-        public string GetRowCellDisplayText(int rowHandle, string fieldName) => GetRowCellDisplayText(rowHandle, _columns.ColumnByFieldName(fieldName));
-        public string GetFocusedRowCellDisplayText(GridColumn column) => GetRowCellDisplayText(FocusedRowHandle, column);
 
         /// <summary>Text shown for a value in a column: the repository editor's text or the display format.</summary>
         internal string GetDisplayText(GridColumn column, object value)
@@ -717,7 +670,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             var row = GetRow(rowHandle);
             if (row == null) return;
             var column = _columns.ColumnByFieldName(fieldName);
-            if (column != null) CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value));
             _listLock++;
             bool ok;
             try { ok = SetValue(row, fieldName, value); }
@@ -729,21 +681,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (column != null) CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, GetValue(row, fieldName)));
         }
 
-        public void SetFocusedRowCellValue(GridColumn column, object value) { SetRowCellValue(FocusedRowHandle, column, value); }
-        public void SetFocusedRowCellValue(string fieldName, object value) { SetRowCellValue(FocusedRowHandle, fieldName, value); }
-
         /// <summary>Handle of the first row whose field equals the value, or InvalidRowHandle.</summary>
         public int LocateByValue(string fieldName, object value)
         {
             for (int i = 0; i < _rows.Count; i++)
                 if (BinaryOperator.Compare(GetValue(_rows[i], fieldName), value is DBNull ? null : value) == 0) return i;
-            return GridControl.InvalidRowHandle;
-        }
-
-        public int LocateByValue(int startRowHandle, GridColumn column, object value)
-        {
-            for (int i = Math.Max(0, startRowHandle); i < _rows.Count; i++)
-                if (BinaryOperator.Compare(GetValue(_rows[i], column.FieldName), value) == 0) return i;
             return GridControl.InvalidRowHandle;
         }
 
@@ -821,12 +763,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 _lastFocused = h;
                 FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, h));
             }
-            if (col != null && col != _lastFocusedColumn)
-            {
-                var prev = _lastFocusedColumn;
-                _lastFocusedColumn = col;
-                FocusedColumnChanged?.Invoke(this, new FocusedColumnChangedEventArgs(prev, col));
-            }
+            if (col != null) _lastFocusedColumn = col;
         }
 
         public void MoveBy(int delta)
@@ -841,10 +778,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         public void MoveNext() { MoveBy(1); }
-        public void MovePrev() { MoveBy(-1); }
-        public void MoveFirst() { if (_rows.Count > 0) FocusedRowHandle = 0; }
         public void MoveLast() { if (_rows.Count > 0) FocusedRowHandle = _rows.Count - 1; }
-        public void MoveLastVisible() { MoveLast(); }
 
         /// <summary>Handles of the selected rows (the focused row when multi-selection is off).</summary>
         public int[] GetSelectedRows()
@@ -870,25 +804,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             return set.ToArray();
         }
 
-        public int SelectedRowsCount => GetSelectedRows().Length;
-
         public bool IsRowSelected(int rowHandle) => Array.IndexOf(GetSelectedRows(), rowHandle) >= 0;
 
-        public void SelectRow(int rowHandle)
-        {
-            int r = IndexOfHandle(rowHandle);
-            if (r >= 0 && Grid != null && r < Grid.RowCount) Grid.Rows[r].Selected = true;
-        }
-
-        public void UnselectRow(int rowHandle)
-        {
-            int r = IndexOfHandle(rowHandle);
-            if (r < 0 || Grid == null || r >= Grid.RowCount) return;
-            Grid.Rows[r].Selected = false;
-            foreach (DataGridViewCell c in Grid.Rows[r].Cells) c.Selected = false;
-        }
-
-        public void SelectAll() { Grid?.SelectAll(); }
         public void ClearSelection() { Grid?.ClearSelection(); }
 
         /// <summary>What lies under a point given in the grid control's client coordinates.</summary>
@@ -923,20 +840,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             return info;
         }
 
-        public GridHitInfo CalcHitInfo(int x, int y) => CalcHitInfo(new Point(x, y));
-
         #endregion
 
         #region Editing
 
         /// <summary>Moves the keyboard focus into the grid.</summary>
         public bool Focus() => Grid != null && Grid.Focus();
-
-        public void ShowEditor()
-        {
-            var g = Grid;
-            if (g?.CurrentCell != null) g.BeginEdit(true);
-        }
 
         /// <summary>Closes the editor without saving its value.</summary>
         public void HideEditor()
@@ -954,13 +863,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (_activeEditor != null) { PostOverlay(); return; }
             var g = Grid;
             if (g != null && g.IsCurrentCellInEditMode) g.CommitEdit(DataGridViewDataErrorContexts.Commit);
-        }
-
-        public bool UpdateCurrentRow()
-        {
-            PostEditor();
-            var g = Grid;
-            return g == null || g.EndEdit();
         }
 
         /// <summary>Saves the new row being entered (if any) and starts a fresh one, focused.</summary>
@@ -1013,15 +915,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             finally { _listLock--; }
             _dirtyRows.Remove(row);
             if (_lastFocused >= _rows.Count - 1) _lastFocused = Math.Max(0, _rows.Count - 2);
-            Reload();
-        }
-
-        public void DeleteSelectedRows()
-        {
-            var rows = GetSelectedRows().Select(GetRow).Where(r => r != null).ToList();
-            _listLock++;
-            try { foreach (var r in rows) { if (r is DataRowView drv) drv.Delete(); else _list?.Remove(r); } }
-            finally { _listLock--; }
             Reload();
         }
 
@@ -1117,7 +1010,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             edit.KeyDown += Overlay_KeyDown;
             edit.Leave += Overlay_Leave;
             edit.Focus();
-            ShownEditor?.Invoke(this, EventArgs.Empty);
         }
 
         private void Overlay_Leave(object sender, EventArgs e)
@@ -1169,7 +1061,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             edit.KeyDown -= Overlay_KeyDown;
             edit.Parent?.Controls.Remove(edit);
             edit.Dispose();
-            HiddenEditor?.Invoke(this, EventArgs.Empty);
         }
 
         private void MoveNextColumn()
@@ -1212,11 +1103,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             g.Scroll += G_Scroll;
             g.DataError += G_DataError;
             g.KeyDown += G_KeyDown;
-            g.KeyUp += G_KeyUp;
-            g.KeyPress += G_KeyPress;
             g.DoubleClick += G_DoubleClick;
-            g.Click += G_Click;
-            g.MouseDown += G_MouseDown;
             g.Paint += G_Paint;
             g.CurrentCellDirtyStateChanged += G_CurrentCellDirtyStateChanged;
             GridControl.Footer.Paint += Footer_Paint;
@@ -1243,11 +1130,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             g.Scroll -= G_Scroll;
             g.DataError -= G_DataError;
             g.KeyDown -= G_KeyDown;
-            g.KeyUp -= G_KeyUp;
-            g.KeyPress -= G_KeyPress;
             g.DoubleClick -= G_DoubleClick;
-            g.Click -= G_Click;
-            g.MouseDown -= G_MouseDown;
             g.Paint -= G_Paint;
             g.CurrentCellDirtyStateChanged -= G_CurrentCellDirtyStateChanged;
             if (g.Parent is GridControl gc)
@@ -1380,13 +1263,11 @@ namespace DevExpress.XtraGrid.Views.Grid
                 ShowOverlay(e.RowIndex, e.ColumnIndex, c);
                 return;
             }
-            if (!(Grid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn)) ShownEditor?.Invoke(this, EventArgs.Empty);
         }
 
         private void G_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex < Offset) { BeginReload(); return; }
-            HiddenEditor?.Invoke(this, EventArgs.Empty);
+            if (e.RowIndex < Offset) BeginReload();
         }
 
         private void G_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
@@ -1558,17 +1439,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (!e.Handled) GridControl.RaiseKeyDown(e);
         }
 
-        private void G_KeyUp(object sender, KeyEventArgs e) { KeyUp?.Invoke(this, e); }
-        private void G_KeyPress(object sender, KeyPressEventArgs e) { KeyPress?.Invoke(this, e); }
-
         private void G_DoubleClick(object sender, EventArgs e)
         {
             if (_activeEditor != null) return;
             DoubleClick?.Invoke(this, e);
         }
-
-        private void G_Click(object sender, EventArgs e) { Click?.Invoke(this, e); }
-        private void G_MouseDown(object sender, MouseEventArgs e) { MouseDown?.Invoke(this, e); }
 
         private void G_Paint(object sender, PaintEventArgs e) { PaintOver(e.Graphics); }
 

@@ -12,12 +12,6 @@ namespace DevExpress.XtraGrid.GridExtensions
     public static class GridExtensionsNamespace { }
 }
 
-namespace DevExpress.XtraGrid.Views
-{
-    /// <summary>Placeholder: nothing of this namespace is used.</summary>
-    public static class ViewsNamespace { }
-}
-
 namespace DevExpress.XtraGrid.Views.Card
 {
     /// <summary>Placeholder: no card view is used.</summary>

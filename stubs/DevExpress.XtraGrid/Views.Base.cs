@@ -15,7 +15,6 @@ namespace DevExpress.XtraGrid.Views.Base
         private int _init;
 
         public string Name { get; set; } = "";
-        public object Tag { get; set; }
 
         /// <summary>The grid control that shows this view; setting it also makes the view the control's main view when it has none.</summary>
         public GridControl GridControl
@@ -50,8 +49,6 @@ namespace DevExpress.XtraGrid.Views.Base
     {
         private readonly List<KeyValuePair<GridColumn, ColumnFilterInfo>> _items = new List<KeyValuePair<GridColumn, ColumnFilterInfo>>();
         internal event EventHandler Changed;
-
-        public int Count => _items.Count;
 
         public void Add(GridColumn column, ColumnFilterInfo filter)
         {
@@ -102,15 +99,6 @@ namespace DevExpress.XtraGrid.Views.Base
     }
 
     public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
-
-    public class FocusedColumnChangedEventArgs : EventArgs
-    {
-        public FocusedColumnChangedEventArgs(GridColumn prev, GridColumn focused) { PrevFocusedColumn = prev; FocusedColumn = focused; }
-        public GridColumn PrevFocusedColumn { get; }
-        public GridColumn FocusedColumn { get; }
-    }
-
-    public delegate void FocusedColumnChangedEventHandler(object sender, FocusedColumnChangedEventArgs e);
 
     /// <summary>A row is about to be saved; set Valid false (with ErrorText) to keep it from being saved.</summary>
     public class ValidateRowEventArgs : EventArgs

@@ -39,7 +39,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool FocusLeaveOnTab { get; set; }
         public bool ImmediateUpdateRowPosition { get; set; } = true;
         public bool KeepFocusedRowOnUpdate { get; set; } = true;
-        public bool AllowIncrementalSearch { get; set; }
     }
 
     public class GridOptionsView : ViewOptionsBase
@@ -64,7 +63,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool AllowFilter { get; set; } = true;
         public bool AllowGroup { get; set; } = true;
         public bool AllowColumnMoving { get; set; } = true;
-        public bool AllowColumnResizing { get; set; } = true;
         public bool AllowQuickHideColumns { get; set; } = true;
     }
 
@@ -95,7 +93,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool MultiSelect { get => _multiSelect; set => Set(ref _multiSelect, value); }
         public GridMultiSelectMode MultiSelectMode { get => _mode; set => Set(ref _mode, value); }
         public bool EnableAppearanceFocusedCell { get; set; } = true;
-        public bool EnableAppearanceFocusedRow { get; set; } = true;
         public bool InvertSelection { get; set; }
     }
 
@@ -176,7 +173,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
         public int RowHandle { get; }
         public GridHitInfo HitInfo { get; }
-        public bool Handled { get; set; }
     }
 
     public delegate void RowClickEventHandler(object sender, RowClickEventArgs e);
@@ -213,9 +209,6 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public Point HitPoint { get; internal set; }
         public bool InRow => HitTest == GridHitTest.Row || HitTest == GridHitTest.RowCell || HitTest == GridHitTest.RowIndicator;
         public bool InRowCell => HitTest == GridHitTest.RowCell;
-        public bool InColumn => HitTest == GridHitTest.Column;
-        public bool InColumnPanel => HitTest == GridHitTest.Column || HitTest == GridHitTest.ColumnPanel;
-        public bool IsValid => HitTest != GridHitTest.None;
     }
 }
 

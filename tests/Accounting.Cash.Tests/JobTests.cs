@@ -1,36 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Microsoft.Practices.CompositeUI;
-using Microsoft.Practices.CompositeUI.EventBroker;
 using ObdaVel.Accounting.Client;
-using ObdaVel.Infrastructure.Interface;
 using Xunit;
 
 namespace Accounting.Cash.Tests
 {
-    /// <summary>
-    /// The module as Module.Load joins it: its controller in a ControlledWorkItem of the root
-    /// WorkItem, run once; views are built but never loaded, so no query runs.
-    /// </summary>
-    public class ModuleFixture : Shell
-    {
-        public ModuleFixture()
-        {
-            Root.WorkItems.AddNew<ControlledWorkItem<ObdaVel.Accounting.Client.ModuleController>>().Controller.Run();
-        }
-
-        public object Fire(string topic, string title)
-        {
-            int before = Tabs.Shown.Count;
-            Root.EventTopics[topic].Fire(this, new EventArgs<string>(string.Empty), null, PublicationScope.Global);
-            Assert.Equal(before + 1, Tabs.Shown.Count);
-            Assert.Equal(title, Tabs.Titles.Last());
-            AssertBound(Tabs.Shown.Last());
-            return Tabs.Shown.Last();
-        }
-    }
-
     public class JobTests : IClassFixture<ModuleFixture>
     {
         readonly ModuleFixture _module;

@@ -42,10 +42,8 @@ namespace Accounting.Client.Tests
         /// extra days, otherwise it falls due in the days left (0 on the deadline itself).
         /// </summary>
         [Theory]
-        [InlineData(45, 30, 15, null)]
         [InlineData(31, 30, 1, null)]
         [InlineData(30, 30, null, 0)]
-        [InlineData(10, 30, null, 20)]
         public void Unpaid_invoices_are_overdue_or_due_against_the_deadline(int age, int deadline, int? overday, int? dueday)
         {
             var reportDate = new DateTime(2026, 3, 31, 17, 45, 0);

@@ -13,11 +13,6 @@ namespace Accounting.Client.Tests
 {
     public class ReasonJobTests
     {
-        static T Field<T>(object view, string name)
-        {
-            return (T)view.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
-        }
-
         static void Click(Button button)
         {
             typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(button, new object[] { EventArgs.Empty });
@@ -43,10 +38,10 @@ namespace Accounting.Client.Tests
             user.Tick += delegate
             {
                 user.Stop();
-                Click(Field<Button>(viewer.Instance, "button_DongY"));
+                Click(Shell.Field<Button>(viewer.Instance, "button_DongY"));
                 keptOpenWhenEmpty = windows.SmartParts.Contains(viewer.Instance);
-                Field<TextBox>(viewer.Instance, "textBox_LyDo").Text = " Sai đơn giá ";
-                Click(Field<Button>(viewer.Instance, confirm ? "button_DongY" : "button_Huy"));
+                Shell.Field<TextBox>(viewer.Instance, "textBox_LyDo").Text = " Sai đơn giá ";
+                Click(Shell.Field<Button>(viewer.Instance, confirm ? "button_DongY" : "button_Huy"));
             };
             user.Start();
 

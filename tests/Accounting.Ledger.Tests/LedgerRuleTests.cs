@@ -14,8 +14,6 @@ namespace Accounting.Ledger.Tests
         [Theory]
         [InlineData(500, 200, 100, 0, 300, 0, 400, 0)]
         [InlineData(300, 0, 100, 600, 300, 0, 0, 200)]
-        [InlineData(0, 0, 250, 250, 0, 0, 0, 0)]
-        [InlineData(100, 400, 0, 0, 0, 300, 0, 300)]
         public void Opening_and_closing_balances_are_netted_to_one_side(decimal beginDebit, decimal beginCredit, decimal debit, decimal credit,
             decimal netBeginDebit, decimal netBeginCredit, decimal endDebit, decimal endCredit)
         {

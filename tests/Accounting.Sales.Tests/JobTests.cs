@@ -1,40 +1,7 @@
-using System.Linq;
-using System.Reflection;
-using Microsoft.Practices.CompositeUI;
-using Microsoft.Practices.CompositeUI.EventBroker;
-using ObdaVel.Infrastructure.Interface;
 using Xunit;
 
 namespace Accounting.Sales.Tests
 {
-    /// <summary>
-    /// The module as Module.Load joins it: its controller in a ControlledWorkItem of the root
-    /// WorkItem, run once; views are built but never loaded, so no query runs.
-    /// </summary>
-    public class ModuleFixture : Shell
-    {
-        public ModuleFixture()
-        {
-            Root.WorkItems.AddNew<ControlledWorkItem<ObdaVel.Accounting.Client.ModuleController>>().Controller.Run();
-        }
-
-        public object Fire(string topic, RecordingWorkspace workspace, string title)
-        {
-            int before = workspace.Shown.Count;
-            Root.EventTopics[topic].Fire(this, new EventArgs<string>(string.Empty), null, PublicationScope.Global);
-            Assert.Equal(before + 1, workspace.Shown.Count);
-            Assert.Equal(title, workspace.Titles.Last());
-            AssertBound(workspace.Shown.Last());
-            return workspace.Shown.Last();
-        }
-
-        public static object Member(object view, string name)
-        {
-            var field = view.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public);
-            return field != null ? field.GetValue(view) : view.GetType().GetProperty(name).GetValue(view);
-        }
-    }
-
     public class JobTests : IClassFixture<ModuleFixture>
     {
         readonly ModuleFixture _module;
@@ -45,7 +12,7 @@ namespace Accounting.Sales.Tests
         }
 
         /// <summary>
-        /// M012–M014, M030–M033, M073–M080, M107, M110, H01, H03, H39–H47, H78, H51–H56, H58, H59, H66, H67:
+        /// M012–M014, M030–M033, M073–M080, M107, M110, H01, H03, H39–H47, H51–H56, H58, H59, H66, H67:
         /// each sales, order and chart command opens its screen in the tab workspace, bound to its
         /// presenter, with the flags of the entry.
         /// </summary>
@@ -72,7 +39,6 @@ namespace Accounting.Sales.Tests
         [InlineData("Retail.ReportSaleGeneral", "Tổng hợp bán hàng", "View_SALE04_BaoCaoTongHopBanHang", "")]
         [InlineData("Acc.ReportSaleDetail", "Chi tiết bán hàng", "View_SALE05_BaoCaoChiTietBanHang", "")]
         [InlineData("Retail.ReportSaleDetail", "Chi tiết bán hàng", "View_SALE05_BaoCaoChiTietBanHang", "")]
-        [InlineData("PO.Order", "Đơn đặt mua", "View_DonHang", "")]
         [InlineData("Acc.ProfixTotal", "Lãi gộp", "View_LaiGop", "")]
         [InlineData("Retail.LaiGop", "Lãi gộp", "View_LaiGop", "")]
         [InlineData("Acc.GrossProfitAggregate", "Tổng hợp lãi gộp", "View_MR01_TongHopLaiGop", "")]

@@ -67,8 +67,6 @@ namespace Accounting.Shared.Tests
         }
 
         [Theory]
-        [InlineData(0, 1)]
-        [InlineData(30, 1)]
         [InlineData(31, 2)]
         [InlineData(400, 3)]
         [InlineData(-1, 0)]

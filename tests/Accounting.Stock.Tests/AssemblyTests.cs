@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.CustomEditors;
 using ObdaVel.Accounting.Client;
@@ -12,11 +11,6 @@ namespace Accounting.Stock.Tests
 {
     public class AssemblyTests
     {
-        static T Field<T>(object view, string name)
-        {
-            return (T)view.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
-        }
-
         static ERP_ProductElement Part(int finishedId, int partId, string code, int quantity, decimal price)
         {
             var unit = new ERP_Unit { Name = "Cái" };
@@ -35,13 +29,13 @@ namespace Accounting.Stock.Tests
             using (var view = new View_LapRap())
             {
                 view.ShowProductElements(elements);
-                Field<ProductEdit>(view, "cboMasterProductId").ProductId = 10;
-                var grid = Field<Control>(view, "dradelixGridControlProduct");
+                Shell.Field<ProductEdit>(view, "cboMasterProductId").ProductId = 10;
+                var grid = Shell.Field<Control>(view, "dradelixGridControlProduct");
                 var lines = (BindingList<StoreBillDetailInfo>)grid.GetType().GetProperty("DataSource").GetValue(grid);
                 Assert.Equal(new[] { "MAN:2", "PIN:1" }, lines.Select(c => c.ProductCode + ":" + c.Quantity).ToArray());
 
-                Field<RadioButton>(view, "rdThaoDo").Checked = true;
-                Field<NumericUpDown>(view, "txtQuantity").Value = 3;
+                Shell.Field<RadioButton>(view, "rdThaoDo").Checked = true;
+                Shell.Field<NumericUpDown>(view, "txtQuantity").Value = 3;
                 lines = (BindingList<StoreBillDetailInfo>)grid.GetType().GetProperty("DataSource").GetValue(grid);
                 Assert.Equal(new[] { "MAN:6:300000", "PIN:3:60000" }, lines.Select(c => c.ProductCode + ":" + c.Quantity + ":" + c.Amount.ToString("0")).ToArray());
             }

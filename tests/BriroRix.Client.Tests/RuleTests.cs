@@ -11,11 +11,6 @@ namespace BriroRix.Client.Tests
 {
     public class RuleTests
     {
-        static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-        }
-
         /// <summary>
         /// The catalogue lists save only rows flagged Update (plus new rows, Id 0): an edit marks a
         /// stored row, a new row keeps its state.
@@ -28,10 +23,10 @@ namespace BriroRix.Client.Tests
                 var stored = new BindingBySourceInfo { Id = 5, Code = "NL1", Name = "Màn hình", State = StateItem.View };
                 var added = new BindingBySourceInfo { Id = 0, Code = "NL2", Name = "Nguồn", State = StateItem.View };
                 view.Show_Data(new List<BindingBySourceInfo> { stored, added });
-                var grid = Field<DevExpress.XtraGrid.Views.Grid.GridView>(view, "dradelixGridView1");
+                var grid = Shell.Field<DevExpress.XtraGrid.Views.Grid.GridView>(view, "dradelixGridView1");
 
-                grid.SetRowCellValue(grid.GetRowHandle(0), "Name", "Màn hình cảm ứng");
-                grid.SetRowCellValue(grid.GetRowHandle(1), "Name", "Nguồn điện");
+                grid.SetRowCellValue(0, "Name", "Màn hình cảm ứng");
+                grid.SetRowCellValue(1, "Name", "Nguồn điện");
 
                 Assert.Equal(StateItem.Update, stored.State);
                 Assert.Equal("Màn hình cảm ứng", stored.Name);
@@ -59,9 +54,9 @@ namespace BriroRix.Client.Tests
                 };
                 view.show_result(list);
 
-                Assert.Equal("SL máy hoàn thành: 1", Field<Label>(view, "lbl_mayra").Text);
-                Assert.Equal("SL máy tồn chưa sửa: 2", Field<Label>(view, "lbl_tonchuasua").Text);
-                Assert.Equal("Tổng cộng: 3", Field<Label>(view, "lbl_tongcong").Text);
+                Assert.Equal("SL máy hoàn thành: 1", Shell.Field<Label>(view, "lbl_mayra").Text);
+                Assert.Equal("SL máy tồn chưa sửa: 2", Shell.Field<Label>(view, "lbl_tonchuasua").Text);
+                Assert.Equal("Tổng cộng: 3", Shell.Field<Label>(view, "lbl_tongcong").Text);
             }
         }
 

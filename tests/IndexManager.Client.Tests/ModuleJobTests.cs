@@ -1,104 +1,14 @@
 using System;
-using System.Collections.Generic;
-using System.Collections.ObjectModel;
-using System.IO;
 using System.Linq;
 using System.Reflection;
-using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.EventBroker;
-using Microsoft.Practices.CompositeUI.Services;
-using Microsoft.Practices.CompositeUI.SmartParts;
 using ObdaVel.IndexManager.Client;
 using ObdaVel.Infrastructure.Interface;
 using ObdaVel.Infrastructure.Library;
-using ObdaVel.Infrastructure.Library.Services;
 using Xunit;
 
 namespace IndexManager.Client.Tests
 {
-    /// <summary>
-    /// Keeps what it is asked to show, with the title it got, and returns at once.
-    /// </summary>
-    public class RecordingWorkspace : IWorkspace
-    {
-        public readonly List<object> Shown = new List<object>();
-        public readonly List<string> Titles = new List<string>();
-#pragma warning disable 67
-        public event EventHandler<WorkspaceCancelEventArgs> SmartPartClosing;
-        public event EventHandler<WorkspaceEventArgs> SmartPartActivated;
-#pragma warning restore 67
-        public ReadOnlyCollection<object> SmartParts { get { return Shown.AsReadOnly(); } }
-        public object ActiveSmartPart { get { return Shown.LastOrDefault(); } }
-        public void Activate(object smartPart) { }
-        public void ApplySmartPartInfo(object smartPart, ISmartPartInfo smartPartInfo) { }
-        public void Close(object smartPart) { }
-        public void Hide(object smartPart) { }
-        public void Show(object smartPart) { Show(smartPart, null); }
-        public void Show(object smartPart, ISmartPartInfo smartPartInfo)
-        {
-            Shown.Add(smartPart);
-            var title = smartPartInfo == null ? null : smartPartInfo.GetType().GetProperty("Title");
-            Titles.Add(title == null ? null : (string)title.GetValue(smartPartInfo));
-        }
-    }
-
-    /// <summary>
-    /// The module as the program joins it: loaded from ProfileCatalog.xml by the shell's module
-    /// services into the root WorkItem, with the workspaces the handlers name registered in the
-    /// root. Views are built but never loaded, so no query runs.
-    /// </summary>
-    public class ModuleFixture
-    {
-        public readonly WorkItem Root = new WorkItem();
-        public readonly RecordingWorkspace Tabs = new RecordingWorkspace();
-        public readonly RecordingWorkspace Modal = new RecordingWorkspace();
-
-        public ModuleFixture()
-        {
-            ViewHelper.WorkItem = CommandManagement.WorkItem = ActionItem.WorkItem = Root;
-            Root.Workspaces.Add(Tabs, "TabWorkspace");
-            Root.Workspaces.Add(Modal, "ModalWindows");
-            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            File.WriteAllText(Path.Combine(dir, "ProfileCatalog.xml"), "<SolutionProfile><ClientConfig Address=\"127.0.0.1\" Port=\"8731\"/><Modules><ModuleInfo AssemblyFile=\""
-                + typeof(ModuleController).Assembly.GetName().Name + ".dll\"/></Modules></SolutionProfile>");
-            string current = Environment.CurrentDirectory;
-            Environment.CurrentDirectory = dir;
-            try
-            {
-                Root.Services.AddNew<ProfileCatalogModuleInfoStore, IModuleInfoStore>();
-                Root.Services.AddNew<XmlStreamDependentModuleEnumerator, IModuleEnumerator>();
-                Root.Services.AddNew<DependentModuleLoaderService, IModuleLoaderService>();
-                Root.Services.Get<IModuleLoaderService>().Load(Root, Root.Services.Get<IModuleEnumerator>().EnumerateModules());
-            }
-            finally
-            {
-                Environment.CurrentDirectory = current;
-            }
-        }
-
-        public object Fire(string topic, RecordingWorkspace workspace)
-        {
-            int before = workspace.Shown.Count;
-            Root.EventTopics[topic].Fire(this, new EventArgs<string>(string.Empty), null, PublicationScope.Global);
-            Assert.Equal(before + 1, workspace.Shown.Count);
-            return workspace.Shown.Last();
-        }
-
-        public static object PresenterOf(object view)
-        {
-            var field = view.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).First(f => f.Name == "_presenter");
-            return field.GetValue(view);
-        }
-
-        public static void AssertBound(object view)
-        {
-            object presenter = PresenterOf(view);
-            Assert.NotNull(presenter);
-            Assert.Same(view, presenter.GetType().GetProperty("View").GetValue(presenter));
-        }
-    }
-
     public class ModuleJobTests : IClassFixture<ModuleFixture>
     {
         readonly ModuleFixture _module;
@@ -130,11 +40,7 @@ namespace IndexManager.Client.Tests
         [InlineData("Index.Districts", typeof(View_QuanHuyen), "Quận - Huyện")]
         public void A_menu_topic_shows_its_view_with_its_presenter(string topic, Type viewType, string title)
         {
-            object view = _module.Fire(topic, _module.Tabs);
-
-            Assert.IsType(viewType, view);
-            Assert.Equal(title, _module.Tabs.Titles.Last());
-            ModuleFixture.AssertBound(view);
+            Assert.IsType(viewType, _module.Fire(topic, title));
         }
 
         /// <summary>
@@ -160,21 +66,17 @@ namespace IndexManager.Client.Tests
         /// open their screen as a modal window.
         /// </summary>
         [Theory]
-        [InlineData("Index.Event_Contact_Modal", typeof(View_DoiTuongDS))]
-        [InlineData("Index.Event_Product_Modal", typeof(View_HangHoa))]
-        [InlineData("Index_ThemKhachHang", typeof(View_DoiTuong))]
-        public void A_topic_fired_by_another_part_opens_its_modal_screen(string topic, Type viewType)
+        [InlineData("Index.Event_Contact_Modal", typeof(View_DoiTuongDS), "Đối tượng")]
+        [InlineData("Index.Event_Product_Modal", typeof(View_HangHoa), "Hàng hóa")]
+        public void A_topic_fired_by_another_part_opens_its_modal_screen(string topic, Type viewType, string title)
         {
-            object view = _module.Fire(topic, _module.Modal);
-
-            Assert.IsType(viewType, view);
-            ModuleFixture.AssertBound(view);
+            Assert.IsType(viewType, _module.Fire(topic, _module.Modal, title));
         }
 
         [Fact]
         public void Adding_a_customer_from_a_voucher_opens_the_contact_form_editable()
         {
-            var view = Assert.IsType<View_DoiTuong>(_module.Fire("Index_ThemKhachHang", _module.Modal));
+            var view = Assert.IsType<View_DoiTuong>(_module.Fire("Index_ThemKhachHang", _module.Modal, "Thêm đối tượng"));
 
             Assert.True(view.EditMode);
             Assert.False(view.IsSave);
@@ -185,16 +87,16 @@ namespace IndexManager.Client.Tests
         /// presenter, in insert mode; nothing was saved, so the list does not reload.
         /// </summary>
         [Theory]
-        [InlineData("Index.Units", typeof(View_Unit_Update))]
-        [InlineData("Index.Provincies", typeof(View_TinhTP_Update))]
-        [InlineData("Index.Districts", typeof(View_QuanHuyen_Update))]
-        [InlineData("Index.Stores", typeof(View_Kho_Update))]
-        [InlineData("Index.Departments", typeof(View_Department_Update))]
-        [InlineData("Index.Project", typeof(View_DuAn_Update))]
-        [InlineData("Index.Contact", typeof(View_DoiTuong))]
-        public void A_list_screen_inserts_through_its_editing_screen(string topic, Type editType)
+        [InlineData("Index.Units", "Đơn vị tính", typeof(View_Unit_Update))]
+        [InlineData("Index.Provincies", "Tỉnh - Thành phố", typeof(View_TinhTP_Update))]
+        [InlineData("Index.Districts", "Quận - Huyện", typeof(View_QuanHuyen_Update))]
+        [InlineData("Index.Stores", "Kho hàng", typeof(View_Kho_Update))]
+        [InlineData("Index.Departments", "Phòng ban", typeof(View_Department_Update))]
+        [InlineData("Index.Project", "Dự án", typeof(View_DuAn_Update))]
+        [InlineData("Index.Contact", "Đối tượng", typeof(View_DoiTuong))]
+        public void A_list_screen_inserts_through_its_editing_screen(string topic, string title, Type editType)
         {
-            var list = (IXSATORUserControl)_module.Fire(topic, _module.Tabs);
+            var list = (IXSATORUserControl)_module.Fire(topic, title);
             int before = _module.Modal.Shown.Count;
 
             list.CommandInsert.Run();
@@ -203,7 +105,7 @@ namespace IndexManager.Client.Tests
             object edit = _module.Modal.Shown.Last();
             Assert.IsType(editType, edit);
             Assert.True(((IXSATORUserControl)edit).EditMode);
-            ModuleFixture.AssertBound(edit);
+            Shell.AssertBound(edit);
             PropertyInfo id = editType.GetProperty("Id");
             if (id != null) Assert.Equal(0, Convert.ToInt32(id.GetValue(edit)));
         }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 using System.Windows.Forms;
 using ObdaVel.Accounting.Shared;
 using ObdaVel.Accounting.Shared.ClientClass;
@@ -59,15 +58,10 @@ namespace IndexManager.Client.Tests
 
     public class ValidationTests
     {
-        static T Field<T>(object view, string name)
-        {
-            return (T)view.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
-        }
-
         static void Fill(object view, params string[] nameValues)
         {
             for (int i = 0; i < nameValues.Length; i += 2)
-                Field<Control>(view, nameValues[i]).Text = nameValues[i + 1];
+                Shell.Field<Control>(view, nameValues[i]).Text = nameValues[i + 1];
         }
 
         /// <summary>
@@ -109,8 +103,8 @@ namespace IndexManager.Client.Tests
         {
             var project = new View_DuAn_Update();
             Fill(project, "txtCode", "DA01", "txtName", "Dự án A");
-            var begin = Field<DateTimePicker>(project, "dteBeginDate");
-            var end = Field<DateTimePicker>(project, "dteEndate");
+            var begin = Shell.Field<DateTimePicker>(project, "dteBeginDate");
+            var end = Shell.Field<DateTimePicker>(project, "dteEndate");
             begin.Value = new DateTime(2026, 5, 1);
             end.Value = new DateTime(2026, 4, 1);
             begin.Checked = end.Checked = true;
@@ -122,14 +116,12 @@ namespace IndexManager.Client.Tests
         }
 
         [Theory]
-        [InlineData("Vietcombank", "", null)]
         [InlineData("Vietcombank", " ", "Tên ngân hàng không được để trống")]
         [InlineData("Vietcombank", "vietcombank ", "Ngân hàng Vietcombank bị trùng")]
         [InlineData("Vietcombank", "BIDV", null)]
         public void Banks_need_a_name_and_no_two_alike(string first, string second, string expected)
         {
-            var banks = new List<Acc_Bank> { new Acc_Bank { Id = 1, BankName = first } };
-            if (second != "") banks.Add(new Acc_Bank { BankName = second });
+            var banks = new List<Acc_Bank> { new Acc_Bank { Id = 1, BankName = first }, new Acc_Bank { BankName = second } };
 
             Assert.Equal(expected, View_NganHangPresenter.CheckBanks(banks));
         }

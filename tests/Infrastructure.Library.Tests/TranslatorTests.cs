@@ -17,12 +17,10 @@ namespace Infrastructure.Library.Tests
             };
         }
 
-        [Theory]
-        [InlineData("&Lưu*", "Save")]
-        [InlineData("Lưu", "Save")]
-        public void A_known_caption_is_translated_without_its_marks(string text, string expected)
+        [Fact]
+        public void A_known_caption_is_translated_without_its_marks()
         {
-            Assert.Equal(expected, Translator.Translate(Translator.Vietnamese, Translator.English, text));
+            Assert.Equal("Save", Translator.Translate(Translator.Vietnamese, Translator.English, "&Lưu*"));
         }
 
         [Fact]

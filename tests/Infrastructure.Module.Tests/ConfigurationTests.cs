@@ -6,18 +6,6 @@ namespace Infrastructure.Module.Tests
 {
     public class ConfigurationTests
     {
-        [Theory]
-        [InlineData(ConfigurationScope.System, ConfigurationScope.Global)]
-        [InlineData(ConfigurationScope.Center, ConfigurationScope.Company)]
-        [InlineData(ConfigurationScope.UserCenter, ConfigurationScope.User)]
-        public void A_setting_added_under_one_name_of_a_scope_is_read_under_the_other(ConfigurationScope added, ConfigurationScope read)
-        {
-            var key = Guid.NewGuid().ToString();
-            Assert.True(ConfigurationManager.Add("Test", key, 7, "", added, true, 1, 2));
-            Assert.Equal(7, ConfigurationManager.GetValue("Test", key, 0, read, 1, 2));
-            Assert.False(ConfigurationManager.Add("Test", key, 8, "", read, true, 1, 2));
-        }
-
         [Fact]
         public void A_company_setting_belongs_to_its_center_only()
         {

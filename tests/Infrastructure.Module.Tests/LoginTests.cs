@@ -16,7 +16,7 @@ namespace Infrastructure.Module.Tests
 
         public LoginTests(ModuleFixture shell)
         {
-            _licence = shell.Licence;
+            _licence = ModuleFixture.Licence;
         }
 
         class LoginView : IView_Login

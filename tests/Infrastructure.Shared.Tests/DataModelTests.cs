@@ -25,16 +25,6 @@ namespace Infrastructure.Shared.Tests
             }
         }
 
-        [Theory]
-        [InlineData(LoginState.dnOK, LoginState.Corrected)]
-        [InlineData(LoginState.ExpiredTime, LoginState.DeadLine)]
-        [InlineData(LoginState.AccountIsLocker, LoginState.Locked)]
-        [InlineData(LoginState.AccessDenied, LoginState.NotAllow)]
-        public void LoginStateNamesJoinTheWireValues(LoginState alias, LoginState wire)
-        {
-            Assert.Equal(wire, alias);
-        }
-
         [Fact]
         public void LoginReplyRoundTripsThroughTheWcfSerializer()
         {

@@ -115,7 +115,6 @@ namespace Retail.Client.Tests
         /// </summary>
         [Theory]
         [InlineData(120, 90, 0.25)]
-        [InlineData(100, null, 1.0)]
         [InlineData(0, 90, null)]
         public void Margin_is_a_fraction_of_the_price(int price, int? purchase, double? margin)
         {

@@ -1,0 +1,162 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using Microsoft.Practices.CompositeUI;
+using Microsoft.Practices.CompositeUI.EventBroker;
+using Microsoft.Practices.CompositeUI.Services;
+using Microsoft.Practices.CompositeUI.SmartParts;
+using ObdaVel.Infrastructure.Interface;
+using ObdaVel.Infrastructure.Library;
+using ObdaVel.Infrastructure.Library.Services;
+using Xunit;
+
+namespace TestShell
+{
+    /// <summary>
+    /// Keeps what it is asked to show, with the title it got, and returns at once.
+    /// </summary>
+    public class RecordingWorkspace : IWorkspace
+    {
+        public readonly List<object> Shown = new List<object>();
+        public readonly List<string> Titles = new List<string>();
+#pragma warning disable 67
+        public event EventHandler<WorkspaceCancelEventArgs> SmartPartClosing;
+        public event EventHandler<WorkspaceEventArgs> SmartPartActivated;
+#pragma warning restore 67
+        public ReadOnlyCollection<object> SmartParts { get { return Shown.AsReadOnly(); } }
+        public object ActiveSmartPart { get { return Shown.LastOrDefault(); } }
+        public void Activate(object smartPart) { }
+        public void ApplySmartPartInfo(object smartPart, ISmartPartInfo smartPartInfo) { }
+        public void Close(object smartPart) { }
+        public void Hide(object smartPart) { }
+        public void Show(object smartPart) { Show(smartPart, null); }
+        public void Show(object smartPart, ISmartPartInfo smartPartInfo)
+        {
+            Shown.Add(smartPart);
+            var title = smartPartInfo == null ? null : smartPartInfo.GetType().GetProperty("Title");
+            Titles.Add(title == null ? null : (string)title.GetValue(smartPartInfo));
+        }
+    }
+
+    /// <summary>
+    /// A root WorkItem with the two workspaces the screens name. Views are built but never loaded,
+    /// so no query runs.
+    /// </summary>
+    public class Shell
+    {
+        public readonly WorkItem Root;
+        public readonly RecordingWorkspace Tabs;
+        public readonly RecordingWorkspace Modal;
+
+        public Shell() : this(null)
+        {
+        }
+
+        /// <summary>
+        /// Points the program's static WorkItem references at the root of the given shell, or of a
+        /// new one.
+        /// </summary>
+        protected Shell(Shell shell)
+        {
+            Root = shell == null ? new WorkItem() : shell.Root;
+            Tabs = shell == null ? new RecordingWorkspace() : shell.Tabs;
+            Modal = shell == null ? new RecordingWorkspace() : shell.Modal;
+            if (shell == null)
+            {
+                Root.Workspaces.Add(Tabs, "TabWorkspace");
+                Root.Workspaces.Add(Modal, "ModalWindows");
+            }
+            ViewHelper.WorkItem = CommandManagement.WorkItem = ActionItem.WorkItem = Root;
+        }
+
+        public static T Field<T>(object view, string name)
+        {
+            return (T)view.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+        }
+
+        public static void Call(object view, string method)
+        {
+            view.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { null, EventArgs.Empty });
+        }
+
+        public static void AssertBound(object view)
+        {
+            object presenter = Field<object>(view, "_presenter");
+            Assert.NotNull(presenter);
+            Assert.Same(view, presenter.GetType().GetProperty("View").GetValue(presenter));
+        }
+    }
+
+    /// <summary>
+    /// The program's start as far as it runs without WPF: the shell's module services read
+    /// ProfileCatalog.xml and load the modules of it that the test's folder holds, each through its
+    /// own Module.Load. They load once a test run; every fixture shares that shell.
+    /// </summary>
+    public partial class ModuleFixture : Shell
+    {
+        static Shell _loaded;
+
+        public ModuleFixture() : base(_loaded ?? (_loaded = Load()))
+        {
+        }
+
+        static Shell Load()
+        {
+            var shell = new Shell();
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            BeforeLoad();
+            // What SmartClientApplication.AddServices and ShellApplication.AfterShellCreated do.
+            shell.Root.Services.AddNew<ProfileCatalogModuleInfoStore, IModuleInfoStore>();
+            shell.Root.Services.AddNew<XmlStreamDependentModuleEnumerator, IModuleEnumerator>();
+            shell.Root.Services.AddNew<DependentModuleLoaderService, IModuleLoaderService>();
+            // ChromeLayout shows a WPF view and the warranty module makes a WPF control when it runs;
+            // WPF does not run under Mono.
+            string[] wpf = { "VALDEVIK.ChromeLayout.dll", "VALDEVIK.BriroRix.Client.dll" };
+            shell.Root.Services.Get<IModuleLoaderService>().Load(shell.Root, shell.Root.Services.Get<IModuleEnumerator>().EnumerateModules()
+                .Where(m => File.Exists(m.AssemblyFile) && !wpf.Contains(m.AssemblyFile)).ToArray());
+            AfterLoad(shell.Root);
+            return shell;
+        }
+
+        /// <summary>
+        /// What a test project readies before the modules load (the licence server the catalog names).
+        /// </summary>
+        static partial void BeforeLoad();
+
+        /// <summary>
+        /// What a test project joins to the root after them (a module whose Load needs WPF).
+        /// </summary>
+        static partial void AfterLoad(WorkItem root);
+
+        public object Fire(string topic, string title)
+        {
+            return Fire(topic, Tabs, title);
+        }
+
+        /// <summary>
+        /// Fires a menu topic as the command does and returns the one view it showed in the
+        /// workspace, with the title, bound to its presenter.
+        /// </summary>
+        public object Fire(string topic, RecordingWorkspace workspace, string title)
+        {
+            int before = workspace.Shown.Count;
+            Root.EventTopics[topic].Fire(this, new EventArgs<string>(string.Empty), null, PublicationScope.Global);
+            Assert.Equal(before + 1, workspace.Shown.Count);
+            Assert.Equal(title, workspace.Titles.Last());
+            AssertBound(workspace.Shown.Last());
+            return workspace.Shown.Last();
+        }
+
+        /// <summary>
+        /// Reads a public field or property of the view by name.
+        /// </summary>
+        public static object Member(object view, string name)
+        {
+            var field = view.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public);
+            return field != null ? field.GetValue(view) : view.GetType().GetProperty(name).GetValue(view);
+        }
+    }
+}
