@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using CrystalDecisions.CrystalReports.Engine;
+using CrystalDecisions.Shared;
 using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.EventBroker;
 using Microsoft.Practices.CompositeUI.SmartParts;
@@ -103,7 +104,7 @@ namespace Accounting.Cash.Tests
 
             var report = Assert.IsType<rpt_CongNoKhachHang>(((View_ShowReport)modal.Shown.Single()).ReportSouce);
             Assert.Same(rows, modal.Data);
-            Assert.Equal(new object[] { "Công ty A", "1 Lê Lợi", "0101" }, new[] { "CenterName", "CenterAddress", "MST" }.Select(report.GetParameterValue));
+            Assert.Equal(new object[] { "Công ty A", "1 Lê Lợi", "0101" }, new[] { "CenterName", "CenterAddress", "MST" }.Select(n => ((ParameterDiscreteValue)report.DataDefinition.ParameterFields[n].CurrentValues.Single()).Value));
             SystemConfig.CompanyName = SystemConfig.CenterAddress = SystemConfig.TaxCode = null;
         }
     }

@@ -56,7 +56,7 @@ namespace IndexManager.Client.Tests
             SystemConfig.GlobalTimer.Tick += user;
             try
             {
-                var list = (IXSATORUserControl)_module.Fire("Index.Provincies", _module.Tabs);
+                var list = (IXSATORUserControl)_module.Fire("Index.Provincies", "Tỉnh - Thành phố");
                 list.CommandInsert.Run();
             }
             finally

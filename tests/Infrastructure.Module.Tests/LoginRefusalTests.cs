@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Practices.CompositeUI.EventBroker;
@@ -16,11 +15,6 @@ namespace Infrastructure.Module.Tests
         public LoginRefusalTests(ModuleFixture shell)
         {
             _shell = shell;
-        }
-
-        static T Field<T>(object view, string name)
-        {
-            return (T)view.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
         }
 
         static void WaitFor(Func<bool> done)
@@ -40,9 +34,9 @@ namespace Infrastructure.Module.Tests
         [Fact]
         public void A_refused_sign_in_shows_the_refusal_on_the_login_screen()
         {
-            _shell.Modals.Shown.Clear();
+            _shell.Modal.Shown.Clear();
             _shell.Root.EventTopics["e_sytem_Login"].Fire(null, EventArgs.Empty, null, PublicationScope.Global);
-            var view = Assert.IsType<View_Login>(Assert.Single(_shell.Modals.Shown).Value);
+            var view = Assert.IsType<View_Login>(Assert.Single(_shell.Modal.Shown));
             // The third refusal in a row shows a message box and closes the program.
             View_Login.Count = 0;
             using (var window = new Form())
@@ -50,11 +44,11 @@ namespace Infrastructure.Module.Tests
                 window.Controls.Add(view);
                 window.Show();
                 // Loading asks the licence server for its companies and shifts, then clears the fields.
-                WaitFor(() => Field<ComboBox>(view, "comboBox_Center").DataSource != null);
-                Field<TextBox>(view, "textBox_username").Text = "admin";
-                Field<TextBox>(view, "textBox_password").Text = "123456";
-                Field<Button>(view, "button_Login").PerformClick();
-                var status = Field<Label>(view, "label_errorStatus");
+                WaitFor(() => Shell.Field<ComboBox>(view, "comboBox_Center").DataSource != null);
+                Shell.Field<TextBox>(view, "textBox_username").Text = "admin";
+                Shell.Field<TextBox>(view, "textBox_password").Text = "123456";
+                Shell.Field<Button>(view, "button_Login").PerformClick();
+                var status = Shell.Field<Label>(view, "label_errorStatus");
                 WaitFor(() => status.Text != "");
 
                 Assert.Equal("Yêu cầu bị từ chối.", status.Text);
