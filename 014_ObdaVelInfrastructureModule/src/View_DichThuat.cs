@@ -41,7 +41,7 @@ namespace ObdaVel.Infrastructure.Module
             this.InitializeComponent();
             this.CommandSave.Click += new CancelEventHandler(CommandSave_Click);
             this.CommandReload.Click += new CancelEventHandler(CommandReload_Click);
-            comboBox_Taget.Items.AddRange(new object[] { "en", "zh", "ko", "ja", "fr", "id", "lo" });
+            comboBox_Taget.Items.AddRange(Translator.AvailableLanguages.Where(c => c != Translator.Vietnamese).ToArray());
             comboBox_Taget.SelectedIndex = 0;
             comboBox_Taget.SelectedIndexChanged += (s, e) => this.LoadData();
         }
@@ -78,7 +78,7 @@ namespace ObdaVel.Infrastructure.Module
         /// <summary>Từ điển dịch từ tiếng Việt sang ngôn ngữ đang chọn.</summary>
         void LoadData()
         {
-            _presenter.Get_Load("vi", comboBox_Taget.Text);
+            _presenter.Get_Load("vi", ((Language)comboBox_Taget.SelectedItem).Code);
         }
 
         #endregion

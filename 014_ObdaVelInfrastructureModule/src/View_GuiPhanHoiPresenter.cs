@@ -7,8 +7,8 @@ using ObdaVel.Infrastructure.Library;
 namespace ObdaVel.Infrastructure.Module
 {
     /// <summary>
-    /// Feedback screen presenter; it only forwards view-ready and close to the base presenter and
-    /// adds no behaviour of its own.
+    /// Feedback screen presenter: sends the feedback to the ERPService server (Get_Send) and tells
+    /// the view once it is sent.
     /// </summary>
     public class View_GuiPhanHoiPresenter : ObdaVel.Infrastructure.Interface.Presenter<IView_GuiPhanHoi>
     {

@@ -41,6 +41,9 @@ namespace ObdaVel.Infrastructure.Module
             this.InitializeComponent();
             this.CommandReload.Click += new CancelEventHandler(CommandReload_Click);
             this.CommandDelete.Click += new CancelEventHandler(CommandDelete_Click);
+            this.CommandInsert.Click += new CancelEventHandler(CommandUpdate_Click);
+            this.CommandUpdate.Click += new CancelEventHandler(CommandUpdate_Click);
+            this.dradelixGridView1.DoubleClick += (s, e) => this.CommandUpdate.Run();
         }
 
         #endregion
@@ -68,6 +71,21 @@ namespace ObdaVel.Infrastructure.Module
                 _presenter.Get_DeleteUser(row.Id);
             else
                 _presenter.Get_Delete(row.Id);
+        }
+
+        /// <summary>
+        /// Mở tài khoản của nhân viên đang chọn (nhân viên chưa có tài khoản thì tạo mới); tải lại
+        /// danh sách khi đã lưu.
+        /// </summary>
+        private void CommandUpdate_Click(object sender, CancelEventArgs e)
+        {
+            e.Cancel = true;
+            var row = dradelixGridView1.GetRow(dradelixGridView1.FocusedRowHandle) as EmployeeFullInfo;
+            if (row == null) return;
+            var viewer = new Viewer<View_ThongTinTaiKhoan>("View_ThongTinTaiKhoan", "ModalWindows") { ShowCommandBar = true };
+            viewer.Instance.EmployeeId = row.Id;
+            viewer.Show(string.IsNullOrEmpty(row.UserName) ? "Tạo tài khoản: " + row.Fullname : "Tài khoản: " + row.UserName);
+            if (viewer.Instance.IsSave) this.Search();
         }
 
         #endregion

@@ -41,6 +41,9 @@ namespace ObdaVel.Infrastructure.Module
             this.InitializeComponent();
             this.CommandReload.Click += new CancelEventHandler(CommandReload_Click);
             this.CommandDelete.Click += new CancelEventHandler(CommandDelete_Click);
+            this.CommandInsert.Click += new CancelEventHandler(CommandInsert_Click);
+            this.CommandUpdate.Click += new CancelEventHandler(CommandUpdate_Click);
+            this.dradelixGridView1.DoubleClick += (s, e) => this.CommandUpdate.Run();
         }
 
         #endregion
@@ -66,6 +69,34 @@ namespace ObdaVel.Infrastructure.Module
             {
                 _presenter.Get_Delete(row.Id);
             }
+        }
+
+        private void CommandInsert_Click(object sender, CancelEventArgs e)
+        {
+            e.Cancel = true;
+            this.OpenGroup(null);
+        }
+
+        private void CommandUpdate_Click(object sender, CancelEventArgs e)
+        {
+            e.Cancel = true;
+            var row = dradelixGridView1.GetRow(dradelixGridView1.FocusedRowHandle) as ERP_UserGroup;
+            if (row != null) this.OpenGroup(row);
+        }
+
+        #endregion
+
+        #region Hàm
+
+        /// <summary>
+        /// Mở nhóm quyền (null là nhóm mới); tải lại danh sách khi đã lưu.
+        /// </summary>
+        void OpenGroup(ERP_UserGroup group)
+        {
+            var viewer = new Viewer<View_CapNhatNhomTaiKhoan>("View_CapNhatNhomTaiKhoan", "ModalWindows") { ShowCommandBar = true };
+            viewer.Instance.UserGroup = group;
+            viewer.Show(group == null ? "Thêm nhóm quyền" : "Nhóm quyền: " + group.Name);
+            if (viewer.Instance.IsSave) _presenter.Get_UserGroup();
         }
 
         #endregion

@@ -63,7 +63,7 @@ namespace ObdaVel.Infrastructure.Module
             _employee.WorkingPhone = textBox_Phone.Text;
             _employee.WorkingEmail = textBox_Email.Text;
             _employee.CurrentAddress = textBox_Address.Text;
-            if (comboBox_Department.SelectedValue != null) _employee.DepartmentId = (int)comboBox_Department.SelectedValue;
+            if (comboBox_Department.SelectedValue != null) _employee.DepartmentId = Convert.ToInt32(comboBox_Department.SelectedValue);
             _presenter.Get_Save(_employee, person);
         }
 
@@ -92,7 +92,7 @@ namespace ObdaVel.Infrastructure.Module
             textBox_Phone.Text = _employee.WorkingPhone;
             textBox_Email.Text = _employee.WorkingEmail;
             textBox_Address.Text = _employee.CurrentAddress;
-            comboBox_Department.SelectedValue = _employee.DepartmentId;
+            comboBox_Department.SelectedValue = (decimal)_employee.DepartmentId;
         }
 
         public void Show_Save()

@@ -34,6 +34,7 @@ namespace ObdaVel.Infrastructure.Module
             this.label_Name = new System.Windows.Forms.Label();
             this.label_Description = new System.Windows.Forms.Label();
             this.textBox_Value = new System.Windows.Forms.TextBox();
+            this.button_OK = new ObdaVel.Infrastructure.Module.Controls.HButton();
             this.SuspendLayout();
             // 
             // label_Name
@@ -56,6 +57,14 @@ namespace ObdaVel.Infrastructure.Module
             this.textBox_Value.Size = new System.Drawing.Size(344, 21);
             this.textBox_Value.TabIndex = 0;
             // 
+            // button_OK
+            // 
+            this.button_OK.Location = new System.Drawing.Point(277, 100);
+            this.button_OK.Name = "button_OK";
+            this.button_OK.Size = new System.Drawing.Size(75, 23);
+            this.button_OK.TabIndex = 1;
+            this.button_OK.Text = "Đồng ý";
+            // 
             // View_UpdateConfiguration
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -63,8 +72,9 @@ namespace ObdaVel.Infrastructure.Module
             this.Controls.Add(this.label_Name);
             this.Controls.Add(this.label_Description);
             this.Controls.Add(this.textBox_Value);
+            this.Controls.Add(this.button_OK);
             this.Name = "View_UpdateConfiguration";
-            this.Size = new System.Drawing.Size(360, 104);
+            this.Size = new System.Drawing.Size(360, 132);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
@@ -74,5 +84,6 @@ namespace ObdaVel.Infrastructure.Module
         private System.Windows.Forms.Label label_Name;
         private System.Windows.Forms.Label label_Description;
         private System.Windows.Forms.TextBox textBox_Value;
+        private ObdaVel.Infrastructure.Module.Controls.HButton button_OK;
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Windows.Forms;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Microsoft.Practices.ObjectBuilder;
 using ObdaVel.Infrastructure.Library;
@@ -37,6 +38,9 @@ namespace ObdaVel.Infrastructure.Module
         {
             InitializeComponent();
             CommandSave.Click += CommandSave_Click;
+            // Màn hình mở không có thanh lệnh: Đồng ý hoặc Enter trong ô giá trị là lưu.
+            button_OK.ActionClick = () => CommandSave.Run();
+            textBox_Value.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) button_OK.Run(); };
         }
 
         #endregion

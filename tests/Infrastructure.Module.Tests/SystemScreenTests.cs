@@ -1,0 +1,155 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Microsoft.Practices.CompositeUI.EventBroker;
+using ObdaVel;
+using ObdaVel.Infrastructure.Interface;
+using ObdaVel.Infrastructure.Library;
+using ObdaVel.Infrastructure.Module;
+using ObdaVel.Infrastructure.Module.Utilities;
+using ObdaVel.Accounting.Shared;
+using ObdaVel.Infrastructure.Shared;
+using Xunit;
+
+namespace Infrastructure.Module.Tests
+{
+    /// <summary>
+    /// The 014 system screens as a user reaches them from the menu topics. No database is configured:
+    /// a save or load is followed as far as the presenter's call that starts its work for the view.
+    /// </summary>
+    [Collection("Shell")]
+    public class SystemScreenTests
+    {
+        readonly ModuleFixture _shell;
+
+        public SystemScreenTests(ModuleFixture shell)
+        {
+            _shell = shell;
+        }
+
+        T Fire<T>(string topic)
+        {
+            _shell.Root.EventTopics[topic].Fire(null, EventArgs.Empty, null, PublicationScope.Global);
+            return (T)_shell.Root.Workspaces["TabWorkspace"].ActiveSmartPart;
+        }
+
+        object Modal
+        {
+            get { return _shell.Root.Workspaces["ModalWindows"].ActiveSmartPart; }
+        }
+
+        static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        /// <summary>
+        /// Runs the user's action and stops it at the first work item it starts on the view (the
+        /// presenter's call that would go on to the database); returns the stack of that call.
+        /// </summary>
+        static string StopAtWork(IXSATORUserControl view, Action action)
+        {
+            EventHandler stop = delegate { throw new OperationCanceledException(); };
+            view.ActionCountChanged += stop;
+            try
+            {
+                return Assert.Throws<OperationCanceledException>(action).StackTrace;
+            }
+            finally
+            {
+                view.ActionCountChanged -= stop;
+            }
+        }
+
+        static List<ALCInfo> Rights()
+        {
+            return new List<ALCInfo> { new ALCInfo { AccessId = 1, ParentText = "Hệ thống", Text = "Nhân viên", LoginPermision = Permission.All } };
+        }
+
+        [Fact]
+        public void The_staff_list_opens_the_account_of_the_selected_employee_and_its_save_reaches_the_presenter()
+        {
+            var list = Fire<View_StafffList>("Sytem.UserNew");
+            list.Show_Search(new List<EmployeeFullInfo> { new EmployeeFullInfo { Id = 7, Fullname = "Trần Văn Bảy" } });
+
+            list.CommandInsert.Run();
+
+            var editor = Assert.IsType<View_ThongTinTaiKhoan>(Modal);
+            Assert.Equal(7, editor.EmployeeId);
+            editor.Show_Data(new ERP_Employee { Id = 7, Shared_Person = new Shared_Person { Id = 7, FullName = "Trần Văn Bảy" } }, Rights(), Rights(), new List<SessionItem>());
+            Field<TextBox>(editor, "textBox_UserName").Text = "bay";
+            Field<TextBox>(editor, "textBox_Password").Text = "123456";
+            Assert.Contains("View_ThongTinTaiKhoanPresenter.Get_Save", StopAtWork(editor, () => editor.CommandSave.Run()));
+        }
+
+        [Fact]
+        public void The_group_list_opens_a_new_or_the_selected_group_and_its_save_reaches_the_presenter()
+        {
+            var list = Fire<View_TaoNhomTaiKhoan>("Sytem.UserGroup");
+            var group = new ERP_UserGroup { Id = 3, Name = "Kế toán" };
+            list.Show_UserGroup(new List<ERP_UserGroup> { group });
+
+            list.CommandInsert.Run();
+            Assert.Null(Assert.IsType<View_CapNhatNhomTaiKhoan>(Modal).UserGroup);
+            list.CommandUpdate.Run();
+
+            var editor = Assert.IsType<View_CapNhatNhomTaiKhoan>(Modal);
+            Assert.Same(group, editor.UserGroup);
+            var employees = new List<UserInGroupSelectItem> { new UserInGroupSelectItem { UserId = 7, UserName = "bay" }, new UserInGroupSelectItem { UserId = 8, UserName = "tam" } };
+            editor.Show_Config(new List<ERP_Center> { new ERP_Center { Name = "" } }, new List<DepartmentInfo> { new DepartmentInfo { Name = "" } }, employees);
+            editor.Show_UserGroupItems(new List<UserGroupItem> { new UserGroupItem { UserId = 8 } }, Rights());
+            Assert.Equal(new[] { false, true }, employees.Select(c => c.Selected));
+            Assert.Contains("View_CapNhatNhomTaiKhoanPresenter.Get_Save", StopAtWork(editor, () => editor.CommandSave.Run()));
+        }
+
+        [Fact]
+        public void Personal_information_selects_the_employees_department_and_saves_the_one_picked()
+        {
+            var view = Fire<View_ThongTinCaNhan>("View_ThongTinCaNhan");
+            view.BindingContext = new BindingContext();
+            var employee = new ERP_Employee { Id = 7, DepartmentId = 3, Shared_Person = new Shared_Person { Id = 7 } };
+            view.Show_Data(employee, null, new List<DepartmentInfo> { new DepartmentInfo { Id = 2, Name = "Kế toán" }, new DepartmentInfo { Id = 3, Name = "Kinh doanh" } },
+                null, null, null, null, null, null, null, null, null, null);
+            var combo = Field<ComboBox>(view, "comboBox_Department");
+            Assert.Equal(1, combo.SelectedIndex);
+
+            combo.SelectedIndex = 0;
+
+            Assert.Contains("View_ThongTinCaNhanPresenter.Get_Save", StopAtWork(view, () => view.CommandSave.Run()));
+            Assert.Equal(2, employee.DepartmentId);
+        }
+
+        [Fact]
+        public void The_translation_dictionary_loads_each_language_under_the_translators_code()
+        {
+            var view = Fire<View_DichThuat>("Sytem.Translate");
+            var combo = Field<ComboBox>(view, "comboBox_Taget");
+            Assert.Equal(new[] { "en", "zh-CN", "ko", "id", "la", "ja", "fr" }, combo.Items.Cast<Language>().Select(c => c.Code));
+
+            Assert.Contains("View_DichThuatPresenter.Get_Load", StopAtWork(view, () => combo.SelectedItem = Translator.Lao));
+
+            Assert.Equal("la", Field<string>(Field<object>(view, "_presenter"), "localTagetCode"));
+        }
+
+        [Fact]
+        public void The_setting_editor_of_the_configuration_screen_takes_the_typed_value_on_enter()
+        {
+            var list = Fire<View_Configuration>("Sytem.Config");
+            var item = new ConfigurationItem { Module = "Hệ thống", Name = "SoNgay", Value = "30", AllowUserEdit = true, UserId = SystemConfig.UserLoginId };
+            list.Show_Data(new List<ConfigurationItem> { item });
+            var grid = Field<C1.Win.C1FlexGrid.C1FlexGrid>(list, "grid_Main");
+            grid.Row = Enumerable.Range(0, grid.Rows.Count).First(i => grid.Rows[i].DataSource == item);
+
+            list.CommandUpdate.Run();
+
+            var editor = Assert.IsType<View_UpdateConfiguration>(Modal);
+            var value = Field<TextBox>(editor, "textBox_Value");
+            value.Text = "45";
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(value, new object[] { new KeyEventArgs(Keys.Enter) });
+            Assert.Equal("45", editor.Value);
+            Assert.DoesNotContain(editor, _shell.Root.Workspaces["ModalWindows"].SmartParts);
+        }
+    }
+}
