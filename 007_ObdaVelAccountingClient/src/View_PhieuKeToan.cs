@@ -428,8 +428,6 @@ namespace ObdaVel.Accounting.Client
         private void SetupGeneralBrowseList()
         {
             browseControl1.Setup(generalBrowseList);
-            // The voucher the browse list selects (one handed to the screen) is loaded.
-            browseControl1_SelectedChanged(browseControl1, EventArgs.Empty);
             // A browse list with one entry or fewer hides the browse bar. Its row is collapsed to
             // 1 pixel rather than 0.
             if (generalBrowseList == null || generalBrowseList.Count <= 1)

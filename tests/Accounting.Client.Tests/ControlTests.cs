@@ -17,8 +17,8 @@ namespace Accounting.Client.Tests
         }
 
         /// <summary>
-        /// Loading the list selects its first voucher without telling the screen; each move that
-        /// changes the voucher tells it once, and moves past either end do nothing.
+        /// Loading the list selects its first voucher and tells the screen; each move that changes
+        /// the voucher tells it once, and moves past either end do nothing.
         /// </summary>
         [Fact]
         public void Browsing_moves_through_the_vouchers_and_reports_each_change()
@@ -36,7 +36,7 @@ namespace Accounting.Client.Tests
                 Click(control, "button_Next");
                 Click(control, "button_First");
 
-                Assert.Equal(new[] { "PT2", "PT3", "PT1" }, changes);
+                Assert.Equal(new[] { "PT1", "PT2", "PT3", "PT1" }, changes);
                 control.Setup(null);
                 Assert.Null(control.SelectedItem);
             }

@@ -8,7 +8,7 @@ namespace ObdaVel.Accounting.Client.Controls
 {
     /// <summary>
     /// Thanh duyệt chứng từ: đầu, trước, vị trí/tổng, sau, cuối trên danh sách GeneralBrowseItem.
-    /// Setup không phát SelectedChanged; chỉ việc bấm nút đổi chứng từ mới phát.
+    /// Setup chọn chứng từ đầu và phát SelectedChanged; mỗi lần bấm nút đổi chứng từ cũng phát.
     /// </summary>
     public partial class BrowseControl : UserControl
     {
@@ -26,7 +26,7 @@ namespace ObdaVel.Accounting.Client.Controls
         }
 
         /// <summary>
-        /// Phát khi người dùng chuyển sang chứng từ khác.
+        /// Phát khi chứng từ được chọn đổi (khi nạp danh sách và khi người dùng chuyển).
         /// </summary>
         public event EventHandler SelectedChanged;
 
@@ -50,6 +50,7 @@ namespace ObdaVel.Accounting.Client.Controls
             _items = items ?? new List<GeneralBrowseItem>();
             _index = _items.Count > 0 ? 0 : -1;
             ShowPosition();
+            if (_index >= 0 && SelectedChanged != null) SelectedChanged(this, EventArgs.Empty);
         }
 
         private void MoveTo(int index)
