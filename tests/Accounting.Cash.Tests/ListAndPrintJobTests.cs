@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
-using Microsoft.Practices.CompositeUI;
-using Microsoft.Practices.CompositeUI.EventBroker;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using ObdaVel.Accounting.Client;
 using ObdaVel.Accounting.Client.Entities;
@@ -17,31 +15,13 @@ using Xunit;
 
 namespace Accounting.Cash.Tests
 {
-    public class ListAndPrintJobTests : IClassFixture<ListAndPrintJobTests.Topics>
+    public class ListAndPrintJobTests : IClassFixture<ModuleFixture>
     {
-        readonly Topics _module;
+        readonly ModuleFixture _module;
 
-        public ListAndPrintJobTests(Topics module)
+        public ListAndPrintJobTests(ModuleFixture module)
         {
             _module = module;
-        }
-
-        /// <summary>
-        /// The module's topics joined as ModuleFixture joins them; the module's Run, which registers
-        /// its services once a process, is left to ModuleFixture.
-        /// </summary>
-        public class Topics : Shell
-        {
-            public Topics()
-            {
-                Root.WorkItems.AddNew<ControlledWorkItem<ObdaVel.Accounting.Client.ModuleController>>();
-            }
-
-            public object Fire(string topic)
-            {
-                Root.EventTopics[topic].Fire(this, new EventArgs<string>(string.Empty), null, PublicationScope.Global);
-                return Tabs.Shown.Last();
-            }
         }
 
         /// <summary>
@@ -66,7 +46,7 @@ namespace Accounting.Cash.Tests
         [Fact]
         public void Each_line_of_the_receipt_list_opens_its_own_voucher()
         {
-            var list = (View_BaoCaoThuChi)_module.Fire("Acc.Report.ReceiptCash");
+            var list = (View_BaoCaoThuChi)_module.Fire("Acc.Report.ReceiptCash", "DS. Thu tiền");
             list.ShowData(new List<View_BaoCaoThuChiPresenter.CashBillDetailInfo>
             {
                 new View_BaoCaoThuChiPresenter.CashBillDetailInfo { AutoCode = "PT0001" },
@@ -91,7 +71,7 @@ namespace Accounting.Cash.Tests
         [Fact]
         public void The_debt_reconciliation_prints_its_rows()
         {
-            var view = (View_BienBanDoiChieuCongNo)_module.Fire("Acc.DebtCompare");
+            var view = (View_BienBanDoiChieuCongNo)_module.Fire("Acc.DebtCompare", "Đối chiếu công nợ");
             var rows = new List<DebtDetailItem> { new DebtDetailItem { GeneralId = 3, ContactId = 9, Debit = 500000 } };
             view.ShowData(rows);
             SystemConfig.CompanyName = "Công ty A";
@@ -99,8 +79,14 @@ namespace Accounting.Cash.Tests
             SystemConfig.TaxCode = "0101";
             var modal = new ReportWorkspace();
             _module.Root.Workspaces.Add(modal, "ModalWindows");
-
-            view.CommandPrint.Run(null, null);
+            try
+            {
+                view.CommandPrint.Run(null, null);
+            }
+            finally
+            {
+                _module.Root.Workspaces.Add(_module.Modal, "ModalWindows");
+            }
 
             var report = Assert.IsType<rpt_CongNoKhachHang>(((View_ShowReport)modal.Shown.Single()).ReportSouce);
             Assert.Same(rows, modal.Data);

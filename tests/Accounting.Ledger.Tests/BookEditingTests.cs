@@ -4,8 +4,6 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
-using Microsoft.Practices.CompositeUI;
-using Microsoft.Practices.CompositeUI.EventBroker;
 using Microsoft.Practices.CompositeUI.WinForms.Workspaces;
 using ObdaVel.Accounting.Client;
 using ObdaVel.Accounting.Client.Utility;
@@ -16,32 +14,13 @@ using Xunit;
 
 namespace Accounting.Ledger.Tests
 {
-    public class BookEditingJobTests : IClassFixture<BookEditingJobTests.Topics>
+    public class BookEditingJobTests : IClassFixture<ModuleFixture>
     {
-        readonly Topics _module;
+        readonly ModuleFixture _module;
 
-        public BookEditingJobTests(Topics module)
+        public BookEditingJobTests(ModuleFixture module)
         {
             _module = module;
-        }
-
-        /// <summary>
-        /// The module's topics joined as ModuleFixture joins them; the module's Run, which registers
-        /// its services once a process, is left to ModuleFixture.
-        /// </summary>
-        public class Topics
-        {
-            public readonly WorkItem Root = new WorkItem();
-            public readonly RecordingWorkspace Tabs = new RecordingWorkspace();
-            public readonly RecordingWorkspace Modal = new RecordingWorkspace();
-
-            public Topics()
-            {
-                ViewHelper.WorkItem = CommandManagement.WorkItem = ActionItem.WorkItem = Root;
-                Root.Workspaces.Add(Tabs, "TabWorkspace");
-                Root.Workspaces.Add(Modal, "ModalWindows");
-                Root.WorkItems.AddNew<ControlledWorkItem<ObdaVel.Accounting.Client.ModuleController>>();
-            }
         }
 
         /// <summary>
@@ -52,15 +31,12 @@ namespace Accounting.Ledger.Tests
         public void The_loaded_lock_table_can_be_saved()
         {
             SystemConfig.AttachCommand(new CommandInfo { Permision = Permission.Access | Permission.View | Permission.Edit });
-            // The shell's timer, which the command bars poll.
-            SystemConfig.GlobalTimer = SystemConfig.GlobalTimer ?? new Timer();
             try
             {
-                _module.Root.EventTopics["Acc.LockUnLock"].Fire(this, new EventArgs<string>(string.Empty), null, PublicationScope.Global);
-                var view = Assert.IsType<View_KhoaSoMoSo>(_module.Tabs.Shown.Last());
+                var view = Assert.IsType<View_KhoaSoMoSo>(_module.Fire("Acc.LockUnLock", "Khóa sổ, mở sổ kế toán"));
                 using (var bar = new CommandBar { SmartPart = view })
                 {
-                    var save = (ToolStripButton)typeof(CommandBar).GetField("button_luu", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(bar);
+                    var save = Shell.Field<ToolStripButton>(bar, "button_luu");
                     bar.ShowButton();
                     Assert.False(save.Enabled);
 

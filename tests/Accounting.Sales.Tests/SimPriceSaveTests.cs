@@ -7,8 +7,6 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
-using Microsoft.Practices.CompositeUI;
-using Microsoft.Practices.CompositeUI.EventBroker;
 using ObdaVel.Accounting.Client;
 using ObdaVel.Infrastructure.Interface;
 using ObdaVel.Infrastructure.Library;
@@ -21,8 +19,15 @@ namespace Accounting.Sales.Tests
     /// The IMEI price list (Bảng giá IMEI) saved through its presenter and the data context, on a
     /// recording store in place of the database.
     /// </summary>
-    public class SimPriceSaveTests
+    public class SimPriceSaveTests : IClassFixture<ModuleFixture>
     {
+        readonly ModuleFixture _module;
+
+        public SimPriceSaveTests(ModuleFixture module)
+        {
+            _module = module;
+        }
+
         /// <summary>
         /// Takes the presenter's answer in place of the screen, whose ShowSave opens a message box.
         /// </summary>
@@ -98,12 +103,7 @@ namespace Accounting.Sales.Tests
         [Fact]
         public void Saving_the_imei_price_list_writes_every_price_on_the_grid_with_its_edit()
         {
-            // Building the module's controller subscribes its topics; its Run (service channel,
-            // menus) can run once an assembly and is left to JobTests' fixture.
-            var shell = new Shell();
-            shell.Root.WorkItems.AddNew<ControlledWorkItem<ObdaVel.Accounting.Client.ModuleController>>();
-            shell.Root.EventTopics["SalePont.Sale_BangGiaSim"].Fire(this, new EventArgs<string>(""), null, PublicationScope.Global);
-            var view = (View_BangGiaSim)shell.Tabs.Shown.Single();
+            var view = (View_BangGiaSim)_module.Fire("SalePont.Sale_BangGiaSim", "Bảng giá IMEI");
             var presenter = Shell.Field<View_BangGiaSimPresenter>(view, "_presenter");
             var saved = new SavedView();
             presenter.View = saved;

@@ -10,43 +10,19 @@ using ObdaVel.Accounting.Client;
 using ObdaVel.Accounting.Client.Utility;
 using ObdaVel.Infrastructure.Interface;
 using ObdaVel.Infrastructure.Library;
-using ObdaVel.Infrastructure.Module.Utilities;
 using Xunit;
 
 namespace Accounting.Sales.Tests
 {
     /// <summary>
-    /// The module for this class, with the timer the shell gives the command bars. The module registers its
-    /// accounting channel once a process, so the one an earlier class's module left is let go before this one
-    /// runs, and this one's when the class is done.
-    /// </summary>
-    public class VoucherChartModule : ModuleFixture, IDisposable
-    {
-        static VoucherChartModule()
-        {
-            WCFManager.Clients.Remove(typeof(IAccService));
-        }
-
-        public VoucherChartModule()
-        {
-            SystemConfig.GlobalTimer = SystemConfig.GlobalTimer ?? new Timer();
-        }
-
-        public void Dispose()
-        {
-            WCFManager.Clients.Remove(typeof(IAccService));
-        }
-    }
-
-    /// <summary>
     /// The sales order, the goods receipt and issue vouchers and the chart screens, opened by a user whose command
     /// allows everything.
     /// </summary>
-    public class VoucherChartJobTests : IClassFixture<VoucherChartModule>, IDisposable
+    public class VoucherChartJobTests : IClassFixture<ModuleFixture>, IDisposable
     {
-        readonly VoucherChartModule _module;
+        readonly ModuleFixture _module;
 
-        public VoucherChartJobTests(VoucherChartModule module)
+        public VoucherChartJobTests(ModuleFixture module)
         {
             _module = module;
             SystemConfig.AttachCommand(new CommandInfo("", "", "") { Permision = Permission.All });
@@ -72,7 +48,7 @@ namespace Accounting.Sales.Tests
         [Fact]
         public void A_new_sales_order_can_be_saved()
         {
-            Assert.True(SaveEnabled(_module.Fire("SCM.SaleBill", _module.Tabs, "Đơn hàng")));
+            Assert.True(SaveEnabled(_module.Fire("SCM.SaleBill", "Đơn hàng")));
         }
 
         /// <summary>
@@ -84,7 +60,7 @@ namespace Accounting.Sales.Tests
         [InlineData(BillState.View, false)]
         public void A_receipt_can_be_saved_when_new_and_is_locked_when_viewed(BillState state, bool editable)
         {
-            var view = (View_INV01_PhieuNhap)_module.Fire("Acc.Import", _module.Tabs, "Phiếu nhập kho");
+            var view = (View_INV01_PhieuNhap)_module.Fire("Acc.Import", "Phiếu nhập kho");
             view.State = state;
 
             Assert.Equal(editable, SaveEnabled(view));
@@ -98,7 +74,7 @@ namespace Accounting.Sales.Tests
         [Fact]
         public void The_issue_print_buttons_reach_their_prints()
         {
-            var view = (Control)_module.Fire("Acc.Export", _module.Tabs, "Phiếu xuất kho");
+            var view = (Control)_module.Fire("Acc.Export", "Phiếu xuất kho");
             object click = typeof(Control).GetFields(BindingFlags.Static | BindingFlags.NonPublic).First(f => f.Name == "ClickEvent" || f.Name == "EventClick").GetValue(null);
 
             foreach (string name in new[] { "btnPrint", "btnCardPrint", "btn_BanGiaoHangHoa", "btn_GTGTCao" })
@@ -120,7 +96,7 @@ namespace Accounting.Sales.Tests
         [InlineData("SCM.CostChart", "Biểu đồ chi phí")]
         public void A_chart_draws_one_point_per_row_it_is_handed(string topic, string title)
         {
-            object view = _module.Fire(topic, _module.Tabs, title);
+            object view = _module.Fire(topic, title);
             string[] names = { "Điện thoại", "Phụ kiện", "Sim" };
             int[] figures = { 10, 6, 0 };
             var table = new DataTable();

@@ -16,7 +16,7 @@ using Xunit;
 namespace TestShell
 {
     /// <summary>
-    /// Keeps what it is asked to show, with the title it got, and returns at once.
+    /// Keeps what it is asked to show, with the title it got, until it is closed, and returns at once.
     /// </summary>
     public class RecordingWorkspace : IWorkspace
     {
@@ -30,7 +30,13 @@ namespace TestShell
         public object ActiveSmartPart { get { return Shown.LastOrDefault(); } }
         public void Activate(object smartPart) { }
         public void ApplySmartPartInfo(object smartPart, ISmartPartInfo smartPartInfo) { }
-        public void Close(object smartPart) { }
+        public void Close(object smartPart)
+        {
+            int i = Shown.IndexOf(smartPart);
+            if (i < 0) return;
+            Shown.RemoveAt(i);
+            Titles.RemoveAt(i);
+        }
         public void Hide(object smartPart) { }
         public void Show(object smartPart) { Show(smartPart, null); }
         public void Show(object smartPart, ISmartPartInfo smartPartInfo)
@@ -101,12 +107,22 @@ namespace TestShell
 
         public ModuleFixture() : base(_loaded ?? (_loaded = Load()))
         {
+            // Each class begins with no view open: one an earlier class showed (with the rights its
+            // command carried then) is not shown again.
+            foreach (RecordingWorkspace workspace in new[] { Tabs, Modal })
+            {
+                workspace.Shown.ForEach(Root.SmartParts.Remove);
+                workspace.Shown.Clear();
+                workspace.Titles.Clear();
+            }
         }
 
         static Shell Load()
         {
             var shell = new Shell();
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            // The shell's form hands its timer to the command bars.
+            SystemConfig.GlobalTimer = new System.Windows.Forms.Timer { Interval = 100 };
             BeforeLoad();
             // What SmartClientApplication.AddServices and ShellApplication.AfterShellCreated do.
             shell.Root.Services.AddNew<ProfileCatalogModuleInfoStore, IModuleInfoStore>();

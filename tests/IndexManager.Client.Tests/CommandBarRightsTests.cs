@@ -29,8 +29,8 @@ namespace IndexManager.Client.Tests
         [InlineData(Permission.BaseView, false)]
         public void Save_on_the_command_bar_follows_the_rights_of_the_attached_command(Permission rights, bool saveEnabled)
         {
-            // The shell's form hands its timer to SystemConfig; the command bars refresh on it.
-            if (SystemConfig.GlobalTimer == null) SystemConfig.GlobalTimer = new Timer { Interval = 100, Enabled = true };
+            // The command bars refresh on the shell's timer, which runs while the program does.
+            SystemConfig.GlobalTimer.Enabled = true;
             _module.Root.Workspaces.Add(new WPFWindowWorkspace(), "ModalWindows");
             SystemConfig.AttachCommand(new CommandInfo("Tỉnh - Thành phố", "", "Index.Provincies") { Permision = rights });
             bool? seen = null;
@@ -62,6 +62,7 @@ namespace IndexManager.Client.Tests
             finally
             {
                 SystemConfig.GlobalTimer.Tick -= user;
+                SystemConfig.GlobalTimer.Enabled = false;
                 _module.Root.Workspaces.Add(_module.Modal, "ModalWindows");
                 SystemConfig.AttachCommand(new CommandInfo("", "", "") { Permision = Permission.None });
             }

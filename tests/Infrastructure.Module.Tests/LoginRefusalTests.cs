@@ -1,7 +1,6 @@
 using System;
 using System.Threading;
 using System.Windows.Forms;
-using Microsoft.Practices.CompositeUI.EventBroker;
 using ObdaVel.Infrastructure.Module;
 using Xunit;
 
@@ -34,9 +33,7 @@ namespace Infrastructure.Module.Tests
         [Fact]
         public void A_refused_sign_in_shows_the_refusal_on_the_login_screen()
         {
-            _shell.Modal.Shown.Clear();
-            _shell.Root.EventTopics["e_sytem_Login"].Fire(null, EventArgs.Empty, null, PublicationScope.Global);
-            var view = Assert.IsType<View_Login>(Assert.Single(_shell.Modal.Shown));
+            var view = Assert.IsType<View_Login>(_shell.Fire("e_sytem_Login", _shell.Modal, ""));
             // The third refusal in a row shows a message box and closes the program.
             View_Login.Count = 0;
             using (var window = new Form())

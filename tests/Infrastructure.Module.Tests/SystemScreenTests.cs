@@ -40,11 +40,6 @@ namespace Infrastructure.Module.Tests
             get { return _shell.Root.Workspaces["ModalWindows"].ActiveSmartPart; }
         }
 
-        static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-        }
-
         /// <summary>
         /// Runs the user's action and stops it at the first work item it starts on the view (the
         /// presenter's call that would go on to the database); returns the stack of that call.
@@ -79,8 +74,8 @@ namespace Infrastructure.Module.Tests
             var editor = Assert.IsType<View_ThongTinTaiKhoan>(Modal);
             Assert.Equal(7, editor.EmployeeId);
             editor.Show_Data(new ERP_Employee { Id = 7, Shared_Person = new Shared_Person { Id = 7, FullName = "Trần Văn Bảy" } }, Rights(), Rights(), new List<SessionItem>());
-            Field<TextBox>(editor, "textBox_UserName").Text = "bay";
-            Field<TextBox>(editor, "textBox_Password").Text = "123456";
+            Shell.Field<TextBox>(editor, "textBox_UserName").Text = "bay";
+            Shell.Field<TextBox>(editor, "textBox_Password").Text = "123456";
             Assert.Contains("View_ThongTinTaiKhoanPresenter.Get_Save", StopAtWork(editor, () => editor.CommandSave.Run()));
         }
 
@@ -112,7 +107,7 @@ namespace Infrastructure.Module.Tests
             var employee = new ERP_Employee { Id = 7, DepartmentId = 3, Shared_Person = new Shared_Person { Id = 7 } };
             view.Show_Data(employee, null, new List<DepartmentInfo> { new DepartmentInfo { Id = 2, Name = "Kế toán" }, new DepartmentInfo { Id = 3, Name = "Kinh doanh" } },
                 null, null, null, null, null, null, null, null, null, null);
-            var combo = Field<ComboBox>(view, "comboBox_Department");
+            var combo = Shell.Field<ComboBox>(view, "comboBox_Department");
             Assert.Equal(1, combo.SelectedIndex);
 
             combo.SelectedIndex = 0;
@@ -125,12 +120,12 @@ namespace Infrastructure.Module.Tests
         public void The_translation_dictionary_loads_each_language_under_the_translators_code()
         {
             var view = Fire<View_DichThuat>("Sytem.Translate");
-            var combo = Field<ComboBox>(view, "comboBox_Taget");
+            var combo = Shell.Field<ComboBox>(view, "comboBox_Taget");
             Assert.Equal(new[] { "en", "zh-CN", "ko", "id", "la", "ja", "fr" }, combo.Items.Cast<Language>().Select(c => c.Code));
 
             Assert.Contains("View_DichThuatPresenter.Get_Load", StopAtWork(view, () => combo.SelectedItem = Translator.Lao));
 
-            Assert.Equal("la", Field<string>(Field<object>(view, "_presenter"), "localTagetCode"));
+            Assert.Equal("la", Shell.Field<string>(Shell.Field<object>(view, "_presenter"), "localTagetCode"));
         }
 
         [Fact]
@@ -139,13 +134,13 @@ namespace Infrastructure.Module.Tests
             var list = Fire<View_Configuration>("Sytem.Config");
             var item = new ConfigurationItem { Module = "Hệ thống", Name = "SoNgay", Value = "30", AllowUserEdit = true, UserId = SystemConfig.UserLoginId };
             list.Show_Data(new List<ConfigurationItem> { item });
-            var grid = Field<C1.Win.C1FlexGrid.C1FlexGrid>(list, "grid_Main");
+            var grid = Shell.Field<C1.Win.C1FlexGrid.C1FlexGrid>(list, "grid_Main");
             grid.Row = Enumerable.Range(0, grid.Rows.Count).First(i => grid.Rows[i].DataSource == item);
 
             list.CommandUpdate.Run();
 
             var editor = Assert.IsType<View_UpdateConfiguration>(Modal);
-            var value = Field<TextBox>(editor, "textBox_Value");
+            var value = Shell.Field<TextBox>(editor, "textBox_Value");
             value.Text = "45";
             typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(value, new object[] { new KeyEventArgs(Keys.Enter) });
             Assert.Equal("45", editor.Value);
