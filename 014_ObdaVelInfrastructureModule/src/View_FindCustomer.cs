@@ -1,21 +1,18 @@
-using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Linq;
-using System.Windows.Forms;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Microsoft.Practices.ObjectBuilder;
-using ObdaVel.Infrastructure.Library;
+using ObdaVel.Infrastructure.Interface;
 using ObdaVel.Infrastructure.Shared;
 
 namespace ObdaVel.Infrastructure.Module
 {
     /// <summary>
-    /// Tìm đơn vị: lọc theo mã hoặc tên, Enter hay nhấp đúp để chọn; Contact là null khi không chọn.
+    /// Tìm đơn vị; không được giao danh sách thì nạp các đơn vị của chi nhánh.
     /// </summary>
     [ToolboxItem(false)]
     [SmartPart]
-    public partial class View_FindCustomer : IXSATORUserControl, IView_FindCustomer
+    public class View_FindCustomer : View_FindBase<Shared_Contact, IView_FindCustomer>, IView_FindCustomer
     {
         #region -- Field --
 
@@ -35,72 +32,21 @@ namespace ObdaVel.Infrastructure.Module
 
         #region -- Constructor --
 
-        public View_FindCustomer()
+        public View_FindCustomer() : base(c => c.Code, c => c.Name)
         {
-            InitializeComponent();
-            CommandSave.Click += CommandSave_Click;
-            textBox_Search.TextChanged += (s, e) => ShowList();
-            textBox_Search.KeyDown += grid_Main_KeyDown;
-            grid_Main.KeyDown += grid_Main_KeyDown;
-            grid_Main.CellDoubleClick += (s, e) => CommandSave.Run();
         }
 
         #endregion
 
-        #region -- Property --
-
-        public List<Shared_Contact> ListCustomer { get; set; }
-
-        public bool IsDisplayCode { get; set; }
-
-        public string KeySearch { get; set; }
-
-        public Shared_Contact Contact { get; set; }
-
-        #endregion
-
-        #region -- Event --
-
-        protected override void OnLoad(EventArgs e)
+        protected override Presenter<IView_FindCustomer> BoundPresenter
         {
-            _presenter.OnViewReady();
-            base.OnLoad(e);
-            textBox_Search.Text = KeySearch;
-            ShowList();
-            if (ListCustomer == null)
-                _presenter.GetData().Run();
-            textBox_Search.Focus();
+            get { return _presenter; }
         }
 
-        private void ShowList()
+        protected override void LoadList()
         {
-            string key = (textBox_Search.Text ?? "").Trim().ToLower();
-            grid_Main.DataSource = (ListCustomer ?? new List<Shared_Contact>())
-                .Where(c => key.Length == 0 || (c.Code ?? "").ToLower().Contains(key) || (c.Name ?? "").ToLower().Contains(key))
-                .ToList();
+            _presenter.GetData().Run();
         }
-
-        private void grid_Main_KeyDown(object sender, KeyEventArgs e)
-        {
-            if (e.KeyCode == Keys.Enter)
-            {
-                CommandSave.Run();
-                e.Handled = true;
-            }
-        }
-
-        private void CommandSave_Click(object sender, CancelEventArgs e)
-        {
-            Contact = grid_Main.CurrentRow == null ? null : grid_Main.CurrentRow.DataBoundItem as Shared_Contact;
-            if (Contact == null)
-            {
-                e.Cancel = true;
-                return;
-            }
-            _presenter.OnCloseView();
-        }
-
-        #endregion
 
         #region -- IView_FindCustomer --
 

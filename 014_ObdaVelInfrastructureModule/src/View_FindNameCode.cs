@@ -1,20 +1,16 @@
-using System;
-using System.Collections.Generic;
 using System.ComponentModel;
-using System.Linq;
-using System.Windows.Forms;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Microsoft.Practices.ObjectBuilder;
-using ObdaVel.Infrastructure.Library;
+using ObdaVel.Infrastructure.Interface;
 
 namespace ObdaVel.Infrastructure.Module
 {
     /// <summary>
-    /// Tìm một mục theo mã/tên: lọc theo mã hoặc tên, Enter hay nhấp đúp để chọn; Contact là null khi không chọn.
+    /// Tìm một mục theo mã/tên trong danh sách được giao (ListCustomer).
     /// </summary>
     [ToolboxItem(false)]
     [SmartPart]
-    public partial class View_FindNameCode : IXSATORUserControl, IView_FindNameCode
+    public class View_FindNameCode : View_FindBase<FindNameCodeInfo, IView_FindNameCode>, IView_FindNameCode
     {
         #region -- Field --
 
@@ -34,69 +30,15 @@ namespace ObdaVel.Infrastructure.Module
 
         #region -- Constructor --
 
-        public View_FindNameCode()
+        public View_FindNameCode() : base(c => c.Code, c => c.Name)
         {
-            InitializeComponent();
-            CommandSave.Click += CommandSave_Click;
-            textBox_Search.TextChanged += (s, e) => ShowList();
-            textBox_Search.KeyDown += grid_Main_KeyDown;
-            grid_Main.KeyDown += grid_Main_KeyDown;
-            grid_Main.CellDoubleClick += (s, e) => CommandSave.Run();
         }
 
         #endregion
 
-        #region -- Property --
-
-        public List<FindNameCodeInfo> ListCustomer { get; set; }
-
-        public bool IsDisplayCode { get; set; }
-
-        public string KeySearch { get; set; }
-
-        public FindNameCodeInfo Contact { get; set; }
-
-        #endregion
-
-        #region -- Event --
-
-        protected override void OnLoad(EventArgs e)
+        protected override Presenter<IView_FindNameCode> BoundPresenter
         {
-            _presenter.OnViewReady();
-            base.OnLoad(e);
-            textBox_Search.Text = KeySearch;
-            ShowList();
-            textBox_Search.Focus();
+            get { return _presenter; }
         }
-
-        private void ShowList()
-        {
-            string key = (textBox_Search.Text ?? "").Trim().ToLower();
-            grid_Main.DataSource = (ListCustomer ?? new List<FindNameCodeInfo>())
-                .Where(c => key.Length == 0 || (c.Code ?? "").ToLower().Contains(key) || (c.Name ?? "").ToLower().Contains(key))
-                .ToList();
-        }
-
-        private void grid_Main_KeyDown(object sender, KeyEventArgs e)
-        {
-            if (e.KeyCode == Keys.Enter)
-            {
-                CommandSave.Run();
-                e.Handled = true;
-            }
-        }
-
-        private void CommandSave_Click(object sender, CancelEventArgs e)
-        {
-            Contact = grid_Main.CurrentRow == null ? null : grid_Main.CurrentRow.DataBoundItem as FindNameCodeInfo;
-            if (Contact == null)
-            {
-                e.Cancel = true;
-                return;
-            }
-            _presenter.OnCloseView();
-        }
-
-        #endregion
     }
 }

@@ -1,6 +1,6 @@
 namespace ObdaVel.Infrastructure.Module
 {
-    partial class View_FindCustomer
+    partial class View_FindBase<TItem, TView>
     {
         /// <summary>
         /// Required designer variable.
@@ -14,9 +14,9 @@ namespace ObdaVel.Infrastructure.Module
         {
             if (disposing)
             {
-                if (this._presenter != null)
+                if (this.BoundPresenter != null)
                 {
-                    this._presenter.Dispose();
+                    this.BoundPresenter.Dispose();
                 }
 
                 if (components != null)
@@ -71,13 +71,13 @@ namespace ObdaVel.Infrastructure.Module
             this.column_Name.HeaderText = "Tên";
             this.column_Name.Name = "column_Name";
             // 
-            // View_FindCustomer
+            // View_FindBase
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.grid_Main);
             this.Controls.Add(this.textBox_Search);
-            this.Name = "View_FindCustomer";
+            this.Name = GetType().Name;
             this.Size = new System.Drawing.Size(500, 400);
             ((System.ComponentModel.ISupportInitialize)(this.grid_Main)).EndInit();
             this.ResumeLayout(false);
