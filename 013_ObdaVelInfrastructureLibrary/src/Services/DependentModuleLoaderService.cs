@@ -31,14 +31,10 @@ namespace ObdaVel.Infrastructure.Library.Services
             }
         }
 
-        private readonly HashSet<string> _loaded = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
-
         public void Load(WorkItem workItem, params IModuleInfo[] modules)
         {
             foreach (IModuleInfo module in SortByDependencies(modules))
             {
-                string name = ModuleName(module);
-                if (!_loaded.Add(name)) continue;
                 Assembly assembly = LoadAssembly(module.AssemblyFile);
                 foreach (Type type in LoadableTypes(assembly).Where(IsModuleInit))
                 {
