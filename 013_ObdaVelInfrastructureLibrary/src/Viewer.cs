@@ -55,8 +55,7 @@ namespace ObdaVel.Infrastructure.Library
                         _instance = (T)open;
                     else
                     {
-                        _instance = (T)workItem.SmartParts.AddNew(typeof(T));
-                        workItem.SmartParts.Add(_instance, _smartPartId);
+                        _instance = (T)workItem.SmartParts.AddNew(typeof(T), _smartPartId);
                         // The view takes the rights and key of the command that opens it.
                         IVHHUserControl control = _instance as IVHHUserControl;
                         if (control != null)

@@ -75,8 +75,14 @@ namespace Microsoft.Practices.CompositeUI
 
         public TItem AddNew(Type typeToBuild)
         {
+            return AddNew(typeToBuild, null);
+        }
+
+        /// <summary>Builds the type in the owning WorkItem and adds it under the id (a new one when null).</summary>
+        public TItem AddNew(Type typeToBuild, string id)
+        {
             TItem item = (TItem)Builder.Construct(typeToBuild, _owner);
-            Add(item, null);
+            Add(item, id);
             return item;
         }
 
