@@ -21,15 +21,11 @@ namespace ObdaVel.Infrastructure.Module.Controls
     /// <summary>
     /// Lưới dữ liệu của các màn hình danh mục (cùng lưới DevExpress, tên cũ).
     /// </summary>
-    public class TQCGridControl : DevExpress.XtraGrid.GridControl
+    public class TQCGridControl : DRADELIXGridControl
     {
-        public void ExportToExcel(string fileName)
-        {
-            Utilities.ExportExcel.Export(this, fileName);
-        }
     }
 
-    public class TQCGridView : DevExpress.XtraGrid.Views.Grid.GridView
+    public class TQCGridView : DRADELIXGridView
     {
     }
 }
