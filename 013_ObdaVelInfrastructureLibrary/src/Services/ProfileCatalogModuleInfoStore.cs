@@ -8,17 +8,9 @@ namespace ObdaVel.Infrastructure.Library.Services
     /// </summary>
     public class ProfileCatalogModuleInfoStore : IModuleInfoStore
     {
-        private string _catalogFilePath = "ProfileCatalog.xml";
-
-        public string CatalogFilePath
-        {
-            get { return _catalogFilePath; }
-            set { _catalogFilePath = value; }
-        }
-
         public string GetModuleListXml()
         {
-            return File.ReadAllText(_catalogFilePath);
+            return File.ReadAllText("ProfileCatalog.xml");
         }
     }
 }
