@@ -14,7 +14,6 @@ namespace DevExpress.XtraEditors.Controls
     public enum ButtonPredefines { Glyph, Close, Right, Left, Up, Down, Ellipsis, Combo, OK, Plus, Minus, Redo, Undo, Delete, Search, Clear }
     public enum ExceptionMode { DisplayError, ThrowException, NoAction, Ignore }
     public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
-    public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
 
     /// <summary>A button shown at the right of a button edit.</summary>
     public class EditorButton
@@ -194,15 +193,6 @@ namespace DevExpress.XtraEditors.Controls
     }
 
     public delegate void InvalidValueExceptionEventHandler(object sender, InvalidValueExceptionEventArgs e);
-
-    public class ChangingEventArgs : System.ComponentModel.CancelEventArgs
-    {
-        public ChangingEventArgs(object oldValue, object newValue) { OldValue = oldValue; NewValue = newValue; }
-        public object OldValue { get; }
-        public object NewValue { get; set; }
-    }
-
-    public delegate void ChangingEventHandler(object sender, ChangingEventArgs e);
 }
 
 namespace DevExpress.XtraEditors.Mask

@@ -79,10 +79,7 @@ namespace DevExpress.XtraEditors
             set
             {
                 if (Equals(_editValue, value)) return;
-                var changing = new ChangingEventArgs(_editValue, value);
-                _properties.RaiseEditValueChanging(this, changing);
-                if (changing.Cancel) { if (!Syncing) UpdateDisplay(); return; }
-                _editValue = changing.NewValue;
+                _editValue = value;
                 if (!Syncing) UpdateDisplay();
                 OnEditValueChanged();
             }
@@ -160,36 +157,6 @@ namespace DevExpress.XtraEditors
         {
             base.OnKeyDown(e);
             _properties.RaiseKeyDown(this, e);
-        }
-
-        protected override void OnKeyPress(KeyPressEventArgs e)
-        {
-            base.OnKeyPress(e);
-            _properties.RaiseKeyPress(this, e);
-        }
-
-        protected override void OnClick(EventArgs e)
-        {
-            base.OnClick(e);
-            _properties.RaiseClick(this, e);
-        }
-
-        protected override void OnEnter(EventArgs e)
-        {
-            base.OnEnter(e);
-            _properties.RaiseEnter(this, e);
-        }
-
-        protected override void OnLeave(EventArgs e)
-        {
-            base.OnLeave(e);
-            _properties.RaiseLeave(this, e);
-        }
-
-        protected override void OnValidating(CancelEventArgs e)
-        {
-            base.OnValidating(e);
-            _properties.RaiseValidating(this, e);
         }
 
         public virtual void BeginInit() { }

@@ -28,27 +28,18 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItem()
         {
             Appearance = new AppearanceObject();
-            AppearanceDisabled = new AppearanceObject();
-            AppearanceFocused = new AppearanceObject();
             DisplayFormat = new FormatInfo();
-            EditFormat = new FormatInfo();
             Appearance.Changed += (s, e) => OnPropertiesChanged();
             DisplayFormat.Changed += (s, e) => OnPropertiesChanged();
         }
 
         public string Name { get; set; }
-        public object Tag { get; set; }
         public virtual string EditorTypeName => "";
         public AppearanceObject Appearance { get; }
-        public AppearanceObject AppearanceDisabled { get; }
-        public AppearanceObject AppearanceFocused { get; }
         public FormatInfo DisplayFormat { get; }
-        public FormatInfo EditFormat { get; }
         public bool ReadOnly { get => _readOnly; set { if (_readOnly == value) return; _readOnly = value; OnPropertiesChanged(); } }
         public bool AutoHeight { get => _autoHeight; set { _autoHeight = value; OnPropertiesChanged(); } }
         public string NullText { get => _nullText; set { _nullText = value ?? ""; OnPropertiesChanged(); } }
-        public bool AllowFocused { get; set; } = true;
-        public BorderStyles BorderStyle { get; set; }
 
         /// <summary>The editor control these settings belong to (null for a grid column's repository item).</summary>
         [Browsable(false)]
@@ -57,13 +48,7 @@ namespace DevExpress.XtraEditors.Repository
 
         public event EventHandler PropertiesChanged;
         public event EventHandler EditValueChanged;
-        public event ChangingEventHandler EditValueChanging;
         public event KeyEventHandler KeyDown;
-        public event KeyPressEventHandler KeyPress;
-        public event EventHandler Click;
-        public event EventHandler Enter;
-        public event EventHandler Leave;
-        public event CancelEventHandler Validating;
 
         public virtual void BeginUpdate() { _lockUpdate++; }
         public virtual void EndUpdate()
@@ -93,13 +78,12 @@ namespace DevExpress.XtraEditors.Repository
             BeginUpdate();
             try
             {
-                Name = item.Name; Tag = item.Tag;
+                Name = item.Name;
                 _readOnly = item._readOnly; _autoHeight = item._autoHeight; _nullText = item._nullText;
-                AllowFocused = item.AllowFocused; BorderStyle = item.BorderStyle;
-                Appearance.Assign(item.Appearance); AppearanceDisabled.Assign(item.AppearanceDisabled); AppearanceFocused.Assign(item.AppearanceFocused);
-                DisplayFormat.Assign(item.DisplayFormat); EditFormat.Assign(item.EditFormat);
-                EditValueChanged += item.EditValueChanged; EditValueChanging += item.EditValueChanging;
-                KeyDown += item.KeyDown; KeyPress += item.KeyPress; Click += item.Click; Enter += item.Enter; Leave += item.Leave; Validating += item.Validating;
+                Appearance.Assign(item.Appearance);
+                DisplayFormat.Assign(item.DisplayFormat);
+                EditValueChanged += item.EditValueChanged;
+                KeyDown += item.KeyDown;
                 _changedWhileLocked = true;
             }
             finally
@@ -125,13 +109,7 @@ namespace DevExpress.XtraEditors.Repository
         }
 
         protected internal virtual void RaiseEditValueChanged(object sender, EventArgs e) { EditValueChanged?.Invoke(sender, e); }
-        protected internal virtual void RaiseEditValueChanging(object sender, ChangingEventArgs e) { EditValueChanging?.Invoke(sender, e); }
         protected internal virtual void RaiseKeyDown(object sender, KeyEventArgs e) { KeyDown?.Invoke(sender, e); }
-        protected internal virtual void RaiseKeyPress(object sender, KeyPressEventArgs e) { KeyPress?.Invoke(sender, e); }
-        protected internal virtual void RaiseClick(object sender, EventArgs e) { Click?.Invoke(sender, e); }
-        protected internal virtual void RaiseEnter(object sender, EventArgs e) { Enter?.Invoke(sender, e); }
-        protected internal virtual void RaiseLeave(object sender, EventArgs e) { Leave?.Invoke(sender, e); }
-        protected internal virtual void RaiseValidating(object sender, CancelEventArgs e) { Validating?.Invoke(sender, e); }
     }
 
 
