@@ -84,7 +84,7 @@ namespace DevExpress.Data.Filtering
             return string.Compare(Convert.ToString(a), Convert.ToString(b), StringComparison.CurrentCulture);
         }
 
-        private static bool IsNumber(object o) => o is sbyte || o is byte || o is short || o is ushort || o is int || o is uint || o is long || o is ulong || o is float || o is double || o is decimal;
+        internal static bool IsNumber(object o) => o is sbyte || o is byte || o is short || o is ushort || o is int || o is uint || o is long || o is ulong || o is float || o is double || o is decimal;
     }
 }
 
@@ -125,10 +125,8 @@ namespace DevExpress.Data
             if (b is DBNull) b = null;
             if (a == null || b == null) return a == null && b == null;
             if (a.Equals(b)) return true;
-            try { return Filtering.BinaryOperator.Compare(a, b) == 0 && (IsNumeric(a) == IsNumeric(b)); }
+            try { return Filtering.BinaryOperator.Compare(a, b) == 0 && (Filtering.BinaryOperator.IsNumber(a) == Filtering.BinaryOperator.IsNumber(b)); }
             catch (Exception) { return false; }
         }
-
-        private static bool IsNumeric(object o) => o is sbyte || o is byte || o is short || o is ushort || o is int || o is uint || o is long || o is ulong || o is float || o is double || o is decimal;
     }
 }
