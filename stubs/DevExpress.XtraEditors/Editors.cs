@@ -88,9 +88,7 @@ namespace DevExpress.XtraEditors
         /// <summary>Sets EditValue from what the user did in the hosted control, without rewriting the control.</summary>
         protected void SetEditValueFromUser(object value)
         {
-            bool old = Syncing;
-            Syncing = true;
-            try { EditValue = value; } finally { Syncing = old; }
+            Sync(() => EditValue = value);
         }
 
         protected virtual void OnEditValueChanged()
