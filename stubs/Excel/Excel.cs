@@ -1,8 +1,7 @@
 // Stand-in for the Excel primary interop assembly (Microsoft.Office.Interop.Excel). Excel is a host program that
-// can't run here: the objects keep the workbooks, styles and cell values they are handed, in memory; SaveAs only
-// records the name.
+// can't run here: the objects keep the workbooks, styles and cell values they are handed, in memory; SaveAs and
+// Close do nothing.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 
 namespace Microsoft.Office.Interop.Excel
@@ -38,45 +37,23 @@ namespace Microsoft.Office.Interop.Excel
 
     public class Style
     {
-        public Style(string name)
-        {
-            Name = name;
-        }
-
-        public string Name { get; }
         public Font Font { get; } = new Font();
         public Interior Interior { get; } = new Interior();
         public XlHAlign HorizontalAlignment { get; set; } = XlHAlign.xlHAlignGeneral;
         public XlVAlign VerticalAlignment { get; set; } = XlVAlign.xlVAlignBottom;
         public object WrapText { get; set; }
         public object IncludeBorder { get; set; }
-        public object NumberFormat { get; set; }
     }
 
-    public class Styles : IEnumerable
+    public class Styles
     {
         private readonly Dictionary<string, Style> items = new Dictionary<string, Style>();
 
-        public int Count
-        {
-            get { return items.Count; }
-        }
-
-        public Style this[object index]
-        {
-            get { return items[(string)index]; }
-        }
-
         public Style Add(string name, object basedOn)
         {
-            var style = new Style(name);
+            var style = new Style();
             items[name] = style;
             return style;
-        }
-
-        public IEnumerator GetEnumerator()
-        {
-            return items.Values.GetEnumerator();
         }
     }
 
@@ -102,26 +79,15 @@ namespace Microsoft.Office.Interop.Excel
         public object ColumnWidth { get; set; }
         public object RowHeight { get; set; }
         public object WrapText { get; set; }
-        public object HorizontalAlignment { get; set; }
-        public object VerticalAlignment { get; set; }
-        public bool MergeCells { get; private set; }
-        public Font Font { get; } = new Font();
-        public Interior Interior { get; } = new Interior();
 
         public Range EntireRow
         {
             get { return new Range(Worksheet, Row, 1, RowCount, Worksheet.UsedColumns); }
         }
 
-        public Range this[object row, object column]
-        {
-            get { return Worksheet.Cells[Row + Convert.ToInt32(row) - 1, Column + Convert.ToInt32(column) - 1]; }
-        }
-
-        /// <summary>The first cell's value on read; a single value or a [rows, columns] array on write.</summary>
+        /// <summary>A single value for every cell, or a [rows, columns] array.</summary>
         public object Value2
         {
-            get { return Worksheet.GetValue(Row, Column); }
             set
             {
                 var block = value as object[,];
@@ -141,15 +107,8 @@ namespace Microsoft.Office.Interop.Excel
             }
         }
 
-        public object Value
-        {
-            get { return Value2; }
-            set { Value2 = value; }
-        }
-
         public object Merge(object across = null)
         {
-            MergeCells = true;
             return null;
         }
 
@@ -165,13 +124,7 @@ namespace Microsoft.Office.Interop.Excel
     {
         private readonly Dictionary<long, object> values = new Dictionary<long, object>();
 
-        public Worksheet()
-        {
-            Cells = new CellAccessor(this);
-        }
-
         public string Name { get; set; }
-        public CellAccessor Cells { get; }
         internal int UsedColumns { get; private set; } = 1;
 
         public Range get_Range(object cell1, object cell2 = null)
@@ -184,12 +137,6 @@ namespace Microsoft.Office.Interop.Excel
                 ParseAddress(cell2, out r2, out c2);
             }
             return new Range(this, Math.Min(r1, r2), Math.Min(c1, c2), Math.Abs(r2 - r1) + 1, Math.Abs(c2 - c1) + 1);
-        }
-
-        internal object GetValue(int row, int column)
-        {
-            object value;
-            return values.TryGetValue(Key(row, column), out value) ? value : null;
         }
 
         internal void SetValue(int row, int column, object value)
@@ -237,31 +184,11 @@ namespace Microsoft.Office.Interop.Excel
             }
             row = int.Parse(text.Substring(i));
         }
-
-        public class CellAccessor
-        {
-            private readonly Worksheet sheet;
-
-            internal CellAccessor(Worksheet sheet)
-            {
-                this.sheet = sheet;
-            }
-
-            public Range this[object row, object column]
-            {
-                get { return new Range(sheet, Convert.ToInt32(row), Convert.ToInt32(column), 1, 1); }
-            }
-        }
     }
 
-    public class Sheets : IEnumerable
+    public class Sheets
     {
         private readonly List<Worksheet> items = new List<Worksheet>();
-
-        public int Count
-        {
-            get { return items.Count; }
-        }
 
         /// <summary>By 1-based position or by name.</summary>
         public object this[object index]
@@ -279,30 +206,17 @@ namespace Microsoft.Office.Interop.Excel
             items.Add(sheet);
             return sheet;
         }
-
-        public IEnumerator GetEnumerator()
-        {
-            return items.GetEnumerator();
-        }
     }
 
     public class Workbook
     {
-        public Workbook(string fileName)
+        public Workbook()
         {
-            FullName = fileName;
             Worksheets.Add();
         }
 
-        public string FullName { get; private set; }
-        public bool Saved { get; private set; }
         public Styles Styles { get; } = new Styles();
         public Sheets Worksheets { get; } = new Sheets();
-
-        public Sheets Sheets
-        {
-            get { return Worksheets; }
-        }
 
         public object ActiveSheet
         {
@@ -313,13 +227,6 @@ namespace Microsoft.Office.Interop.Excel
             object readOnlyRecommended = null, object createBackup = null, object accessMode = null, object conflictResolution = null,
             object addToMru = null, object textCodepage = null, object textVisualLayout = null, object local = null)
         {
-            FullName = Convert.ToString(filename);
-            Saved = true;
-        }
-
-        public void Save()
-        {
-            Saved = true;
         }
 
         public void Close(object saveChanges = null, object filename = null, object routeWorkbook = null)
@@ -327,23 +234,13 @@ namespace Microsoft.Office.Interop.Excel
         }
     }
 
-    public class Workbooks : IEnumerable
+    public class Workbooks
     {
         private readonly List<Workbook> items = new List<Workbook>();
 
-        public int Count
-        {
-            get { return items.Count; }
-        }
-
-        internal Workbook Last
-        {
-            get { return items.Count > 0 ? items[items.Count - 1] : null; }
-        }
-
         public Workbook Add(object template = null)
         {
-            var book = new Workbook(template as string);
+            var book = new Workbook();
             items.Add(book);
             return book;
         }
@@ -355,11 +252,6 @@ namespace Microsoft.Office.Interop.Excel
         {
             return Add(filename);
         }
-
-        public IEnumerator GetEnumerator()
-        {
-            return items.GetEnumerator();
-        }
     }
 
     /// <summary>The Excel program: holds its open workbooks.</summary>
@@ -367,13 +259,7 @@ namespace Microsoft.Office.Interop.Excel
     {
         public bool Visible { get; set; }
         public bool DisplayAlerts { get; set; } = true;
-        public bool ScreenUpdating { get; set; } = true;
         public Workbooks Workbooks { get; } = new Workbooks();
-
-        public Workbook ActiveWorkbook
-        {
-            get { return Workbooks.Last; }
-        }
 
         public void Quit()
         {
