@@ -115,12 +115,6 @@ namespace C1.Win.C1FlexGrid
             }
         }
 
-        public object this[int row, string colName]
-        {
-            get { return this[row, Cols[colName].Index]; }
-            set { this[row, Cols[colName].Index] = value; }
-        }
-
         public new object DataSource
         {
             get { return dataSource; }
@@ -198,11 +192,9 @@ namespace C1.Win.C1FlexGrid
 
         public event RowColEventHandler AfterEdit;
 
-        public event OwnerDrawCellEventHandler OwnerDrawCell;
-
+        /// <summary>Called before a cell is shown when DrawMode is OwnerDraw; the text it leaves in e is shown.</summary>
         protected virtual void OnOwnerDrawCell(OwnerDrawCellEventArgs e)
         {
-            OwnerDrawCell?.Invoke(this, e);
         }
 
         protected override void OnSelectionChanged(EventArgs e)
@@ -647,11 +639,11 @@ namespace C1.Win.C1FlexGrid
         {
             base.OnCellFormatting(e);
             if (e.RowIndex < 0 || e.ColumnIndex < 0 || e.RowIndex >= Rows.Count || e.ColumnIndex >= Cols.Count) return;
-            CellStyle style = ResolveStyle(e.RowIndex, e.ColumnIndex, e.CellStyle);
+            ResolveStyle(e.RowIndex, e.ColumnIndex, e.CellStyle);
             string text = GetDataDisplay(e.RowIndex, e.ColumnIndex);
             if (DrawMode == DrawModeEnum.OwnerDraw)
             {
-                var args = new OwnerDrawCellEventArgs(e.RowIndex, e.ColumnIndex, text, style, null, Rectangle.Empty);
+                var args = new OwnerDrawCellEventArgs(e.RowIndex, e.ColumnIndex, text);
                 OnOwnerDrawCell(args);
                 text = args.Text;
             }
@@ -659,7 +651,7 @@ namespace C1.Win.C1FlexGrid
             e.FormattingApplied = true;
         }
 
-        private CellStyle ResolveStyle(int r, int c, DataGridViewCellStyle target)
+        private void ResolveStyle(int r, int c, DataGridViewCellStyle target)
         {
             bool isFixed = r < Rows.Fixed || c < Cols.Fixed;
             Row row = Rows[r];
@@ -677,7 +669,6 @@ namespace C1.Win.C1FlexGrid
                 if (style.HasTextAlign) align = style.TextAlign;
             }
             target.Alignment = ToAlignment(align, this[r, c]);
-            return row.Style ?? basis;
         }
 
         private static DataGridViewContentAlignment ToAlignment(TextAlignEnum align, object value)

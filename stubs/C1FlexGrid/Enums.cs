@@ -1,6 +1,5 @@
 // Stand-in for ComponentOne C1FlexGrid (C1.Win.C1FlexGrid): the enumerations and small types the callers name.
 using System;
-using System.Drawing;
 
 namespace C1.Win.C1FlexGrid
 {
@@ -58,7 +57,6 @@ namespace C1.Win.C1FlexGrid
 
         public int Row { get; }
         public int Col { get; }
-        public bool Cancel { get; set; }
     }
 
     public delegate void RowColEventHandler(object sender, RowColEventArgs e);
@@ -66,25 +64,17 @@ namespace C1.Win.C1FlexGrid
     /// <summary>Handed to OnOwnerDrawCell before a cell is shown; Text may be replaced.</summary>
     public class OwnerDrawCellEventArgs : EventArgs
     {
-        public OwnerDrawCellEventArgs(int row, int col, string text, CellStyle style, Graphics graphics, Rectangle bounds)
+        public OwnerDrawCellEventArgs(int row, int col, string text)
         {
             Row = row;
             Col = col;
             Text = text;
-            Style = style;
-            Graphics = graphics;
-            Bounds = bounds;
         }
 
         public int Row { get; }
         public int Col { get; }
         public string Text { get; set; }
-        public CellStyle Style { get; set; }
-        public Graphics Graphics { get; }
-        public Rectangle Bounds { get; }
     }
-
-    public delegate void OwnerDrawCellEventHandler(object sender, OwnerDrawCellEventArgs e);
 
     /// <summary>A block of cells; DataDisplay is its shown text, tab and line separated.</summary>
     public struct CellRange

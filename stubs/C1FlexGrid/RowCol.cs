@@ -14,12 +14,11 @@ namespace C1.Win.C1FlexGrid
 
         internal C1FlexGrid Grid { get; set; }
 
-        public object UserData { get; set; }
         public CellStyle Style { get; set; }
 
         public CellStyle StyleNew
         {
-            get { return Style ?? (Style = new CellStyle(string.Empty)); }
+            get { return Style ?? (Style = new CellStyle()); }
         }
 
         /// <summary>The style the cells are shown with; settings made on it stay.</summary>
@@ -49,31 +48,6 @@ namespace C1.Win.C1FlexGrid
         public abstract int Index { get; }
     }
 
-    public class Node
-    {
-        private readonly Row row;
-
-        internal Node(Row row)
-        {
-            this.row = row;
-        }
-
-        public int Level
-        {
-            get { return row.NodeLevel; }
-        }
-
-        public Row Row
-        {
-            get { return row; }
-        }
-
-        public bool Collapsed
-        {
-            get { return row.Collapsed; }
-        }
-    }
-
     public class Row : RowCol
     {
         internal readonly Dictionary<Column, object> Values = new Dictionary<Column, object>();
@@ -89,11 +63,6 @@ namespace C1.Win.C1FlexGrid
             get { return NodeLevel >= 0; }
         }
 
-        public Node Node
-        {
-            get { return IsNode ? new Node(this) : null; }
-        }
-
         public int Height
         {
             get { return height; }
@@ -103,12 +72,6 @@ namespace C1.Win.C1FlexGrid
         public override int Index
         {
             get { return Grid == null ? -1 : Grid.Rows.IndexOf(this); }
-        }
-
-        public object this[int col]
-        {
-            get { return Grid[Index, col]; }
-            set { Grid[Index, col] = value; }
         }
     }
 
@@ -231,14 +194,6 @@ namespace C1.Win.C1FlexGrid
             return Items.IndexOf(item);
         }
 
-        public T Add()
-        {
-            T item = Attach(Create());
-            Items.Add(item);
-            grid.Changed();
-            return item;
-        }
-
         /// <summary>Appends count new items and returns the last.</summary>
         public T Add(int count)
         {
@@ -250,20 +205,6 @@ namespace C1.Win.C1FlexGrid
             }
             grid.Changed();
             return item;
-        }
-
-        public T Insert(int index)
-        {
-            T item = Attach(Create());
-            Items.Insert(index, item);
-            grid.Changed();
-            return item;
-        }
-
-        public void Remove(int index)
-        {
-            Items.RemoveAt(index);
-            grid.Changed();
         }
 
         private T Attach(T item)
@@ -321,11 +262,6 @@ namespace C1.Win.C1FlexGrid
         public Column this[string name]
         {
             get { return Items.Find(c => string.Equals(c.Name, name, StringComparison.OrdinalIgnoreCase)); }
-        }
-
-        public bool Contains(string name)
-        {
-            return this[name] != null;
         }
 
         protected override Column Create()

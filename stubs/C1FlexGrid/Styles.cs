@@ -10,12 +10,10 @@ namespace C1.Win.C1FlexGrid
     {
         private TextAlignEnum? textAlign;
 
-        internal CellStyle(string name)
+        internal CellStyle()
         {
-            Name = name;
         }
 
-        public string Name { get; }
         public Color BackColor { get; set; } = Color.Empty;
         public Color ForeColor { get; set; } = Color.Empty;
         public Font Font { get; set; }
@@ -46,10 +44,6 @@ namespace C1.Win.C1FlexGrid
             }
             this[CellStyleEnum.Fixed].BackColor = SystemColors.Control;
             this[CellStyleEnum.Fixed].ForeColor = SystemColors.ControlText;
-            this[CellStyleEnum.Highlight].BackColor = SystemColors.Highlight;
-            this[CellStyleEnum.Highlight].ForeColor = SystemColors.HighlightText;
-            this[CellStyleEnum.GrandTotal].BackColor = Color.Black;
-            this[CellStyleEnum.GrandTotal].ForeColor = Color.White;
             int[] shades = { 96, 128, 160, 192, 216, 232 };
             for (int level = 0; level < shades.Length; level++)
             {
@@ -59,23 +53,9 @@ namespace C1.Win.C1FlexGrid
             }
         }
 
-        public int Count
-        {
-            get { return styles.Count; }
-        }
-
         public CellStyle this[CellStyleEnum kind]
         {
             get { return styles[kind.ToString()]; }
-        }
-
-        public CellStyle this[string name]
-        {
-            get
-            {
-                CellStyle style;
-                return styles.TryGetValue(name, out style) ? style : null;
-            }
         }
 
         public CellStyle Normal
@@ -90,7 +70,7 @@ namespace C1.Win.C1FlexGrid
 
         public CellStyle Add(string name)
         {
-            var style = new CellStyle(name);
+            var style = new CellStyle();
             styles[name] = style;
             return style;
         }
