@@ -90,9 +90,8 @@ namespace Microsoft.Practices.CompositeUI.WPF
         public static TSPI ConvertTo<TSPI>(ISmartPartInfo source) where TSPI : ISmartPartInfo, new()
         {
             TSPI result = new TSPI();
-            System.Reflection.PropertyInfo from = source == null ? null : source.GetType().GetProperty("Title", typeof(string));
             System.Reflection.PropertyInfo to = typeof(TSPI).GetProperty("Title", typeof(string));
-            if (from != null && to != null && to.CanWrite) to.SetValue(result, from.GetValue(source, null), null);
+            if (to != null && to.CanWrite) to.SetValue(result, WinForms.SmartPartInfoTitle.Of(source), null);
             return result;
         }
     }
