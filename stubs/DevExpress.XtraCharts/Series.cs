@@ -1,10 +1,8 @@
 // Stand-in for the DevExpress WinForms chart series (DevExpress.XtraCharts): a series of argument/value points, bar
 // or pie, whose points come from a bound list or table (DataSource, ArgumentDataMember, ValueDataMembers).
 using System;
-using System.Collections;
 using System.Collections.ObjectModel;
-using System.ComponentModel;
-using System.Data;
+using DevExpress.Data;
 
 namespace DevExpress.XtraCharts
 {
@@ -86,8 +84,6 @@ namespace DevExpress.XtraCharts
     /// </summary>
     public class Series
     {
-        private readonly SeriesPointCollection points = new SeriesPointCollection();
-
         public Series(string name, ViewType viewType)
         {
             Name = name;
@@ -106,41 +102,27 @@ namespace DevExpress.XtraCharts
         public ValueDataMemberCollection ValueDataMembers { get; private set; }
 
         /// <summary>
-        /// The points, read again from the DataSource when one is bound.
+        /// The points, read again from the DataSource on every call.
         /// </summary>
         public SeriesPointCollection Points
         {
             get
             {
-                if (DataSource != null) Bind();
+                var points = new SeriesPointCollection();
+                if (DataSource == null) return points;
+                foreach (object row in ListHelper.GetList(DataSource))
+                {
+                    object argument = string.IsNullOrEmpty(ArgumentDataMember) ? null : ListHelper.GetValue(row, ArgumentDataMember);
+                    double[] values = new double[ValueDataMembers.Count];
+                    for (int i = 0; i < values.Length; i++)
+                    {
+                        object value = ListHelper.GetValue(row, ValueDataMembers[i]);
+                        values[i] = value == null || value == DBNull.Value ? 0 : Convert.ToDouble(value);
+                    }
+                    points.Add(new SeriesPoint(argument == null ? (points.Count + 1).ToString() : Convert.ToString(argument), values));
+                }
                 return points;
             }
-        }
-
-        private void Bind()
-        {
-            points.Clear();
-            DataTable table = DataSource as DataTable;
-            IEnumerable rows = table != null ? table.DefaultView : DataSource as IEnumerable;
-            if (rows == null) return;
-            foreach (object row in rows)
-            {
-                PropertyDescriptorCollection properties = TypeDescriptor.GetProperties(row);
-                object argument = Read(properties, row, ArgumentDataMember);
-                double[] values = new double[ValueDataMembers.Count];
-                for (int i = 0; i < values.Length; i++)
-                {
-                    object value = Read(properties, row, ValueDataMembers[i]);
-                    values[i] = value == null || value == DBNull.Value ? 0 : Convert.ToDouble(value);
-                }
-                points.Add(new SeriesPoint(argument == null ? (points.Count + 1).ToString() : Convert.ToString(argument), values));
-            }
-        }
-
-        private static object Read(PropertyDescriptorCollection properties, object row, string member)
-        {
-            PropertyDescriptor property = string.IsNullOrEmpty(member) ? null : properties.Find(member, false);
-            return property == null ? null : property.GetValue(row);
         }
     }
 }
