@@ -15,20 +15,9 @@ namespace Microsoft.Practices.EnterpriseLibrary.ExceptionHandling
             if (writer == null) throw new ArgumentNullException("writer");
             if (exception == null) throw new ArgumentNullException("exception");
             Writer = writer;
-            Exception = exception;
         }
 
         public TextWriter Writer { get; }
-
-        public Exception Exception { get; }
-
-        /// <summary>Writes the exception this formatter was made for.</summary>
-        public virtual void Format()
-        {
-            Writer.WriteLine("Timestamp: {0}", DateTime.Now);
-            WriteException(Exception, null);
-            Writer.Flush();
-        }
 
         /// <summary>Writes one exception, then its inner exception one level deeper.</summary>
         protected virtual void WriteException(Exception exceptionToFormat, Exception outerException)
