@@ -13,8 +13,6 @@ namespace PresentationControls
     public class CheckBoxProperties
     {
         public Color ForeColor { get; set; } = SystemColors.ControlText;
-        public Color BackColor { get; set; } = SystemColors.Window;
-        public ContentAlignment CheckAlign { get; set; } = ContentAlignment.MiddleLeft;
     }
 
     /// <summary>Wraps one object of a list with a Selected flag.</summary>
@@ -258,8 +256,6 @@ namespace PresentationControls
         private void ApplyProperties(CheckBoxComboBoxItem item)
         {
             item.ForeColor = checkBoxProperties.ForeColor;
-            item.BackColor = checkBoxProperties.BackColor;
-            item.CheckAlign = checkBoxProperties.CheckAlign;
         }
 
         protected override void Dispose(bool disposing)
