@@ -47,8 +47,6 @@ namespace ObdaVel.Accounting.Shared
 		
 		private decimal _ForeignRate;
 		
-		private int _ID;
-		
 		private int _Id;
 		
 		private string _InternalNote;
@@ -64,8 +62,6 @@ namespace ObdaVel.Accounting.Shared
 		private System.Nullable<int> _ReplaceById;
 		
 		private System.Nullable<short> _ShiftId;
-		
-		private int _StoreBill_Gen_RefID;
 		
 		private System.DateTime _SystemDate;
 		
@@ -427,24 +423,6 @@ namespace ObdaVel.Accounting.Shared
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ID", DbType="Int NOT NULL")]
-		public int ID
-		{
-			get
-			{
-				return this._ID;
-			}
-			set
-			{
-				if ((this._ID != value))
-				{
-					this.SendPropertyChanging();
-					this._ID = value;
-					this.SendPropertyChanged("ID");
-				}
-			}
-		}
-		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Id", DbType="Int NOT NULL", IsPrimaryKey=true)]
 		public int Id
 		{
@@ -585,24 +563,6 @@ namespace ObdaVel.Accounting.Shared
 					this.SendPropertyChanging();
 					this._ShiftId = value;
 					this.SendPropertyChanged("ShiftId");
-				}
-			}
-		}
-		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_StoreBill_Gen_RefID", DbType="Int NOT NULL")]
-		public int StoreBill_Gen_RefID
-		{
-			get
-			{
-				return this._StoreBill_Gen_RefID;
-			}
-			set
-			{
-				if ((this._StoreBill_Gen_RefID != value))
-				{
-					this.SendPropertyChanging();
-					this._StoreBill_Gen_RefID = value;
-					this.SendPropertyChanged("StoreBill_Gen_RefID");
 				}
 			}
 		}

@@ -47,8 +47,6 @@ namespace ObdaVel.Accounting.Shared
 		
 		private System.Nullable<decimal> _ForeignUnpaidAmount;
 		
-		private int _Gen_RefID;
-		
 		private int _Id;
 		
 		private System.Nullable<bool> _IsCommit;
@@ -426,24 +424,6 @@ namespace ObdaVel.Accounting.Shared
 					this.SendPropertyChanging();
 					this._ForeignUnpaidAmount = value;
 					this.SendPropertyChanged("ForeignUnpaidAmount");
-				}
-			}
-		}
-		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Gen_RefID", DbType="Int NOT NULL")]
-		public int Gen_RefID
-		{
-			get
-			{
-				return this._Gen_RefID;
-			}
-			set
-			{
-				if ((this._Gen_RefID != value))
-				{
-					this.SendPropertyChanging();
-					this._Gen_RefID = value;
-					this.SendPropertyChanged("Gen_RefID");
 				}
 			}
 		}
