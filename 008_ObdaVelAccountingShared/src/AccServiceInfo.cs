@@ -152,8 +152,6 @@ namespace ObdaVel.Accounting.Shared
         [DataMember]
         public string ContactTypeName { get; set; }
         [DataMember]
-        public double Cost3 { get; set; }
-        [DataMember]
         public decimal CostAmount { get; set; }
         [DataMember]
         public decimal? CostAmountExport { get; set; }
@@ -167,8 +165,6 @@ namespace ObdaVel.Accounting.Shared
         public string DepartmentName { get; set; }
         [DataMember]
         public decimal? DiscountAmount { get; set; }
-        [DataMember]
-        public decimal? DiscountAmountImport { get; set; }
         [DataMember]
         public int EndQuantity { get; set; }
         [DataMember]
@@ -189,8 +185,6 @@ namespace ObdaVel.Accounting.Shared
         public string NumChungTu { get; set; }
         [DataMember]
         public int PI { get; set; }
-        [DataMember]
-        public string PRD { get; set; }
         [DataMember]
         public decimal? ProductAmount { get; set; }
         [DataMember]
@@ -536,11 +530,7 @@ namespace ObdaVel.Accounting.Shared
         [DataMember]
         public Acc_General Acc_General { get; set; }
         [DataMember]
-        public int ExpenseTypeId { get; set; }
-        [DataMember]
         public decimal ForeignUnpaidAmount { get; set; }
-        [DataMember]
-        public int Gen_RefID { get; set; }
         [DataMember]
         public int Id { get; set; }
         [DataMember]
