@@ -248,7 +248,7 @@ namespace ObdaVel.Accounting.Shared
 
         private static System.Collections.Generic.List<Store_ImportExportMethod> localMethodList = null;
 
-        public static System.Collections.Generic.List<Store_ImportExportMethod> MethodList(ERPSystemDataContext data = null)
+        public static System.Collections.Generic.List<Store_ImportExportMethod> MethodList(ERPSystemDataContext data)
         {
             if (data == null)
             {
@@ -273,7 +273,7 @@ namespace ObdaVel.Accounting.Shared
 
         private static System.Collections.Generic.List<Acc_BillType> localBillTypeList = null;
 
-        public static System.Collections.Generic.List<Acc_BillType> BillTypeList(ERPSystemDataContext data = null)
+        public static System.Collections.Generic.List<Acc_BillType> BillTypeList(ERPSystemDataContext data)
         {
             if (data == null)
             {
@@ -460,7 +460,7 @@ namespace ObdaVel.Accounting.Shared
 
         private static System.Collections.Generic.List<Store_ImportExportMethod> localImportExportMethodList = null;
 
-        public static System.Collections.Generic.List<Store_ImportExportMethod> ImportExportMethod(ERPSystemDataContext data = null)
+        public static System.Collections.Generic.List<Store_ImportExportMethod> ImportExportMethod(ERPSystemDataContext data)
         {
             if (data == null)
             {
@@ -507,7 +507,7 @@ namespace ObdaVel.Accounting.Shared
 
         private static System.Collections.Generic.List<ObdaVel.Accounting.Shared.Shared_Trust> localTrustList = null;
 
-        public static System.Collections.Generic.List<Accounting.Shared.Shared_Trust> TrustList(ERPSystemDataContext data = null)
+        public static System.Collections.Generic.List<Accounting.Shared.Shared_Trust> TrustList(ERPSystemDataContext data)
         {
             if (data == null)
             {
@@ -531,7 +531,7 @@ namespace ObdaVel.Accounting.Shared
 
         private static System.Collections.Generic.List<ObdaVel.Accounting.Shared.Acc_AssetType> localAssetTypeList = null;
 
-        public static System.Collections.Generic.List<Accounting.Shared.Acc_AssetType> AssetTypeList(ERPSystemDataContext data = null)
+        public static System.Collections.Generic.List<Accounting.Shared.Acc_AssetType> AssetTypeList(ERPSystemDataContext data)
         {
             if (data == null)
             {
@@ -577,7 +577,7 @@ namespace ObdaVel.Accounting.Shared
 
         private static System.Collections.Generic.List<ObdaVel.Accounting.Shared.Acc_AssetMethodBill> localAssetMethodBillList = null;
 
-        public static System.Collections.Generic.List<Accounting.Shared.Acc_AssetMethodBill> AssetMethodBillList(ERPSystemDataContext data = null)
+        public static System.Collections.Generic.List<Accounting.Shared.Acc_AssetMethodBill> AssetMethodBillList(ERPSystemDataContext data)
         {
             if (data == null)
             {
@@ -690,7 +690,7 @@ namespace ObdaVel.Accounting.Shared
 
         private static System.Collections.Generic.List<ObdaVel.Accounting.Shared.Shared_District> localDistrictList = null;
 
-        public static System.Collections.Generic.List<Accounting.Shared.Shared_District> DistrictList(ERPSystemDataContext data = null)
+        public static System.Collections.Generic.List<Accounting.Shared.Shared_District> DistrictList(ERPSystemDataContext data)
         {
             if (data == null)
                 data = ERPSystemHelper.CreateInstance();
@@ -1280,7 +1280,7 @@ namespace ObdaVel.Accounting.Shared
 
         private static System.Collections.Generic.List<ObdaVel.Accounting.Shared.Care_ErrorGroup> localErrorGroupList = null;
 
-        public static System.Collections.Generic.List<Accounting.Shared.Care_ErrorGroup> ErrorGroupList(ERPSystemDataContext data = null)
+        public static System.Collections.Generic.List<Accounting.Shared.Care_ErrorGroup> ErrorGroupList(ERPSystemDataContext data)
         {
             if (data == null)
             {
