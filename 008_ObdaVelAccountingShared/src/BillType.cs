@@ -4,12 +4,12 @@ namespace ObdaVel.Accounting.Shared
 {
     public static class BillType
     {
-        // Mã loại phiếu kho (Acc_General.BillTypeId), như BillTypeConst: 2 xuất, 3 nhập.
-        public const byte Xuất = 2;
-        public const byte Nhập = 3;
-        public const byte ExportForOther = 2;
-        public const byte Tabular = 3;
-        public const byte ImportPurchaseBill = 3;
+        // Mã loại phiếu kho (Acc_General.BillTypeId) của BillTypeConst.
+        public const byte Xuất = Constants.BillTypeConst.Store_Export;
+        public const byte Nhập = Constants.BillTypeConst.Store_Import;
+        public const byte ExportForOther = Constants.BillTypeConst.Store_Export;
+        public const byte Tabular = Constants.BillTypeConst.Store_Import;
+        public const byte ImportPurchaseBill = Constants.BillTypeConst.Store_Import;
 
         /// <summary>
         /// Each read builds a new list of sixteen entries, so edits to it are lost on the next

@@ -7,7 +7,7 @@ namespace ObdaVel.Accounting.Shared
     {
         public enum CareStatusService
         {
-            TiepNhan = 1
+            TiepNhan = Constants.CareState.TiepNhan
         }
     }
 }
