@@ -83,17 +83,13 @@ namespace ObdaVel.Accounting.Client
                 Acc_Contact contact;
                 contacts.TryGetValue(contactLines.Key, out contact);
                 int maxDeadline = contact == null ? 0 : contact.MaxDeadline.GetValueOrDefault(0);
-                var bills = contactLines.GroupBy(c => c.GeneralId).Select(g =>
+                var debts = DebtManager.DefineOverdayByVoucher(contactLines, maxDeadline, toDate);
+                // Hạn nợ và nhân viên của đối tượng ghi vào các khoản nợ; dòng "Thanh toán trước" (Debit null) không có.
+                foreach (var item in debts.Where(c => c.Debit != null))
                 {
-                    var item = new DebtDetailItem { ContactId = g.First().ContactId, GeneralId = g.Key, AutoCode = g.First().AutoCode, Description = g.First().Description, CreateDate = g.First().CreateDate,
-                        MaxDeadline = maxDeadline, StaffName = contact == null || contact.ERP_Employee == null ? null : contact.ERP_Employee.FullName };
-                    item.Debit = g.Sum(c => c.Debit.GetValueOrDefault(0) - c.Credit.GetValueOrDefault(0));
-                    if (item.Debit <= 0) item.Debit = null;
-                    item.Credit = g.Sum(c => c.Credit.GetValueOrDefault(0) - c.Debit.GetValueOrDefault(0));
-                    if (item.Credit <= 0) item.Credit = null;
-                    return item;
-                }).OrderBy(c => c.CreateDate).ThenBy(c => c.AutoCode).ToList();
-                var debts = DebtManager.DefineOverday(bills.Where(c => c.Debit != null).ToList(), bills.Where(c => c.Credit != null).ToList(), maxDeadline, toDate);
+                    item.MaxDeadline = maxDeadline;
+                    item.StaffName = contact == null || contact.ERP_Employee == null ? null : contact.ERP_Employee.FullName;
+                }
                 result.AddRange(onlyRemain ? debts.Where(c => c.Remain > 0) : debts);
             }
             return result.Skip(startRowIndex).Take(maximumRows).ToList();

@@ -53,19 +53,7 @@ namespace ObdaVel.Accounting.Client
                 var contact = context.Acc_Contacts.FirstOrDefault(c => c.Id == contactId);
                 maxDeadline = contact == null ? 0 : contact.MaxDeadline ?? 0;
             }
-            var bills = new List<DebtDetailItem>();
-            foreach (var g in data.GroupBy(c => c.GeneralId))
-            {
-                DebtDetailItem first = g.First();
-                var item = new DebtDetailItem { GeneralId = g.Key, ContactId = contactId, AutoCode = first.AutoCode, Description = first.Description, CreateDate = first.CreateDate };
-                item.Debit = g.Sum(c => (c.Debit ?? 0) - (c.Credit ?? 0));
-                if (item.Debit <= 0) item.Debit = null;
-                item.Credit = g.Sum(c => (c.Credit ?? 0) - (c.Debit ?? 0));
-                if (item.Credit <= 0) item.Credit = null;
-                bills.Add(item);
-            }
-            bills = bills.OrderBy(c => c.CreateDate).ThenBy(c => c.AutoCode).ToList();
-            return DebtManager.DefineOverday(bills.Where(c => c.Debit != null).ToList(), bills.Where(c => c.Credit != null).ToList(), maxDeadline, reportDate);
+            return DebtManager.DefineOverdayByVoucher(data, maxDeadline, reportDate);
         }
 
         internal void GetData(int centerId, int contactId, DateTime reportDate)

@@ -395,5 +395,24 @@ namespace ObdaVel.Accounting.Client.Utility
             }
             return DebitList;
         }
+
+        /// <summary>
+        /// Gộp các dòng công nợ theo chứng từ (GeneralId): nợ trừ có về một bên (không dương thì null),
+        /// xếp theo ngày rồi số chứng từ, rồi phân tích hạn nợ (DefineOverday).
+        /// </summary>
+        public static List<ObdaVel.Accounting.Client.Entities.DebtDetailItem> DefineOverdayByVoucher(IEnumerable<ObdaVel.Accounting.Client.Entities.DebtDetailItem> lines, int MaxDeadline, DateTime reportDate)
+        {
+            var bills = lines.GroupBy(c => c.GeneralId).Select(g =>
+            {
+                var first = g.First();
+                var item = new ObdaVel.Accounting.Client.Entities.DebtDetailItem { ContactId = first.ContactId, GeneralId = g.Key, AutoCode = first.AutoCode, Description = first.Description, CreateDate = first.CreateDate };
+                item.Debit = g.Sum(c => c.Debit.GetValueOrDefault(0) - c.Credit.GetValueOrDefault(0));
+                if (item.Debit <= 0) item.Debit = null;
+                item.Credit = g.Sum(c => c.Credit.GetValueOrDefault(0) - c.Debit.GetValueOrDefault(0));
+                if (item.Credit <= 0) item.Credit = null;
+                return item;
+            }).OrderBy(c => c.CreateDate).ThenBy(c => c.AutoCode).ToList();
+            return DefineOverday(bills.Where(c => c.Debit != null).ToList(), bills.Where(c => c.Credit != null).ToList(), MaxDeadline, reportDate);
+        }
     }
 }
