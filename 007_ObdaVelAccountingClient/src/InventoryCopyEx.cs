@@ -11,17 +11,15 @@ namespace ObdaVel.Accounting.Client
         }
 
         /// <summary>
-        /// Takes the product, store and opening quantity the service returned; the daily sale
-        /// average and days of stock left are worked out over countDay.
+        /// Takes the product, store and opening quantity the service returned. Nothing is sold yet
+        /// at this point, so the daily sale average and days of stock left (over countDay) are
+        /// worked out by the presenter for the rows merged per product.
         /// </summary>
         public InventoryCopyEx(InventoryCopy item, int countDay)
         {
             ProductId = item.PI;
             StoreId = item.StoreId;
             Begin = item.TQ;
-            ExportMedium = countDay > 0 ? (decimal)Sale / countDay : Sale;
-            if (ExportMedium > 0)
-                DayLimit = End / ExportMedium;
         }
 
         public int ProductId { get; set; }
