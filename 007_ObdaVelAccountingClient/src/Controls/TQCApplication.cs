@@ -1,5 +1,7 @@
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
+using ObdaVel.Accounting.Client.Utility;
 
 namespace ObdaVel.Accounting.Client.Controls
 {
@@ -16,7 +18,7 @@ namespace ObdaVel.Accounting.Client.Controls
         {
             using (ERPSystemDataContext data = ERPSystemHelper.CreateInstance())
             {
-                return data.Store_CurrentInventories.Where(c => c.ProductId == productId && c.StoreId == storeId).Sum(c => (int?)c.Quantity) ?? 0;
+                return (int)InventoryHelper.GetCurrentQuantity(data, storeId, new List<int> { productId }).Sum(c => c.Quantity);
             }
         }
     }
