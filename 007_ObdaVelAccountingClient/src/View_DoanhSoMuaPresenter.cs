@@ -31,15 +31,8 @@ namespace ObdaVel.Accounting.Client
             new ActionItem(View, () =>
             {
                 Dictionary<int, string> departments = SharedData.DepartmentList(null).GroupBy(c => c.Id).ToDictionary(c => c.Key, c => c.First().Name);
-                List<PurchaseReportDetailInfo> result = View_INVRPT01_BaoCaoNhapPresenter.GetRows(branchIds, 3, fromDate, toDate, true)
-                    .Where(c => storeIds.Count == 0 || storeIds.Contains(c.InputStoreId.GetValueOrDefault()))
-                    .Where(c => productGroupIds.Count == 0 || productGroupIds.Contains(c.ProductGroupId))
-                    .Where(c => productTypeIds.Count == 0 || productTypeIds.Contains(c.ProductTypeId))
-                    .Where(c => productId == 0 || c.Row.ProductId == productId)
-                    .Where(c => contactGroupIds.Count == 0 || contactGroupIds.Contains(c.ContactGroupId))
-                    .Where(c => contactTypeIds.Count == 0 || contactTypeIds.Contains(c.ContactTypeId))
-                    .Where(c => contactId == 0 || c.Row.ContactId == contactId)
-                    .Where(c => !trackStock.HasValue || c.Row.IsStock == trackStock.Value)
+                List<PurchaseReportDetailInfo> result = View_INVRPT01_BaoCaoNhapPresenter.Filter(View_INVRPT01_BaoCaoNhapPresenter.GetRows(branchIds, 3, fromDate, toDate, true), 3, storeIds, productGroupIds, productTypeIds, productId,
+                        contactGroupIds, contactTypeIds, contactId, trackStock)
                     .Select(c => ToLine(c, departments)).ToList();
                 ActionItem.UIThreadCall(() => View.Show_Data(result));
             }).Run();

@@ -31,15 +31,8 @@ namespace ObdaVel.Accounting.Client
         {
             new ActionItem(View, () =>
             {
-                var rows = View_INVRPT01_BaoCaoNhapPresenter.GetRows(branchIds, 3, fromDate, toDate, IsAdmin)
-                    .Where(c => storeIds.Count == 0 || storeIds.Contains(c.InputStoreId.GetValueOrDefault()))
-                    .Where(c => productGroupIds.Count == 0 || productGroupIds.Contains(c.ProductGroupId))
-                    .Where(c => productTypeIds.Count == 0 || productTypeIds.Contains(c.ProductTypeId))
-                    .Where(c => productId == 0 || c.Row.ProductId == productId)
-                    .Where(c => contactGroupIds.Count == 0 || contactGroupIds.Contains(c.ContactGroupId))
-                    .Where(c => contactTypeIds.Count == 0 || contactTypeIds.Contains(c.ContactTypeId))
-                    .Where(c => contactId == 0 || c.Row.ContactId == contactId)
-                    .Where(c => !isStock.HasValue || c.Row.IsStock == isStock.Value).ToList();
+                var rows = View_INVRPT01_BaoCaoNhapPresenter.Filter(View_INVRPT01_BaoCaoNhapPresenter.GetRows(branchIds, 3, fromDate, toDate, IsAdmin), 3, storeIds, productGroupIds, productTypeIds, productId,
+                    contactGroupIds, contactTypeIds, contactId, isStock).ToList();
                 List<int> detailIds = rows.Select(c => c.DetailId).ToList();
                 ILookup<int, Store_LogImei> imeis;
                 using (ERPSystemDataContext db = ERPSystemHelper.CreateInstance())

@@ -48,16 +48,9 @@ namespace ObdaVel.Accounting.Client
         {
             new ActionItem(View, () =>
             {
-                List<StoreBillReportInfo> result = GetRows(branchIds, billType, fromDate, toDate, IsAdmin)
-                    .Where(c => storeIds.Count == 0 || storeIds.Contains((billType == 3 ? c.InputStoreId : c.OutputStoreId).GetValueOrDefault()))
+                List<StoreBillReportInfo> result = Filter(GetRows(branchIds, billType, fromDate, toDate, IsAdmin), billType, storeIds, productGroupIds, productTypeIds, productId,
+                        contactGroupIds, contactTypeIds, contactId, IsStock)
                     .Where(c => methodIds.Count == 0 || methodIds.Contains(c.MethodId))
-                    .Where(c => productGroupIds.Count == 0 || productGroupIds.Contains(c.ProductGroupId))
-                    .Where(c => productTypeIds.Count == 0 || productTypeIds.Contains(c.ProductTypeId))
-                    .Where(c => productId == 0 || c.Row.ProductId == productId)
-                    .Where(c => contactGroupIds.Count == 0 || contactGroupIds.Contains(c.ContactGroupId))
-                    .Where(c => contactTypeIds.Count == 0 || contactTypeIds.Contains(c.ContactTypeId))
-                    .Where(c => contactId == 0 || c.Row.ContactId == contactId)
-                    .Where(c => !IsStock.HasValue || c.Row.IsStock == IsStock.Value)
                     .Select(c => c.Row).ToList();
                 ActionItem.UIThreadCall(() => View.Show_Data(result));
             }).Run();
@@ -107,6 +100,25 @@ namespace ObdaVel.Accounting.Client
             public int? DepartmentId;
             public string SeriNo;
             public int DetailId;
+        }
+
+        /// <summary>
+        /// The rows the pickers keep: empty lists and zero ids add no condition; isStock null does not
+        /// filter on stock goods. The stores are the receiving ones for an import (billType 3) and the
+        /// issuing ones for an export.
+        /// </summary>
+        internal static IEnumerable<ReportRow> Filter(IEnumerable<ReportRow> rows, byte billType, List<short> storeIds, List<int> productGroupIds, List<short> productTypeIds, int productId,
+            List<short> contactGroupIds, List<short> contactTypeIds, int contactId, bool? isStock)
+        {
+            return rows
+                .Where(c => storeIds.Count == 0 || storeIds.Contains((billType == 3 ? c.InputStoreId : c.OutputStoreId).GetValueOrDefault()))
+                .Where(c => productGroupIds.Count == 0 || productGroupIds.Contains(c.ProductGroupId))
+                .Where(c => productTypeIds.Count == 0 || productTypeIds.Contains(c.ProductTypeId))
+                .Where(c => productId == 0 || c.Row.ProductId == productId)
+                .Where(c => contactGroupIds.Count == 0 || contactGroupIds.Contains(c.ContactGroupId))
+                .Where(c => contactTypeIds.Count == 0 || contactTypeIds.Contains(c.ContactTypeId))
+                .Where(c => contactId == 0 || c.Row.ContactId == contactId)
+                .Where(c => !isStock.HasValue || c.Row.IsStock == isStock.Value);
         }
 
         /// <summary>
