@@ -77,6 +77,7 @@ namespace ObdaVel.Accounting.Client
                 table.Columns.Add(s.Name, typeof(long));
             table.Columns.Add("Tổng", typeof(long));
             table.Columns.Add("Nhân viên", typeof(string));
+            Dictionary<(int, int), long> quantities = currentInventoryList.GroupBy(c => (c.ProductId, c.StoreId)).ToDictionary(g => g.Key, g => g.Sum(c => c.Quantity));
             foreach (var p in productList)
             {
                 DataRow row = table.NewRow();
@@ -88,7 +89,8 @@ namespace ObdaVel.Accounting.Client
                 long total = 0;
                 foreach (var s in store)
                 {
-                    long quantity = currentInventoryList.Where(c => c.ProductId == p.Id && c.StoreId == s.Id).Sum(c => c.Quantity);
+                    long quantity;
+                    quantities.TryGetValue((p.Id, s.Id), out quantity);
                     row[s.Name] = quantity;
                     total += quantity;
                 }
