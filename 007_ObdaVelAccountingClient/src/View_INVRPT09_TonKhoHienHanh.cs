@@ -86,7 +86,7 @@ namespace ObdaVel.Accounting.Client
       // No checked branches means every branch of the center; likewise no checked stores means
       // every store in those branches. Empty group and type lists are passed through as they are.
       if (branchIds.Count <= 0)
-        branchIds = CenterHelper.GetBranchByList(centerId, ObdaVel.Infrastructure.Interface.BranchPermission.View).Select(c=> c.Id).ToList();
+        branchIds = CenterHelper.GetBranchByList(centerId).Select(c=> c.Id).ToList();
 
       var storeIds = cboInputStoreId.Properties.Items.GetCheckedValues().Select(c => (short)c).ToList();
       if (storeIds.Count <= 0)
@@ -104,7 +104,7 @@ namespace ObdaVel.Accounting.Client
       if (center == null) return;
 
       List<Infrastructure.Shared.ERP_SubBranch> subBranches = new List<Infrastructure.Shared.ERP_SubBranch>();
-      subBranches = CenterHelper.GetBranchByList(center.Id, ObdaVel.Infrastructure.Interface.BranchPermission.View);
+      subBranches = CenterHelper.GetBranchByList(center.Id);
       cboBranchId.Properties.DisplayMember = "Name";
       cboBranchId.Properties.ValueMember = "Id";
       cboBranchId.Properties.DataSource = subBranches;
@@ -121,7 +121,7 @@ namespace ObdaVel.Accounting.Client
       {
         var branchIds = cboBranchId.Properties.Items.GetCheckedValues().Select(c => (short)c).ToList();
         if (branchIds.Count <= 0)
-          branchIds = CenterHelper.GetBranchByList(center.Id, ObdaVel.Infrastructure.Interface.BranchPermission.View).Select(c => c.Id).ToList();
+          branchIds = CenterHelper.GetBranchByList(center.Id).Select(c => c.Id).ToList();
 
         // The store list is filtered from the cached stores, so InitData must run before branch
         // changes take effect.

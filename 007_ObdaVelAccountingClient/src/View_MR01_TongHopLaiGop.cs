@@ -87,7 +87,7 @@ namespace ObdaVel.Accounting.Client
                 // As in the reload handler, an empty branch selection widens the store list to all
                 // branches of the center.
                 if (branchIds.Count <= 0)
-                    branchIds = Infrastructure.Module.Utilities.CenterHelper.GetBranchByList(SystemConfig.CenterId, BranchPermission.View).Select(c => c.Id).ToList();
+                    branchIds = Infrastructure.Module.Utilities.CenterHelper.GetBranchByList(SystemConfig.CenterId).Select(c => c.Id).ToList();
 
                 // The store list is built from the stores loaded in InitData. Before those are
                 // loaded it is empty.
@@ -180,7 +180,7 @@ namespace ObdaVel.Accounting.Client
                 List<short> branchIds = (cboBranchId.Properties.Items.GetCheckedValues()).Cast<short>().ToList();
                 // No checked branch means every branch of the current center, not none.
                 if (branchIds.Count <= 0)
-                    branchIds = Infrastructure.Module.Utilities.CenterHelper.GetBranchByList(SystemConfig.CenterId, BranchPermission.View).Select(c => c.Id).ToList();
+                    branchIds = Infrastructure.Module.Utilities.CenterHelper.GetBranchByList(SystemConfig.CenterId).Select(c => c.Id).ToList();
                 var inputStores = (cboInputStoreId.Properties.Items.GetCheckedValues()).Cast<short>().ToList();
                 var productGroupIds = (cboProductGroupId.Properties.Items.GetCheckedValues()).Cast<int>().ToList();
                 var productTypeIds = (cboProductTypeId.Properties.Items.GetCheckedValues()).Cast<short>().ToList();
@@ -247,7 +247,7 @@ namespace ObdaVel.Accounting.Client
                 IsStock = c.IsStock
             }).ToList();
 
-            var branch = Infrastructure.Module.Utilities.CenterHelper.GetBranchByList(SystemConfig.CenterId, BranchPermission.View);
+            var branch = Infrastructure.Module.Utilities.CenterHelper.GetBranchByList(SystemConfig.CenterId);
 
             this.cboBranchId.Properties.DisplayMember = "Name";
             this.cboBranchId.Properties.ValueMember = "Id";

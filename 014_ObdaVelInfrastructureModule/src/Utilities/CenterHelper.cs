@@ -177,7 +177,7 @@ namespace ObdaVel.Infrastructure.Module.Utilities
         /// <summary>
         /// Lấy danh sách chi nhánh
         /// </summary>
-        public static List<ERP_SubBranch> GetBranchByList(this int centerId, BranchPermission permision)
+        public static List<ERP_SubBranch> GetBranchByList(this int centerId, BranchPermission permision = BranchPermission.View)
         {
             using (ERPSystemDataContext context = ERPSystem.CreateInstance())
             {
