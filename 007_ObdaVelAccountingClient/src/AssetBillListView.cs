@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using ObdaVel.Accounting.Client.Utility;
 using ObdaVel.Infrastructure.Library;
 using ObdaVel.Infrastructure.Module.Utilities;
 
@@ -8,15 +9,21 @@ namespace ObdaVel.Accounting.Client
 {
     /// <summary>
     /// Màn hình danh sách phiếu nhập/xuất công cụ, tài sản: lọc theo ngày, nhấp đúp một phiếu để mở
-    /// và sửa phiếu đó. Mỗi màn hình con nạp loại phiếu của mình và mở phiếu bằng màn hình phiếu tương ứng.
+    /// và sửa phiếu đó. Mỗi màn hình con nạp loại phiếu của mình; phiếu mở qua AccountUtility.ShowBill theo loại đó.
     /// </summary>
     [ToolboxItem(false)]
     public abstract partial class AssetBillListView : IXSATORUserControl
     {
         #region Khởi tạo
 
-        protected AssetBillListView()
+        readonly byte _billTypeId;
+
+        /// <summary>
+        /// billTypeId: loại chứng từ (BillTypeConst) của các phiếu trong danh sách.
+        /// </summary>
+        protected AssetBillListView(byte billTypeId)
         {
+            _billTypeId = billTypeId;
             InitializeComponent();
             this.Name = GetType().Name;
             dtpFromDate.Value = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
@@ -30,11 +37,6 @@ namespace ObdaVel.Accounting.Client
         /// Nạp các phiếu trong khoảng ngày qua presenter của màn hình.
         /// </summary>
         protected abstract void LoadData(DateTime fromDate, DateTime toDate);
-
-        /// <summary>
-        /// Mở phiếu để sửa trong màn hình phiếu tương ứng (cửa sổ modal).
-        /// </summary>
-        protected abstract void OpenBill(AssetBillInfo bill);
 
         #endregion
 
@@ -56,7 +58,7 @@ namespace ObdaVel.Accounting.Client
             var bill = gridView1.GetFocusedRow() as AssetBillInfo;
             if (bill == null)
                 return;
-            OpenBill(bill);
+            AccountUtility.ShowBill(new Acc_General { Id = bill.Id, BillTypeId = _billTypeId }, false);
             CommandReload.Run(null, null);
         }
 

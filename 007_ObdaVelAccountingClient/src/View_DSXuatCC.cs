@@ -1,8 +1,7 @@
 using System;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Microsoft.Practices.ObjectBuilder;
-using ObdaVel.Accounting.Client.Utility;
-using ObdaVel.Infrastructure.Library;
+using ObdaVel.Accounting.Shared.Constants;
 
 namespace ObdaVel.Accounting.Client
 {
@@ -15,6 +14,10 @@ namespace ObdaVel.Accounting.Client
         #region Khởi tạo
 
         private View_DSXuatCCPresenter _presenter;
+
+        public View_DSXuatCC() : base(BillTypeConst.ExportTool)
+        {
+        }
 
         [CreateNew]
         public View_DSXuatCCPresenter Presenter
@@ -48,15 +51,6 @@ namespace ObdaVel.Accounting.Client
         protected override void LoadData(DateTime fromDate, DateTime toDate)
         {
             _presenter.GetData(fromDate, toDate);
-        }
-
-        protected override void OpenBill(AssetBillInfo bill)
-        {
-            var v = new Viewer<View_PhieuXuatCongCu>("ShowBill", "ModalWindows") { ShowCommandBar = true, IsMaximum = true };
-            v.Instance.iState = BillState.Edit;
-            v.Instance.AssetBillId = bill.Id;
-            v.Instance.EditMode = true;
-            v.Show("Xuất công cụ");
         }
 
         #endregion

@@ -69,12 +69,14 @@ namespace ObdaVel.Accounting.Client.Utility
                     var importAsset = new Viewer<View_PhieuNhapTaiSan>("ShowBill", "ModalWindows") { ShowCommandBar = true, IsMaximum = true };
                     importAsset.Instance.iState = state;
                     importAsset.Instance.AssetBillId = generalId;
+                    importAsset.Instance.EditMode = !isView;
                     importAsset.Show("Nhập tài sản");
                     return false;
                 case BillTypeConst.ExportAsset:
                     var exportAsset = new Viewer<View_PhieuXuatTaiSan>("ShowBill", "ModalWindows") { ShowCommandBar = true, IsMaximum = true };
                     exportAsset.Instance.iState = state;
                     exportAsset.Instance.AssetBillId = generalId;
+                    exportAsset.Instance.EditMode = !isView;
                     exportAsset.Show("Xuất tài sản");
                     return false;
                 case BillTypeConst.AccountingBill:
@@ -86,12 +88,14 @@ namespace ObdaVel.Accounting.Client.Utility
                     var importTool = new Viewer<View_PhieuNhapCongCu>("ShowBill", "ModalWindows") { ShowCommandBar = true, IsMaximum = true };
                     importTool.Instance.iState = state;
                     importTool.Instance.AssetBillId = generalId;
+                    importTool.Instance.EditMode = !isView;
                     importTool.Show("Nhập công cụ");
                     return false;
                 case BillTypeConst.ExportTool:
                     var exportTool = new Viewer<View_PhieuXuatCongCu>("ShowBill", "ModalWindows") { ShowCommandBar = true, IsMaximum = true };
                     exportTool.Instance.iState = state;
                     exportTool.Instance.AssetBillId = generalId;
+                    exportTool.Instance.EditMode = !isView;
                     exportTool.Show("Xuất công cụ");
                     return false;
             }
