@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using ObdaVel.Accounting.Client.Entities;
@@ -34,69 +35,34 @@ namespace ObdaVel.Accounting.Client.Utility
             switch (general.BillTypeId)
             {
                 case BillTypeConst.Store_Transfer:
-                    var transfer = new Viewer<View_INV03_DieuChuyen>("ShowBill", "ModalWindows") { ShowCommandBar = true, IsMaximum = true };
-                    transfer.Instance.State = state;
-                    transfer.Instance.IdCurrent = generalId;
-                    transfer.Show("Phiếu chuyển kho");
-                    return transfer.Instance.IsSave;
+                    return Show<View_INV03_DieuChuyen>("ShowBill", "Phiếu chuyển kho", v => { v.State = state; v.IdCurrent = generalId; }).IsSave;
                 case BillTypeConst.Store_Export:
-                    var export = new Viewer<View_PhieuXuat_New>("ShowBill", "ModalWindows") { ShowCommandBar = true, IsMaximum = true };
-                    export.Instance.State = state;
-                    export.Instance.IdCurrent = generalId;
-                    export.Show("Phiếu xuất kho");
-                    return export.Instance.IsSave;
+                    return Show<View_PhieuXuat_New>("ShowBill", "Phiếu xuất kho", v => { v.State = state; v.IdCurrent = generalId; }).IsSave;
                 case BillTypeConst.Store_Import:
-                    var import = new Viewer<View_INV01_PhieuNhap>("ShowBill", "ModalWindows") { ShowCommandBar = true, IsMaximum = true };
-                    import.Instance.State = state;
-                    import.Instance.IdCurrent = generalId;
-                    import.Show("Phiếu nhập kho");
-                    return import.Instance.IsSave;
+                    return Show<View_INV01_PhieuNhap>("ShowBill", "Phiếu nhập kho", v => { v.State = state; v.IdCurrent = generalId; }).IsSave;
                 case BillTypeConst.ReceiptCash:
                 case BillTypeConst.PaymentCash:
                 case BillTypeConst.PaymentBank:
                 case BillTypeConst.ReceiptBank:
-                    var cash = new Viewer<View_PhieuThu>("ShowBill", "ModalWindows") { ShowCommandBar = true, IsMaximum = true };
-                    cash.Instance.BillTypeId = general.BillTypeId;
-                    cash.Instance.AutoCode = general.AutoCode;
-                    cash.Show(general.BillTypeId == BillTypeConst.ReceiptCash || general.BillTypeId == BillTypeConst.ReceiptBank ? "Phiếu thu" : "Phiếu chi");
+                    Show<View_PhieuThu>("ShowBill", general.BillTypeId == BillTypeConst.ReceiptCash || general.BillTypeId == BillTypeConst.ReceiptBank ? "Phiếu thu" : "Phiếu chi", v => { v.BillTypeId = general.BillTypeId; v.AutoCode = general.AutoCode; });
                     return false;
                 case BillTypeConst.SalePoint:
-                    var retail = new Viewer<View_BanLe>("ShowBill", "ModalWindows") { ShowCommandBar = true, IsMaximum = true };
-                    retail.Instance.AutoCode = general.AutoCode;
-                    retail.Show("Hóa đơn bán lẻ");
+                    Show<View_BanLe>("ShowBill", "Hóa đơn bán lẻ", v => v.AutoCode = general.AutoCode);
                     return false;
                 case BillTypeConst.ImportAsset:
-                    var importAsset = new Viewer<View_PhieuNhapTaiSan>("ShowBill", "ModalWindows") { ShowCommandBar = true, IsMaximum = true };
-                    importAsset.Instance.iState = state;
-                    importAsset.Instance.AssetBillId = generalId;
-                    importAsset.Instance.EditMode = !isView;
-                    importAsset.Show("Nhập tài sản");
+                    Show<View_PhieuNhapTaiSan>("ShowBill", "Nhập tài sản", v => { v.iState = state; v.AssetBillId = generalId; v.EditMode = !isView; });
                     return false;
                 case BillTypeConst.ExportAsset:
-                    var exportAsset = new Viewer<View_PhieuXuatTaiSan>("ShowBill", "ModalWindows") { ShowCommandBar = true, IsMaximum = true };
-                    exportAsset.Instance.iState = state;
-                    exportAsset.Instance.AssetBillId = generalId;
-                    exportAsset.Instance.EditMode = !isView;
-                    exportAsset.Show("Xuất tài sản");
+                    Show<View_PhieuXuatTaiSan>("ShowBill", "Xuất tài sản", v => { v.iState = state; v.AssetBillId = generalId; v.EditMode = !isView; });
                     return false;
                 case BillTypeConst.AccountingBill:
-                    var account = new Viewer<View_PhieuKeToan>("ShowBill", "ModalWindows") { ShowCommandBar = true, IsMaximum = true };
-                    account.Instance.GeneralBrowseList = new List<GeneralBrowseItem> { new GeneralBrowseItem(generalId, general.CreatedById, SystemConfig.CenterId, general.AutoCode, general.Timestamp, general.CreateDate) };
-                    account.Show("Phiếu hạch toán");
+                    Show<View_PhieuKeToan>("ShowBill", "Phiếu hạch toán", v => v.GeneralBrowseList = new List<GeneralBrowseItem> { new GeneralBrowseItem(generalId, general.CreatedById, SystemConfig.CenterId, general.AutoCode, general.Timestamp, general.CreateDate) });
                     return false;
                 case BillTypeConst.ImportTool:
-                    var importTool = new Viewer<View_PhieuNhapCongCu>("ShowBill", "ModalWindows") { ShowCommandBar = true, IsMaximum = true };
-                    importTool.Instance.iState = state;
-                    importTool.Instance.AssetBillId = generalId;
-                    importTool.Instance.EditMode = !isView;
-                    importTool.Show("Nhập công cụ");
+                    Show<View_PhieuNhapCongCu>("ShowBill", "Nhập công cụ", v => { v.iState = state; v.AssetBillId = generalId; v.EditMode = !isView; });
                     return false;
                 case BillTypeConst.ExportTool:
-                    var exportTool = new Viewer<View_PhieuXuatCongCu>("ShowBill", "ModalWindows") { ShowCommandBar = true, IsMaximum = true };
-                    exportTool.Instance.iState = state;
-                    exportTool.Instance.AssetBillId = generalId;
-                    exportTool.Instance.EditMode = !isView;
-                    exportTool.Show("Xuất công cụ");
+                    Show<View_PhieuXuatCongCu>("ShowBill", "Xuất công cụ", v => { v.iState = state; v.AssetBillId = generalId; v.EditMode = !isView; });
                     return false;
             }
             return false;
@@ -113,24 +79,27 @@ namespace ObdaVel.Accounting.Client.Utility
             switch (billTypeId)
             {
                 case BillTypeConst.Store_Import:
-                    var import = new Viewer<View_WH01_XacNhanNhap>("ShowConfirmBill", "ModalWindows") { ShowCommandBar = true, IsMaximum = true };
-                    import.Instance.IdCurrent = generalId;
-                    import.Instance.IsView = isView;
-                    import.Show("Xác nhận nhập");
+                    Show<View_WH01_XacNhanNhap>("ShowConfirmBill", "Xác nhận nhập", v => { v.IdCurrent = generalId; v.IsView = isView; });
                     break;
                 case BillTypeConst.Store_Export:
-                    var export = new Viewer<View_WH02_XacNhanXuat>("ShowConfirmBill", "ModalWindows") { ShowCommandBar = true, IsMaximum = true };
-                    export.Instance.IdCurrent = generalId;
-                    export.Instance.IsView = isView;
-                    export.Show("Xác nhận xuất");
+                    Show<View_WH02_XacNhanXuat>("ShowConfirmBill", "Xác nhận xuất", v => { v.IdCurrent = generalId; v.IsView = isView; });
                     break;
                 case BillTypeConst.Store_Transfer:
-                    var transfer = new Viewer<View_WH03_XacNhanChuyen>("ShowConfirmBill", "ModalWindows") { ShowCommandBar = true, IsMaximum = true };
-                    transfer.Instance.IdCurrent = generalId;
-                    transfer.Instance.IsView = isView;
-                    transfer.Show("Xác nhận chuyển");
+                    Show<View_WH03_XacNhanChuyen>("ShowConfirmBill", "Xác nhận chuyển", v => { v.IdCurrent = generalId; v.IsView = isView; });
                     break;
             }
+        }
+
+        /// <summary>
+        /// Mở màn hình T trong cửa sổ modal phóng to có thanh lệnh, sau khi set đã đặt phiếu cần mở;
+        /// trả về màn hình khi cửa sổ đã đóng.
+        /// </summary>
+        private static T Show<T>(string smartPartId, string title, Action<T> set)
+        {
+            var viewer = new Viewer<T>(smartPartId, "ModalWindows") { ShowCommandBar = true, IsMaximum = true };
+            set(viewer.Instance);
+            viewer.Show(title);
+            return viewer.Instance;
         }
     }
 }
