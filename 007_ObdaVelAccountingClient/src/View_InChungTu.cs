@@ -71,14 +71,7 @@ namespace ObdaVel.Accounting.Client
             {
                 var ids = group.Select(c => c.Id).ToList();
                 foreach (var report in PrintBills(group.Key, ids))
-                {
-                    var viewer = new Viewer<View_ShowReport>("View_ShowReport", "ModalWindows");
-                    viewer.Instance.ReportSouce = report;
-                    viewer.IsMaximum = true;
-                    viewer.Show("In chứng từ");
-                    report.Close();
-                    report.Dispose();
-                }
+                    SmartPrint.ShowReport(report, "In chứng từ");
             }
             CommandReload.Run(null, null);
         }

@@ -1335,10 +1335,19 @@ namespace ObdaVel.Accounting.Client.Utility
             report.SetDataSource(data);
             for (int i = 0; i < names.Length; i++)
                 report.SetParameterValue(names[i], values[i]);
+            ShowReport(report, "In báo cáo");
+        }
+
+        /// <summary>
+        /// Hiện báo cáo đã sẵn dữ liệu trong View_ShowReport (cửa sổ modal phóng to) với tiêu đề
+        /// title; đóng báo cáo khi cửa sổ đóng.
+        /// </summary>
+        public static void ShowReport(ReportDocument report, string title)
+        {
             var viewer = new Viewer<View_ShowReport>("View_ShowReport", "ModalWindows");
             viewer.Instance.ReportSouce = report;
             viewer.IsMaximum = true;
-            viewer.Show("In báo cáo");
+            viewer.Show(title);
             report.Close();
             report.Dispose();
         }
