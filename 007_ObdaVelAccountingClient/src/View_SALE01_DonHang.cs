@@ -58,22 +58,22 @@ namespace ObdaVel.Accounting.Client
         }
 
         /// <summary>
-        /// Một dòng vật tư; giá lấy theo bảng giá của vật tư ở kho xuất khi chưa có giá.
+        /// Một dòng vật tư; mã, tên, đơn vị tính và quản lý tồn kho lấy theo danh mục vật tư (SharedData).
         /// </summary>
         private OrderDetailInfo NewLine(int productId, string code, string name, short? storeId, int quantity, decimal price, decimal? discountAmount)
         {
-            var info = View_SALE01_DonHangPresenter.GetProducts(storeId.GetValueOrDefault(), new List<int> { productId }).FirstOrDefault(c => c.ProductId == productId);
+            var info = SharedData.ProductList().FirstOrDefault(c => c.Id == productId);
             var line = new OrderDetailInfo
             {
                 ProductId = productId,
-                ProductCode = code ?? (info != null ? info.ProductCode : null),
-                ProductName = name ?? (info != null ? info.ProductName : null),
+                ProductCode = code ?? (info != null ? info.Code : null),
+                ProductName = name ?? (info != null ? info.Name : null),
                 UnitName = info != null ? info.UnitName : null,
                 IsStock = info == null || info.IsStock,
                 OutputStoreId = storeId,
-                MinPrice = info != null ? info.MinPrice.GetValueOrDefault() : 0,
+                MinPrice = 0,
                 Quantity = quantity,
-                Price = price != 0 || info == null ? price : info.Price.GetValueOrDefault(),
+                Price = price,
                 DiscountAmount = discountAmount
             };
             line.UpdateAmountItem();
