@@ -105,9 +105,7 @@ namespace ObdaVel.Accounting.Client
         {
             _presenter.OnViewReady();
             base.OnLoad(e);
-            cboStateId.Properties.DisplayMember = "Name";
-            cboStateId.Properties.ValueMember = "Id";
-            cboStateId.Properties.DataSource = Enumerable.Range(OrderState.VuaTao, OrderState.HoanThanh + 1).Select(c => new NameCodeInfo { Id = c, Name = OrderState.GetName(c) }).ToList();
+            SaleFilters.Fill(cboStateId, SharedData.OrderStateList());
             btnApprove.Visible = View_SALE02_DonHang_ListPresenter.ReviewState(QuyenXem, true).HasValue;
             btnReject.Visible = View_SALE02_DonHang_ListPresenter.ReviewState(QuyenXem, false).HasValue;
             btnExport.Visible = QuyenXem == 2;
