@@ -74,7 +74,7 @@ namespace ObdaVel.Accounting.Client
             base.OnLoad(e);
             dtpFromDate.Value = new DateTime(SystemConfig.WorkingDate.Year, SystemConfig.WorkingDate.Month, 1);
             dtpToDate.Value = SystemConfig.WorkingDate;
-            _presenter.GetDataConfig(IsAdmin || SystemConfig.IsAdmin).Run();
+            _presenter.GetDataConfig().Run();
         }
 
         void CommandReload_Click(object sender, CancelEventArgs e)

@@ -42,18 +42,18 @@ namespace ObdaVel.Accounting.Client
             CloseView();
         }
 
-        internal ActionItem GetDataConfig(bool IsAdmin)
+        /// <summary>
+        /// Danh sách tài khoản cho ô lọc; màn hình chỉ dùng danh sách này nên các danh sách khác
+        /// của giao diện được truyền null.
+        /// </summary>
+        internal ActionItem GetDataConfig()
         {
             return new ActionItem(View, () =>
             {
                 using (var db = ERPSystemHelper.CreateInstance())
                 {
                     var accountList = SharedData.AccountList(db);
-                    var contactList = SharedData.ContactList(db, IsAdmin);
-                    var employeeList = SharedData.EmployeeList(db);
-                    var bankAccounts = SharedData.BankAccount(db);
-                    var currencies = db.ERP_ForeignCurrencies.ToList();
-                    ActionItem.UIThreadCall(() => View.ShowDataConfig(accountList, contactList, employeeList, bankAccounts, currencies));
+                    ActionItem.UIThreadCall(() => View.ShowDataConfig(accountList, null, null, null, null));
                 }
             });
         }
