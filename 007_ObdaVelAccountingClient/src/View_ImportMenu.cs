@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Microsoft.Practices.CompositeUI.EventBroker;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Microsoft.Practices.ObjectBuilder;
 using ObdaVel.Infrastructure.Library;
@@ -47,22 +46,8 @@ namespace ObdaVel.Accounting.Client
             {
                 item.Enabled = PermissionHelper.Contants(CommandManagement.RootModule.GetPermission((string)item.Tag), Permission.View);
                 if (!item.Enabled) item.ForeColor = Color.Red;
-                item.Click += (s, a) => Fire((string)((Button)s).Tag);
+                item.Click += (s, a) => View_RetailMenu.Fire((string)((Button)s).Tag);
             }
-        }
-
-        /// <summary>
-        /// Quyền được kiểm lại khi bấm; chủ đề phát ở phạm vi toàn cục.
-        /// </summary>
-        private void Fire(string eventName)
-        {
-            if (PermissionHelper.Contants(CommandManagement.RootModule.GetPermission(eventName), Permission.View))
-            {
-                SystemConfig.AttachCommand(CommandManagement.RootModule.GetCommand(eventName));
-                CommandManagement.WorkItem.EventTopics[eventName].Fire(null, new EventArgs<string>(string.Empty), CommandManagement.WorkItem, PublicationScope.Global);
-            }
-            else
-                MessageHelper.ShowMessage("Bạn không đủ quyền truy cập");
         }
 
         protected override void Dispose(bool disposing)

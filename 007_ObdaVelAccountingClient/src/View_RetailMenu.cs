@@ -170,7 +170,7 @@ namespace ObdaVel.Accounting.Client
         /// name lets the topic and the permission key differ, as with "Acc.ImportTraLai" checked
         /// against "Acc.Import".
         /// </summary>
-        private void Fire(string EventName,string EventPermision="")
+        internal static void Fire(string EventName,string EventPermision="")
         {
             if (string.IsNullOrWhiteSpace(EventPermision))
                 EventPermision = EventName;
