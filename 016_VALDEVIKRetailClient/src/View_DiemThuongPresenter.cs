@@ -43,7 +43,8 @@ namespace VALDEVIK.Retail.Client
                     var prices = db.SO_Prices.Where(c => c.CenterId == SystemConfig.CenterId && c.IsUsing && !c.IsDistribution
                         && c.FromDate.Date <= day && (!c.ToDate.HasValue || c.ToDate.Value.Date >= day)
                         && !c.ContactId.HasValue && (!c.ContactGroupId.HasValue || c.ContactGroupId == 0)).ToList();
-                    var products = (from c in db.ERP_Products where c.Shared_Product.Inactive == false select new AnalysPriceInfo
+                    // Vật tư đang dùng, theo thứ tự đọc từ cơ sở dữ liệu, lấy từ bộ nhớ đệm dùng chung.
+                    var products = SharedData.ERP_ProductList().Select(c => new AnalysPriceInfo
                     {
                         ProductId = c.Id,
                         ProductCode = c.Shared_Product.Code,
@@ -66,12 +67,12 @@ namespace VALDEVIK.Retail.Client
         {
             var details = prices.Where(c => !c.BranhApplyId.HasValue || c.BranhApplyId == branchId)
                 .OrderByDescending(c => c.BranhApplyId.HasValue).ThenByDescending(c => c.FromDate)
-                .SelectMany(c => c.SO_PriceDetails).ToList();
+                .SelectMany(c => c.SO_PriceDetails).GroupBy(c => c.ProductId).ToDictionary(g => g.Key, g => g.First());
             var result = new List<AnalysPriceInfo>();
             foreach (var pro in products)
             {
-                var d = details.FirstOrDefault(c => c.ProductId == pro.ProductId);
-                if (d == null) continue;
+                SO_PriceDetail d;
+                if (!details.TryGetValue(pro.ProductId, out d)) continue;
                 pro.Id = d.Id;
                 pro.PriceId = d.PriceId;
                 pro.Price = d.Price;

@@ -122,10 +122,11 @@ namespace VALDEVIK.Retail.Client
         /// </summary>
         internal static List<AnalysPriceInfo> Merge(List<AnalysPriceInfo> products, List<AnalysPriceInfo> lines)
         {
+            var byProduct = lines.GroupBy(c => c.ProductId).ToDictionary(g => g.Key, g => g.First());
             foreach (var pro in products)
             {
-                var line = lines.FirstOrDefault(c => c.ProductId == pro.ProductId);
-                if (line == null) continue;
+                AnalysPriceInfo line;
+                if (!byProduct.TryGetValue(pro.ProductId, out line)) continue;
                 pro.Id = line.Id;
                 pro.PriceId = line.PriceId;
                 pro.Price = line.Price;
@@ -137,7 +138,8 @@ namespace VALDEVIK.Retail.Client
                 pro.RewardStock = line.RewardStock;
                 pro.RewardManager = line.RewardManager;
             }
-            return products.Concat(lines.Where(c => !products.Any(p => p.ProductId == c.ProductId))).ToList();
+            var listed = new HashSet<int>(products.Select(p => p.ProductId));
+            return products.Concat(lines.Where(c => !listed.Contains(c.ProductId))).ToList();
         }
 
         #region IView_LamGia Members
