@@ -44,7 +44,7 @@ namespace ObdaVel.IndexManager.Client
         {
             _presenter.OnViewReady();
             base.OnLoad(e);
-            List<Shared_Contact> contacts = _presenter.GetContacts();
+            List<Shared_Contact> contacts = SharedData.ContactList(null, SystemConfig.IsAdmin);
             contacts.Insert(0, new Shared_Contact { Id = 0, Name = "" });
             cboContactId.DisplayMember = "Name";
             cboContactId.ValueMember = "Id";

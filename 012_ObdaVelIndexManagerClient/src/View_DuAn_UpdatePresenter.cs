@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Data.Linq;
 using System.Linq;
 using System.Transactions;
@@ -19,14 +18,6 @@ namespace ObdaVel.IndexManager.Client
         public override void OnCloseView()
         {
             base.CloseView();
-        }
-
-        /// <summary>
-        /// Khách hàng của dự án chọn trong danh sách đối tượng dùng chung.
-        /// </summary>
-        internal List<Shared_Contact> GetContacts()
-        {
-            return SharedData.ContactList(null, SystemConfig.IsAdmin);
         }
 
         internal ActionItem ShowObject(int ID)

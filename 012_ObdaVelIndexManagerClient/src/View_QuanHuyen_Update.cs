@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Linq;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Microsoft.Practices.ObjectBuilder;
 using ObdaVel.Accounting.Shared;
@@ -43,7 +44,7 @@ namespace ObdaVel.IndexManager.Client
             base.OnLoad(e);
             cboProvinceId.DisplayMember = "Name";
             cboProvinceId.ValueMember = "Id";
-            cboProvinceId.DataSource = _presenter.GetProvinces();
+            cboProvinceId.DataSource = SharedData.ProvinceList().OrderBy(c => c.Name).ToList();
             if (Id > 0) _presenter.ShowObject(Id).Run();
         }
 

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.Transactions;
 using ObdaVel.Infrastructure.Interface;
@@ -18,17 +17,6 @@ namespace ObdaVel.IndexManager.Client
         public override void OnCloseView()
         {
             base.CloseView();
-        }
-
-        /// <summary>
-        /// Danh sách tỉnh - thành phố cho ô chọn của màn hình.
-        /// </summary>
-        internal List<Shared_Province> GetProvinces()
-        {
-            using (ERPSystemDataContext db = ERPSystemHelper.CreateInstance())
-            {
-                return db.Shared_Provinces.Where(c => c.Inactive != true).OrderBy(c => c.Name).ToList();
-            }
         }
 
         internal ActionItem ShowObject(int ID)
