@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Transactions;
 using ObdaVel.Infrastructure.Interface;
 using ObdaVel.Infrastructure.Library;
 using ObdaVel.Accounting.Shared;
@@ -38,12 +37,8 @@ namespace ObdaVel.IndexManager.Client
         /// </summary>
         internal static string CheckSaleTypes(List<ERP_SaleType> list)
         {
-            if (list.Any(c => string.IsNullOrWhiteSpace(c.Code) || string.IsNullOrWhiteSpace(c.Name)))
-                return "Mã và tên loại doanh thu không được để trống";
-            var duplicate = list.GroupBy(c => c.Code.Trim().ToUpper()).FirstOrDefault(g => g.Count() > 1);
-            if (duplicate != null)
-                return "Mã loại doanh thu " + duplicate.First().Code.Trim() + " bị trùng";
-            return null;
+            return GridListHelper.CheckList(list, c => string.IsNullOrWhiteSpace(c.Code) || string.IsNullOrWhiteSpace(c.Name),
+                "Mã và tên loại doanh thu không được để trống", c => c.Code, "Mã loại doanh thu {0} bị trùng");
         }
 
         /// <summary>
@@ -55,28 +50,12 @@ namespace ObdaVel.IndexManager.Client
             {
                 string error = CheckSaleTypes(list);
                 if (error != null) throw new Exception(error);
-                using (var scope = new TransactionScope())
+                GridListHelper.SaveList(list, db => db.ERP_SaleTypes, c => c.Id, (item, row) =>
                 {
-                    using (var db = ERPSystemHelper.CreateInstance())
-                    {
-                        var dbData = db.ERP_SaleTypes.ToList();
-                        foreach (var item in list)
-                        {
-                            var modified = dbData.FirstOrDefault(c => c.Id == item.Id && item.Id > 0);
-                            if (modified == null)
-                            {
-                                db.ERP_SaleTypes.InsertOnSubmit(new ERP_SaleType { Code = item.Code.Trim(), Name = item.Name.Trim(), Inactive = item.Inactive });
-                                continue;
-                            }
-                            modified.Code = item.Code.Trim();
-                            modified.Name = item.Name.Trim();
-                            modified.Inactive = item.Inactive;
-                        }
-                        db.ERP_SaleTypes.DeleteAllOnSubmit(dbData.Where(c => !list.Any(s => s.Id == c.Id)).ToList());
-                        db.SubmitChanges();
-                    }
-                    scope.Complete();
-                }
+                    row.Code = item.Code.Trim();
+                    row.Name = item.Name.Trim();
+                    row.Inactive = item.Inactive;
+                });
                 ActionItem.UIThreadCall(() => View.ShowSave());
             }).Run();
         }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Transactions;
 using ObdaVel.Infrastructure.Interface;
 using ObdaVel.Infrastructure.Library;
 using ObdaVel.Accounting.Shared;
@@ -38,12 +37,8 @@ namespace ObdaVel.IndexManager.Client
         /// </summary>
         internal static string CheckBanks(List<Acc_Bank> editingList)
         {
-            if (editingList.Any(c => string.IsNullOrWhiteSpace(c.BankName)))
-                return "Tên ngân hàng không được để trống";
-            var duplicate = editingList.GroupBy(c => c.BankName.Trim().ToUpper()).FirstOrDefault(g => g.Count() > 1);
-            if (duplicate != null)
-                return "Ngân hàng " + duplicate.First().BankName.Trim() + " bị trùng";
-            return null;
+            return GridListHelper.CheckList(editingList, c => string.IsNullOrWhiteSpace(c.BankName),
+                "Tên ngân hàng không được để trống", c => c.BankName, "Ngân hàng {0} bị trùng");
         }
 
         /// <summary>
@@ -62,28 +57,12 @@ namespace ObdaVel.IndexManager.Client
             {
                 try
                 {
-                    using (var scope = new TransactionScope())
+                    GridListHelper.SaveList(editingList, db => db.Acc_Banks, c => c.Id, (item, row) =>
                     {
-                        using (var db = ERPSystemHelper.CreateInstance())
-                        {
-                            var dbData = db.Acc_Banks.ToList();
-                            foreach (var item in editingList)
-                            {
-                                var modified = dbData.FirstOrDefault(c => c.Id == item.Id && item.Id > 0);
-                                if (modified == null)
-                                {
-                                    db.Acc_Banks.InsertOnSubmit(new Acc_Bank { BankName = item.BankName.Trim(), BankAddress = item.BankAddress, Inactive = item.Inactive });
-                                    continue;
-                                }
-                                modified.BankName = item.BankName.Trim();
-                                modified.BankAddress = item.BankAddress;
-                                modified.Inactive = item.Inactive;
-                            }
-                            db.Acc_Banks.DeleteAllOnSubmit(dbData.Where(c => !editingList.Any(s => s.Id == c.Id)).ToList());
-                            db.SubmitChanges();
-                        }
-                        scope.Complete();
-                    }
+                        row.BankName = item.BankName.Trim();
+                        row.BankAddress = item.BankAddress;
+                        row.Inactive = item.Inactive;
+                    });
                     ActionItem.UIThreadCall(() => View.ShowSave(null));
                 }
                 catch (Exception ex)

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Transactions;
 using ObdaVel.Infrastructure.Interface;
 using ObdaVel.Infrastructure.Library;
 using ObdaVel.Accounting.Shared;
@@ -37,12 +36,8 @@ namespace ObdaVel.IndexManager.Client
         /// </summary>
         internal static string CheckGroups(List<SO_ContractGroup> list)
         {
-            if (list.Any(c => string.IsNullOrWhiteSpace(c.Name)))
-                return "Tên nhóm hợp đồng không được để trống";
-            var duplicate = list.GroupBy(c => c.Name.Trim().ToUpper()).FirstOrDefault(g => g.Count() > 1);
-            if (duplicate != null)
-                return "Nhóm hợp đồng " + duplicate.First().Name.Trim() + " bị trùng";
-            return null;
+            return GridListHelper.CheckList(list, c => string.IsNullOrWhiteSpace(c.Name),
+                "Tên nhóm hợp đồng không được để trống", c => c.Name, "Nhóm hợp đồng {0} bị trùng");
         }
 
         /// <summary>
@@ -53,22 +48,7 @@ namespace ObdaVel.IndexManager.Client
         {
             new ActionItem(View, () =>
             {
-                using (var scope = new TransactionScope())
-                {
-                    using (var db = ERPSystemHelper.CreateInstance())
-                    {
-                        var dbData = db.SO_ContractGroups.ToList();
-                        foreach (var item in list)
-                        {
-                            var modified = dbData.FirstOrDefault(c => c.Id == item.Id && item.Id > 0);
-                            if (modified == null) db.SO_ContractGroups.InsertOnSubmit(new SO_ContractGroup { Name = item.Name.Trim() });
-                            else modified.Name = item.Name.Trim();
-                        }
-                        db.SO_ContractGroups.DeleteAllOnSubmit(dbData.Where(c => !list.Any(s => s.Id == c.Id)).ToList());
-                        db.SubmitChanges();
-                    }
-                    scope.Complete();
-                }
+                GridListHelper.SaveList(list, db => db.SO_ContractGroups, c => c.Id, (item, row) => row.Name = item.Name.Trim());
                 ActionItem.UIThreadCall(() => View.ShowSave());
             }).Run();
         }
