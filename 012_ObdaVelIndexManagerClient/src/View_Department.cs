@@ -52,10 +52,17 @@ namespace ObdaVel.IndexManager.Client
 
         void OpenUpdate(DepartmentInfo row)
         {
-            if (row == null) return;
+            if (row != null) OpenUpdate((int)row.Id);
+        }
+
+        /// <summary>
+        /// Mở màn hình cập nhật; id bằng 0 là thêm mới.
+        /// </summary>
+        void OpenUpdate(int id)
+        {
             Viewer<View_Department_Update> form = new Viewer<View_Department_Update>("View_Department_Update", "ModalWindows");
             form.ShowCommandBar = true;
-            form.Instance.Id = (int)row.Id;
+            form.Instance.Id = id;
             form.Instance.EditMode = true;
             form.Show("Cập nhật phòng ban");
             if (form.Instance.isUpdated) RefreshGrid();
@@ -64,12 +71,7 @@ namespace ObdaVel.IndexManager.Client
         void CommandInsert_Click(object sender, CancelEventArgs e)
         {
             e.Cancel = true;
-            Viewer<View_Department_Update> form = new Viewer<View_Department_Update>("View_Department_Update", "ModalWindows");
-            form.ShowCommandBar = true;
-            form.Instance.Id = 0;
-            form.Instance.EditMode = true;
-            form.Show("Cập nhật phòng ban");
-            if (form.Instance.isUpdated) RefreshGrid();
+            OpenUpdate(0);
         }
 
         void CommandUpdate_Click(object sender, CancelEventArgs e)
