@@ -20,7 +20,6 @@ namespace ObdaVel.BriroRix.Client
             dradelixGridView1.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(dradelixGridViewProduct_CellValueChanged);
             dradelixGridView1.InvalidValueException += new DevExpress.XtraEditors.Controls.InvalidValueExceptionEventHandler(dradelixGridViewProduct_InvalidValueException);
             dradelixGridView1.InvalidRowException += new DevExpress.XtraGrid.Views.Base.InvalidRowExceptionEventHandler(dradelixGridViewProduct_InvalidRowException);
-            dradelixGridView1.ValidateRow += new DevExpress.XtraGrid.Views.Base.ValidateRowEventHandler(dradelixGridViewProduct_ValidateRow);
             dradelixGridView1.ValidatingEditor += new DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventHandler(dradelixGridViewProduct_ValidatingEditor);
 
             //Nút "COMMANDLINE_CANCEL" sẽ load lại dữ liệu từ database.
@@ -40,6 +39,9 @@ namespace ObdaVel.BriroRix.Client
             dradelixGridView1.OptionsBehavior.Editable = EditMode;
         }
 
+        /// <summary>
+        /// Để trống có chủ ý: thanh lệnh chỉ bật nút Sửa khi lệnh có xử lý, rồi tự chuyển sang chế độ sửa.
+        /// </summary>
         private void CommandUpdate_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
         }
@@ -47,7 +49,6 @@ namespace ObdaVel.BriroRix.Client
         private void CommandSave_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             //Kiểm tra giá trị được nhập hoặc chọn trước khi lưu.
-            bdlSource = dradelixGridControl1.DataSource as System.ComponentModel.BindingList<BindingBySourceInfo>;
             foreach (var item in bdlSource)
             {
                 if (String.IsNullOrWhiteSpace(item.Code) || String.IsNullOrWhiteSpace(item.Name))
@@ -93,14 +94,6 @@ namespace ObdaVel.BriroRix.Client
                         e.Valid = false;
                     }
                 }
-            }
-        }
-
-        private void dradelixGridViewProduct_ValidateRow(object sender, DevExpress.XtraGrid.Views.Base.ValidateRowEventArgs e)
-        {
-            var item = e.Row as BindingBySourceInfo;
-            if (item != null)
-            {
             }
         }
 
