@@ -116,21 +116,11 @@ namespace ObdaVel.BriroRix.Client
                             throw new Exception("Phiếu đã bị thay đổi");
                         if (service.ReturnById.HasValue || service.LastStateId == (int)BillState.ReformRTOut)
                             throw new Exception("Phiếu này đã được trả");
-                        service.ReturnById = SystemConfig.UserLoginId;
-                        service.ReturnDate = DateTime.Now;
-                        service.LastStateId = (int)BillState.ReformRTOut;
-                        service.LastStateDate = DateTime.Now;
+                        View_PhieuSuaDichVuPresenter.TraMay(service);
                         service.AmountWhenDone = sotien;
                         service.LastUpdateName = SystemConfig.UserName;
                         service.LastUpdateDate = DateTime.Now;
-                        db.Care_ServiceLogs.InsertOnSubmit(new Care_ServiceLog
-                        {
-                            ServiceId = service.Id,
-                            ActionDate = DateTime.Now,
-                            UserName = SystemConfig.UserName,
-                            Description = "Trả máy",
-                            ActionCode = ""
-                        });
+                        View_PhieuSuaDichVuPresenter.GhiNhatKy(db, service.Id, "Trả máy");
                         db.SubmitChanges();
                     }
                     tran.Complete();

@@ -75,6 +75,32 @@ namespace ObdaVel.BriroRix.Client
         }
 
         /// <summary>
+        /// Bước trả máy cho khách: người và ngày trả, trạng thái ReformRTOut và ngày chuyển trạng thái.
+        /// </summary>
+        internal static void TraMay(Care_Service service)
+        {
+            service.ReturnById = SystemConfig.UserLoginId;
+            service.ReturnDate = DateTime.Now;
+            service.LastStateId = (int)BillState.ReformRTOut;
+            service.LastStateDate = DateTime.Now;
+        }
+
+        /// <summary>
+        /// Một dòng nhật ký của phiếu do người đang đăng nhập ghi lúc này.
+        /// </summary>
+        internal static void GhiNhatKy(ERPSystemDataContext db, int serviceId, string description)
+        {
+            db.Care_ServiceLogs.InsertOnSubmit(new Care_ServiceLog
+            {
+                ServiceId = serviceId,
+                ActionDate = DateTime.Now,
+                UserName = SystemConfig.UserName,
+                Description = description,
+                ActionCode = ""
+            });
+        }
+
+        /// <summary>
         /// Nạp phiếu (chưa xóa); phiếu không còn thì view nhận null.
         /// </summary>
         internal ActionItem get_object(int serviceId)
@@ -184,8 +210,7 @@ namespace ObdaVel.BriroRix.Client
                                 service.LastStateDate = DateTime.Now;
                                 if (new_careservice.LastStateId == (int)BillState.ReformRTOut)
                                 {
-                                    service.ReturnById = SystemConfig.UserLoginId;
-                                    service.ReturnDate = DateTime.Now;
+                                    TraMay(service);
                                     action = "Trả máy";
                                 }
                                 else
@@ -209,14 +234,7 @@ namespace ObdaVel.BriroRix.Client
                             var solutionsKept = db.Care_ServiceSolutions.Where(c => c.ServiceId == service.Id).Select(c => c.SolutionId).ToList();
                             db.Care_ServiceSolutions.InsertAllOnSubmit(solutionIds.Where(c => !solutionsKept.Contains(c)).Select(c => new Care_ServiceSolution { ServiceId = service.Id, SolutionId = c }));
 
-                            db.Care_ServiceLogs.InsertOnSubmit(new Care_ServiceLog
-                            {
-                                ServiceId = service.Id,
-                                ActionDate = DateTime.Now,
-                                UserName = SystemConfig.UserName,
-                                Description = action + Utility.ActionDescription(array),
-                                ActionCode = ""
-                            });
+                            GhiNhatKy(db, service.Id, action + Utility.ActionDescription(array));
                             db.SubmitChanges();
                         }
                         tran.Complete();
