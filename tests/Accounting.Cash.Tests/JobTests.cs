@@ -94,7 +94,6 @@ namespace Accounting.Cash.Tests
         [InlineData("Acc.DueDebtDetail", "Chi tiết công nợ đến hạn", typeof(View_CongNoDenHan))]
         [InlineData("Acc.DebtAge", "Tuổi nợ", typeof(View_TuoiNo))]
         [InlineData("Acc.ketoan_BangKeQuaHan", "Bảng kê quá hạn", typeof(View_BangKeQuaHan))]
-        [InlineData("Acc.DebtCompare", "Đối chiếu công nợ", typeof(View_BienBanDoiChieuCongNo))]
         public void A_debt_age_topic_opens_its_report(string topic, string title, Type viewType)
         {
             Assert.IsType(viewType, _module.Fire(topic, title));

@@ -71,7 +71,7 @@ namespace Accounting.Cash.Tests
         [Fact]
         public void The_debt_reconciliation_prints_its_rows()
         {
-            var view = (View_BienBanDoiChieuCongNo)_module.Fire("Acc.DebtCompare", "Đối chiếu công nợ");
+            var view = Assert.IsType<View_BienBanDoiChieuCongNo>(_module.Fire("Acc.DebtCompare", "Đối chiếu công nợ"));
             var rows = new List<DebtDetailItem> { new DebtDetailItem { GeneralId = 3, ContactId = 9, Debit = 500000 } };
             view.ShowData(rows);
             SystemConfig.CompanyName = "Công ty A";

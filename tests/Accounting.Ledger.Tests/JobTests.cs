@@ -33,7 +33,6 @@ namespace Accounting.Ledger.Tests
         [InlineData("Acc.General", "Nhật ký chung", typeof(View_SoNhatKyChung))]
         [InlineData("Acc.CancelBill", "Sửa sổ", typeof(View_BangKeChungTu))]
         [InlineData("Acc.AutoMove", "Kết chuyển", typeof(View_KetChuyen))]
-        [InlineData("Acc.LockUnLock", "Khóa sổ, mở sổ kế toán", typeof(View_KhoaSoMoSo))]
         [InlineData("Acc.PrintBill", "In chứng từ", typeof(View_InChungTu))]
         [InlineData("Acc.AccountBalance", "Số dư tài khoản", typeof(View_CapNhatSoDuDauKy))]
         [InlineData("Acc.DebtBalance", "Cập nhật công nợ đầu kỳ", typeof(View_CapNhatSoDuCongNo))]

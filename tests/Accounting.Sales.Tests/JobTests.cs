@@ -34,7 +34,6 @@ namespace Accounting.Sales.Tests
         [InlineData("SO.OrderListByproduct", "Chi tiết đơn hàng", "View_SALE02_DonHang_List", "QuyenXem=0;IsGroupOrderId=False")]
         [InlineData("Acc.Report.TonKhoBanHang", "Tồn kho bán hàng", "View_TonKhoBanHang", "")]
         [InlineData("SalePoint.DanhSachBanLe", "Danh sách bán lẻ", "View_DSBanLe", "")]
-        [InlineData("SalePont.Sale_BangGiaSim", "Bảng giá IMEI", "View_BangGiaSim", "")]
         [InlineData("ketoan_BangKeSIMKichHoat", "Báo cáo SIM kích hoạt", "View_BCGuiBan", "")]
         [InlineData("Retail.ReportSaleGeneral", "Tổng hợp bán hàng", "View_SALE04_BaoCaoTongHopBanHang", "")]
         [InlineData("Acc.ReportSaleDetail", "Chi tiết bán hàng", "View_SALE05_BaoCaoChiTietBanHang", "")]

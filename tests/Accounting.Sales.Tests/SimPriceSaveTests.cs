@@ -103,7 +103,7 @@ namespace Accounting.Sales.Tests
         [Fact]
         public void Saving_the_imei_price_list_writes_every_price_on_the_grid_with_its_edit()
         {
-            var view = (View_BangGiaSim)_module.Fire("SalePont.Sale_BangGiaSim", "Bảng giá IMEI");
+            var view = Assert.IsType<View_BangGiaSim>(_module.Fire("SalePont.Sale_BangGiaSim", "Bảng giá IMEI"));
             var presenter = Shell.Field<View_BangGiaSimPresenter>(view, "_presenter");
             var saved = new SavedView();
             presenter.View = saved;
