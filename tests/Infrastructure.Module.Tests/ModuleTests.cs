@@ -29,18 +29,13 @@ namespace Infrastructure.Module.Tests
         }
 
         [Theory]
-        [InlineData("Sytem.UserNew", typeof(View_StafffList), "Nhân viên", false)]
-        [InlineData("Sytem.UserGroup", typeof(View_TaoNhomTaiKhoan), "Nhóm quyền", false)]
         [InlineData("Sytem.SubBranch", typeof(View_CuaHangChiNhanh), "Hệ thống Cửa hàng", false)]
         [InlineData("Sytem.User", typeof(View_DSNhanVien), "Hồ sơ nhân sự", false)]
-        [InlineData("Sytem.Config", typeof(View_Configuration), "Cấu hình hệ thống", false)]
         [InlineData("Sytem.ConfigPrivate", typeof(View_Configuration), "Cấu hình hệ thống", false)]
         [InlineData("sytem_CauHinhBaoCao", typeof(View_ReportConfig), "Biểu mẫu báo cáo", false)]
         [InlineData("Sytem.Session", typeof(View_AiDangDangNhap), "Ai có truy cập", false)]
         [InlineData("Sytem.SessionDetail", typeof(View_ChiTietTruyCap), "Theo dõi truy cập", false)]
         [InlineData("Sytem.Access", typeof(View_KhoiTaoQuyen), "Đồng bộ chức năng", false)]
-        [InlineData("Sytem.Translate", typeof(View_DichThuat), "Dịch thuật", false)]
-        [InlineData("View_ThongTinCaNhan", typeof(View_ThongTinCaNhan), "Thông tin cá nhân", false)]
         [InlineData("Sytem.CreateUserMenu", typeof(View_MenuCaNhan), "Tạo menu cá nhân", false)]
         [InlineData("Sytem.CreateStartupView ", typeof(View_KhoiTaoStartup), "Khởi tạo màn hình chào", false)]
         [InlineData("Sytem.Shortcut", typeof(View_PhimTat), "Phím tắt", true)]

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using Microsoft.Practices.CompositeUI.EventBroker;
 using ObdaVel;
 using ObdaVel.Infrastructure.Interface;
 using ObdaVel.Infrastructure.Library;
@@ -27,17 +26,6 @@ namespace Infrastructure.Module.Tests
         public SystemScreenTests(ModuleFixture shell)
         {
             _shell = shell;
-        }
-
-        T Fire<T>(string topic)
-        {
-            _shell.Root.EventTopics[topic].Fire(null, EventArgs.Empty, null, PublicationScope.Global);
-            return (T)_shell.Root.Workspaces["TabWorkspace"].ActiveSmartPart;
-        }
-
-        object Modal
-        {
-            get { return _shell.Root.Workspaces["ModalWindows"].ActiveSmartPart; }
         }
 
         /// <summary>
@@ -66,12 +54,12 @@ namespace Infrastructure.Module.Tests
         [Fact]
         public void The_staff_list_opens_the_account_of_the_selected_employee_and_its_save_reaches_the_presenter()
         {
-            var list = Fire<View_StafffList>("Sytem.UserNew");
+            var list = Assert.IsType<View_StafffList>(_shell.Fire("Sytem.UserNew", "Nhân viên"));
             list.Show_Search(new List<EmployeeFullInfo> { new EmployeeFullInfo { Id = 7, Fullname = "Trần Văn Bảy" } });
 
             list.CommandInsert.Run();
 
-            var editor = Assert.IsType<View_ThongTinTaiKhoan>(Modal);
+            var editor = Assert.IsType<View_ThongTinTaiKhoan>(_shell.Modal.ActiveSmartPart);
             Assert.Equal(7, editor.EmployeeId);
             editor.Show_Data(new ERP_Employee { Id = 7, Shared_Person = new Shared_Person { Id = 7, FullName = "Trần Văn Bảy" } }, Rights(), Rights(), new List<SessionItem>());
             Shell.Field<TextBox>(editor, "textBox_UserName").Text = "bay";
@@ -82,15 +70,15 @@ namespace Infrastructure.Module.Tests
         [Fact]
         public void The_group_list_opens_a_new_or_the_selected_group_and_its_save_reaches_the_presenter()
         {
-            var list = Fire<View_TaoNhomTaiKhoan>("Sytem.UserGroup");
+            var list = Assert.IsType<View_TaoNhomTaiKhoan>(_shell.Fire("Sytem.UserGroup", "Nhóm quyền"));
             var group = new ERP_UserGroup { Id = 3, Name = "Kế toán" };
             list.Show_UserGroup(new List<ERP_UserGroup> { group });
 
             list.CommandInsert.Run();
-            Assert.Null(Assert.IsType<View_CapNhatNhomTaiKhoan>(Modal).UserGroup);
+            Assert.Null(Assert.IsType<View_CapNhatNhomTaiKhoan>(_shell.Modal.ActiveSmartPart).UserGroup);
             list.CommandUpdate.Run();
 
-            var editor = Assert.IsType<View_CapNhatNhomTaiKhoan>(Modal);
+            var editor = Assert.IsType<View_CapNhatNhomTaiKhoan>(_shell.Modal.ActiveSmartPart);
             Assert.Same(group, editor.UserGroup);
             var employees = new List<UserInGroupSelectItem> { new UserInGroupSelectItem { UserId = 7, UserName = "bay" }, new UserInGroupSelectItem { UserId = 8, UserName = "tam" } };
             editor.Show_Config(new List<ERP_Center> { new ERP_Center { Name = "" } }, new List<DepartmentInfo> { new DepartmentInfo { Name = "" } }, employees);
@@ -102,7 +90,7 @@ namespace Infrastructure.Module.Tests
         [Fact]
         public void Personal_information_selects_the_employees_department_and_saves_the_one_picked()
         {
-            var view = Fire<View_ThongTinCaNhan>("View_ThongTinCaNhan");
+            var view = Assert.IsType<View_ThongTinCaNhan>(_shell.Fire("View_ThongTinCaNhan", "Thông tin cá nhân"));
             view.BindingContext = new BindingContext();
             var employee = new ERP_Employee { Id = 7, DepartmentId = 3, Shared_Person = new Shared_Person { Id = 7 } };
             view.Show_Data(employee, null, new List<DepartmentInfo> { new DepartmentInfo { Id = 2, Name = "Kế toán" }, new DepartmentInfo { Id = 3, Name = "Kinh doanh" } },
@@ -119,7 +107,7 @@ namespace Infrastructure.Module.Tests
         [Fact]
         public void The_translation_dictionary_loads_each_language_under_the_translators_code()
         {
-            var view = Fire<View_DichThuat>("Sytem.Translate");
+            var view = Assert.IsType<View_DichThuat>(_shell.Fire("Sytem.Translate", "Dịch thuật"));
             var combo = Shell.Field<ComboBox>(view, "comboBox_Taget");
             Assert.Equal(new[] { "en", "zh-CN", "ko", "id", "la", "ja", "fr" }, combo.Items.Cast<Language>().Select(c => c.Code));
 
@@ -131,7 +119,7 @@ namespace Infrastructure.Module.Tests
         [Fact]
         public void The_setting_editor_of_the_configuration_screen_takes_the_typed_value_on_enter()
         {
-            var list = Fire<View_Configuration>("Sytem.Config");
+            var list = Assert.IsType<View_Configuration>(_shell.Fire("Sytem.Config", "Cấu hình hệ thống"));
             var item = new ConfigurationItem { Module = "Hệ thống", Name = "SoNgay", Value = "30", AllowUserEdit = true, UserId = SystemConfig.UserLoginId };
             list.Show_Data(new List<ConfigurationItem> { item });
             var grid = Shell.Field<C1.Win.C1FlexGrid.C1FlexGrid>(list, "grid_Main");
@@ -139,12 +127,12 @@ namespace Infrastructure.Module.Tests
 
             list.CommandUpdate.Run();
 
-            var editor = Assert.IsType<View_UpdateConfiguration>(Modal);
+            var editor = Assert.IsType<View_UpdateConfiguration>(_shell.Modal.ActiveSmartPart);
             var value = Shell.Field<TextBox>(editor, "textBox_Value");
             value.Text = "45";
             typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(value, new object[] { new KeyEventArgs(Keys.Enter) });
             Assert.Equal("45", editor.Value);
-            Assert.DoesNotContain(editor, _shell.Root.Workspaces["ModalWindows"].SmartParts);
+            Assert.DoesNotContain(editor, _shell.Modal.SmartParts);
         }
     }
 }
