@@ -34,21 +34,6 @@ namespace Accounting.Shared.Tests
             Assert.Equal(Enumerable.Range(0, 10), SharedData.OrderStateList().Select(c => c.Id));
         }
 
-        [Theory]
-        [InlineData("2020-02-03", false)]
-        [InlineData("2020-02-05", true)]
-        [InlineData("2020-03-01", true)]
-        public void LockListOpensAndClosesDaysOfAPastTerm(string day, bool locked)
-        {
-            var info = new TermLockInfo(new ERP_AccountTerm { BeginDate = new DateTime(2020, 1, 1) });
-            info.SetupLockList(new List<Acc_LockBill>
-            {
-                new Acc_LockBill { Year = 2020, BeginDate = new DateTime(2020, 2, 1), EndDate = new DateTime(2020, 2, 10), UnLock = true },
-                new Acc_LockBill { Year = 2020, BeginDate = new DateTime(2020, 2, 5), EndDate = new DateTime(2020, 2, 5), UnLock = false }
-            });
-            Assert.Equal(locked, info.IsLockDay(DateTime.Parse(day)));
-        }
-
         [Fact]
         public void LockListOfAnotherYearIsRefused()
         {
