@@ -40,8 +40,8 @@ namespace Accounting.Assets.Tests
 
             Assert.IsType(viewType, view);
             Assert.True(((IXSATORUserControl)view).EditMode);
-            Assert.Equal(0, viewType.GetField("AssetBillId").GetValue(view));
-            Assert.Equal(BillState.AddNew, viewType.GetField("iState").GetValue(view));
+            Assert.Equal(0, ModuleFixture.Member(view, "AssetBillId"));
+            Assert.Equal(BillState.AddNew, ModuleFixture.Member(view, "iState"));
         }
 
         /// <summary>

@@ -12,7 +12,7 @@ namespace Accounting.Client.Tests
     {
         static void Click(BrowseControl control, string button)
         {
-            var b = (Button)typeof(BrowseControl).GetField(button, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(control);
+            var b = Shell.Field<Button>(control, button);
             if (b.Enabled) typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(b, new object[] { EventArgs.Empty });
         }
 

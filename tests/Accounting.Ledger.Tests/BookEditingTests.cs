@@ -70,7 +70,7 @@ namespace Accounting.Ledger.Tests
             if (view is View_PhieuKeToan account)
                 Assert.Equal("21 CT21", string.Join("|", account.GeneralBrowseList.Select(c => c.GeneralId + " " + c.AutoCode)));
             else
-                Assert.Equal("21 Edit", viewType.GetField("AssetBillId").GetValue(view) + " " + viewType.GetField("iState").GetValue(view));
+                Assert.Equal("21 Edit", ModuleFixture.Member(view, "AssetBillId") + " " + ModuleFixture.Member(view, "iState"));
         }
     }
 

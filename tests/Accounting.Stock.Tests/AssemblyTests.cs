@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.CustomEditors;
+using DevExpress.XtraGrid;
 using ObdaVel.Accounting.Client;
 using ObdaVel.Accounting.Client.Entities;
 using Xunit;
@@ -30,13 +31,13 @@ namespace Accounting.Stock.Tests
             {
                 view.ShowProductElements(elements);
                 Shell.Field<ProductEdit>(view, "cboMasterProductId").ProductId = 10;
-                var grid = Shell.Field<Control>(view, "dradelixGridControlProduct");
-                var lines = (BindingList<StoreBillDetailInfo>)grid.GetType().GetProperty("DataSource").GetValue(grid);
+                var grid = Shell.Field<GridControl>(view, "dradelixGridControlProduct");
+                var lines = (BindingList<StoreBillDetailInfo>)grid.DataSource;
                 Assert.Equal(new[] { "MAN:2", "PIN:1" }, lines.Select(c => c.ProductCode + ":" + c.Quantity).ToArray());
 
                 Shell.Field<RadioButton>(view, "rdThaoDo").Checked = true;
                 Shell.Field<NumericUpDown>(view, "txtQuantity").Value = 3;
-                lines = (BindingList<StoreBillDetailInfo>)grid.GetType().GetProperty("DataSource").GetValue(grid);
+                lines = (BindingList<StoreBillDetailInfo>)grid.DataSource;
                 Assert.Equal(new[] { "MAN:6:300000", "PIN:3:60000" }, lines.Select(c => c.ProductCode + ":" + c.Quantity + ":" + c.Amount.ToString("0")).ToArray());
             }
         }

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.XtraGrid;
 using ObdaVel.Accounting.Client;
 using ObdaVel.Accounting.Client.Utility;
 using Xunit;
@@ -24,16 +24,16 @@ namespace Accounting.Stock.Tests
             using (var view = new View_DoanhSoMua())
             {
                 form.Controls.Add(view);
-                var type = (ComboBox)typeof(View_DoanhSoMua).GetField("cboReportType", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
-                var grid = (Control)typeof(View_DoanhSoMua).GetField("tqcGridControl1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
+                var type = Shell.Field<ComboBox>(view, "cboReportType");
+                var grid = Shell.Field<GridControl>(view, "tqcGridControl1");
                 type.DataSource = ReportType.DataSourceImport;
                 view.Show_Data(lines);
                 foreach (var item in ReportType.DataSourceImport)
                 {
                     type.SelectedIndex = -1;
-                    grid.GetType().GetProperty("DataSource").SetValue(grid, null);
+                    grid.DataSource = null;
                     type.SelectedValue = item.Id;
-                    Assert.True(grid.GetType().GetProperty("DataSource").GetValue(grid) != null, item.Name);
+                    Assert.True(grid.DataSource != null, item.Name);
                 }
             }
         }

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Practices.CompositeUI.WinForms.Workspaces;
 using ObdaVel.Infrastructure.Interface;
@@ -46,7 +45,7 @@ namespace IndexManager.Client.Tests
                 try
                 {
                     CommandBar bar = window.Controls.OfType<CommandBar>().Single();
-                    seen = ((ToolStripButton)typeof(CommandBar).GetField("button_luu", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(bar)).Enabled;
+                    seen = Shell.Field<ToolStripButton>(bar, "button_luu").Enabled;
                 }
                 finally
                 {
