@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection;
-using System.Windows.Forms;
 using ObdaVel.Accounting.Client.Controls;
 using ObdaVel.Accounting.Client.Entities;
 using Xunit;
@@ -10,12 +8,6 @@ namespace Accounting.Client.Tests
 {
     public class BrowseControlTests
     {
-        static void Click(BrowseControl control, string button)
-        {
-            var b = Shell.Field<Button>(control, button);
-            if (b.Enabled) typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(b, new object[] { EventArgs.Empty });
-        }
-
         /// <summary>
         /// Loading the list selects its first voucher and tells the screen; each move that changes
         /// the voucher tells it once, and moves past either end do nothing.
@@ -30,11 +22,11 @@ namespace Accounting.Client.Tests
                 control.Setup(new List<GeneralBrowseItem> { new GeneralBrowseItem { AutoCode = "PT1" }, new GeneralBrowseItem { AutoCode = "PT2" }, new GeneralBrowseItem { AutoCode = "PT3" } });
 
                 Assert.Equal("PT1", control.SelectedItem.AutoCode);
-                Click(control, "button_Previous");
-                Click(control, "button_Next");
-                Click(control, "button_Last");
-                Click(control, "button_Next");
-                Click(control, "button_First");
+                Shell.Click(control, "button_Previous");
+                Shell.Click(control, "button_Next");
+                Shell.Click(control, "button_Last");
+                Shell.Click(control, "button_Next");
+                Shell.Click(control, "button_First");
 
                 Assert.Equal(new[] { "PT1", "PT2", "PT3", "PT1" }, changes);
                 control.Setup(null);

@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Practices.CompositeUI;
 using ObdaVel.Accounting.Client;
@@ -13,11 +12,6 @@ namespace Accounting.Client.Tests
 {
     public class ReasonJobTests
     {
-        static void Click(Button button)
-        {
-            typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(button, new object[] { EventArgs.Empty });
-        }
-
         /// <summary>
         /// Editing or deleting a voucher asks for a reason in a modal window: an empty reason keeps
         /// the window open; "Đồng ý" closes it with the reason, "Hủy" closes it with none.
@@ -38,10 +32,10 @@ namespace Accounting.Client.Tests
             user.Tick += delegate
             {
                 user.Stop();
-                Click(Shell.Field<Button>(viewer.Instance, "button_DongY"));
+                Shell.Click(viewer.Instance, "button_DongY");
                 keptOpenWhenEmpty = windows.SmartParts.Contains(viewer.Instance);
                 Shell.Field<TextBox>(viewer.Instance, "textBox_LyDo").Text = " Sai đơn giá ";
-                Click(Shell.Field<Button>(viewer.Instance, confirm ? "button_DongY" : "button_Huy"));
+                Shell.Click(viewer.Instance, confirm ? "button_DongY" : "button_Huy");
             };
             user.Start();
 

@@ -88,6 +88,15 @@ namespace TestShell
             view.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { null, EventArgs.Empty });
         }
 
+        /// <summary>
+        /// Clicks the view's button of that name as the user does: only while it is enabled.
+        /// </summary>
+        public static void Click(object view, string button)
+        {
+            var b = Field<System.Windows.Forms.Button>(view, button);
+            if (b.Enabled) typeof(System.Windows.Forms.Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(b, new object[] { EventArgs.Empty });
+        }
+
         public static void AssertBound(object view)
         {
             object presenter = Field<object>(view, "_presenter");
