@@ -1,6 +1,7 @@
 using System;
 using System.Threading;
 using System.Windows.Forms;
+using ObdaVel.Infrastructure.Library;
 using ObdaVel.Infrastructure.Module;
 using Xunit;
 
@@ -28,7 +29,8 @@ namespace Infrastructure.Module.Tests
 
         /// <summary>
         /// The login screen as the program opens it, against the licence server stand-in: the
-        /// user signs in, the server refuses, and the refusal shows under the fields.
+        /// user signs in, the server (which lists no centre) refuses, the refusal shows under the fields
+        /// and no user is signed in.
         /// </summary>
         [Fact]
         public void A_refused_sign_in_shows_the_refusal_on_the_login_screen()
@@ -42,6 +44,7 @@ namespace Infrastructure.Module.Tests
                 window.Show();
                 // Loading asks the licence server for its companies and shifts, then clears the fields.
                 WaitFor(() => Shell.Field<ComboBox>(view, "comboBox_Center").DataSource != null);
+                Assert.Empty(ERPClient.Proxy.GetCenterList(SystemConfig.CustomerCode, false));
                 Shell.Field<TextBox>(view, "textBox_username").Text = "admin";
                 Shell.Field<TextBox>(view, "textBox_password").Text = "123456";
                 Shell.Field<Button>(view, "button_Login").PerformClick();
@@ -49,6 +52,7 @@ namespace Infrastructure.Module.Tests
                 WaitFor(() => status.Text != "");
 
                 Assert.Equal("Yêu cầu bị từ chối.", status.Text);
+                Assert.Equal(0, SystemConfig.UserLoginId);
             }
         }
     }
