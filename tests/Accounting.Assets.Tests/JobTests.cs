@@ -45,14 +45,17 @@ namespace Accounting.Assets.Tests
         }
 
         /// <summary>
-        /// M061, M062, M069, M070: the four voucher lists.
+        /// M061, M062, M069, M070, M064, H48: the four voucher lists, the tool allocation sheet and
+        /// the asset report.
         /// </summary>
         [Theory]
         [InlineData("Acc.ImportLowAssetList", "Danh sách nhập công cụ", typeof(View_DSNhapCC))]
         [InlineData("Acc.ExportLowAssetList", "Danh sách xuất công cụ", typeof(View_DSXuatCC))]
         [InlineData("Acc.ImportAssetList", "Danh sách nhập tài sản", typeof(View_DanhSachPhieuNhapTS))]
         [InlineData("Acc.ExportAssetList", "Danh sách xuất tài sản", typeof(View_DanhSachPhieuXuatTS))]
-        public void A_voucher_list_topic_opens_its_list(string topic, string title, Type viewType)
+        [InlineData("Acc.LowAssetSheet", "Bảng phân bổ CCDC", typeof(View_BangPhanBoDCDC))]
+        [InlineData("Acc.BaocaoTSCD", "Báo cáo tài sản", typeof(View_BaoCaoTS_CCDC))]
+        public void A_list_or_report_topic_opens_its_screen(string topic, string title, Type viewType)
         {
             Assert.IsType(viewType, _module.Fire(topic, title));
         }
@@ -77,17 +80,6 @@ namespace Accounting.Assets.Tests
         public void A_schedule_topic_opens_the_schedule(string topic, string title, bool isAsset)
         {
             Assert.Equal(isAsset, Assert.IsType<View_BangKeTaiSaiCC>(_module.Fire(topic, title)).IsAsset);
-        }
-
-        /// <summary>
-        /// M064, H48: the tool allocation sheet and the asset report.
-        /// </summary>
-        [Theory]
-        [InlineData("Acc.LowAssetSheet", "Bảng phân bổ CCDC", typeof(View_BangPhanBoDCDC))]
-        [InlineData("Acc.BaocaoTSCD", "Báo cáo tài sản", typeof(View_BaoCaoTS_CCDC))]
-        public void A_report_topic_opens_its_report(string topic, string title, Type viewType)
-        {
-            Assert.IsType(viewType, _module.Fire(topic, title));
         }
     }
 }
