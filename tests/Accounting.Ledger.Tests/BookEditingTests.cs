@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
-using System.Windows.Forms;
-using Microsoft.Practices.CompositeUI.WinForms.Workspaces;
 using ObdaVel.Accounting.Client;
 using ObdaVel.Accounting.Client.Utility;
 using ObdaVel.Accounting.Shared.Constants;
@@ -34,17 +32,11 @@ namespace Accounting.Ledger.Tests
             try
             {
                 var view = Assert.IsType<View_KhoaSoMoSo>(_module.Fire("Acc.LockUnLock", "Khóa sổ, mở sổ kế toán"));
-                using (var bar = new CommandBar { SmartPart = view })
-                {
-                    var save = Shell.Field<ToolStripButton>(bar, "button_luu");
-                    bar.ShowButton();
-                    Assert.False(save.Enabled);
+                Assert.False(Shell.SaveEnabled(view));
 
-                    view.Show_Lock(new List<Acc_LockBill> { new Acc_LockBill { Year = 2020, BeginDate = new DateTime(2020, 1, 1), EndDate = new DateTime(2020, 3, 31) } });
-                    bar.ShowButton();
+                view.Show_Lock(new List<Acc_LockBill> { new Acc_LockBill { Year = 2020, BeginDate = new DateTime(2020, 1, 1), EndDate = new DateTime(2020, 3, 31) } });
 
-                    Assert.True(save.Enabled);
-                }
+                Assert.True(Shell.SaveEnabled(view));
             }
             finally
             {

@@ -59,11 +59,7 @@ namespace Accounting.Sales.Tests
             object shown = _module.Fire(topic, _module.Tabs, title);
 
             Assert.Equal(view, shown.GetType().Name);
-            foreach (var flag in flags.Split(new[] { ';' }, System.StringSplitOptions.RemoveEmptyEntries))
-            {
-                var pair = flag.Split('=');
-                Assert.Equal(pair[1], ModuleFixture.Member(shown, pair[0]).ToString());
-            }
+            ModuleFixture.AssertMembers(shown, flags);
         }
 
         /// <summary>

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraCharts;
-using Microsoft.Practices.CompositeUI.WinForms.Workspaces;
 using ObdaVel.Accounting.Client;
 using ObdaVel.Accounting.Client.Utility;
 using ObdaVel.Infrastructure.Interface;
@@ -33,22 +32,13 @@ namespace Accounting.Sales.Tests
             SystemConfig.AttachCommand(new CommandInfo("", "", "") { Permision = Permission.None });
         }
 
-        private static bool SaveEnabled(object view)
-        {
-            using (var bar = new CommandBar { SmartPart = (IVHHUserControl)view })
-            {
-                bar.ShowButton();
-                return Shell.Field<ToolStripButton>(bar, "button_luu").Enabled;
-            }
-        }
-
         /// <summary>
         /// M073: a new sales order opens with Lưu on in the command bar.
         /// </summary>
         [Fact]
         public void A_new_sales_order_can_be_saved()
         {
-            Assert.True(SaveEnabled(_module.Fire("SCM.SaleBill", "Đơn hàng")));
+            Assert.True(Shell.SaveEnabled(_module.Fire("SCM.SaleBill", "Đơn hàng")));
         }
 
         /// <summary>
@@ -63,7 +53,7 @@ namespace Accounting.Sales.Tests
             var view = (View_INV01_PhieuNhap)_module.Fire("Acc.Import", "Phiếu nhập kho");
             view.State = state;
 
-            Assert.Equal(editable, SaveEnabled(view));
+            Assert.Equal(editable, Shell.SaveEnabled(view));
             Assert.Equal(!editable, Shell.Field<TextBox>(view, "txtDescription").ReadOnly);
         }
 

@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using ObdaVel.Accounting.Client;
 using Xunit;
 
@@ -63,8 +62,7 @@ namespace Accounting.Stock.Tests
             object view = _module.Fire(topic, title);
 
             Assert.Equal(viewName, view.GetType().Name);
-            foreach (var flag in flags.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Select(c => c.Split('=')))
-                Assert.Equal(flag[1], Convert.ToString(ModuleFixture.Member(view, flag[0])));
+            ModuleFixture.AssertMembers(view, flags);
         }
 
         /// <summary>

@@ -97,6 +97,18 @@ namespace TestShell
             if (b.Enabled) typeof(System.Windows.Forms.Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(b, new object[] { EventArgs.Empty });
         }
 
+        /// <summary>
+        /// Whether the command bar, over the view as the window workspace puts it, offers Save.
+        /// </summary>
+        public static bool SaveEnabled(object view)
+        {
+            using (var bar = new Microsoft.Practices.CompositeUI.WinForms.Workspaces.CommandBar { SmartPart = (IVHHUserControl)view })
+            {
+                bar.ShowButton();
+                return Field<System.Windows.Forms.ToolStripButton>(bar, "button_luu").Enabled;
+            }
+        }
+
         public static void AssertBound(object view)
         {
             object presenter = Field<object>(view, "_presenter");
@@ -182,6 +194,15 @@ namespace TestShell
         {
             var field = view.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public);
             return field != null ? field.GetValue(view) : view.GetType().GetProperty(name).GetValue(view);
+        }
+
+        /// <summary>
+        /// Asserts each "Name=Value" of a ';'-separated list against the view's public member.
+        /// </summary>
+        public static void AssertMembers(object view, string members)
+        {
+            foreach (var pair in members.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Select(c => c.Split('=')))
+                Assert.Equal(pair[1], Convert.ToString(Member(view, pair[0])));
         }
     }
 }
