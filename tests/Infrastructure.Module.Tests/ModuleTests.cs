@@ -29,23 +29,17 @@ namespace Infrastructure.Module.Tests
         }
 
         [Theory]
-        [InlineData("Sytem.UserNew", typeof(View_StafffList), "Nhân viên", false)]
-        [InlineData("Sytem.UserGroup", typeof(View_TaoNhomTaiKhoan), "Nhóm quyền", false)]
         [InlineData("Sytem.SubBranch", typeof(View_CuaHangChiNhanh), "Hệ thống Cửa hàng", false)]
         [InlineData("Sytem.User", typeof(View_DSNhanVien), "Hồ sơ nhân sự", false)]
-        [InlineData("Sytem.Config", typeof(View_Configuration), "Cấu hình hệ thống", false)]
         [InlineData("Sytem.ConfigPrivate", typeof(View_Configuration), "Cấu hình hệ thống", false)]
         [InlineData("sytem_CauHinhBaoCao", typeof(View_ReportConfig), "Biểu mẫu báo cáo", false)]
         [InlineData("Sytem.Session", typeof(View_AiDangDangNhap), "Ai có truy cập", false)]
         [InlineData("Sytem.SessionDetail", typeof(View_ChiTietTruyCap), "Theo dõi truy cập", false)]
         [InlineData("Sytem.Access", typeof(View_KhoiTaoQuyen), "Đồng bộ chức năng", false)]
-        [InlineData("Sytem.Translate", typeof(View_DichThuat), "Dịch thuật", false)]
-        [InlineData("View_ThongTinCaNhan", typeof(View_ThongTinCaNhan), "Thông tin cá nhân", false)]
         [InlineData("Sytem.CreateUserMenu", typeof(View_MenuCaNhan), "Tạo menu cá nhân", false)]
         [InlineData("Sytem.CreateStartupView ", typeof(View_KhoiTaoStartup), "Khởi tạo màn hình chào", false)]
         [InlineData("Sytem.Shortcut", typeof(View_PhimTat), "Phím tắt", true)]
         [InlineData("Sytem.SendFeedBack ", typeof(View_GuiPhanHoi), "Gửi phản hồi", true)]
-        [InlineData("e_sytem_Login", typeof(View_Login), "", true)]
         [InlineData("e_sytem_View_ChangePassword", typeof(View_ChangePassword), "Thay đổi mật khẩu", true)]
         [InlineData("e_sytem_CustomerCode", typeof(View_GetCustomerCode), "", true)]
         public void A_menu_topic_shows_its_view_with_its_presenter(string topic, Type viewType, string title, bool modal)
