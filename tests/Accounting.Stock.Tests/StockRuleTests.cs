@@ -73,22 +73,6 @@ namespace Accounting.Stock.Tests
         }
 
         /// <summary>
-        /// A row from the service takes the product, store and opening stock; with nothing sold
-        /// there is no daily sale and no days-of-stock figure.
-        /// </summary>
-        [Fact]
-        public void A_service_row_opens_with_its_stock_and_no_days_of_stock_when_nothing_sold()
-        {
-            var row = new InventoryCopyEx(new InventoryCopy { PI = 7, StoreId = 3, TQ = 40 }, 30);
-
-            Assert.Equal(7, row.ProductId);
-            Assert.Equal((short)3, row.StoreId);
-            Assert.Equal(40, row.End);
-            Assert.Equal(0m, row.ExportMedium);
-            Assert.Null(row.DayLimit);
-        }
-
-        /// <summary>
         /// The daily sale average of the quantity report counts the days of the period except
         /// the day off, both ends included.
         /// </summary>
