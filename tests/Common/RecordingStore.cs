@@ -130,8 +130,8 @@ namespace TestShell
 
             /// <summary>
             /// A procedure gets every column of its rows; a query gets the columns that the innermost
-            /// SELECT of the first table names, read from that table's rows (a new identity gets the
-            /// next number).
+            /// SELECT of the first table names, read from that table's rows; a read of a new identity
+            /// gets one row with the next number.
             /// </summary>
             static DataTable Answer(string text)
             {
@@ -139,24 +139,24 @@ namespace TestShell
                 var exec = Regex.Match(text, @"^\s*EXEC\s+(?:@\w+\s*=\s*)?(?:\[dbo\]\.)?\[(\w+)\]");
                 if (exec.Success)
                 {
-                    var rows = Of(exec.Groups[1].Value);
-                    foreach (var column in rows.SelectMany(c => c.Keys).Distinct()) table.Columns.Add(column, typeof(object));
-                    foreach (var row in rows) table.Rows.Add(table.Columns.Cast<DataColumn>().Select(c => row.TryGetValue(c.ColumnName, out var v) && v != null ? v : DBNull.Value).ToArray());
+                    var result = Of(exec.Groups[1].Value);
+                    foreach (var column in result.SelectMany(c => c.Keys).Distinct()) table.Columns.Add(column, typeof(object));
+                    foreach (var row in result) table.Rows.Add(table.Columns.Cast<DataColumn>().Select(c => row.TryGetValue(c.ColumnName, out var v) && v != null ? v : DBNull.Value).ToArray());
                     return table;
                 }
                 var select = Regex.Match(text, @"SELECT\s+(?:TOP\s*\(\d+\)\s+)?((?:(?!SELECT).)*?)\s+FROM\s+(?:\[dbo\]\.)?\[(\w+)\]", RegexOptions.Singleline);
+                var identity = Regex.Match(text, @"\[(\w+)\]\s*=\s*\(?@@IDENTITY");
+                var rows = !text.Contains("@@IDENTITY") ? Of(select.Groups[2].Value)
+                    : new List<Dictionary<string, object>> { new Dictionary<string, object> { { identity.Success ? identity.Groups[1].Value : "value", System.Threading.Interlocked.Increment(ref _identity) } } };
                 if (!select.Success)
                 {
-                    if (text.Contains("@@IDENTITY"))
-                    {
-                        table.Columns.Add("value", typeof(object));
-                        table.Rows.Add(System.Threading.Interlocked.Increment(ref _identity));
-                    }
+                    table.Columns.Add("value", typeof(object));
+                    foreach (var row in rows) table.Rows.Add(row["value"]);
                     return table;
                 }
                 var items = Items(select.Groups[1].Value).Select(c => Regex.Match(c, @"^(?:\[t\d+\]\.\[(\w+)\])?.*?(?:\s+AS\s+\[(\w+)\])?$", RegexOptions.Singleline)).ToList();
                 foreach (var item in items) table.Columns.Add(item.Groups[2].Success ? item.Groups[2].Value : item.Groups[1].Value, typeof(object));
-                foreach (var row in Of(select.Groups[2].Value))
+                foreach (var row in rows)
                     table.Rows.Add(items.Select(c => c.Groups[1].Success && row.TryGetValue(c.Groups[1].Value, out var v) && v != null ? v : DBNull.Value).ToArray());
                 return table;
             }

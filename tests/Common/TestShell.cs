@@ -102,11 +102,70 @@ namespace TestShell
         /// </summary>
         public static bool SaveEnabled(object view)
         {
-            using (var bar = new Microsoft.Practices.CompositeUI.WinForms.Workspaces.CommandBar { SmartPart = (IVHHUserControl)view })
+            return Press(view, "button_luu", false);
+        }
+
+        /// <summary>
+        /// Presses the button of that name (button_luu is Lưu) on the command bar over the view, in a
+        /// window as the window workspace puts it, as the user does: only while it is enabled.
+        /// Returns whether it was.
+        /// </summary>
+        public static bool Press(object view, string button, bool click = true)
+        {
+            using (var window = new System.Windows.Forms.Form { ShowInTaskbar = false })
             {
+                var bar = new Microsoft.Practices.CompositeUI.WinForms.Workspaces.CommandBar { SmartPart = (IVHHUserControl)view };
+                window.Controls.Add(bar);
+                window.Show();
                 bar.ShowButton();
-                return Field<System.Windows.Forms.ToolStripButton>(bar, "button_luu").Enabled;
+                var b = Field<System.Windows.Forms.ToolStripButton>(bar, button);
+                bool enabled = b.Enabled;
+                if (enabled && click) typeof(System.Windows.Forms.ToolStripItem).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(b, new object[] { EventArgs.Empty });
+                window.Close();
+                return enabled;
             }
+        }
+
+        /// <summary>
+        /// Lets the view's background work end (at most 20 s), running what it hands to the UI thread.
+        /// </summary>
+        public static void Wait(object view)
+        {
+            var control = (IVHHUserControl)view;
+            for (int i = 0; i < 400 && control.ActionItemRuning > 0; i++)
+            {
+                System.Windows.Forms.Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+            Assert.Equal(0, control.ActionItemRuning);
+        }
+
+        /// <summary>
+        /// Runs the user's action and waits (at most 20 s) for the message box it opens, then closes
+        /// it as its OK does and returns its text; null when none opened. A timer looks for it, as a
+        /// box on the UI thread runs its own loop.
+        /// </summary>
+        public static string MessageShown(Action action)
+        {
+            string text = null;
+            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                timer.Tick += delegate
+                {
+                    var box = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                    if (box == null || text != null) return;
+                    text = (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
+                    box.BeginInvoke(new Action(box.Close));
+                };
+                timer.Start();
+                action();
+                for (int i = 0; i < 400 && text == null; i++)
+                {
+                    System.Windows.Forms.Application.DoEvents();
+                    System.Threading.Thread.Sleep(50);
+                }
+            }
+            return text;
         }
 
         public static void AssertBound(object view)
