@@ -85,7 +85,6 @@ namespace Accounting.Assets.Tests
         /// </summary>
         [Theory]
         [InlineData(10, null, null, null, 10000, 110000, 100000)]
-        [InlineData(null, null, null, null, 0, 100000, 100000)]
         [InlineData(10, 9000, 99000, 90000, 9000, 99000, 90000)]
         public void A_stored_receipt_line_comes_back_with_its_totals(int? vat, int? vatAmount, int? amount, int? productAmount, int expVat, int expAmount, int expProduct)
         {

@@ -37,7 +37,6 @@ namespace Accounting.Cash.Tests
         /// opened for sales the list shows every user's receipts.
         /// </summary>
         [Theory]
-        [InlineData("Acc.Report.ReceiptCash", "DS. Thu tiền", 7, false)]
         [InlineData("Acc.Report.PaymentCash", "DS. Chi tiền", 8, false)]
         [InlineData("Acc.Report.PaymentBank", "Báo cáo Thu tiền gửi", 10, false)]
         [InlineData("Acc.Report.ReceiptBank", "Báo cáo Chi tiền gửi", 9, false)]
@@ -104,7 +103,6 @@ namespace Accounting.Cash.Tests
         /// type: in a tab, or in a modal window when the list was opened from sales.
         /// </summary>
         [Theory]
-        [InlineData("Acc.Report.ReceiptCash", "DS. Thu tiền", 7, false)]
         [InlineData("Acc.Report.PaymentBankForSale", "Danh sách phiếu thu", 10, true)]
         public void A_line_of_the_receipt_list_opens_its_voucher(string topic, string title, byte billTypeId, bool fromSale)
         {

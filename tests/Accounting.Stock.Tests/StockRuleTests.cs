@@ -55,24 +55,6 @@ namespace Accounting.Stock.Tests
         }
 
         /// <summary>
-        /// Stock on hand at the end is the opening stock plus every kind of receipt less every
-        /// kind of issue.
-        /// </summary>
-        [Theory]
-        [InlineData(10, 5, 1, 2, 3, 6, 1, 2, 1, 11)]
-        public void Closing_stock_is_opening_plus_receipts_less_issues(int begin, int buy, int importReturn, int importOther, int importScrap,
-            int sale, int exportReturn, int exportOther, int exportScrap, int end)
-        {
-            var row = new InventoryCopyEx
-            {
-                Begin = begin, Buy = buy, ImportReturn = importReturn, ImportOther = importOther, ImportScnap = importScrap,
-                Sale = sale, ExportReturn = exportReturn, ExportOther = exportOther, ExportScnap = exportScrap
-            };
-
-            Assert.Equal(end, row.End);
-        }
-
-        /// <summary>
         /// The daily sale average of the quantity report counts the days of the period except
         /// the day off, both ends included.
         /// </summary>

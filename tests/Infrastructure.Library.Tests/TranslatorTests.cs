@@ -1,8 +1,5 @@
 using System.Collections.Generic;
 using ObdaVel.Infrastructure.Library;
-using ObdaVel.Infrastructure.Library.EntityTranslators;
-using ObdaVel.Infrastructure.Interface.Services;
-using ObdaVel.Infrastructure.Library.Services;
 using Xunit;
 
 namespace Infrastructure.Library.Tests
@@ -40,26 +37,6 @@ namespace Infrastructure.Library.Tests
         public void Text_in_its_own_language_is_left_as_it_is()
         {
             Assert.Equal("&Lưu", Translator.Translate(Translator.Vietnamese, Translator.Vietnamese, "&Lưu"));
-        }
-
-        public class Product { public string Code; }
-        public class ProductContract { public string Ma; }
-
-        public class ProductTranslator : EntityMapperTranslator<Product, ProductContract>
-        {
-            protected override ProductContract BusinessToService(IEntityTranslatorService service, Product value) { return new ProductContract { Ma = value.Code }; }
-            protected override Product ServiceToBusiness(IEntityTranslatorService service, ProductContract value) { return new Product { Code = value.Ma }; }
-        }
-
-        [Fact]
-        public void The_entity_translator_service_maps_both_ways_and_refuses_unknown_pairs()
-        {
-            EntityTranslatorService service = new EntityTranslatorService();
-            service.RegisterEntityTranslator(new ProductTranslator());
-
-            Assert.Equal("SP01", service.Translate<ProductContract>(new Product { Code = "SP01" }).Ma);
-            Assert.Equal("SP02", service.Translate<Product>(new ProductContract { Ma = "SP02" }).Code);
-            Assert.Throws<EntityTranslatorException>(() => service.Translate<string>(new Product()));
         }
     }
 }

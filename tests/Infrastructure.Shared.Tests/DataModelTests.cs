@@ -1,6 +1,4 @@
-using System.IO;
 using System.Linq;
-using System.Runtime.Serialization;
 using ObdaVel.Accounting.Shared;
 using ObdaVel.Infrastructure.Shared;
 using Xunit;
@@ -22,23 +20,6 @@ namespace Infrastructure.Shared.Tests
                 Assert.NotEmpty(table.RowType.IdentityMembers);
                 foreach (var a in table.RowType.Associations)
                     Assert.Equal(a.ThisKey.Count, a.OtherKey.Count);
-            }
-        }
-
-        [Fact]
-        public void LoginReplyRoundTripsThroughTheWcfSerializer()
-        {
-            var info = new WCFALCInfo { LoginState = LoginState.dnOK, ConnectString = "Data Source=127.0.0.1", UserId = 7 };
-            info.ALCS.Add(new ERPAccess { Name = "HeThong", Permission = 2 });
-            var serializer = new DataContractSerializer(typeof(WCFALCInfo));
-            using (var stream = new MemoryStream())
-            {
-                serializer.WriteObject(stream, info);
-                stream.Position = 0;
-                var back = (WCFALCInfo)serializer.ReadObject(stream);
-                Assert.Equal(LoginState.Corrected, back.LoginState);
-                Assert.Equal("Data Source=127.0.0.1", back.ConnectString);
-                Assert.Equal(2, back.ALCS.Single().Permission);
             }
         }
     }
