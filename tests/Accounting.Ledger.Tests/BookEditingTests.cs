@@ -3,11 +3,13 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
+using System.Windows.Forms;
 using ObdaVel.Accounting.Client;
 using ObdaVel.Accounting.Client.Utility;
 using ObdaVel.Accounting.Shared.Constants;
 using ObdaVel.Infrastructure.Interface;
 using ObdaVel.Infrastructure.Library;
+using ObdaVel.Infrastructure.Module.Utilities;
 using Xunit;
 
 namespace Accounting.Ledger.Tests
@@ -22,8 +24,9 @@ namespace Accounting.Ledger.Tests
         }
 
         /// <summary>
-        /// M052 opened with the right to edit: once the lock table has loaded, the command bar's
-        /// Save is enabled.
+        /// M052 opened with the right to edit: once the lock table has loaded, Save is enabled; the
+        /// user picks the year, reloads and presses Lưu, and the rows of the table are stored under
+        /// that year.
         /// </summary>
         [Fact]
         public void The_loaded_lock_table_can_be_saved()
@@ -31,12 +34,25 @@ namespace Accounting.Ledger.Tests
             SystemConfig.AttachCommand(new CommandInfo { Permision = Permission.Access | Permission.View | Permission.Edit });
             try
             {
-                var view = Assert.IsType<View_KhoaSoMoSo>(_module.Fire("Acc.LockUnLock", "Khóa sổ, mở sổ kế toán"));
-                Assert.False(Shell.SaveEnabled(view));
+                using (RecordingStore.Open())
+                {
+                    RecordingStore.Add("Acc_LockBill", ("Id", 5), ("CenterId", 1), ("Year", 2020), ("BeginDate", new DateTime(2020, 1, 1)), ("EndDate", new DateTime(2020, 3, 31)), ("UnLock", false));
+                    var view = Assert.IsType<View_KhoaSoMoSo>(_module.Fire("Acc.LockUnLock", "Khóa sổ, mở sổ kế toán"));
+                    Assert.False(Shell.SaveEnabled(view));
+                    var form = new Form();
+                    form.Controls.Add(view);
+                    form.Show();
+                    Shell.Wait(view);
+                    Shell.Field<NumericUpDown>(view, "numNam").Value = 2020;
+                    Shell.Press(view, "button_tailai");
+                    Shell.Wait(view);
 
-                view.Show_Lock(new List<Acc_LockBill> { new Acc_LockBill { Year = 2020, BeginDate = new DateTime(2020, 1, 1), EndDate = new DateTime(2020, 3, 31) } });
-
-                Assert.True(Shell.SaveEnabled(view));
+                    Assert.Equal(MessageHelper.GetMess("0001"), Shell.MessageShown(() => Assert.True(Shell.Press(view, "button_luu"))));
+                    Shell.Wait(view);
+                    form.Close();
+                }
+                Assert.Equal(new[] { string.Format("VALUES ({0}, 2020, {1}, {2}, False)", SystemConfig.CenterId, new DateTime(2020, 1, 1), new DateTime(2020, 3, 31)) },
+                    RecordingStore.Sent("INSERT INTO [dbo].[Acc_LockBill]").Select(c => c.Substring(c.IndexOf("VALUES"))));
             }
             finally
             {
@@ -76,19 +92,22 @@ namespace Accounting.Ledger.Tests
         }
 
         /// <summary>
-        /// M051: closing makes the entries of the template rows only, each moving the balance its
-        /// row names (revenue 511 to 911, cost 632 to 911); no profit entry to 421 is added.
+        /// M051: closing makes the entries of the template rows only, in their order, each moving
+        /// the balance its row names as the rows before it left it (discounts 521 into revenue 511,
+        /// then 511 to 911, cost 632 to 911); a sub-account without balance (6321) makes no entry,
+        /// and no profit entry to 421 is added.
         /// </summary>
         [Fact]
         public void Closing_makes_only_the_entries_the_template_rows_name()
         {
-            var accounts = new[] { "511", "632", "911", "4212" }.Select(c => new Acc_Account { Code = c, Name = c }).ToList();
+            var accounts = new[] { "511", "521", "632", "6321", "911", "4212" }.Select(c => new Acc_Account { Code = c, Name = c }).ToList();
             var movement = (Movement)FormatterServices.GetUninitializedObject(typeof(Movement));
             Action<string, object> set = (name, value) => typeof(Movement).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(movement, value);
             set("AccountList", accounts);
-            set("ledgerList", new List<Acc_Ledger> { Ledger(accounts[0], 0, 1000), Ledger(accounts[1], 600, 0) });
+            set("ledgerList", new List<Acc_Ledger> { Ledger(accounts[0], 0, 1000), Ledger(accounts[1], 200, 0), Ledger(accounts[2], 600, 0) });
             set("TemplateDetails", new List<Acc_MovementTemplateDetail>
             {
+                new Acc_MovementTemplateDetail { DebitCode = "511", CreditCode = "521", FromCode = "521", CanculateAtDebit = true },
                 new Acc_MovementTemplateDetail { DebitCode = "511", CreditCode = "911", FromCode = "511", CanculateAtDebit = false },
                 new Acc_MovementTemplateDetail { DebitCode = "911", CreditCode = "632", FromCode = "632", CanculateAtDebit = true }
             });
@@ -97,7 +116,7 @@ namespace Accounting.Ledger.Tests
 
             movement.Build();
 
-            Assert.Equal(new[] { "511/911 1000", "911/632 600" }, movement.MovementResult.Select(c => c.DebitCode + "/" + c.CreditCode + " " + c.Value.ToString("0")));
+            Assert.Equal(new[] { "511/521 200", "511/911 800", "911/632 600" }, movement.MovementResult.Select(c => c.DebitCode + "/" + c.CreditCode + " " + c.Value.ToString("0")));
         }
     }
 }

@@ -108,6 +108,9 @@ namespace ERPUpdater.Tests
         public void FormMain_DownloadsUnzipsAndPlacesFilesThenCloses()
         {
             Setup("1.0.0.5\r\nERP_1.0.0.5.zip\r\n", Zip("a.txt", "new", "sub/b.txt", "bbb"), true);
+            // The shell the updater starts again once done: here a script that leaves a mark.
+            File.WriteAllText(Path.Combine(_appDir, "Shell.exe"), "#!/bin/sh\necho started > started.txt\n");
+            System.Diagnostics.Process.Start("chmod", "+x Shell.exe").WaitForExit();
 
             FormMain form = new FormMain(new[] { "1.0.0.1" });
             form.Show();
@@ -124,6 +127,47 @@ namespace ERPUpdater.Tests
             Assert.Equal("new", File.ReadAllText(Path.Combine(_appDir, "a.txt")));
             Assert.Equal("bbb", File.ReadAllText(Path.Combine(_appDir, "sub", "b.txt")));
             Assert.False(Directory.Exists(Path.Combine(_appDir, "Update")));
+            for (int i = 0; i < 200 && !File.Exists(Path.Combine(_appDir, "started.txt")); i++)
+                Thread.Sleep(50);
+            Assert.True(File.Exists(Path.Combine(_appDir, "started.txt")));
+        }
+
+        /// <summary>
+        /// The catalog as shipped names no Port: the update goes to the update host over FTP, whose
+        /// server is greeted with the updater's login.
+        /// </summary>
+        [Fact]
+        public void UpdateVersion_WithoutPort_LogsInToTheFtpServer()
+        {
+            TcpListener ftp = new TcpListener(IPAddress.Loopback, 0);
+            ftp.Start();
+            string received = null;
+            Thread server = new Thread(() =>
+            {
+                try
+                {
+                    using (TcpClient client = ftp.AcceptTcpClient())
+                    {
+                        byte[] hello = Encoding.ASCII.GetBytes("220 ready\r\n");
+                        client.GetStream().Write(hello, 0, hello.Length);
+                        received = new StreamReader(client.GetStream()).ReadLine();
+                    }
+                }
+                catch (Exception)
+                {
+                }
+            }) { IsBackground = true };
+            server.Start();
+            File.WriteAllText(Path.Combine(_appDir, "ProfileCatalog.xml"), string.Format(
+                "<ProfileCatalog><TQSystem LicenseKey=\"X\" UpdateHost=\"127.0.0.1:{0}\" UpdateFolder=\"ERPUpdate\" /></ProfileCatalog>", ((IPEndPoint)ftp.LocalEndpoint).Port));
+
+            using (FormMain form = new FormMain(new[] { "1.0.0.1" }))
+            {
+                Assert.False(form.UpdateVersion());
+            }
+            server.Join(20000);
+            ftp.Stop();
+            Assert.StartsWith("USER ", received);
         }
 
         [Theory]
