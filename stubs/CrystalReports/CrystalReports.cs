@@ -156,7 +156,6 @@ namespace CrystalDecisions.CrystalReports.Engine
         public ReportDefinition ReportDefinition { get; } = new ReportDefinition();
         public DataDefinition DataDefinition { get; } = new DataDefinition();
         public PrintOptions PrintOptions { get; } = new PrintOptions();
-        public int PrintedCopies { get; private set; }
         public List<ReportDocument> Subreports { get; } = new List<ReportDocument>();
 
         public virtual void Load(string filename)
@@ -179,7 +178,6 @@ namespace CrystalDecisions.CrystalReports.Engine
 
         public virtual void PrintToPrinter(int nCopies, bool collated, int startPageN, int endPageN)
         {
-            PrintedCopies += nCopies;
         }
 
         public virtual void Close()

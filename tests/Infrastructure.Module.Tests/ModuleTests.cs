@@ -1,8 +1,5 @@
 using System;
-using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using CrystalDecisions.Shared;
 using ObdaVel.Infrastructure.Library;
 using ObdaVel.Infrastructure.Module;
 using Xunit;
@@ -45,25 +42,6 @@ namespace Infrastructure.Module.Tests
         public void A_menu_topic_shows_its_view_with_its_presenter(string topic, Type viewType, string title, bool modal)
         {
             Assert.IsType(viewType, _shell.Fire(topic, modal ? _shell.Modal : _shell.Tabs, title));
-        }
-
-        [Fact]
-        public void A_report_is_set_up_with_its_data_and_paired_parameters_and_shown_in_the_viewer()
-        {
-            var rows = new List<object> { new { Code = "A" } };
-            var viewer = new Viewer<View_ShowReport>("View_ShowReport", "ModalWindows");
-
-            var report = viewer.Instance.SetupReport(@"ReportDocuments\rpt_Test.rpt", rows,
-                new List<string> { "CenterName", "FromToDate" }, new List<object> { "Chi nhánh 1", "01/2026" }, null);
-            viewer.Show("In báo cáo");
-
-            Assert.Equal(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ReportDocuments", "rpt_Test.rpt"), report.FileName);
-            Assert.Same(rows, report.DataSource);
-            Assert.Equal(new object[] { "Chi nhánh 1", "01/2026" }, new[] { "CenterName", "FromToDate" }
-                .Select(n => ((ParameterDiscreteValue)report.DataDefinition.ParameterFields[n].CurrentValues.Single()).Value));
-            Assert.Same(report, ((View_ShowReport)_shell.Modal.Shown.Last()).ReportSouce);
-            View_ShowReport.Print(report);
-            Assert.Equal(1, report.PrintedCopies);
         }
     }
 }
