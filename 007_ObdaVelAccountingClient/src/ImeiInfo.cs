@@ -24,5 +24,15 @@ namespace ObdaVel.Accounting.Client
         public string JalvonorError { get; set; }
         public int Index { get; set; }
         public int State { get; set; }
+        /// <summary>
+        /// The Store_Imei id, which is the IMEI number; ImeiNo is the same number as text.
+        /// </summary>
+        public long ImeiId { get { return Imei; } }
+        public string ImeiNo { get { return Imei.ToString(); } }
+        public int ImeiQuantity { get; set; }
+        public string Model { get; set; }
+        public string Body { get; set; }
+        public string Accessories { get; set; }
+        public string Gate { get; set; }
     }
 }

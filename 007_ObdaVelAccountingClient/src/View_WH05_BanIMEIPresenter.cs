@@ -74,8 +74,25 @@ namespace ObdaVel.Accounting.Client
                 int? result3 = null;
                 using (ERPSystemDataContext db = ERPSystemHelper.CreateInstance())
                 {
-                    // The line keeps as scanned count the IMEIs it holds after this save.
-                    result = ImeiLog.SetFired(db, storeBillDetail.Id, listImeiInfo.Count);
+                    // Decimal-digit settings for quantity, currency, exchange rate and price are
+                    // read per company and branch and passed so the procedure rounds the same way
+                    // the client does.
+                    result = db.Acc_insInventoryState(storeBillDetail.CompanyId, storeBillDetail.BranchId,
+                                                        storeBillDetail.EmployeeId, storeBillDetail.StoreId,
+                                                        storeBillDetail.ProductId, storeBillDetail.Quantity,
+                                                        storeBillDetail.Price, storeBillDetail.CurrencyId,
+                                                        storeBillDetail.ExchangeRate,
+                                                        general.VoucherDay, general.VoucherMonth, general.VoucherYear,
+                                                        general.ReferenceNo, general.ReferenceDay, general.ReferenceMonth,
+                                                        general.ReferenceYear,
+                                                        storeBillDetail.Id, general.InvoiceNo,
+                                                        general.InvoiceDay, general.InvoiceMonth,
+                                                        general.InvoiceYear,
+                                                        general.Note, general.Accepter, general.Deliver,
+                                                        (int)Location.GetValue(Location.KeyType.QuantityDecimalDigits, CurrentUser.Company.Id, CurrentUser.Branch.Id, TypeApplication.Client),
+                                                        (int)Location.GetValue(Location.KeyType.CurrencyDecimalDigits, CurrentUser.Company.Id, CurrentUser.Branch.Id, TypeApplication.Client),
+                                                        (int)Location.GetValue(Location.KeyType.ExchangeRateDecimalDigits, CurrentUser.Company.Id, CurrentUser.Branch.Id, TypeApplication.Client),
+                                                        (int)Location.GetValue(Location.KeyType.PriceDecimalDigits, CurrentUser.Company.Id, CurrentUser.Branch.Id, TypeApplication.Client));
                     // A failure here stops the remaining deletes but not the inserts below or the
                     // final result; the view gets the last result seen and the error text.
                     try
@@ -83,7 +100,7 @@ namespace ObdaVel.Accounting.Client
                         var listID = listImeiDelete.Where(c => c.State == 1);
                         foreach (var imeiDelete in listID)
                         {
-                            result2 = ImeiLog.Delete(db, imeiDelete.Id);
+                            result2 = db.Store_Imei_Del(storeBillDetail.CompanyId, imeiDelete.Id);
                         }                        
                     }
                     catch (Exception ex)
@@ -102,7 +119,10 @@ namespace ObdaVel.Accounting.Client
                         var listIN = listImeiInfo.Where(c => c.State == 1);
                         foreach (var imeiInfo in listIN)
                         {
-                            result3 = ImeiLog.Insert(db, storeBillDetail.Id, imeiInfo, 1);
+                            result3 = db.Store_LogImei_ins(storeBillDetail.CompanyId,
+                                    storeBillDetail.BranchId, storeBillDetail.EmployeeId,
+                                    imeiInfo.ImeiNo, imeiInfo.ProductId, 1, storeBillDetail.Id,
+                                    imeiInfo.Model, imeiInfo.Body, imeiInfo.Accessories, imeiInfo.Gate);
                         }
                     }
                     catch (Exception ex)
@@ -136,13 +156,28 @@ namespace ObdaVel.Accounting.Client
                 int? result3 = null;
                 using (ERPSystemDataContext db = ERPSystemHelper.CreateInstance())
                 {
-                    result = ImeiLog.SetFired(db, storeBillDetail.Id, listImeiInfo.Count);
+                    // Unlike a receipt, no price, currency or exchange rate is passed; the line's
+                    // ReferenceId is passed instead.
+                    result = db.Acc_outInventoryState(
+                                    storeBillDetail.CompanyId, storeBillDetail.BranchId,
+                                    storeBillDetail.EmployeeId, storeBillDetail.StoreId,
+                                    storeBillDetail.ProductId, storeBillDetail.Quantity,
+                                    general.VoucherDay, general.VoucherMonth, general.VoucherYear,
+                                    general.ReferenceNo, general.ReferenceDay, general.ReferenceMonth, general.ReferenceYear,
+                                    storeBillDetail.Id, storeBillDetail.ReferenceId,
+                                    general.InvoiceNo, general.InvoiceDay, general.InvoiceMonth, general.InvoiceYear,
+                                    general.Note, general.Accepter, general.Deliver,
+                                        (int)Location.GetValue(Location.KeyType.QuantityDecimalDigits, CurrentUser.Company.Id, CurrentUser.Branch.Id, TypeApplication.Client),
+                                        (int)Location.GetValue(Location.KeyType.CurrencyDecimalDigits, CurrentUser.Company.Id, CurrentUser.Branch.Id, TypeApplication.Client),
+                                        (int)Location.GetValue(Location.KeyType.ExchangeRateDecimalDigits, CurrentUser.Company.Id, CurrentUser.Branch.Id, TypeApplication.Client),
+                                        (int)Location.GetValue(Location.KeyType.PriceDecimalDigits, CurrentUser.Company.Id, CurrentUser.Branch.Id, TypeApplication.Client)
+                                );
                     try
                     {
                         var listID = listImeiDelete.Where(c => c.State == 1);
                         foreach (var imeiDelete in listID)
                         {
-                            result2 = ImeiLog.Delete(db, imeiDelete.Id);
+                            result2 = db.Store_Imei_Del(storeBillDetail.CompanyId, imeiDelete.Id);
                         }
                     }
                     catch (Exception ex)
@@ -160,7 +195,10 @@ namespace ObdaVel.Accounting.Client
                         foreach (var imeiInfo in listIN)
                         {
                             // Direction -1 marks the IMEI as leaving stock.
-                            result3 = ImeiLog.Insert(db, storeBillDetail.Id, imeiInfo, -1);
+                            result3 = db.Store_LogImei_ins(storeBillDetail.CompanyId,
+                                    storeBillDetail.BranchId, storeBillDetail.EmployeeId,
+                                    imeiInfo.ImeiNo, imeiInfo.ProductId, -1, storeBillDetail.Id,
+                                    imeiInfo.Model, imeiInfo.Body, imeiInfo.Accessories, imeiInfo.Gate);
                         }
                     }
                     catch (Exception ex)
@@ -192,13 +230,26 @@ namespace ObdaVel.Accounting.Client
                 int? result3 = null;
                 using (ERPSystemDataContext db = ERPSystemHelper.CreateInstance())
                 {
-                    result = ImeiLog.SetFired(db, storeBillDetail.Id, listImeiInfo.Count);
+                    result = db.Acc_outInventoryState(
+                                    storeBillDetail.CompanyId, storeBillDetail.BranchId,
+                                    storeBillDetail.EmployeeId, storeBillDetail.StoreId,
+                                    storeBillDetail.ProductId, storeBillDetail.Quantity,
+                                    general.VoucherDay, general.VoucherMonth, general.VoucherYear,
+                                    general.ReferenceNo, general.ReferenceDay, general.ReferenceMonth, general.ReferenceYear,
+                                    storeBillDetail.Id, storeBillDetail.ReferenceId,
+                                    general.InvoiceNo, general.InvoiceDay, general.InvoiceMonth, general.InvoiceYear,
+                                    general.Note, general.Accepter, general.Deliver,
+                                        (int)Location.GetValue(Location.KeyType.QuantityDecimalDigits, CurrentUser.Company.Id, CurrentUser.Branch.Id, TypeApplication.Client),
+                                        (int)Location.GetValue(Location.KeyType.CurrencyDecimalDigits, CurrentUser.Company.Id, CurrentUser.Branch.Id, TypeApplication.Client),
+                                        (int)Location.GetValue(Location.KeyType.ExchangeRateDecimalDigits, CurrentUser.Company.Id, CurrentUser.Branch.Id, TypeApplication.Client),
+                                        (int)Location.GetValue(Location.KeyType.PriceDecimalDigits, CurrentUser.Company.Id, CurrentUser.Branch.Id, TypeApplication.Client)
+                                );
                     try
                     {
                         var listID = listImeiDelete.Where(c => c.State == 1);
                         foreach (var imeiDel in listID)
                         {
-                            result2 = ImeiLog.Delete(db, imeiDel.Id);
+                            result2 = db.Store_Imei_Del(storeBillDetail.CompanyId, imeiDel.Id);
                         }
                     }
                     catch (Exception ex)
@@ -215,8 +266,12 @@ namespace ObdaVel.Accounting.Client
                         var listIN = listImeiInfo.Where(c => c.State == 1);
                         foreach (var imeiInfo in listIN)
                         {
-                            // Direction 1 here, while the scanned count above is that of an issue.
-                            result3 = ImeiLog.Insert(db, storeBillDetail.Id, imeiInfo, 1);
+                            // Direction 1 here, while the stock posting above uses the issue
+                            // procedure.
+                            result3 = db.Store_LogImei_ins(storeBillDetail.CompanyId,
+                                    storeBillDetail.BranchId, storeBillDetail.EmployeeId,
+                                    imeiInfo.ImeiNo, imeiInfo.ProductId, 1, storeBillDetail.Id,
+                                    imeiInfo.Model, imeiInfo.Body, imeiInfo.Accessories, imeiInfo.Gate);
                         }
                     }
                     catch (Exception ex)

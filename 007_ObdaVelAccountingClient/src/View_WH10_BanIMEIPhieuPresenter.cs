@@ -114,9 +114,10 @@ namespace ObdaVel.Accounting.Client
 
                 using (var db = ERPSystemHelper.CreateInstance())
                 {
-                    // The slip is the bill already saved under this header; a header with no bill gives
-                    // no id.
-                    result = db.Acc_StoreBills.Where(c => c.Id == general.Id).Select(c => (int?)c.Id).FirstOrDefault();
+                    // BillCode must not be null, and the procedure must return at least one row,
+                    // or First throws.
+                    result = db.Insert_WH10_BanIMEIPhieu(general.BillCode.Trim(), general.BillDate, general.CustomerId, general.Employee1Id,
+                        general.Description != null ? general.Description.Trim() : "").First().BillId;
                 }
 
                 // A null or non-positive BillId skips all writes, yet the view still gets 1 below.
@@ -131,7 +132,7 @@ namespace ObdaVel.Accounting.Client
                     {
                         using (var db = ERPSystemHelper.CreateInstance())
                         {
-                            result2 = ImeiLog.Delete(db, item.Id);
+                            result2 = db.Delete_Store_LogImei(item.ImeiId.ToString(), result.GetValueOrDefault(), item.ProductId);
                             ActionItem.UIThreadCall(() =>
                             {
                                 this.View.Show_Delete_LogImei(result2.GetValueOrDefault(), "Insert Store_LogImei");
@@ -148,7 +149,10 @@ namespace ObdaVel.Accounting.Client
                         Int32? result3 = null;
                         using (var db = ERPSystemHelper.CreateInstance())
                         {
-                            result3 = ImeiLog.SetFired(db, storeBillDetail.Id, sourceImeiInfo.Count(c => c.ProductId == storeBillDetail.ProductId));
+                            result3 = db.Insert_Store_Imei_Phieu(storeBillDetail.ProductId, storeBillDetail.Quantity, storeBillDetail.Price,
+                                                    storeBillDetail.WareHouseInId, storeBillDetail.Unit,
+                                                    result,
+                                                    string.Format("Phiếu xuất số {0}", general.BillCode.Trim()));
 
 
                         }
@@ -160,15 +164,77 @@ namespace ObdaVel.Accounting.Client
                     {
                         try
                         {
-                            // The data model keeps no quantity per IMEI: writing the log row marks the IMEI as
-                            // out of stock (Store_Imei.IsExported), which stands for the former Status 2.
-                            // The log row goes to the first line with the same product.
+                            long imeiQuantity = 0;
+
+                            using (var db = ERPSystemHelper.CreateInstance())
+                            {
+                                // If the IMEI row is missing, the stored quantity is taken as 0.
+                                var imei = db.GetTable<Store_Imei>().FirstOrDefault(c => c.Id == item.ImeiId);
+
+                                if (imei != null)
+                                {
+
+                                    // Quantity must have a value, or .Value throws and the catch
+                                    // below handles it. A parse failure returns from the whole
+                                    // action, so the final status is never shown.
+                                    if (double.TryParse(imei.Quantity.Value.ToString(), out double quantity))
+                                        imeiQuantity = (long)quantity;
+                                    else
+                                        return;
+                                }
+                            }
+
+                            decimal imeiQuantity1 = 0;
+
+                            // The remaining quantity is the stored one minus the amount sold, for
+                            // example 5 - 2 = 3; it can go negative and is saved as it is.
+                            var soSanhSoLuongCon = Convert.ToInt32(imeiQuantity) - item.ImeiQuantity;
+
+                            if (soSanhSoLuongCon <= 0)
+                            {
+                                imeiQuantity1 = soSanhSoLuongCon;
+                            }
+                            else if (soSanhSoLuongCon > 0)
+                            {
+                                imeiQuantity1 = soSanhSoLuongCon;
+
+                            }
+
+
+                            // Quantity and Status are written in two separate updates, so an error
+                            // between them can leave the quantity changed while Status stays the
+                            // same.
+                            using (var db = ERPSystemHelper.CreateInstance())
+                            {
+                                db.Store_Imeis
+                                .Where(c => c.Id == item.ImeiId)
+                                .Update(c => new Store_Imei
+                                {
+                                    Quantity = imeiQuantity1
+                                });
+                            }
+
+
+                            using (var db = ERPSystemHelper.CreateInstance())
+                            {
+                                db.Store_Imeis
+                                .Where(c => c.Id == item.ImeiId)
+                                .Update(c => new Store_Imei
+                                {
+                                    Status = 2
+                                });
+                            }
+
+                            // Price and total come from the first line with the same product; with
+                            // no such line both are logged as null.
                             var storeBillDetail = _storeBillDetails.FirstOrDefault(c => c.ProductId == item.ProductId);
 
                             Int32? result4 = null;
                             using (var db = ERPSystemHelper.CreateInstance())
                             {
-                                result4 = ImeiLog.Insert(db, storeBillDetail.Id, item, -1);
+                                result4 = db.Insert_Store_LogImei(result, item.ImeiId.ToString(),
+                                                                            string.Format("Phiếu xuất số {0}", general.BillCode.Trim()), item.ProductId, item.ImeiQuantity,
+                                                                            storeBillDetail?.Price, storeBillDetail?.TotalMoney);
                             }
                         }
                         catch (Exception ex)
@@ -221,7 +287,12 @@ namespace ObdaVel.Accounting.Client
 
                     using (var db = ERPSystemHelper.CreateInstance())
                     {
-                        result = db.Acc_StoreBills.Where(c => c.Id == general.Id).Select(c => (int?)c.Id).FirstOrDefault();
+                        result = db.Insert_WH10_BanIMEIPhieu(
+                                                            general.BillCode.Trim(),
+                                                            general.BillDate,
+                                                            general.CustomerId,
+                                                            general.Employee1Id,
+                                                            general.Description != null ? general.Description.Trim() : "").First().BillId;
                     }
 
                     if (result > 0)
@@ -232,7 +303,7 @@ namespace ObdaVel.Accounting.Client
                         {
                             using (var db = ERPSystemHelper.CreateInstance())
                             {
-                                result2 = ImeiLog.Delete(db, item.Id);
+                                result2 = db.Delete_Store_LogImei(item.ImeiId.ToString(), result.GetValueOrDefault(), item.ProductId);
                             }
 
                             // Here the view is told only when a delete fails, and that rolls back
@@ -253,7 +324,10 @@ namespace ObdaVel.Accounting.Client
                             Int32? result3 = null;
                             using (var db = ERPSystemHelper.CreateInstance())
                             {
-                                result3 = ImeiLog.SetFired(db, storeBillDetail.Id, sourceImeiInfo.Count(c => c.ProductId == storeBillDetail.ProductId));
+                                result3 = db.Insert_Store_Imei_Phieu(storeBillDetail.ProductId, storeBillDetail.Quantity, storeBillDetail.Price,
+                                                        storeBillDetail.WareHouseInId, storeBillDetail.Unit,
+                                                        result,
+                                                        string.Format("Phiếu xuất số {0}", general.BillCode.Trim()));
                             }
                         }
                         
@@ -267,7 +341,9 @@ namespace ObdaVel.Accounting.Client
                                 Int32? result4 = null;
                                 using (var db = ERPSystemHelper.CreateInstance())
                                 {
-                                    result4 = ImeiLog.Insert(db, _storeBillDetails.First(c => c.ProductId == item.ProductId).Id, item, 1);
+                                    result4 = db.Insert_Store_LogImei(result, item.ImeiId.ToString(),
+                                                                                string.Format("Phiếu chuyển kho số {0}", general.BillCode.Trim()), item.ProductId, item.ImeiQuantity,
+                                                                                null, null);
                                 }
                             }
                             catch (Exception ex)

@@ -23,6 +23,10 @@ namespace ObdaVel.Accounting.Shared
 		
 		private int _LastProductId;
 		
+		private System.Nullable<decimal> _Quantity;
+		
+		private System.Nullable<int> _Status;
+		
 		private EntitySet<Acc_SIMPrice> _Acc_SIMPrices;
 		
 		private EntitySet<Store_LogImei> _Store_LogImeis;
@@ -122,6 +126,42 @@ namespace ObdaVel.Accounting.Shared
 					this.SendPropertyChanging();
 					this._LastProductId = value;
 					this.SendPropertyChanged("LastProductId");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Quantity", DbType="Decimal(18,2)")]
+		public System.Nullable<decimal> Quantity
+		{
+			get
+			{
+				return this._Quantity;
+			}
+			set
+			{
+				if ((this._Quantity != value))
+				{
+					this.SendPropertyChanging();
+					this._Quantity = value;
+					this.SendPropertyChanged("Quantity");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Status", DbType="Int")]
+		public System.Nullable<int> Status
+		{
+			get
+			{
+				return this._Status;
+			}
+			set
+			{
+				if ((this._Status != value))
+				{
+					this.SendPropertyChanging();
+					this._Status = value;
+					this.SendPropertyChanged("Status");
 				}
 			}
 		}
