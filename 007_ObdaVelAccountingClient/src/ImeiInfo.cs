@@ -29,7 +29,10 @@ namespace ObdaVel.Accounting.Client
         /// </summary>
         public long ImeiId { get { return Imei; } }
         public string ImeiNo { get { return Imei.ToString(); } }
-        public int ImeiQuantity { get; set; }
+        /// <summary>
+        /// A scan is one unit of its line (a slip needs as many scans as the line's quantity).
+        /// </summary>
+        public int ImeiQuantity { get; set; } = 1;
         public string Model { get; set; }
         public string Body { get; set; }
         public string Accessories { get; set; }

@@ -13,7 +13,8 @@ namespace TestShell
     /// The store the data contexts open for a ".sdf" name (the test project's App.config registers it
     /// under "System.Data.SqlServerCe.3.5"): it keeps every command sent to it, with its values filled
     /// in, and answers a query of a table or a procedure with the rows a test put under that name. It
-    /// reads the query's columns, not its conditions: a query gets every row of its table.
+    /// reads the query's columns, not its conditions: a query gets every row of its table (a joined
+    /// table's column that the query renames, as [Id2], is read under the new name when the row has it).
     /// </summary>
     public class RecordingStore : DbProviderFactory
     {
@@ -157,7 +158,7 @@ namespace TestShell
                 var items = Items(select.Groups[1].Value).Select(c => Regex.Match(c, @"^(?:\[t\d+\]\.\[(\w+)\])?.*?(?:\s+AS\s+\[(\w+)\])?$", RegexOptions.Singleline)).ToList();
                 foreach (var item in items) table.Columns.Add(item.Groups[2].Success ? item.Groups[2].Value : item.Groups[1].Value, typeof(object));
                 foreach (var row in rows)
-                    table.Rows.Add(items.Select(c => c.Groups[1].Success && row.TryGetValue(c.Groups[1].Value, out var v) && v != null ? v : DBNull.Value).ToArray());
+                    table.Rows.Add(items.Select(c => (c.Groups[2].Success && row.TryGetValue(c.Groups[2].Value, out var v) || c.Groups[1].Success && row.TryGetValue(c.Groups[1].Value, out v)) && v != null ? v : DBNull.Value).ToArray());
                 return table;
             }
 

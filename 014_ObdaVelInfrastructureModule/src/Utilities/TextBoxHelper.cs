@@ -19,7 +19,14 @@ namespace ObdaVel.Infrastructure.Module.Utilities
         public static void SetNumber(params System.Windows.Controls.TextBox[] textBoxes)
         {
             foreach (var textBox in textBoxes)
-                textBox.PreviewTextInput += (sender, e) => e.Handled = !e.Text.All(char.IsDigit);
+                textBox.PreviewTextInput += DigitsOnly;
+        }
+
+        // A method, not a lambda: the lambda's cached delegate sat beside the WinForms one, so the
+        // WinForms overload failed to load where WPF is missing (Mono).
+        private static void DigitsOnly(object sender, System.Windows.Input.TextCompositionEventArgs e)
+        {
+            e.Handled = !e.Text.All(char.IsDigit);
         }
     }
 }
