@@ -12,7 +12,7 @@ namespace ObdaVel.Accounting.Shared
         public string BillCode { get { return AutoCode; } }
         public string Note { get { return Description; } }
         public int? CustomerId { get { return ContactId; } }
-        public DateTime BillDate { get; set; }
+        public DateTime BillDate { get { return CreateDate; } }
         public int? Employee1Id { get; set; }
         public int VoucherDay { get; set; }
         public int VoucherMonth { get; set; }
