@@ -24,5 +24,18 @@ namespace ObdaVel.Accounting.Client
         public string JalvonorError { get; set; }
         public int Index { get; set; }
         public int State { get; set; }
+        /// <summary>
+        /// The Store_Imei id, which is the IMEI number; ImeiNo is the same number as text.
+        /// </summary>
+        public long ImeiId { get { return Imei; } }
+        public string ImeiNo { get { return Imei.ToString(); } }
+        /// <summary>
+        /// A scan is one unit of its line (a slip needs as many scans as the line's quantity).
+        /// </summary>
+        public int ImeiQuantity { get; set; } = 1;
+        public string Model { get; set; }
+        public string Body { get; set; }
+        public string Accessories { get; set; }
+        public string Gate { get; set; }
     }
 }
