@@ -1082,7 +1082,7 @@ namespace ObdaVel.Accounting.Client
             //Kho
             oGeneral.CreateDate = dtpCreateDate.Value.Value;
             //Kỳ xác định thông qua ngày ghi sổ
-            oGeneral.TermId = AccSecurity.GetTermId(null, oGeneral.CreateDate);
+            oGeneral.TermId = AccSecurity.GetTermId(CreateDate: oGeneral.CreateDate);
             var oStore = cboOutputStoreId.SelectedItem as ERP_Store;
             // The branch, and with it the save-permission check, comes from the source store.
             if (oStore != null) oGeneral.BranchId = oStore.BranchId;

@@ -72,7 +72,7 @@ namespace ObdaVel.Accounting.Client
 
     void CommandExcel_Click(object sender, CancelEventArgs e)
     {
-      ERPExcelSource.QuickExport(dradelixGridControl1, "TonKhoHienHanh.xls", "TỒN KHO HIỆN HÀNH", String.Format("Tính đến ngày {0}", DateTime.Today.ToString("dd/MM/yyyy")), "");
+      ERPExcelSource.QuickExport(dradelixGridControl1, "TonKhoHienHanh.xls", "TỒN KHO HIỆN HÀNH", String.Format("Tính đến ngày {0}", DateTime.Today.ToString("dd/MM/yyyy")));
     }
 
     void CommandReload_Click(object sender, CancelEventArgs e)

@@ -220,18 +220,18 @@ namespace ObdaVel.Accounting.Client
             // Runs after base.OnLoad.
             InitData();
             DataDefault();
-            this.CommandReload.Run(null, null);
+            this.CommandReload.Run(null);
         }
 
         void InitData()
         {
-            stores = SharedData.StoreList(null, this.IsAdmin);
+            stores = SharedData.StoreList(isAdmin: this.IsAdmin);
             var productGroups = SharedData.ProductGroupList();
             var productTypes = SharedData.ProductTypeList();
             var products = SharedData.ERP_ProductList();
             var contactGroups = SharedData.ContactGroupList();
             var contactTypes = SharedData.ContactTypeList(false);
-            var contacts = SharedData.ContactList(null, this.IsAdmin);
+            var contacts = SharedData.ContactList(isAdmin: this.IsAdmin);
 
             var product_SearchInfo = products.Select(c => new ProductSearchInfo
             {

@@ -155,11 +155,11 @@ namespace ObdaVel.Accounting.Client
             string AutoCode;
             if (AssetTypeId == 1)
             {
-                AutoCode = AutoGenerateCode.Generate(data, "PhieuKhauHaoTSCD", c.CreateDate, "");
+                AutoCode = AutoGenerateCode.Generate(data, "PhieuKhauHaoTSCD", c.CreateDate);
                 IsAsset = true;
             }
             else
-                AutoCode = AutoGenerateCode.Generate(data, "PhieuPhanBoCCDC", c.CreateDate, "");
+                AutoCode = AutoGenerateCode.Generate(data, "PhieuPhanBoCCDC", c.CreateDate);
             c.AutoCode = AutoCode;
             // Bill type 13 is the type that HuyPhieu passes when it cancels this voucher.
             c.BillTypeId = (byte)13;

@@ -27,7 +27,7 @@ namespace ObdaVel.Accounting.Client
         {
             // The store list is loaded before the checks below, so it is fetched even when
             // printing stops at a check.
-            var stores = SharedData.StoreListAll(null, IsAdmin);
+            var stores = SharedData.StoreListAll();
             // An unsaved voucher has nothing to print, and the report needs generalOld, at least
             // one line and a chosen output store. Only the unsaved case and the missing store show
             // a message; the others return without a word.

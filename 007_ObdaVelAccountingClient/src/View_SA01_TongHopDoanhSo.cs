@@ -126,7 +126,7 @@ namespace ObdaVel.Accounting.Client
 
         private void InitData()
         {
-            stores = SharedData.StoreListAll(null, IsAdmin);
+            stores = SharedData.StoreListAll(IsAdmin: IsAdmin);
             var productGroups = SharedData.ProductGroupList();
             var productTypes = SharedData.ProductTypeList();
             var products = SharedData.ERP_ProductList();

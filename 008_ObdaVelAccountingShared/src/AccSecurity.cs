@@ -142,6 +142,11 @@ namespace ObdaVel.Accounting.Shared
             return 0;
         }
 
+        public static short GetTermId(DateTime CreateDate)
+        {
+            return GetTermId(null, CreateDate);
+        }
+
         public static short GetTermId(DateTime CreatedDate, int CenterId)
         {
             // Same lookup for a given center, passing no data context to the shared list.

@@ -192,6 +192,11 @@ namespace ObdaVel.Accounting.Shared
         /// on every call, so changes to CenterHelper.StoreListId apply without a reload. IsAdmin
         /// true skips that filter.
         /// </summary>
+        public static System.Collections.Generic.List<ERP_Store> StoreList(bool isAdmin)
+        {
+            return StoreList(null, isAdmin);
+        }
+
         public static System.Collections.Generic.List<ERP_Store> StoreList(ERPSystemDataContext data, bool IsAdmin)
         {
             if (data == null)
@@ -227,6 +232,11 @@ namespace ObdaVel.Accounting.Shared
         /// Like StoreList but across all centers, and it leaves DeafultStoreId alone. Its reload
         /// check uses the same ERP_Store version entry as StoreList.
         /// </summary>
+        public static System.Collections.Generic.List<ERP_Store> StoreListAll(bool IsAdmin = true)
+        {
+            return StoreListAll(null, IsAdmin);
+        }
+
         public static System.Collections.Generic.List<ERP_Store> StoreListAll(ERPSystemDataContext data, bool IsAdmin)
         {
             if (data == null)
@@ -914,9 +924,9 @@ namespace ObdaVel.Accounting.Shared
 
         private static System.Collections.Generic.List<Infrastructure.Shared.Shared_Contact> localContactList = null;
 
-        public static System.Collections.Generic.List<Infrastructure.Shared.Shared_Contact> ContactList(bool IsAdmin)
+        public static System.Collections.Generic.List<Infrastructure.Shared.Shared_Contact> ContactList(bool isAdmin)
         {
-            return ContactList(null, IsAdmin);
+            return ContactList(null, isAdmin);
         }
 
         public static System.Collections.Generic.List<Infrastructure.Shared.Shared_Contact> ContactList(ERPSystemDataContext data, bool IsAdmin)

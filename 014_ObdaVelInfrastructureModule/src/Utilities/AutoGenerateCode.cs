@@ -71,7 +71,7 @@ namespace ObdaVel.Infrastructure.Module.Utilities
             #endregion
         }
 
-        public static String Generate(DataContext datacontext, String CodeID, DateTime createdDate, String segment1, String segment2 = "", String segment3 = "")
+        public static String Generate(DataContext datacontext, String CodeID, DateTime createdDate, String segment1 = "", String segment2 = "", String segment3 = "")
         {
 
             String pKeyCode = "";

@@ -95,6 +95,11 @@ namespace ObdaVel.Infrastructure.Module.Utilities
             LocalQuickExport(control, fileName, Title, SubTitle, SubTitleSecond, control.MainView.DataSource);
         }
 
+        public static void QuickExport(GridControl control, string fileName, string Title, string SubTitle)
+        {
+            QuickExport(control, fileName, Title, SubTitle, "");
+        }
+
         public static void QuickExport(DataGridViewEx control, string fileName, string Title, string SubTitle, string SubTitleSecond)
         {
             LocalQuickExport(control, fileName ,Title, SubTitle, SubTitleSecond, control.DataSource);
