@@ -64,6 +64,7 @@ namespace ObdaVel.Accounting.Client
         {
             _presenter.OnViewReady();
             base.OnLoad(e);
+            EditMode = true;
             dradelixGridView1.OptionsBehavior.Editable = true;
             CommandSave.Click += CommandSave_Click;
             txtIMEI.KeyDown += txtIMEI_KeyDown;

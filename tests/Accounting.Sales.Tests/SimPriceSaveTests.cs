@@ -1,12 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
-using System.Data;
-using System.Data.Common;
-using System.Data.SqlClient;
 using System.Linq;
-using System.Reflection;
-using System.Threading;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
 using ObdaVel.Accounting.Client;
 using ObdaVel.Infrastructure.Interface;
 using ObdaVel.Infrastructure.Library;
@@ -29,36 +25,44 @@ namespace Accounting.Sales.Tests
         }
 
         /// <summary>
-        /// Takes the presenter's answer in place of the screen, whose ShowSave opens a message box.
-        /// </summary>
-        class SavedView : IView_BangGiaSim
-        {
-            public readonly ManualResetEventSlim Saved = new ManualResetEventSlim();
-            public void ShowData(List<SimPriceInfo> simPrices) { }
-            public void ShowSave() { Saved.Set(); }
-        }
-
-        /// <summary>
-        /// M110: two IMEI prices on the grid, one edited there, save: the presenter stores both, the
-        /// edited one at its new price (it deletes every stored price missing from what it gets).
+        /// M110: the list opened with the right to edit, two IMEIs stored; on the grid the first at
+        /// a new price and a new one, the second left out; Lưu stores the new price, adds the new
+        /// IMEI and deletes only the one left out.
         /// </summary>
         [Fact]
         public void Saving_the_imei_price_list_writes_every_price_on_the_grid_with_its_edit()
         {
-            var view = Assert.IsType<View_BangGiaSim>(_module.Fire("SalePont.Sale_BangGiaSim", "Bảng giá IMEI"));
-            var presenter = Shell.Field<View_BangGiaSimPresenter>(view, "_presenter");
-            var saved = new SavedView();
-            presenter.View = saved;
-            view.ShowData(new List<SimPriceInfo> { new SimPriceInfo { SIM = 351, Price = 100000 }, new SimPriceInfo { SIM = 352, Price = 200000 } });
-            Shell.Field<DRADELIXGridView>(view, "dradelixGridView1").SetRowCellValue(1, "Price", 250000m);
-
-            using (RecordingStore.Open())
+            SystemConfig.AttachCommand(new CommandInfo("Bảng giá IMEI", "", "SalePont.Sale_BangGiaSim") { Permision = Permission.All });
+            var form = new Form();
+            try
             {
-                view.GetType().GetMethod("CommandSave_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { null, new CancelEventArgs() });
-                Assert.True(saved.Saved.Wait(TimeSpan.FromSeconds(20)));
+                using (RecordingStore.Open())
+                {
+                    var view = Assert.IsType<View_BangGiaSim>(_module.Fire("SalePont.Sale_BangGiaSim", "Bảng giá IMEI"));
+                    form.Controls.Add(view);
+                    form.Show();
+                    Shell.Wait(view);
+                    RecordingStore.Add("Acc_SIMPrice", ("SIM", 351L), ("CenterId", SystemConfig.CenterId), ("Price", 1m), ("LastPrice", null));
+                    RecordingStore.Add("Acc_SIMPrice", ("SIM", 353L), ("CenterId", SystemConfig.CenterId), ("Price", 3m), ("LastPrice", null));
+                    view.ShowData(new List<SimPriceInfo> { new SimPriceInfo { SIM = 351, Price = 100000 }, new SimPriceInfo { SIM = 352, Price = 200000 } });
+                    Shell.Field<DRADELIXGridView>(view, "dradelixGridView1").SetRowCellValue(0, "Price", 150000m);
+
+                    Assert.NotNull(Shell.MessageShown(() => Assert.True(Shell.Press(view, "button_luu"))));
+                    Shell.Wait(view);
+                }
             }
-            Assert.Equal(new[] { "VALUES (351, 0, 100000, )", "VALUES (352, 0, 250000, )" },
-                RecordingStore.Sent("INSERT").Select(c => c.Substring(c.IndexOf("VALUES"))));
+            finally
+            {
+                form.Close();
+                SystemConfig.AttachCommand(new CommandInfo("", "", "") { Permision = Permission.None });
+            }
+            // Each write of a price, up to the key of the row it changes.
+            Assert.Equal(new[]
+            {
+                "INSERT INTO [dbo].[Acc_SIMPrice]([SIM], [CenterId], [Price], [LastPrice]) VALUES (352, 0, 200000, )",
+                "UPDATE [dbo].[Acc_SIMPrice] SET [Price] = 150000 WHERE ([SIM] = 351)",
+                "DELETE FROM [dbo].[Acc_SIMPrice] WHERE ([SIM] = 353)",
+            }, RecordingStore.Commands.Where(c => c.Contains("[Acc_SIMPrice]") && !c.StartsWith("SELECT")).Select(c => Regex.Replace(c, @"\s+", " ").Split(new[] { " AND" }, StringSplitOptions.None)[0]));
         }
     }
 }
