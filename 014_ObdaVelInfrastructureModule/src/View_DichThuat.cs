@@ -54,6 +54,7 @@ namespace ObdaVel.Infrastructure.Module
         {
             this._presenter.OnViewReady();
             base.OnLoad(e);
+            this.EditMode = true;
             this.LoadData();
         }
 

@@ -50,6 +50,7 @@ namespace ObdaVel.Infrastructure.Module
         {
             this._presenter.OnViewReady();
             base.OnLoad(e);
+            this.EditMode = true;
             textBox_Title.Focus();
         }
 

@@ -38,11 +38,43 @@ namespace Infrastructure.Module.Tests
             view.ActionCountChanged += stop;
             try
             {
-                return Assert.Throws<OperationCanceledException>(action).StackTrace;
+                // A button of the command bar is clicked through reflection, which wraps the stop.
+                Exception stopped = Record.Exception(action);
+                while (stopped is TargetInvocationException) stopped = stopped.InnerException;
+                return Assert.IsType<OperationCanceledException>(stopped).StackTrace;
             }
             finally
             {
                 view.ActionCountChanged -= stop;
+            }
+        }
+
+        /// <summary>
+        /// Opens the topic's screen, its command carrying the given rights, and loads it in a shown
+        /// form; the work its load starts is stopped.
+        /// </summary>
+        IXSATORUserControl Load(string topic, bool modal, string title, Permission rights, Form form)
+        {
+            SystemConfig.AttachCommand(new CommandInfo(title, "", topic) { Permision = rights });
+            try
+            {
+                var view = (IXSATORUserControl)_shell.Fire(topic, modal ? _shell.Modal : _shell.Tabs, title);
+                form.Controls.Add(view);
+                EventHandler stop = delegate { throw new OperationCanceledException(); };
+                view.ActionCountChanged += stop;
+                try
+                {
+                    form.Show();
+                }
+                catch (OperationCanceledException)
+                {
+                }
+                view.ActionCountChanged -= stop;
+                return view;
+            }
+            finally
+            {
+                SystemConfig.AttachCommand(new CommandInfo("", "", "") { Permision = Permission.None });
             }
         }
 
@@ -87,21 +119,53 @@ namespace Infrastructure.Module.Tests
             Assert.Contains("View_CapNhatNhomTaiKhoanPresenter.Get_Save", StopAtWork(editor, () => editor.CommandSave.Run()));
         }
 
-        [Fact]
-        public void Personal_information_selects_the_employees_department_and_saves_the_one_picked()
+        /// <summary>
+        /// Personal information opens on the employee's department and, with the right to edit,
+        /// Lưu saves the one picked; with only the right to view, Lưu is off.
+        /// </summary>
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void Personal_information_selects_the_employees_department_and_saves_the_one_picked(bool canEdit)
         {
-            var view = Assert.IsType<View_ThongTinCaNhan>(_shell.Fire("View_ThongTinCaNhan", "Thông tin cá nhân"));
-            view.BindingContext = new BindingContext();
-            var employee = new ERP_Employee { Id = 7, DepartmentId = 3, Shared_Person = new Shared_Person { Id = 7 } };
-            view.Show_Data(employee, null, new List<DepartmentInfo> { new DepartmentInfo { Id = 2, Name = "Kế toán" }, new DepartmentInfo { Id = 3, Name = "Kinh doanh" } },
-                null, null, null, null, null, null, null, null, null, null);
-            var combo = Shell.Field<ComboBox>(view, "comboBox_Department");
-            Assert.Equal(1, combo.SelectedIndex);
+            using (var form = new Form())
+            {
+                var view = Assert.IsType<View_ThongTinCaNhan>(Load("View_ThongTinCaNhan", false, "Thông tin cá nhân", canEdit ? Permission.All : Permission.BaseView, form));
+                var employee = new ERP_Employee { Id = 7, DepartmentId = 3, Shared_Person = new Shared_Person { Id = 7 } };
+                view.Show_Data(employee, null, new List<DepartmentInfo> { new DepartmentInfo { Id = 2, Name = "Kế toán" }, new DepartmentInfo { Id = 3, Name = "Kinh doanh" } },
+                    null, null, null, null, null, null, null, null, null, null);
+                var combo = Shell.Field<ComboBox>(view, "comboBox_Department");
+                Assert.Equal(1, combo.SelectedIndex);
 
-            combo.SelectedIndex = 0;
+                combo.SelectedIndex = 0;
 
-            Assert.Contains("View_ThongTinCaNhanPresenter.Get_Save", StopAtWork(view, () => view.CommandSave.Run()));
-            Assert.Equal(2, employee.DepartmentId);
+                if (!canEdit)
+                {
+                    Assert.False(Shell.SaveEnabled(view));
+                    return;
+                }
+                Assert.Contains("View_ThongTinCaNhanPresenter.Get_Save", StopAtWork(view, () => Assert.True(Shell.Press(view, "button_luu"))));
+                Assert.Equal(2, employee.DepartmentId);
+            }
+        }
+
+        /// <summary>
+        /// The translation and feedback screens save what they show: Lưu is on and reaches the
+        /// presenter. Their handlers give them their own admin command.
+        /// </summary>
+        [Theory]
+        [InlineData("Sytem.Translate", false, "Dịch thuật", "View_DichThuatPresenter.Get_Save")]
+        [InlineData("Sytem.SendFeedBack ", true, "Gửi phản hồi", "View_GuiPhanHoiPresenter.Get_Send")]
+        public void A_screen_that_saves_what_it_shows_saves_it_on_Save(string topic, bool modal, string title, string work)
+        {
+            using (var form = new Form())
+            {
+                var view = Load(topic, modal, title, Permission.None, form);
+                if (view is View_DichThuat translation) translation.Show_Data(new List<TranslationInfo> { new TranslationInfo() });
+                else Shell.Field<TextBox>(view, "textBox_Title").Text = "Lỗi in phiếu";
+
+                Assert.Contains(work, StopAtWork(view, () => Assert.True(Shell.Press(view, "button_luu"))));
+            }
         }
 
         [Fact]
