@@ -44,8 +44,15 @@ namespace ObdaVel.IndexManager.Client
             base.OnLoad(e);
             cboProvinceId.DisplayMember = "Name";
             cboProvinceId.ValueMember = "Id";
-            cboProvinceId.DataSource = SharedData.ProvinceList().OrderBy(c => c.Name).ToList();
-            if (Id > 0) _presenter.ShowObject(Id).Run();
+            new ActionItem(this, delegate
+            {
+                var provinces = SharedData.ProvinceList().OrderBy(c => c.Name).ToList();
+                ActionItem.UIThreadCall(() =>
+                {
+                    cboProvinceId.DataSource = provinces;
+                    if (Id > 0) _presenter.ShowObject(Id).Run();
+                });
+            }).Run();
         }
 
         /// <summary>
