@@ -99,7 +99,7 @@ namespace ObdaVel.IndexManager.Client
             {
                 Code = txtCode.Text.Trim(),
                 Name = txtName.Text.Trim(),
-                ContactType = Convert.ToInt32(cboContactType.SelectedValue),
+                ContactType = Convert.ToInt16(cboContactType.SelectedValue),
                 ContactGroupId = (short)cboContactGroupId.SelectedValue,
                 Address = txtAddress.Text,
                 DeliveryAddress = txtDeliveryAddress.Text,

@@ -13,7 +13,7 @@ namespace ObdaVel.Accounting.Shared
 		
 		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
 		
-		private int _AssetGroupId;
+		private short _AssetGroupId;
 		
 		private int _AssetTypeId;
 		
@@ -43,7 +43,7 @@ namespace ObdaVel.Accounting.Shared
 		
 		private System.Nullable<System.DateTime> _MadeDate;
 		
-		private System.Nullable<int> _MadeFromId;
+		private System.Nullable<short> _MadeFromId;
 		
 		private string _Name;
 		
@@ -53,7 +53,7 @@ namespace ObdaVel.Accounting.Shared
 		
 		private string _SeriNo;
 		
-		private int _UnitId;
+		private short _UnitId;
 		
 		private System.DateTime _UsingDate;
 		
@@ -82,8 +82,8 @@ namespace ObdaVel.Accounting.Shared
 			this._Shared_Department = default(EntityRef<Shared_Department>);
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_AssetGroupId", DbType="Int NOT NULL")]
-		public int AssetGroupId
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_AssetGroupId", DbType="SmallInt NOT NULL")]
+		public short AssetGroupId
 		{
 			get
 			{
@@ -352,8 +352,8 @@ namespace ObdaVel.Accounting.Shared
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_MadeFromId", DbType="Int")]
-		public System.Nullable<int> MadeFromId
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_MadeFromId", DbType="SmallInt")]
+		public System.Nullable<short> MadeFromId
 		{
 			get
 			{
@@ -442,8 +442,8 @@ namespace ObdaVel.Accounting.Shared
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_UnitId", DbType="Int NOT NULL")]
-		public int UnitId
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_UnitId", DbType="SmallInt NOT NULL")]
+		public short UnitId
 		{
 			get
 			{
@@ -560,11 +560,11 @@ namespace ObdaVel.Accounting.Shared
 					this._Acc_AssetGroup.Entity = value;
 					if ((value != null))
 					{
-						this._AssetGroupId = (int)value.Id;
+						this._AssetGroupId = value.Id;
 					}
 					else
 					{
-						this._AssetGroupId = default(int);
+						this._AssetGroupId = default(short);
 					}
 					this.SendPropertyChanged("Acc_AssetGroup");
 				}
@@ -622,11 +622,11 @@ namespace ObdaVel.Accounting.Shared
 					this._ERP_Unit.Entity = value;
 					if ((value != null))
 					{
-						this._UnitId = (int)value.Id;
+						this._UnitId = value.Id;
 					}
 					else
 					{
-						this._UnitId = default(int);
+						this._UnitId = default(short);
 					}
 					this.SendPropertyChanged("ERP_Unit");
 				}
@@ -653,11 +653,11 @@ namespace ObdaVel.Accounting.Shared
 					this._Shared_Country.Entity = value;
 					if ((value != null))
 					{
-						this._MadeFromId = (System.Nullable<int>)value.Id;
+						this._MadeFromId = value.Id;
 					}
 					else
 					{
-						this._MadeFromId = default(System.Nullable<int>);
+						this._MadeFromId = default(System.Nullable<short>);
 					}
 					this.SendPropertyChanged("Shared_Country");
 				}

@@ -33,7 +33,7 @@ namespace ObdaVel.Accounting.Shared
 		
 		private string _ContactTaxCode;
 		
-		private int _CostItemId;
+		private short _CostItemId;
 		
 		private System.Nullable<int> _DepartmentId;
 		
@@ -257,8 +257,8 @@ namespace ObdaVel.Accounting.Shared
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CostItemId", DbType="Int NOT NULL")]
-		public int CostItemId
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CostItemId", DbType="SmallInt NOT NULL")]
+		public short CostItemId
 		{
 			get
 			{
@@ -597,11 +597,11 @@ namespace ObdaVel.Accounting.Shared
 					if ((value != null))
 					{
 						value.Acc_CashBillDetails.Add(this);
-						this._CostItemId = (int)value.Id;
+						this._CostItemId = value.Id;
 					}
 					else
 					{
-						this._CostItemId = default(int);
+						this._CostItemId = default(short);
 					}
 					this.SendPropertyChanged("Acc_CostItem");
 				}

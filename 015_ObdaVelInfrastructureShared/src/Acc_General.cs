@@ -861,7 +861,7 @@ namespace ObdaVel.Accounting.Shared
 					this._Acc_BillType.Entity = value;
 					if ((value != null))
 					{
-						this._BillTypeId = (byte)value.Id;
+						this._BillTypeId = value.Id;
 					}
 					else
 					{

@@ -13,7 +13,7 @@ namespace ObdaVel.Accounting.Shared
 		
 		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
 		
-		private decimal _Id;
+		private int _Id;
 		
 		private EntityRef<Shared_Department> _Shared_Department;
 		
@@ -22,8 +22,8 @@ namespace ObdaVel.Accounting.Shared
 			this._Shared_Department = default(EntityRef<Shared_Department>);
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Id", DbType="Money NOT NULL", IsPrimaryKey=true)]
-		public decimal Id
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Id", DbType="Int NOT NULL", IsPrimaryKey=true)]
+		public int Id
 		{
 			get
 			{
@@ -60,11 +60,11 @@ namespace ObdaVel.Accounting.Shared
 					this._Shared_Department.Entity = value;
 					if ((value != null))
 					{
-						this._Id = (decimal)value.Id;
+						this._Id = value.Id;
 					}
 					else
 					{
-						this._Id = default(decimal);
+						this._Id = default(int);
 					}
 					this.SendPropertyChanged("Shared_Department");
 				}

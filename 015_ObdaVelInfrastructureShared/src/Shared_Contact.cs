@@ -23,7 +23,7 @@ namespace ObdaVel.Infrastructure.Shared
 		
 		private string _ContactPersionName;
 		
-		private int _ContactType;
+		private short _ContactType;
 		
 		private string _DeliveryAddress;
 		
@@ -180,8 +180,8 @@ namespace ObdaVel.Infrastructure.Shared
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ContactType", DbType="Int NOT NULL")]
-		public int ContactType
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ContactType", DbType="SmallInt NOT NULL")]
+		public short ContactType
 		{
 			get
 			{
@@ -592,11 +592,11 @@ namespace ObdaVel.Infrastructure.Shared
 					this._Shared_ContactType.Entity = value;
 					if ((value != null))
 					{
-						this._ContactType = (int)value.Id;
+						this._ContactType = value.Id;
 					}
 					else
 					{
-						this._ContactType = default(int);
+						this._ContactType = default(short);
 					}
 					this.SendPropertyChanged("Shared_ContactType");
 				}

@@ -19,7 +19,7 @@ namespace ObdaVel.Accounting.Shared
 		
 		private int _Quantity;
 		
-		private int _StoreId;
+		private short _StoreId;
 		
 		private EntityRef<ERP_Product> _ERP_Product;
 		
@@ -85,8 +85,8 @@ namespace ObdaVel.Accounting.Shared
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_StoreId", DbType="Int NOT NULL")]
-		public int StoreId
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_StoreId", DbType="SmallInt NOT NULL")]
+		public short StoreId
 		{
 			get
 			{

@@ -21,8 +21,17 @@ namespace Infrastructure.Shared.Tests
                 Assert.NotNull(table);
                 Assert.NotEmpty(table.RowType.IdentityMembers);
                 foreach (var a in table.RowType.Associations)
+                {
                     Assert.Equal(a.ThisKey.Count, a.OtherKey.Count);
+                    for (int i = 0; i < a.ThisKey.Count; i++)
+                        Assert.True(KeyType(a.ThisKey[i]) == KeyType(a.OtherKey[i]), table.TableName + "." + a.ThisMember.Name + ": " + a.ThisKey[i].Name + " is " + a.ThisKey[i].Type.Name + ", " + a.OtherType.Name + "." + a.OtherKey[i].Name + " is " + a.OtherKey[i].Type.Name);
+                }
             }
+        }
+
+        private static System.Type KeyType(System.Data.Linq.Mapping.MetaDataMember m)
+        {
+            return System.Nullable.GetUnderlyingType(m.Type) ?? m.Type;
         }
 
         [Fact]
