@@ -148,8 +148,10 @@ namespace TestShell
                 var identity = Regex.Match(text, @"\[(\w+)\]\s*=\s*\(?@@IDENTITY");
                 var rows = !text.Contains("@@IDENTITY") ? Of(select.Groups[2].Value)
                     : new List<Dictionary<string, object>> { new Dictionary<string, object> { { identity.Success ? identity.Groups[1].Value : "value", System.Threading.Interlocked.Increment(ref _identity) } } };
-                if (!select.Success)
+                if (!select.Success || Regex.IsMatch(text, @"^\s*SELECT\s+\(CASE\s+WHEN\s+EXISTS\("))
                 {
+                    // An Any() reads whether its table has rows.
+                    if (select.Success) rows = new List<Dictionary<string, object>> { new Dictionary<string, object> { { "value", rows.Count > 0 } } };
                     table.Columns.Add("value", typeof(object));
                     foreach (var row in rows) table.Rows.Add(row["value"]);
                     return table;

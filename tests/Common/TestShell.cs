@@ -206,6 +206,7 @@ namespace TestShell
             BeforeLoad();
             // What SmartClientApplication.AddServices and ShellApplication.AfterShellCreated do.
             shell.Root.Services.AddNew<ProfileCatalogModuleInfoStore, IModuleInfoStore>();
+            shell.Root.Services.AddNew<WorkspaceLocatorService, ObdaVel.Infrastructure.Interface.Services.IWorkspaceLocatorService>();
             shell.Root.Services.AddNew<XmlStreamDependentModuleEnumerator, IModuleEnumerator>();
             shell.Root.Services.AddNew<DependentModuleLoaderService, IModuleLoaderService>();
             // ChromeLayout shows a WPF view and the warranty module makes a WPF control when it runs;
