@@ -49,7 +49,7 @@ namespace ObdaVel.Accounting.Client
                              join g in db.Acc_Generals on d.StoreBillId equals g.Id
                              where !g.ReplaceById.HasValue && g.CreateDate >= fromDate.Date && g.CreateDate < endDate
                                    && g.ERP_SubBranch.CenterId == centerId && (branchIds.Count == 0 || branchIds.Contains(g.BranchId))
-                                   && (!productId.HasValue || d.ProductId == productId.Value)
+                                   && (productId == null || d.ProductId == productId)
                              select new { e, d, g.Id, g.AutoCode, g.CreateDate }).ToList();
                 var result = new List<ChiTietThuong>();
                 foreach (var l in lines)
