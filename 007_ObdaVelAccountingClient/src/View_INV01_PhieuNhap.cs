@@ -286,6 +286,8 @@ namespace ObdaVel.Accounting.Client
         public void Show_Error()
         {
             MessageHelper.ShowMessage("Lưu phiếu không thành công.");
+            // After a failed save the form goes back to editable so the user can correct it.
+            this.EditMode = true;
         }
 
         public void Show_Insert(int idResult)

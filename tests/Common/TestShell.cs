@@ -143,18 +143,20 @@ namespace TestShell
         /// <summary>
         /// Runs the user's action and waits (at most 20 s) for the message box it opens, then closes
         /// it as its OK does and returns its text; null when none opened. A timer looks for it, as a
-        /// box on the UI thread runs its own loop.
+        /// box on the UI thread runs its own loop; a further box the action opens is closed too.
         /// </summary>
         public static string MessageShown(Action action)
         {
             string text = null;
+            System.Windows.Forms.Form closing = null;
             using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
             {
                 timer.Tick += delegate
                 {
                     var box = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
-                    if (box == null || text != null) return;
-                    text = (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
+                    if (box == null || box == closing) return;
+                    if (text == null) text = (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
+                    closing = box;
                     box.BeginInvoke(new Action(box.Close));
                 };
                 timer.Start();
