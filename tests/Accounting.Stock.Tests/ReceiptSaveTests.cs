@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using ObdaVel.Accounting.Client;
+using ObdaVel.Accounting.Shared;
 using ObdaVel.Infrastructure.Interface;
 using ObdaVel.Infrastructure.Library;
 using ObdaVel.Infrastructure.Module.Utilities;
@@ -42,6 +43,7 @@ namespace Accounting.Stock.Tests
         /// </summary>
         View_INV01_PhieuNhap NewReceiptWithTwoLines()
         {
+            SharedData.ClearWhenLogout();
             RecordingStore.Add("Store_ImportExportMethod", ("Id", (byte)1), ("MethodType", (byte)1), ("Name", "Nhập mua"), ("Inactive", false), ("CreateBatch", true));
             RecordingStore.Add("ERP_Store", ("Id", (short)1), ("BranchId", (short)1), ("SubBranchId", (short)1), ("StoreTypeId", 1), ("Name", "Kho 1"), ("Inactive", false), ("CenterId", 0));
             RecordingStore.Add("ERP_Product", ("Id", 5), ("IsStock", true), ("Code", "SP05"), ("Name", "Điện thoại"), ("Inactive", false), ("ProductGroupId", 1), ("ProductTypeId", (short)1), ("UnitId", (short)1), ("CrtDate", DateTime.Today), ("UdtDate", DateTime.Today), ("Level", (byte)1), ("IsFireIMEI", false), ("test", 1));
