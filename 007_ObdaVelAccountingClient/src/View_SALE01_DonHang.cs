@@ -196,6 +196,8 @@ namespace ObdaVel.Accounting.Client
         public void Show_Error()
         {
             MessageHelper.ShowMessage(MessageHelper.GetMess("0002"));
+            // After a failed save the form goes back to editable so the user can correct it.
+            this.EditMode = true;
         }
 
         public void Show_Insert(int id)

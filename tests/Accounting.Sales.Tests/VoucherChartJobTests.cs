@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using DevExpress.XtraCharts;
 using ObdaVel.Accounting.Client;
 using ObdaVel.Accounting.Client.Utility;
+using ObdaVel.Accounting.Shared;
 using ObdaVel.Infrastructure.Interface;
 using ObdaVel.Infrastructure.Library;
 using Xunit;
@@ -33,12 +34,77 @@ namespace Accounting.Sales.Tests
         }
 
         /// <summary>
-        /// M073: a new sales order opens with Lưu on in the command bar.
+        /// Opens a new order with the customer, store and product the lists read (as a fresh login
+        /// reads them), picks the customer and adds two of the product as the user does.
+        /// </summary>
+        View_SALE01_DonHang NewOrderWithALine(Form form)
+        {
+            SharedData.ClearWhenLogout();
+            RecordingStore.Add("Shared_Contact", ("Id", 9), ("Code", "KH09"), ("Name", "Nguyễn Văn A"), ("ContactType", (short)1), ("Inactive", false),
+                ("TrustId", 1), ("ContactGroupId", (short)1), ("CenterId", 0), ("Level", (byte)1), ("ParentId", (short)0), ("test", 1));
+            RecordingStore.Add("Acc_SaleStaffContact", ("ContactId", 9));
+            RecordingStore.Add("ERP_Store", ("Id", (short)1), ("BranchId", (short)1), ("SubBranchId", (short)1), ("StoreTypeId", 1), ("Name", "Kho 1"), ("Inactive", false), ("CenterId", 0));
+            RecordingStore.Add("ERP_Product", ("Id", 5), ("IsStock", true), ("Code", "SP05"), ("Name", "Điện thoại"), ("Inactive", false), ("ProductGroupId", 1), ("ProductTypeId", (short)1),
+                ("UnitId", (short)1), ("CrtDate", DateTime.Today), ("UdtDate", DateTime.Today), ("Level", (byte)1), ("IsFireIMEI", false), ("test", 1));
+            RecordingStore.Add("sp_GenCode", ("Code", "DH0001"));
+            var view = (View_SALE01_DonHang)_module.Fire("SCM.SaleBill", "Đơn hàng");
+            form.Controls.Add(view);
+            form.Show();
+            Shell.Wait(view);
+            Shell.Field<ComboBox>(view, "cboContactId").SelectedIndex = 0;
+            Shell.Field<ComboBox>(view, "cboProductId").SelectedIndex = 0;
+            Shell.Field<NumericUpDown>(view, "numQuantity").Value = 2;
+            Shell.Click(view, "btnAdd");
+            return view;
+        }
+
+        /// <summary>
+        /// M073: a new sales order of one line saves through Lưu: the order and its line are
+        /// inserted. (The order mail read afterwards finds no order in the recording store, so its
+        /// box is closed unread.)
         /// </summary>
         [Fact]
         public void A_new_sales_order_can_be_saved()
         {
-            Assert.True(Shell.SaveEnabled(_module.Fire("SCM.SaleBill", "Đơn hàng")));
+            var form = new Form();
+            using (RecordingStore.Open())
+            {
+                var view = NewOrderWithALine(form);
+
+                Shell.MessageShown(() =>
+                {
+                    Assert.True(Shell.Press(view, "button_luu"));
+                    Shell.Wait(view);
+                });
+                form.Close();
+            }
+            var inserts = RecordingStore.Sent("INSERT");
+            Assert.Single(inserts, c => c.Contains("[SO_Order]") && c.Contains("DH0001"));
+            Assert.Single(inserts, c => c.Contains("[SO_OrderDetail]"));
+        }
+
+        /// <summary>
+        /// A save that fails (the code generator answers nothing) reports it, and Lưu is on again
+        /// so the user can correct the order and save it.
+        /// </summary>
+        [Fact]
+        public void After_a_failed_save_the_order_can_be_saved_again()
+        {
+            var form = new Form();
+            using (RecordingStore.Open())
+            {
+                var view = NewOrderWithALine(form);
+                RecordingStore.Rows.Remove("sp_GenCode");
+
+                Assert.NotNull(Shell.MessageShown(() =>
+                {
+                    Assert.True(Shell.Press(view, "button_luu"));
+                    Shell.Wait(view);
+                }));
+                Assert.True(Shell.SaveEnabled(view));
+                form.Close();
+            }
+            Assert.Empty(RecordingStore.Sent("INSERT").Where(c => c.Contains("[SO_Order")));
         }
 
         /// <summary>
