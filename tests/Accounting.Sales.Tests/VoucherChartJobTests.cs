@@ -34,10 +34,10 @@ namespace Accounting.Sales.Tests
         }
 
         /// <summary>
-        /// Opens a new order with the customer, store and product the lists read (as a fresh login
-        /// reads them), picks the customer and adds two of the product as the user does.
+        /// Puts the customer, store and product in the store, for the lists to read afresh (as a fresh login
+        /// reads them).
         /// </summary>
-        View_SALE01_DonHang NewOrderWithALine(Form form)
+        static void AddListRows()
         {
             SharedData.ClearWhenLogout();
             RecordingStore.Add("Shared_Contact", ("Id", 9), ("Code", "KH09"), ("Name", "Nguyễn Văn A"), ("ContactType", (short)1), ("Inactive", false),
@@ -46,6 +46,14 @@ namespace Accounting.Sales.Tests
             RecordingStore.Add("ERP_Store", ("Id", (short)1), ("BranchId", (short)1), ("SubBranchId", (short)1), ("StoreTypeId", 1), ("Name", "Kho 1"), ("Inactive", false), ("CenterId", 0));
             RecordingStore.Add("ERP_Product", ("Id", 5), ("IsStock", true), ("Code", "SP05"), ("Name", "Điện thoại"), ("Inactive", false), ("ProductGroupId", 1), ("ProductTypeId", (short)1),
                 ("UnitId", (short)1), ("CrtDate", DateTime.Today), ("UdtDate", DateTime.Today), ("Level", (byte)1), ("IsFireIMEI", false), ("test", 1));
+        }
+
+        /// <summary>
+        /// Opens a new order on the lists' rows, picks the customer and adds two of the product as the user does.
+        /// </summary>
+        View_SALE01_DonHang NewOrderWithALine(Form form)
+        {
+            AddListRows();
             RecordingStore.Add("sp_GenCode", ("Code", "DH0001"));
             var view = (View_SALE01_DonHang)_module.Fire("SCM.SaleBill", "Đơn hàng");
             form.Controls.Add(view);
@@ -81,6 +89,48 @@ namespace Accounting.Sales.Tests
             var inserts = RecordingStore.Sent("INSERT");
             Assert.Single(inserts, c => c.Contains("[SO_Order]") && c.Contains("DH0001"));
             Assert.Single(inserts, c => c.Contains("[SO_OrderDetail]"));
+        }
+
+        /// <summary>
+        /// M073: an order opened from the order list (Sửa on its line) and saved again with Lưu is
+        /// updated, not inserted again. (The order mail after the save needs the accounting service,
+        /// which is not here; its boxes are closed.)
+        /// </summary>
+        [Fact]
+        public void An_opened_order_is_saved_as_an_update()
+        {
+            var form = new Form();
+            using (RecordingStore.Open())
+            {
+                var list = (View_SALE02_DonHang_List)_module.Fire("SO.OrderList", "Tổng hợp đơn hàng");
+                form.Controls.Add(list);
+                form.Show();
+                Shell.Wait(list);
+                list.Show_DataDetail(new System.Collections.Generic.List<SaleExportBillDetailInfo> { new SaleExportBillDetailInfo { Id = 1, OrderId = 1 } }, true);
+                AddListRows();
+                RecordingStore.Add("SO_Order", ("Id", 1), ("BranchId", (short)1), ("AutoCode", "DH0001"), ("CreatedDate", DateTime.Today), ("PayByCash", false),
+                    ("CreatedById", 1), ("Description", ""), ("StateId", 0), ("ContactId", 9), ("ContactName", "Nguyễn Văn A"), ("IsRetail", false));
+                // The line with its product, catalogue entry, unit and store, under the names the opening query's join gives them.
+                RecordingStore.Add("SO_OrderDetail", ("Id", 1), ("OrderId", 1), ("OutputStoreId", (short)1), ("ProductId", 5), ("Quantity", 2), ("Price", 0m),
+                    ("ProductAmount", 0m), ("DiscountAmount", 0m), ("Discription", ""), ("Id2", 5), ("IsStock", true), ("Id3", 5), ("CrtDate", DateTime.Today),
+                    ("Inactive", false), ("ProductGroupId", 1), ("ProductTypeId", (short)1), ("UdtDate", DateTime.Today), ("UnitId", (short)1), ("Id4", (short)1),
+                    ("Inactive2", false), ("Id5", (short)1), ("BranchId", (short)1), ("SubBranchId", (short)1), ("StoreTypeId", 1), ("Inactive3", false));
+
+                Assert.True(Shell.Press(list, "button_sua"));
+                var order = Assert.IsType<View_SALE01_DonHang>(_module.Tabs.Shown.Last());
+                form.Controls.Add(order);
+                order.BringToFront();
+                Shell.Wait(order);
+                Shell.MessageShown(() =>
+                {
+                    Assert.True(Shell.Press(order, "button_luu"));
+                    Shell.Wait(order);
+                });
+                form.Close();
+            }
+            Assert.Empty(RecordingStore.Sent("INSERT").Where(c => c.Contains("[SO_Order]")));
+            Assert.Single(RecordingStore.Sent("UPDATE"), c => c.Contains("[SO_Order]"));
+            Assert.Single(RecordingStore.Sent("INSERT"), c => c.Contains("[SO_OrderDetail]"));
         }
 
         /// <summary>

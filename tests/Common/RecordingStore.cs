@@ -229,6 +229,7 @@ namespace System.Data.SqlServerCe
         public override object GetValue(int ordinal) { return _rows.GetValue(ordinal); }
         public override int GetValues(object[] values) { return _rows.GetValues(values); }
         public override bool IsDBNull(int ordinal) { return _rows.IsDBNull(ordinal); }
+        public override DataTable GetSchemaTable() { return _rows.GetSchemaTable(); }
         public override Collections.IEnumerator GetEnumerator() { return ((Collections.IEnumerable)_rows).GetEnumerator(); }
     }
 }
