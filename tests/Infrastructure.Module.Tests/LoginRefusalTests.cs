@@ -35,7 +35,7 @@ namespace Infrastructure.Module.Tests
         /// <summary>
         /// The licence server stand-in, hosted by the test, keeping the user name a login brings.
         /// </summary>
-        [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Multiple)]
+        [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Multiple, UseSynchronizationContext = false)]
         class RecordingLicence : LicenceServer.LicenceService, IERPService
         {
             public string UserName;
