@@ -77,7 +77,7 @@ namespace Infrastructure.Module.Tests
                     window.Show();
                     // Loading asks the licence server for its companies and shifts, then clears the fields.
                     WaitFor(() => Shell.Field<ComboBox>(view, "comboBox_Center").DataSource != null);
-                    Assert.Empty(ERPClient.Proxy.GetCenterList(SystemConfig.CustomerCode, false));
+                    Assert.Empty((System.Collections.IEnumerable)Shell.Field<ComboBox>(view, "comboBox_Center").DataSource);
                     Shell.Field<TextBox>(view, "textBox_username").Text = "admin";
                     Shell.Field<TextBox>(view, "textBox_password").Text = "123456";
                     Shell.Field<Button>(view, "button_Login").PerformClick();
