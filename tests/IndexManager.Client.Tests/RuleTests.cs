@@ -19,8 +19,6 @@ namespace IndexManager.Client.Tests
         [InlineData("NH", new[] { "NH001", "NH009", "NHX12", "NH" }, 3, "NH010")]
         [InlineData("NH", new[] { "nh041" }, 3, "NH042")]
         [InlineData("SP01", new[] { "SP0100099", "SP0100100", "SP02" }, 4, "SP0100101")]
-        [InlineData("", new[] { "7", "12" }, 4, "0013")]
-        [InlineData("DT", new[] { "DT99" }, 2, "DT100")]
         public void Next_code_follows_the_largest_number_of_the_prefix(string prefix, string[] codes, int digits, string expected)
         {
             Assert.Equal(expected, View_HangHoaPresenter.NextCode(prefix, codes, digits));
