@@ -176,6 +176,17 @@ namespace TestShell
             Assert.NotNull(presenter);
             Assert.Same(view, presenter.GetType().GetProperty("View").GetValue(presenter));
         }
+
+        /// <summary>
+        /// Takes the views the tab workspace shows out of the root WorkItem, so that a topic fired
+        /// again builds its view anew, with the rights of the command then attached.
+        /// </summary>
+        public void ForgetTabs()
+        {
+            Tabs.Shown.ForEach(Root.SmartParts.Remove);
+            Tabs.Shown.Clear();
+            Tabs.Titles.Clear();
+        }
     }
 
     /// <summary>

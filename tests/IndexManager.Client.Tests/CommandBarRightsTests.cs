@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Practices.CompositeUI.WinForms.Workspaces;
+using ObdaVel.IndexManager.Client;
 using ObdaVel.Infrastructure.Interface;
 using ObdaVel.Infrastructure.Library;
 using ObdaVel.Infrastructure.Library.UI;
@@ -19,14 +20,14 @@ namespace IndexManager.Client.Tests
         }
 
         /// <summary>
-        /// The province list's Add opens its editing window, in edit mode, in the shell's window
-        /// workspace with the command bar: Save is on when the command the user opened carries
-        /// Add/Edit rights, and off when it carries only View.
+        /// The province list opened with the rights of its command. With Add/Edit rights its Thêm
+        /// opens the editing window, in edit mode, in the shell's window workspace with the command
+        /// bar, and Lưu there is on; with only View rights Thêm is off and no window opens.
         /// </summary>
         [Theory]
         [InlineData(Permission.BaseView | Permission.Add | Permission.Edit, true)]
         [InlineData(Permission.BaseView, false)]
-        public void Save_on_the_command_bar_follows_the_rights_of_the_attached_command(Permission rights, bool saveEnabled)
+        public void Add_and_save_on_the_command_bars_follow_the_rights_of_the_attached_command(Permission rights, bool enabled)
         {
             // The command bars refresh on the shell's timer, which runs while the program does.
             SystemConfig.GlobalTimer.Enabled = true;
@@ -37,7 +38,7 @@ namespace IndexManager.Client.Tests
             EventHandler user = null;
             user = delegate
             {
-                Form window = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Controls.OfType<CommandBar>().Any());
+                Form window = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Controls.OfType<CommandBar>().Any(b => b.SmartPart is View_TinhTP_Update));
                 // This handler runs before the bar's own: the bar has refreshed from the view once
                 // the window has been seen on an earlier tick.
                 if (window == null || ticks++ == 0) return;
@@ -53,10 +54,12 @@ namespace IndexManager.Client.Tests
                 }
             };
             SystemConfig.GlobalTimer.Tick += user;
+            bool pressed;
             try
             {
-                var list = (IXSATORUserControl)_module.Fire("Index.Provincies", "Tỉnh - Thành phố");
-                list.CommandInsert.Run();
+                // The list opens anew, with the rights of the command.
+                _module.ForgetTabs();
+                pressed = Shell.Press(_module.Fire("Index.Provincies", "Tỉnh - Thành phố"), "button_them");
             }
             finally
             {
@@ -66,7 +69,8 @@ namespace IndexManager.Client.Tests
                 SystemConfig.AttachCommand(new CommandInfo("", "", "") { Permision = Permission.None });
             }
 
-            Assert.Equal(saveEnabled, seen);
+            Assert.Equal(enabled, pressed);
+            Assert.Equal(enabled ? true : (bool?)null, seen);
         }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using ObdaVel.Accounting.Shared;
@@ -20,7 +21,8 @@ namespace IndexManager.Client.Tests
 
         /// <summary>
         /// Đối tượng › Thêm: the user types a code and a name and presses Lưu; the contact (of the
-        /// default short contact type) and its accounting row are written, and the form says so.
+        /// default short contact type), with its code and name in their columns, and its accounting
+        /// row are written, and the form says so.
         /// </summary>
         [Fact]
         public void A_new_contact_is_saved_from_the_contact_list()
@@ -38,7 +40,7 @@ namespace IndexManager.Client.Tests
                     RecordingStore.Add("Acc_Contact", ("Timestamp", new byte[8]));
                     SharedData.ContactTypeList(true);
                     var list = (IXSATORUserControl)_module.Fire("Index.Contact", "Đối tượng");
-                    list.CommandInsert.Run();
+                    Assert.True(Shell.Press(list, "button_them"));
                     var view = (View_DoiTuong)_module.Modal.Shown.Last();
                     form.Controls.Add(view);
                     form.Show();
@@ -60,7 +62,11 @@ namespace IndexManager.Client.Tests
                 SystemConfig.AttachCommand(new CommandInfo("", "", "") { Permision = Permission.None });
             }
             var inserts = RecordingStore.Sent("INSERT");
-            Assert.Contains(inserts, c => c.Contains("[Shared_Contact]") && c.Contains("KH01") && c.Contains("Nguyễn Văn A"));
+            // The contact INSERT's columns and its values, each list between its brackets.
+            string[][] contact = Assert.Single(inserts, c => c.Contains("[Shared_Contact]")).Split(new[] { "VALUES" }, StringSplitOptions.None)
+                .Select(part => part.Substring(part.IndexOf('(') + 1, part.LastIndexOf(')') - part.IndexOf('(') - 1).Split(new[] { ", " }, StringSplitOptions.None)).ToArray();
+            Assert.Equal("KH01", contact[1][Array.IndexOf(contact[0], "[Code]")]);
+            Assert.Equal("Nguyễn Văn A", contact[1][Array.IndexOf(contact[0], "[Name]")]);
             Assert.Contains(inserts, c => c.Contains("[Acc_Contact]"));
         }
     }

@@ -36,7 +36,6 @@ namespace IndexManager.Client.Tests
         [InlineData("Index.SaleType", typeof(View_LoaiDoanhThu), "Loại doanh thu")]
         [InlineData("Index.Bank", typeof(View_NganHang), "Ngân hàng")]
         [InlineData("Index.BankAccount", typeof(View_TaiKhoanNganHang), "Tài khoản ngân hàng")]
-        [InlineData("Index.Provincies", typeof(View_TinhTP), "Tỉnh - Thành phố")]
         [InlineData("Index.Districts", typeof(View_QuanHuyen), "Quận - Huyện")]
         public void A_menu_topic_shows_its_view_with_its_presenter(string topic, Type viewType, string title)
         {
@@ -83,31 +82,39 @@ namespace IndexManager.Client.Tests
         }
 
         /// <summary>
-        /// The list screens' Insert command opens their editing screen as a modal window, with its
-        /// presenter, in insert mode; nothing was saved, so the list does not reload.
+        /// The list screens' Thêm, pressed with Add rights, opens their editing screen as a modal
+        /// window, with its presenter, in insert mode; nothing was saved, so the list does not reload.
         /// </summary>
         [Theory]
         [InlineData("Index.Units", "Đơn vị tính", typeof(View_Unit_Update))]
-        [InlineData("Index.Provincies", "Tỉnh - Thành phố", typeof(View_TinhTP_Update))]
         [InlineData("Index.Districts", "Quận - Huyện", typeof(View_QuanHuyen_Update))]
         [InlineData("Index.Stores", "Kho hàng", typeof(View_Kho_Update))]
         [InlineData("Index.Departments", "Phòng ban", typeof(View_Department_Update))]
         [InlineData("Index.Project", "Dự án", typeof(View_DuAn_Update))]
-        [InlineData("Index.Contact", "Đối tượng", typeof(View_DoiTuong))]
         public void A_list_screen_inserts_through_its_editing_screen(string topic, string title, Type editType)
         {
-            var list = (IXSATORUserControl)_module.Fire(topic, title);
-            int before = _module.Modal.Shown.Count;
+            // The list opens anew, with the rights of the command that opens it.
+            _module.ForgetTabs();
+            SystemConfig.AttachCommand(new CommandInfo(title, "", topic) { Permision = Permission.All });
+            try
+            {
+                object list = _module.Fire(topic, title);
+                int before = _module.Modal.Shown.Count;
 
-            list.CommandInsert.Run();
+                Assert.True(Shell.Press(list, "button_them"));
 
-            Assert.Equal(before + 1, _module.Modal.Shown.Count);
-            object edit = _module.Modal.Shown.Last();
-            Assert.IsType(editType, edit);
-            Assert.True(((IXSATORUserControl)edit).EditMode);
-            Shell.AssertBound(edit);
-            PropertyInfo id = editType.GetProperty("Id");
-            if (id != null) Assert.Equal(0, Convert.ToInt32(id.GetValue(edit)));
+                Assert.Equal(before + 1, _module.Modal.Shown.Count);
+                object edit = _module.Modal.Shown.Last();
+                Assert.IsType(editType, edit);
+                Assert.True(((IXSATORUserControl)edit).EditMode);
+                Shell.AssertBound(edit);
+                PropertyInfo id = editType.GetProperty("Id");
+                if (id != null) Assert.Equal(0, Convert.ToInt32(id.GetValue(edit)));
+            }
+            finally
+            {
+                SystemConfig.AttachCommand(new CommandInfo("", "", "") { Permision = Permission.None });
+            }
         }
     }
 }

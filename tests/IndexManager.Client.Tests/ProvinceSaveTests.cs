@@ -38,7 +38,7 @@ namespace IndexManager.Client.Tests
                     listForm.Controls.Add(list);
                     listForm.Show();
                     Shell.Wait(list);
-                    list.CommandInsert.Run();
+                    Assert.True(Shell.Press(list, "button_them"));
                     var edit = Assert.IsType<View_TinhTP_Update>(_module.Modal.Shown.Last());
                     form.Controls.Add(edit);
                     form.Show();

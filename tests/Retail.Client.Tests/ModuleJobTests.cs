@@ -62,24 +62,34 @@ namespace Retail.Client.Tests
         }
 
         /// <summary>
-        /// Insert on the price list screen opens a new price list of the same kind as a modal
-        /// window with its presenter; nothing was saved, so the list does not reload.
+        /// Thêm on the price list screen, opened with Add rights, opens a new price list of the same
+        /// kind as a modal window with its presenter; nothing was saved, so the list does not reload.
         /// </summary>
         [Fact]
         public void The_price_list_screen_inserts_through_the_price_editor()
         {
-            var list = (View_LamGiaDS)_module.Fire("SalePoint.DonGiaBanSi", "Giá bán sỉ");
-            int before = _module.Modal.Shown.Count;
+            // The list opens anew, with the rights of the command that opens it.
+            _module.ForgetTabs();
+            SystemConfig.AttachCommand(new CommandInfo("Giá bán sỉ", "", "SalePoint.DonGiaBanSi") { Permision = Permission.All });
+            try
+            {
+                var list = (View_LamGiaDS)_module.Fire("SalePoint.DonGiaBanSi", "Giá bán sỉ");
+                int before = _module.Modal.Shown.Count;
 
-            list.CommandInsert.Run();
+                Assert.True(Shell.Press(list, "button_them"));
 
-            Assert.Equal(before + 1, _module.Modal.Shown.Count);
-            var edit = Assert.IsType<View_LamGia>(_module.Modal.Shown.Last());
-            Shell.AssertBound(edit);
-            Assert.True(edit.IsDistribution);
-            Assert.Equal(0, edit.PriceId);
-            Assert.True(edit.EditMode);
-            Assert.False(edit.IsSave);
+                Assert.Equal(before + 1, _module.Modal.Shown.Count);
+                var edit = Assert.IsType<View_LamGia>(_module.Modal.Shown.Last());
+                Shell.AssertBound(edit);
+                Assert.True(edit.IsDistribution);
+                Assert.Equal(0, edit.PriceId);
+                Assert.True(edit.EditMode);
+                Assert.False(edit.IsSave);
+            }
+            finally
+            {
+                SystemConfig.AttachCommand(new CommandInfo("", "", "") { Permision = Permission.None });
+            }
         }
     }
 }
