@@ -4,7 +4,6 @@ using System.Linq;
 using DevExpress.XtraEditors;
 using ObdaVel.Accounting.Client;
 using ObdaVel.Infrastructure.Library;
-using ObdaVel.Infrastructure.Module.Controls;
 using Xunit;
 
 namespace Accounting.Cash.Tests
@@ -84,9 +83,8 @@ namespace Accounting.Cash.Tests
             Shell.Field<LookUpEdit>(summary, "cboCenter").EditValue = 4;
             Shell.Field<System.Windows.Forms.DateTimePicker>(summary, "dtpReportDate").Value = new DateTime(2026, 3, 31);
             summary.ShowData(new List<DebtDueItem> { new DebtDueItem { ContactId = 77, Name = "Cửa hàng A", OverDueAmount = 500 } });
-            Shell.Field<DRADELIXGridView>(summary, "gridView1").FocusedRowHandle = 0;
 
-            Shell.Call(summary, "gridView1_DoubleClick");
+            Shell.DoubleClickRow(summary, "gridControl1", 0);
 
             var detail = Assert.IsType<View_CongNoDenHan>(shell.Tabs.Shown.Last());
             Assert.Equal("Chi tiết công nợ đến hạn", shell.Tabs.Titles.Last());

@@ -108,9 +108,8 @@ namespace Accounting.Cash.Tests
         {
             var list = (View_BaoCaoThuChi)_module.Fire(topic, title);
             list.ShowData(new List<View_BaoCaoThuChiPresenter.CashBillDetailInfo> { new View_BaoCaoThuChiPresenter.CashBillDetailInfo { AutoCode = "PT0001", Amount = 100000 } });
-            Shell.Field<ObdaVel.Infrastructure.Module.Controls.DRADELIXGridView>(list, "gridView1").FocusedRowHandle = 0;
 
-            Shell.Call(list, "gridView1_DoubleClick");
+            Shell.DoubleClickRow(list, "gridControl1", 0);
 
             var workspace = fromSale ? _module.Modal : _module.Tabs;
             var voucher = Assert.IsType<View_PhieuThu>(workspace.Shown.Last());

@@ -10,7 +10,6 @@ using ObdaVel.Accounting.Client.ReportDocuments;
 using ObdaVel.Infrastructure.Interface;
 using ObdaVel.Infrastructure.Library;
 using ObdaVel.Infrastructure.Module;
-using ObdaVel.Infrastructure.Module.Controls;
 using Xunit;
 
 namespace Accounting.Cash.Tests
@@ -55,8 +54,7 @@ namespace Accounting.Cash.Tests
             var vouchers = new List<View_PhieuThu>();
             foreach (int row in new[] { 0, 1 })
             {
-                Shell.Field<DRADELIXGridView>(list, "gridView1").FocusedRowHandle = row;
-                Shell.Call(list, "gridView1_DoubleClick");
+                Shell.DoubleClickRow(list, "gridControl1", row);
                 vouchers.Add((View_PhieuThu)_module.Tabs.Shown.Last());
             }
 
@@ -71,20 +69,23 @@ namespace Accounting.Cash.Tests
         [Fact]
         public void The_debt_reconciliation_prints_its_rows()
         {
-            var view = Assert.IsType<View_BienBanDoiChieuCongNo>(_module.Fire("Acc.DebtCompare", "Đối chiếu công nợ"));
             var rows = new List<DebtDetailItem> { new DebtDetailItem { GeneralId = 3, ContactId = 9, Debit = 500000 } };
-            view.ShowData(rows);
             SystemConfig.CompanyName = "Công ty A";
             SystemConfig.CenterAddress = "1 Lê Lợi";
             SystemConfig.TaxCode = "0101";
             var modal = new ReportWorkspace();
             _module.Root.Workspaces.Add(modal, "ModalWindows");
+            // The menu command hands the screen its rights; In needs View.
+            SystemConfig.AttachCommand(new CommandInfo("Đối chiếu công nợ", "", "Acc.DebtCompare") { Permision = Permission.View });
             try
             {
-                view.CommandPrint.Run(null, null);
+                var view = Assert.IsType<View_BienBanDoiChieuCongNo>(_module.Fire("Acc.DebtCompare", "Đối chiếu công nợ"));
+                view.ShowData(rows);
+                Shell.Press(view, "button_in");
             }
             finally
             {
+                SystemConfig.AttachCommand(new CommandInfo("", "", "") { Permision = Permission.None });
                 _module.Root.Workspaces.Add(_module.Modal, "ModalWindows");
             }
 

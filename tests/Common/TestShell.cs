@@ -176,6 +176,20 @@ namespace TestShell
             Assert.NotNull(presenter);
             Assert.Same(view, presenter.GetType().GetProperty("View").GetValue(presenter));
         }
+
+        /// <summary>
+        /// Double-clicks the row of the view's grid control as the user does: the click's press over
+        /// the row's first cell focuses the row, then the grid raises its own double-click.
+        /// </summary>
+        public static void DoubleClickRow(object view, string gridControl, int row)
+        {
+            var grid = Field<System.Windows.Forms.Control>(view, gridControl).Controls.OfType<System.Windows.Forms.DataGridView>().Single();
+            var cell = grid.GetCellDisplayRectangle(grid.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().First(c => c.Visible).Index, row, false);
+            var press = new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, cell.X + 1, cell.Y + 1, 0);
+            foreach (var raise in new[] { "OnMouseDown", "OnMouseUp" })
+                typeof(System.Windows.Forms.DataGridView).GetMethod(raise, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { press });
+            typeof(System.Windows.Forms.Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { EventArgs.Empty });
+        }
     }
 
     /// <summary>
