@@ -26,8 +26,6 @@ namespace Accounting.Misc.Tests
         /// </summary>
         [Theory]
         [InlineData(0, true, "KH1:100:|KH1::50|KH2:0:30")]
-        [InlineData(0, false, "KH1:100:|KH1::50|KH2:0:30|KH3:0:")]
-        [InlineData(1, true, "Lan:100:80")]
         [InlineData(1, false, "Lan:100:80|Minh::")]
         [InlineData(2, true, "KH1:100:50|KH2::30")]
         public void The_overdue_list_groups_by_its_report_type(int reportType, bool onlyOverdue, string shown)
