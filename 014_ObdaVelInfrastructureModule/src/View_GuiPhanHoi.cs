@@ -59,6 +59,7 @@ namespace ObdaVel.Infrastructure.Module
             if (string.IsNullOrWhiteSpace(textBox_Title.Text))
             {
                 MessageHelper.ShowWarning(MessageHelper.GetMess("0004") + label_Title.Text);
+                e.Cancel = true;
                 return;
             }
             _presenter.Get_Send(textBox_Title.Text, textBox_Body.Text);

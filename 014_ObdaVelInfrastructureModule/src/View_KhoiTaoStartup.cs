@@ -66,6 +66,7 @@ namespace ObdaVel.Infrastructure.Module
             if (cmd.Count > 4)
             {
                 MessageHelper.ShowWarning("Chỉ chọn tối đa 4 chức năng.");
+                e.Cancel = true;
                 return;
             }
             _presenter.GetSave(checkBox_ShowInStartup.Checked, cmd);

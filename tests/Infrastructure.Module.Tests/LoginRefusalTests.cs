@@ -1,13 +1,8 @@
 using System;
-using System.Net;
-using System.Net.Sockets;
-using System.ServiceModel;
 using System.Threading;
 using System.Windows.Forms;
 using ObdaVel.Infrastructure.Library;
 using ObdaVel.Infrastructure.Module;
-using ObdaVel.Infrastructure.Shared;
-using ObdaVel.Infrastructure.Shared.Services;
 using Xunit;
 
 namespace Infrastructure.Module.Tests
@@ -33,21 +28,6 @@ namespace Infrastructure.Module.Tests
         }
 
         /// <summary>
-        /// The licence server stand-in, hosted by the test, keeping the user name a login brings.
-        /// </summary>
-        [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Multiple, UseSynchronizationContext = false)]
-        class RecordingLicence : LicenceServer.LicenceService, IERPService
-        {
-            public string UserName;
-
-            public new WCFALCInfo Login(string CusmerCode, string username, string password, int centerId, short SubBranchId, string[] MACS, string ProductName, string ProductVersion, string Address, int Port, string Key, bool IsDemo)
-            {
-                UserName = username;
-                return base.Login(CusmerCode, username, password, centerId, SubBranchId, MACS, ProductName, ProductVersion, Address, Port, Key, IsDemo);
-            }
-        }
-
-        /// <summary>
         /// The login screen as the program opens it, against the licence server stand-in: the
         /// user signs in, the server (which lists no centre) gets the typed user name and refuses, the
         /// refusal shows under the fields and no user is signed in.
@@ -55,18 +35,7 @@ namespace Infrastructure.Module.Tests
         [Fact]
         public void A_refused_sign_in_shows_the_refusal_on_the_login_screen()
         {
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            var address = string.Format("http://127.0.0.1:{0}/ERPService", ((IPEndPoint)l.LocalEndpoint).Port);
-            l.Stop();
-            var licence = new RecordingLicence();
-            var host = new ServiceHost(licence);
-            host.AddServiceEndpoint(typeof(IERPService), new BasicHttpBinding(), address);
-            host.Open();
-            var client = WCFManager.Clients[typeof(IERPService)];
-            var channel = (ICommunicationObject)new ChannelFactory<IERPService>(new BasicHttpBinding(), address).CreateChannel();
-            WCFManager.Clients[typeof(IERPService)] = channel;
-            try
+            using (var licence = new OwnLicence())
             {
                 var view = Assert.IsType<View_Login>(_shell.Fire("e_sytem_Login", _shell.Modal, ""));
                 // The third refusal in a row shows a message box and closes the program.
@@ -87,14 +56,8 @@ namespace Infrastructure.Module.Tests
                     Assert.Equal("Yêu cầu bị từ chối.", status.Text);
                     Assert.Equal(0, SystemConfig.UserLoginId);
                 }
+                Assert.Equal("admin", licence.Received.UserName);
             }
-            finally
-            {
-                WCFManager.Clients[typeof(IERPService)] = client;
-                channel.Abort();
-                host.Close();
-            }
-            Assert.Equal("admin", licence.UserName);
         }
     }
 }

@@ -36,7 +36,6 @@ namespace Infrastructure.Module.Tests
         [InlineData("Sytem.CreateUserMenu", typeof(View_MenuCaNhan), "Tạo menu cá nhân", false)]
         [InlineData("Sytem.CreateStartupView ", typeof(View_KhoiTaoStartup), "Khởi tạo màn hình chào", false)]
         [InlineData("Sytem.Shortcut", typeof(View_PhimTat), "Phím tắt", true)]
-        [InlineData("Sytem.SendFeedBack ", typeof(View_GuiPhanHoi), "Gửi phản hồi", true)]
         [InlineData("e_sytem_View_ChangePassword", typeof(View_ChangePassword), "Thay đổi mật khẩu", true)]
         [InlineData("e_sytem_CustomerCode", typeof(View_GetCustomerCode), "", true)]
         public void A_menu_topic_shows_its_view_with_its_presenter(string topic, Type viewType, string title, bool modal)

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using ObdaVel;
 using ObdaVel.Infrastructure.Interface;
@@ -19,13 +20,21 @@ namespace Infrastructure.Module.Tests
     /// a save or load is followed as far as the presenter's call that starts its work for the view.
     /// </summary>
     [Collection("Shell")]
-    public class SystemScreenTests
+    public class SystemScreenTests : IDisposable
     {
         readonly ModuleFixture _shell;
 
         public SystemScreenTests(ModuleFixture shell)
         {
             _shell = shell;
+        }
+
+        /// <summary>
+        /// The command a test attached, whose rights every view it opens takes, goes with the test.
+        /// </summary>
+        public void Dispose()
+        {
+            SystemConfig.AttachCommand(new CommandInfo("", "", "") { Permision = Permission.None });
         }
 
         /// <summary>
@@ -50,32 +59,44 @@ namespace Infrastructure.Module.Tests
         }
 
         /// <summary>
-        /// Opens the topic's screen, its command carrying the given rights, and loads it in a shown
-        /// form; the work its load starts is stopped.
+        /// Opens the topic's screen as its menu command does, the command carrying the given rights
+        /// (it stays attached, so a screen the view opens takes them too), and loads it in a shown
+        /// form.
         /// </summary>
         IXSATORUserControl Load(string topic, bool modal, string title, Permission rights, Form form)
         {
             SystemConfig.AttachCommand(new CommandInfo(title, "", topic) { Permision = rights });
+            return Show((IXSATORUserControl)_shell.Fire(topic, modal ? _shell.Modal : _shell.Tabs, title), form);
+        }
+
+        /// <summary>
+        /// Loads the view in a shown form, as the workspace shows it; the work its load starts is
+        /// stopped. Mono hands an exception out of a window's creation to Application.ThreadException
+        /// and, with no handler there, closes every form (Application.Exit), after which no message
+        /// box opens: the stop is taken there.
+        /// </summary>
+        static T Show<T>(T view, Form form) where T : IXSATORUserControl
+        {
+            form.Controls.Add(view);
+            EventHandler stop = delegate { throw new OperationCanceledException(); };
+            Exception stopped = null;
+            ThreadExceptionEventHandler taken = (s, e) => stopped = e.Exception;
+            view.ActionCountChanged += stop;
+            Application.ThreadException += taken;
             try
             {
-                var view = (IXSATORUserControl)_shell.Fire(topic, modal ? _shell.Modal : _shell.Tabs, title);
-                form.Controls.Add(view);
-                EventHandler stop = delegate { throw new OperationCanceledException(); };
-                view.ActionCountChanged += stop;
-                try
-                {
-                    form.Show();
-                }
-                catch (OperationCanceledException)
-                {
-                }
-                view.ActionCountChanged -= stop;
-                return view;
+                form.Show();
+            }
+            catch (OperationCanceledException)
+            {
             }
             finally
             {
-                SystemConfig.AttachCommand(new CommandInfo("", "", "") { Permision = Permission.None });
+                Application.ThreadException -= taken;
+                view.ActionCountChanged -= stop;
             }
+            if (stopped != null) Assert.IsType<OperationCanceledException>(stopped);
+            return view;
         }
 
         static List<ALCInfo> Rights()
@@ -83,40 +104,56 @@ namespace Infrastructure.Module.Tests
             return new List<ALCInfo> { new ALCInfo { AccessId = 1, ParentText = "Hệ thống", Text = "Nhân viên", LoginPermision = Permission.All } };
         }
 
+        /// <summary>
+        /// Thêm on the staff list opens the account of the selected employee; loaded, it saves with
+        /// Lưu.
+        /// </summary>
         [Fact]
         public void The_staff_list_opens_the_account_of_the_selected_employee_and_its_save_reaches_the_presenter()
         {
-            var list = Assert.IsType<View_StafffList>(_shell.Fire("Sytem.UserNew", "Nhân viên"));
-            list.Show_Search(new List<EmployeeFullInfo> { new EmployeeFullInfo { Id = 7, Fullname = "Trần Văn Bảy" } });
+            using (var form = new Form())
+            using (var window = new Form())
+            {
+                var list = Assert.IsType<View_StafffList>(Load("Sytem.UserNew", false, "Nhân viên", Permission.All, form));
+                list.Show_Search(new List<EmployeeFullInfo> { new EmployeeFullInfo { Id = 7, Fullname = "Trần Văn Bảy" } });
 
-            list.CommandInsert.Run();
+                Assert.True(Shell.Press(list, "button_them"));
 
-            var editor = Assert.IsType<View_ThongTinTaiKhoan>(_shell.Modal.ActiveSmartPart);
-            Assert.Equal(7, editor.EmployeeId);
-            editor.Show_Data(new ERP_Employee { Id = 7, Shared_Person = new Shared_Person { Id = 7, FullName = "Trần Văn Bảy" } }, Rights(), Rights(), new List<SessionItem>());
-            Shell.Field<TextBox>(editor, "textBox_UserName").Text = "bay";
-            Shell.Field<TextBox>(editor, "textBox_Password").Text = "123456";
-            Assert.Contains("View_ThongTinTaiKhoanPresenter.Get_Save", StopAtWork(editor, () => editor.CommandSave.Run()));
+                var editor = Show(Assert.IsType<View_ThongTinTaiKhoan>(_shell.Modal.ActiveSmartPart), window);
+                Assert.Equal(7, editor.EmployeeId);
+                editor.Show_Data(new ERP_Employee { Id = 7, Shared_Person = new Shared_Person { Id = 7, FullName = "Trần Văn Bảy" } }, Rights(), Rights(), new List<SessionItem>());
+                Shell.Field<TextBox>(editor, "textBox_UserName").Text = "bay";
+                Shell.Field<TextBox>(editor, "textBox_Password").Text = "123456";
+                Assert.Contains("View_ThongTinTaiKhoanPresenter.Get_Save", StopAtWork(editor, () => Assert.True(Shell.Press(editor, "button_luu"))));
+            }
         }
 
+        /// <summary>
+        /// Thêm on the group list opens a new group and Sửa the selected one; loaded, it saves with
+        /// Lưu.
+        /// </summary>
         [Fact]
         public void The_group_list_opens_a_new_or_the_selected_group_and_its_save_reaches_the_presenter()
         {
-            var list = Assert.IsType<View_TaoNhomTaiKhoan>(_shell.Fire("Sytem.UserGroup", "Nhóm quyền"));
-            var group = new ERP_UserGroup { Id = 3, Name = "Kế toán" };
-            list.Show_UserGroup(new List<ERP_UserGroup> { group });
+            using (var form = new Form())
+            using (var window = new Form())
+            {
+                var list = Assert.IsType<View_TaoNhomTaiKhoan>(Load("Sytem.UserGroup", false, "Nhóm quyền", Permission.All, form));
+                var group = new ERP_UserGroup { Id = 3, Name = "Kế toán" };
+                list.Show_UserGroup(new List<ERP_UserGroup> { group });
 
-            list.CommandInsert.Run();
-            Assert.Null(Assert.IsType<View_CapNhatNhomTaiKhoan>(_shell.Modal.ActiveSmartPart).UserGroup);
-            list.CommandUpdate.Run();
+                Assert.True(Shell.Press(list, "button_them"));
+                Assert.Null(Assert.IsType<View_CapNhatNhomTaiKhoan>(_shell.Modal.ActiveSmartPart).UserGroup);
+                Assert.True(Shell.Press(list, "button_sua"));
 
-            var editor = Assert.IsType<View_CapNhatNhomTaiKhoan>(_shell.Modal.ActiveSmartPart);
-            Assert.Same(group, editor.UserGroup);
-            var employees = new List<UserInGroupSelectItem> { new UserInGroupSelectItem { UserId = 7, UserName = "bay" }, new UserInGroupSelectItem { UserId = 8, UserName = "tam" } };
-            editor.Show_Config(new List<ERP_Center> { new ERP_Center { Name = "" } }, new List<DepartmentInfo> { new DepartmentInfo { Name = "" } }, employees);
-            editor.Show_UserGroupItems(new List<UserGroupItem> { new UserGroupItem { UserId = 8 } }, Rights());
-            Assert.Equal(new[] { false, true }, employees.Select(c => c.Selected));
-            Assert.Contains("View_CapNhatNhomTaiKhoanPresenter.Get_Save", StopAtWork(editor, () => editor.CommandSave.Run()));
+                var editor = Show(Assert.IsType<View_CapNhatNhomTaiKhoan>(_shell.Modal.ActiveSmartPart), window);
+                Assert.Same(group, editor.UserGroup);
+                var employees = new List<UserInGroupSelectItem> { new UserInGroupSelectItem { UserId = 7, UserName = "bay" }, new UserInGroupSelectItem { UserId = 8, UserName = "tam" } };
+                editor.Show_Config(new List<ERP_Center> { new ERP_Center { Name = "" } }, new List<DepartmentInfo> { new DepartmentInfo { Name = "" } }, employees);
+                editor.Show_UserGroupItems(new List<UserGroupItem> { new UserGroupItem { UserId = 8 } }, Rights());
+                Assert.Equal(new[] { false, true }, employees.Select(c => c.Selected));
+                Assert.Contains("View_CapNhatNhomTaiKhoanPresenter.Get_Save", StopAtWork(editor, () => Assert.True(Shell.Press(editor, "button_luu"))));
+            }
         }
 
         /// <summary>
@@ -150,21 +187,38 @@ namespace Infrastructure.Module.Tests
         }
 
         /// <summary>
-        /// The translation and feedback screens save what they show: Lưu is on and reaches the
-        /// presenter. Their handlers give them their own admin command.
+        /// The translation screen saves what it shows: Lưu is on and reaches the presenter. Its
+        /// handler gives it its own admin command.
         /// </summary>
-        [Theory]
-        [InlineData("Sytem.Translate", false, "Dịch thuật", "View_DichThuatPresenter.Get_Save")]
-        [InlineData("Sytem.SendFeedBack ", true, "Gửi phản hồi", "View_GuiPhanHoiPresenter.Get_Send")]
-        public void A_screen_that_saves_what_it_shows_saves_it_on_Save(string topic, bool modal, string title, string work)
+        [Fact]
+        public void The_translation_screen_saves_what_it_shows_on_Save()
         {
             using (var form = new Form())
             {
-                var view = Load(topic, modal, title, Permission.None, form);
-                if (view is View_DichThuat translation) translation.Show_Data(new List<TranslationInfo> { new TranslationInfo() });
-                else Shell.Field<TextBox>(view, "textBox_Title").Text = "Lỗi in phiếu";
+                var view = Assert.IsType<View_DichThuat>(Load("Sytem.Translate", false, "Dịch thuật", Permission.None, form));
+                view.Show_Data(new List<TranslationInfo> { new TranslationInfo() });
 
-                Assert.Contains(work, StopAtWork(view, () => Assert.True(Shell.Press(view, "button_luu"))));
+                Assert.Contains("View_DichThuatPresenter.Get_Save", StopAtWork(view, () => Assert.True(Shell.Press(view, "button_luu"))));
+            }
+        }
+
+        /// <summary>
+        /// Feedback opened from its menu topic: Lưu with no title warns and keeps the screen in edit
+        /// mode; with the title typed, Lưu sends it to the licence server and tells the user.
+        /// </summary>
+        [Fact]
+        public void Feedback_refused_for_its_empty_title_is_sent_once_the_title_is_typed()
+        {
+            using (var licence = new OwnLicence())
+            using (var form = new Form())
+            {
+                var view = Load("Sytem.SendFeedBack ", true, "Gửi phản hồi", Permission.None, form);
+
+                Assert.Equal("Vui lòng nhập Tiêu đề", Shell.MessageShown(() => Assert.True(Shell.Press(view, "button_luu"))));
+                Shell.Field<TextBox>(view, "textBox_Title").Text = "Lỗi in phiếu";
+
+                Assert.Equal("Đã gửi phản hồi.", Shell.MessageShown(() => Assert.True(Shell.Press(view, "button_luu"))));
+                Assert.Equal("Lỗi in phiếu", licence.Received.FeedbackTitle);
             }
         }
 
@@ -180,23 +234,30 @@ namespace Infrastructure.Module.Tests
             Assert.Equal("la", Shell.Field<string>(Shell.Field<object>(view, "_presenter"), "localTagetCode"));
         }
 
+        /// <summary>
+        /// Sửa on the configuration screen opens the selected setting, whose editor takes the typed
+        /// value on Enter.
+        /// </summary>
         [Fact]
         public void The_setting_editor_of_the_configuration_screen_takes_the_typed_value_on_enter()
         {
-            var list = Assert.IsType<View_Configuration>(_shell.Fire("Sytem.Config", "Cấu hình hệ thống"));
-            var item = new ConfigurationItem { Module = "Hệ thống", Name = "SoNgay", Value = "30", AllowUserEdit = true, UserId = SystemConfig.UserLoginId };
-            list.Show_Data(new List<ConfigurationItem> { item });
-            var grid = Shell.Field<C1.Win.C1FlexGrid.C1FlexGrid>(list, "grid_Main");
-            grid.Row = Enumerable.Range(0, grid.Rows.Count).First(i => grid.Rows[i].DataSource == item);
+            using (var form = new Form())
+            {
+                var list = Assert.IsType<View_Configuration>(Load("Sytem.Config", false, "Cấu hình hệ thống", Permission.All, form));
+                var item = new ConfigurationItem { Module = "Hệ thống", Name = "SoNgay", Value = "30", AllowUserEdit = true, UserId = SystemConfig.UserLoginId };
+                list.Show_Data(new List<ConfigurationItem> { item });
+                var grid = Shell.Field<C1.Win.C1FlexGrid.C1FlexGrid>(list, "grid_Main");
+                grid.Row = Enumerable.Range(0, grid.Rows.Count).First(i => grid.Rows[i].DataSource == item);
 
-            list.CommandUpdate.Run();
+                Assert.True(Shell.Press(list, "button_sua"));
 
-            var editor = Assert.IsType<View_UpdateConfiguration>(_shell.Modal.ActiveSmartPart);
-            var value = Shell.Field<TextBox>(editor, "textBox_Value");
-            value.Text = "45";
-            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(value, new object[] { new KeyEventArgs(Keys.Enter) });
-            Assert.Equal("45", editor.Value);
-            Assert.DoesNotContain(editor, _shell.Modal.SmartParts);
+                var editor = Assert.IsType<View_UpdateConfiguration>(_shell.Modal.ActiveSmartPart);
+                var value = Shell.Field<TextBox>(editor, "textBox_Value");
+                value.Text = "45";
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(value, new object[] { new KeyEventArgs(Keys.Enter) });
+                Assert.Equal("45", editor.Value);
+                Assert.DoesNotContain(editor, _shell.Modal.SmartParts);
+            }
         }
     }
 }
