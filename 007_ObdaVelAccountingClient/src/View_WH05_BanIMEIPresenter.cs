@@ -48,6 +48,8 @@ namespace ObdaVel.Accounting.Client
                     loadOption.LoadWith<Acc_StoreBillDetail>(c => c.Store_LogImeis);
                     loadOption.LoadWith<Acc_StoreBillDetail>(c => c.Acc_StoreBill);
                     loadOption.LoadWith<Acc_StoreBill>(c => c.Acc_General);
+                    // The saves pass the company of the voucher's branch.
+                    loadOption.LoadWith<Acc_General>(c => c.ERP_SubBranch);
                     loadOption.LoadWith<Acc_StoreBillDetail>(c => c.ERP_Product);
                     loadOption.LoadWith<ERP_Product>(c => c.Shared_Product);
                     db.LoadOptions = loadOption;
