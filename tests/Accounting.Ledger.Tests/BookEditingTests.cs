@@ -32,6 +32,7 @@ namespace Accounting.Ledger.Tests
         public void The_loaded_lock_table_can_be_saved()
         {
             SystemConfig.AttachCommand(new CommandInfo { Permision = Permission.Access | Permission.View | Permission.Edit });
+            var form = new Form();
             try
             {
                 using (RecordingStore.Open())
@@ -39,7 +40,6 @@ namespace Accounting.Ledger.Tests
                     RecordingStore.Add("Acc_LockBill", ("Id", 5), ("CenterId", 1), ("Year", 2020), ("BeginDate", new DateTime(2020, 1, 1)), ("EndDate", new DateTime(2020, 3, 31)), ("UnLock", false));
                     var view = Assert.IsType<View_KhoaSoMoSo>(_module.Fire("Acc.LockUnLock", "Khóa sổ, mở sổ kế toán"));
                     Assert.False(Shell.SaveEnabled(view));
-                    var form = new Form();
                     form.Controls.Add(view);
                     form.Show();
                     Shell.Wait(view);
@@ -49,13 +49,13 @@ namespace Accounting.Ledger.Tests
 
                     Assert.Equal(MessageHelper.GetMess("0001"), Shell.MessageShown(() => Assert.True(Shell.Press(view, "button_luu"))));
                     Shell.Wait(view);
-                    form.Close();
                 }
                 Assert.Equal(new[] { string.Format("VALUES ({0}, 2020, {1}, {2}, False)", SystemConfig.CenterId, new DateTime(2020, 1, 1), new DateTime(2020, 3, 31)) },
                     RecordingStore.Sent("INSERT INTO [dbo].[Acc_LockBill]").Select(c => c.Substring(c.IndexOf("VALUES"))));
             }
             finally
             {
+                form.Close();
                 SystemConfig.AttachCommand(new CommandInfo { Permision = Permission.None });
             }
         }

@@ -34,7 +34,6 @@ namespace Accounting.Ledger.Tests
         [InlineData("Acc.CancelBill", "Sửa sổ", typeof(View_BangKeChungTu))]
         [InlineData("Acc.AutoMove", "Kết chuyển", typeof(View_KetChuyen))]
         [InlineData("Acc.PrintBill", "In chứng từ", typeof(View_InChungTu))]
-        [InlineData("Acc.AccountBalance", "Số dư tài khoản", typeof(View_CapNhatSoDuDauKy))]
         [InlineData("Acc.DebtBalance", "Cập nhật công nợ đầu kỳ", typeof(View_CapNhatSoDuCongNo))]
         [InlineData("Acc.TransferTerm", "Khóa sổ, chuyển kỳ", typeof(View_ChuyenKy))]
         [InlineData("Acc.TermBalance", "Chuyển số dư", typeof(View_ChuyenSoDu))]

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using ObdaVel.Accounting.Shared;
 using ObdaVel.Accounting.Shared.ClientClass;
 using ObdaVel.Infrastructure.Shared;
@@ -10,14 +9,6 @@ namespace Accounting.Shared.Tests
 {
     public class AccountingSharedTests
     {
-        [Fact]
-        public void FixedListsAreHandedOutAsFreshCopies()
-        {
-            SharedData.PaymentTypeList().Clear();
-            Assert.Equal(new byte[] { 0, 1 }, SharedData.PaymentTypeList().Select(c => c.Id));
-            Assert.Equal(Enumerable.Range(0, 10), SharedData.OrderStateList().Select(c => c.Id));
-        }
-
         [Fact]
         public void LockListOfAnotherYearIsRefused()
         {

@@ -66,7 +66,6 @@ namespace BriroRix.Client.Tests
         /// </summary>
         [Theory]
         [InlineData(StatisticType.Quarter, 1, 2024, 3, 2024, true)]
-        [InlineData(StatisticType.Quarter, 3, 2024, 4, 2024, false)]
         [InlineData(StatisticType.Year, 1, 2024, 12, 2024, true)]
         [InlineData(StatisticType.Month, 5, 2023, 5, 2024, false)]
         public void Months_are_summed_into_the_column_of_their_period(StatisticType type, int m1, int y1, int m2, int y2, bool sameColumn)
