@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using ObdaVel.Accounting.Client;
+using ObdaVel.Accounting.Client.Utility;
 using ObdaVel.Infrastructure.Library;
 using ObdaVel.Infrastructure.Module.Controls;
 using Xunit;
@@ -88,19 +88,22 @@ namespace Accounting.Assets.Tests
         [InlineData(10, 9000, 99000, 90000, 9000, 99000, 90000)]
         public void A_stored_receipt_line_comes_back_with_its_totals(int? vat, int? vatAmount, int? amount, int? productAmount, int expVat, int expAmount, int expProduct)
         {
-            var view = new View_PhieuNhapCongCu();
-            typeof(View_PhieuNhapCongCu).GetField("assetbillold", BindingFlags.Instance | BindingFlags.NonPublic)
-                .SetValue(view, new Acc_AssetBill { VAT = (byte?)vat });
-            var stored = new Acc_AssetBillDetail
+            // Opened to be viewed, with its posting, as the register opens a stored receipt.
+            var view = new View_PhieuNhapCongCu { iState = BillState.View };
+            var bill = new Acc_AssetBill { VAT = (byte?)vat };
+            bill.Acc_AssetBillDetails.Add(new Acc_AssetBillDetail
             {
                 Id = 3, BillId = 9, AssetId = 4, Quantity = 2, Price = 50000, ForeignPrice = 0,
                 VATAmount = vatAmount, Amount = amount, ProductAmount = productAmount,
                 Acc_Asset = new Acc_Asset { Code = "CC01", Name = "Bàn", ERP_Unit = new ERP_Unit { Name = "Cái" }, Acc_Account = new Acc_Account { Code = "242" } }
-            };
+            });
 
-            var line = (AssetBillDetailInfo)typeof(View_PhieuNhapCongCu).GetMethod("ToAssetBillDetailInfo", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(view, new object[] { stored });
+            var general = new Acc_General { Id = 9, AutoCode = "NCC09", Acc_AssetBill = bill };
+            general.Acc_GeneralDetails.Add(new Acc_GeneralDetail { Debit = 100000, Acc_Account = new Acc_Account { Code = "153" } });
 
+            view.ShowObject(general);
+
+            var line = Assert.Single((IEnumerable<AssetBillDetailInfo>)Shell.Field<DataGridViewEx>(view, "grdProductList").DataSource);
             Assert.Equal(new decimal[] { expVat, expAmount, expProduct }, new[] { line.VATAmount, line.Amount, line.ProductAmount });
             Assert.Equal("CC01|Bàn|Cái|242|2", string.Join("|", line.AssetCode, line.AssetName, line.UnitName, line.DepreciationAccountCode, line.Quantity));
         }
