@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using ObdaVel.BriroRix.Client;
 using ObdaVel.Infrastructure.Module.Controls;
@@ -9,8 +8,15 @@ using Xunit;
 
 namespace BriroRix.Client.Tests
 {
-    public class RuleTests
+    public class RuleTests : IClassFixture<ModuleFixture>
     {
+        readonly ModuleFixture _module;
+
+        public RuleTests(ModuleFixture module)
+        {
+            _module = module;
+        }
+
         /// <summary>
         /// The catalogue lists save only rows flagged Update (plus new rows, Id 0): an edit marks a
         /// stored row, a new row keeps its state.
@@ -36,15 +42,24 @@ namespace BriroRix.Client.Tests
 
         /// <summary>
         /// The daily report counts on the client: finished machines are those with a finish date,
-        /// machines still waiting are flagged MayTonChuaSua, and the total is every ticket.
+        /// machines still waiting are flagged MayTonChuaSua, and the total is every ticket. The
+        /// report is opened from its topic and loaded before its tickets come.
         /// </summary>
         [Fact]
         public void The_daily_report_counts_finished_waiting_and_all_tickets_on_the_client()
         {
-            using (var view = new View_BaoCaoNgay())
+            var form = new Form();
+            try
             {
-                // The grid's columns are laid out when the view loads.
-                typeof(View_BaoCaoNgay).GetMethod("Init_FlexGrid", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, null);
+                var view = Assert.IsType<View_BaoCaoNgay>(_module.Fire("Care_BaoCaoNgay", "Báo cáo ngày"));
+                form.Controls.Add(view);
+                // Loading lays out the grid's columns; its customer list needs the database, which
+                // is not here, and the box that says so is closed.
+                Shell.MessageShown(() =>
+                {
+                    form.Show();
+                    Shell.Wait(view);
+                });
                 var today = DateTime.Today;
                 var list = new List<ServiceBaoCaoNgayInfo>
                 {
@@ -57,6 +72,10 @@ namespace BriroRix.Client.Tests
                 Assert.Equal("SL máy hoàn thành: 1", Shell.Field<Label>(view, "lbl_mayra").Text);
                 Assert.Equal("SL máy tồn chưa sửa: 2", Shell.Field<Label>(view, "lbl_tonchuasua").Text);
                 Assert.Equal("Tổng cộng: 3", Shell.Field<Label>(view, "lbl_tongcong").Text);
+            }
+            finally
+            {
+                form.Close();
             }
         }
 
