@@ -1,15 +1,16 @@
 using System;
-using System.ComponentModel;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
+using CrystalDecisions.CrystalReports.Engine;
+using CrystalDecisions.Shared;
 using DevExpress.XtraCharts;
 using ObdaVel.Accounting.Client;
 using ObdaVel.Accounting.Client.Utility;
 using ObdaVel.Accounting.Shared;
 using ObdaVel.Infrastructure.Interface;
 using ObdaVel.Infrastructure.Library;
+using ObdaVel.Infrastructure.Module;
 using Xunit;
 
 namespace Accounting.Sales.Tests
@@ -174,20 +175,62 @@ namespace Accounting.Sales.Tests
         }
 
         /// <summary>
-        /// M001: the goods issue shows the voucher, card, handover-minutes and VAT print buttons, each running its
-        /// print when pressed.
+        /// M001: a stored goods issue, opened to be viewed, prints through each of its four print
+        /// buttons (voucher, card, handover minutes, VAT invoice) without a question: each shows
+        /// the report window with its own report, made out to the voucher's customer.
         /// </summary>
         [Fact]
         public void The_issue_print_buttons_reach_their_prints()
         {
-            var view = (Control)_module.Fire("Acc.Export", "Phiếu xuất kho");
-            object click = typeof(Control).GetFields(BindingFlags.Static | BindingFlags.NonPublic).First(f => f.Name == "ClickEvent" || f.Name == "EventClick").GetValue(null);
-
-            foreach (string name in new[] { "btnPrint", "btnCardPrint", "btn_BanGiaoHangHoa", "btn_GTGTCao" })
+            // An administrator of the screen, who sees every store of the unit.
+            SystemConfig.AttachCommand(new CommandInfo("", "", "") { Permision = Permission.All | Permission.SuperUser });
+            var form = new Form();
+            try
             {
-                Control button = view.Controls.Find(name, true).Single();
-                var events = (EventHandlerList)typeof(Component).GetProperty("Events", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(button);
-                Assert.Equal(name + "_Click", events[click].Method.Name);
+                using (RecordingStore.Open())
+                {
+                    AddListRows();
+                    var view = (View_PhieuXuat_New)_module.Fire("Acc.Export", "Phiếu xuất kho");
+                    form.Controls.Add(view);
+                    form.Show();
+                    Shell.Wait(view);
+                    // The voucher as the presenter hands it once loaded.
+                    var bill = new Acc_StoreBill { Id = 7, BillDate = DateTime.Today, VAT = 10, ContactName = "Nguyễn Văn A",
+                        Acc_General = new Acc_General { Id = 7, AutoCode = "PX0007", CreateDate = DateTime.Today } };
+                    new Acc_StoreBillDetail { Id = 1, OutputStoreId = 1, ProductId = 5, Quantity = 2, Price = 100000, Amount = 220000, Acc_StoreBill = bill,
+                        ERP_Product = new ERP_Product { Id = 5, IsStock = true, Shared_Product = new Shared_Product { Id = 5, Code = "SP05", Name = "Điện thoại" } },
+                        ERP_Unit = new ERP_Unit { Name = "Cái" } };
+                    // The same voucher in the store, for the prints that read it again: its line, product
+                    // and unit under the names the print's query gives them; the other columns the data
+                    // model requires are 0 or today.
+                    RecordingStore.Add("Acc_StoreBill", new[] { ("Id", (object)7), ("ContactName", "Nguyễn Văn A"), ("BillDate", DateTime.Today), ("VAT", 10),
+                        ("Id2", 1), ("StoreBillId", 7), ("OutputStoreId", 1), ("ProductId", 5), ("UnitId", 1), ("Quantity", 2), ("Price", 100000), ("Amount", 220000),
+                        ("Id3", 5), ("IsStock", true), ("Id4", 5), ("Code", "SP05"), ("Name", "Điện thoại"), ("Id7", 1), ("Name4", "Cái"), ("value", 1),
+                        ("Id8", 7), ("AutoCode", "PX0007") }
+                        .Concat(new[] { "FinishDate", "CrtDate", "UdtDate", "CreateDate", "PrintDate", "SystemDate" }.Select(c => (c, (object)DateTime.Today)))
+                        .Concat(new[] { "ForeignTotalAmount", "IsDistribution", "IsFinish", "MethodId", "PayByCash", "ProjectId", "PromotionAmount", "SaleTypeId", "SubContactId",
+                            "TotalAmount", "ForeignPrice", "ProductAmount", "ForeignProductAmount", "ForeignAmount", "Inactive", "ProductGroupId", "ProductTypeId", "UnitId2",
+                            "Inactive4", "BranchId3", "CreatedById", "CurrencyId", "ForeignRate", "ProjectId2", "TermId", "BillTypeId" }.Select(c => (c, (object)0))).ToArray());
+                    view.State = BillState.View;
+                    view.Show_DataById(bill);
+                    int before = _module.Modal.Shown.Count;
+
+                    Assert.Null(Shell.MessageShown(() =>
+                    {
+                        foreach (string button in new[] { "btnPrint", "btnCardPrint", "btn_BanGiaoHangHoa", "btn_GTGTCao" })
+                            Shell.Click(view, button);
+                    }));
+
+                    var reports = _module.Modal.Shown.Skip(before).Select(c => (ReportDocument)Assert.IsType<View_ShowReport>(c).ReportSouce).ToList();
+                    Assert.Equal(new[] { "RPT_PhieuXuatKho_KeToan_ZallaDex.rpt", "RPT_PhieuXuatKho_TheCao_ZallaDex.rpt", "RTP_BienBanbanGiao.rpt", "rpt_PhieuXuatKho_GTGT_SymeTec.rpt" },
+                        reports.Select(r => r.FileName.Split('\\', '/').Last()));
+                    foreach (var report in reports)
+                        Assert.Equal("Nguyễn Văn A", ((ParameterDiscreteValue)report.DataDefinition.ParameterFields["ContactName"].CurrentValues.Single()).Value);
+                }
+            }
+            finally
+            {
+                form.Close();
             }
         }
 
