@@ -12,9 +12,9 @@ namespace Accounting.Sales.Tests
         }
 
         /// <summary>
-        /// M012–M014, M030–M033, M073–M080, M107, M110, H01, H03, H39–H47, H51–H56, H58, H59, H66, H67:
-        /// each sales, order and chart command opens its screen in the tab workspace, bound to its
-        /// presenter, with the flags of the entry.
+        /// M012–M014, M073–M080, M107, M110, H01, H03, H39–H47, H51–H56, H66, H67: each sales and
+        /// order command opens its screen in the tab workspace, bound to its presenter, with the
+        /// flags of the entry. (The charts and the rewards are opened and used by their own tests.)
         /// </summary>
         [Theory]
         [InlineData("CỬA HÀNG, ĐẠI LÝ", "Sơ đồ bán hàng", "View_RetailMenu", "")]
