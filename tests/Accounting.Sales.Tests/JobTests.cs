@@ -12,19 +12,15 @@ namespace Accounting.Sales.Tests
         }
 
         /// <summary>
-        /// M012–M014, M030–M033, M073–M080, M107, M110, H01, H03, H39–H47, H51–H56, H58, H59, H66, H67:
-        /// each sales, order and chart command opens its screen in the tab workspace, bound to its
-        /// presenter, with the flags of the entry.
+        /// M012–M014, M073–M080, M107, M110, H01, H03, H39–H47, H51–H56, H66, H67: each sales and
+        /// order command opens its screen in the tab workspace, bound to its presenter, with the
+        /// flags of the entry. (The charts and the rewards are opened and used by their own tests.)
         /// </summary>
         [Theory]
         [InlineData("CỬA HÀNG, ĐẠI LÝ", "Sơ đồ bán hàng", "View_RetailMenu", "")]
         [InlineData("Acc.ReportSaleTotal", "Doanh số bán", "View_BaoCaoTongHop", "")]
         [InlineData("Retail.DoanhSoBan", "Doanh số bán", "View_BaoCaoTongHop", "")]
         [InlineData("Acc.ReportSaleIMEI", "Lãi gộp IMEI, Serial", "View_IMEIBanRa", "")]
-        [InlineData("SCM.SalesChart", "Biểu đồ doanh số", "View_CS01_BieuDoDoanhSo", "")]
-        [InlineData("SCM.GrossProfitChart", "Biểu đồ lãi gộp", "View_CS02_BieuDoLaiGop", "")]
-        [InlineData("SCM.InventoryChart", "Biểu đồ tồn kho", "View_NhapXuatTon", "")]
-        [InlineData("SCM.CostChart", "Biểu đồ chi phí", "View_CS04_BieuDoChiPhi", "")]
         [InlineData("SCM.SaleBill", "Đơn hàng", "View_SALE01_DonHang", "IdCurrent=0")]
         [InlineData("SO.OrderList", "Tổng hợp đơn hàng", "View_SALE02_DonHang_List", "QuyenXem=0;IsGroupOrderId=True")]
         [InlineData("Price.OrderList", "Duyệt giá", "View_SALE02_DonHang_List", "QuyenXem=4")]
@@ -50,8 +46,6 @@ namespace Accounting.Sales.Tests
         [InlineData("SO_DoanhSoTheoNgay", "Báo cáo giai đoạn", "View_BaoCaoGiaiDoan", "")]
         [InlineData("SO_PhatSinhBanHang", "Báo cáo phát sinh", "View_PhatSinhBanHang", "")]
         [InlineData("SalePoint.NhapXuatTonTheoCa", "Nhập xuất theo ca", "View_NhapXuatTonTheoCa", "")]
-        [InlineData("SalePoint.TinhThuong", "Tính thưởng", "View_TinhThuong", "")]
-        [InlineData("SalePoint.ChiTietTinhThuong", "Chi tiết tính thưởng", "View_ChiTietTinhThuong", "")]
         [InlineData("Acc.SalesStatistical", "Thống kê Doanh số", "View_SA01_TongHopDoanhSo", "")]
         [InlineData("Acc.GrossProfitStatistical", "Thống kê Lãi gộp", "View_SA02_TongHopLaiGop", "")]
         public void A_sales_command_opens_its_screen(string topic, string title, string view, string flags)
