@@ -83,11 +83,6 @@ namespace TestShell
             return (T)view.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
         }
 
-        public static void Call(object view, string method)
-        {
-            view.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { null, EventArgs.Empty });
-        }
-
         /// <summary>
         /// Clicks the view's button of that name as the user does: only while it is enabled.
         /// </summary>
