@@ -53,7 +53,7 @@ namespace ObdaVel.Accounting.Shared
 		
 		private System.Nullable<int> _LockById;
 		
-		private System.DateTime _PrintDate;
+		private System.Nullable<System.DateTime> _PrintDate;
 		
 		private string _PrintbyUser;
 		
@@ -423,7 +423,7 @@ namespace ObdaVel.Accounting.Shared
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Id", DbType="Int NOT NULL", IsPrimaryKey=true)]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Id", AutoSync=AutoSync.OnInsert, DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
 		public int Id
 		{
 			get
@@ -477,8 +477,8 @@ namespace ObdaVel.Accounting.Shared
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PrintDate", DbType="DateTime NOT NULL")]
-		public System.DateTime PrintDate
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PrintDate", DbType="DateTime")]
+		public System.Nullable<System.DateTime> PrintDate
 		{
 			get
 			{

@@ -39,7 +39,7 @@ namespace ObdaVel.Accounting.Shared
 		
 		private string _DeliveryAddress;
 		
-		private System.DateTime _FinishDate;
+		private System.Nullable<System.DateTime> _FinishDate;
 		
 		private System.Nullable<bool> _FireCompleted;
 		
@@ -356,8 +356,8 @@ namespace ObdaVel.Accounting.Shared
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_FinishDate", DbType="DateTime NOT NULL")]
-		public System.DateTime FinishDate
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_FinishDate", DbType="DateTime")]
+		public System.Nullable<System.DateTime> FinishDate
 		{
 			get
 			{

@@ -17,7 +17,7 @@ namespace ObdaVel.Accounting.Shared
 		
 		private int _CreatedById;
 		
-		private System.DateTime _CreatedDate;
+		private System.Nullable<System.DateTime> _CreatedDate;
 		
 		private short _GroupId;
 		
@@ -66,8 +66,8 @@ namespace ObdaVel.Accounting.Shared
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CreatedDate", DbType="DateTime NOT NULL")]
-		public System.DateTime CreatedDate
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CreatedDate", DbType="DateTime")]
+		public System.Nullable<System.DateTime> CreatedDate
 		{
 			get
 			{

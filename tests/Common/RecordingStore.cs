@@ -15,12 +15,16 @@ namespace TestShell
     /// in, and answers a query of a table or a procedure with the rows a test put under that name. It
     /// reads the query's columns, not its conditions: a query gets every row of its table (a joined
     /// table's column that the query renames, as [Id2], is read under the new name when the row has it).
+    /// A read of a new identity gets the next number, kept as the table's in Identities. Like SqlClient,
+    /// it refuses a datetime value outside SQL Server's range (SqlDateTime overflow).
     /// </summary>
     public class RecordingStore : DbProviderFactory
     {
         public static readonly RecordingStore Instance = new RecordingStore();
         public static readonly List<string> Commands = new List<string>();
         public static readonly Dictionary<string, List<Dictionary<string, object>>> Rows = new Dictionary<string, List<Dictionary<string, object>>>();
+        /// <summary>The identity last handed back for each table's new row.</summary>
+        public static readonly Dictionary<string, int> Identities = new Dictionary<string, int>();
         static int _identity;
 
         public override DbConnection CreateConnection() { return new Connection(); }
@@ -32,6 +36,7 @@ namespace TestShell
         {
             lock (Commands) Commands.Clear();
             Rows.Clear();
+            lock (Identities) Identities.Clear();
             return new Opened(SystemConfig.ConnectionString);
         }
 
@@ -50,6 +55,17 @@ namespace TestShell
         public static List<string> Sent(string verb)
         {
             lock (Commands) return Commands.Where(c => c.StartsWith(verb)).ToList();
+        }
+
+        /// <summary>
+        /// The value a recorded INSERT gives the column (its values are split at ", ").
+        /// </summary>
+        public static string Value(string insert, string column)
+        {
+            var m = Regex.Match(insert, @"\((.*)\)\s*VALUES \((.*)\)$", RegexOptions.Singleline);
+            var names = m.Groups[1].Value.Split(new[] { ", " }, StringSplitOptions.None).ToList();
+            var values = m.Groups[2].Value.Split(new[] { ", " }, StringSplitOptions.None);
+            return names.Count == values.Length && names.Contains("[" + column + "]") ? values[names.IndexOf("[" + column + "]")] : null;
         }
 
         class Opened : IDisposable
@@ -107,13 +123,15 @@ namespace TestShell
 
             /// <summary>
             /// Records the command with its values (longest names first, so @p1 does not eat @p10)
-            /// and answers a procedure's return value with 1.
+            /// and answers a procedure's return value with 1. A datetime value that SQL Server's
+            /// datetime can't hold throws SqlClient's SqlTypeException ("SqlDateTime overflow…").
             /// </summary>
             public override int ExecuteNonQuery()
             {
                 string text = CommandText;
                 foreach (DbParameter p in Parameters.Cast<DbParameter>().OrderByDescending(c => c.ParameterName.Length))
                 {
+                    if (p.Value is DateTime && p.DbType == DbType.DateTime) new System.Data.SqlTypes.SqlDateTime((DateTime)p.Value);
                     if (p.Direction == ParameterDirection.Input)
                         text = text.Replace(p.ParameterName, Convert.ToString(p.Value));
                     else
@@ -148,7 +166,7 @@ namespace TestShell
                 var select = Regex.Match(text, @"SELECT\s+(?:TOP\s*\(\d+\)\s+)?((?:(?!SELECT).)*?)\s+FROM\s+(?:\[dbo\]\.)?\[(\w+)\]", RegexOptions.Singleline);
                 var identity = Regex.Match(text, @"\[(\w+)\]\s*=\s*\(?@@IDENTITY");
                 var rows = !text.Contains("@@IDENTITY") ? Of(select.Groups[2].Value)
-                    : new List<Dictionary<string, object>> { new Dictionary<string, object> { { identity.Success ? identity.Groups[1].Value : "value", System.Threading.Interlocked.Increment(ref _identity) } } };
+                    : new List<Dictionary<string, object>> { new Dictionary<string, object> { { identity.Success ? identity.Groups[1].Value : "value", NewIdentity(select.Groups[2].Value) } } };
                 if (!select.Success || Regex.IsMatch(text, @"^\s*SELECT\s+\(CASE\s+WHEN\s+EXISTS\("))
                 {
                     // An Any() reads whether its table has rows.
@@ -162,6 +180,11 @@ namespace TestShell
                 foreach (var row in rows)
                     table.Rows.Add(items.Select(c => (c.Groups[2].Success && row.TryGetValue(c.Groups[2].Value, out var v) || c.Groups[1].Success && row.TryGetValue(c.Groups[1].Value, out v)) && v != null ? v : DBNull.Value).ToArray());
                 return table;
+            }
+
+            static int NewIdentity(string table)
+            {
+                lock (Identities) return Identities[table] = System.Threading.Interlocked.Increment(ref _identity);
             }
 
             static List<Dictionary<string, object>> Of(string name)
