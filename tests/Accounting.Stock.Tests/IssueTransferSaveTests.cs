@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 using ObdaVel.Accounting.Client;
-using ObdaVel.Infrastructure.Module.Utilities;
+using ObdaVel.Infrastructure.Module.Controls;
 using Xunit;
 
 namespace Accounting.Stock.Tests
@@ -21,15 +21,11 @@ namespace Accounting.Stock.Tests
         [Fact]
         public void A_new_issue_of_one_line_is_saved()
         {
-            using (RecordingStore.Open())
+            AssertSavedOnTheNewVoucher<View_PhieuXuat_New>(view =>
             {
-                var view = Open<View_PhieuXuat_New>();
-                Shell.Field<ObdaVel.Infrastructure.Module.Controls.ContactEdit>(view, "cboContactId").ContactId = 9;
+                Shell.Field<ContactEdit>(view, "cboContactId").ContactId = 9;
                 PickProduct(view, "tqcGridViewProduct", "colProductId", 5);
-
-                Assert.Equal(MessageHelper.GetMess("0001"), Save(view));
-            }
-            AssertSavedOnTheNewVoucher(1);
+            }, 1);
         }
     }
 
@@ -49,17 +45,13 @@ namespace Accounting.Stock.Tests
         [Fact]
         public void A_new_transfer_of_one_line_is_saved()
         {
-            using (RecordingStore.Open())
+            AssertSavedOnTheNewVoucher<View_INV03_DieuChuyen>(view =>
             {
-                var view = Open<View_INV03_DieuChuyen>();
                 Shell.Field<ComboBox>(view, "cboOutputStoreId").SelectedValue = (short)1;
                 Shell.Field<ComboBox>(view, "cboInputStoreId").SelectedValue = (short)2;
                 Shell.Field<TextBox>(view, "txtDescription").Text = "Chuyển hàng";
                 PickProduct(view, "dradelixGridViewProduct", "colProductName", 5);
-
-                Assert.Equal(MessageHelper.GetMess("0001"), Save(view));
-            }
-            AssertSavedOnTheNewVoucher(1);
+            }, 1);
         }
     }
 }

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using ObdaVel.Accounting.Client;
-using ObdaVel.Infrastructure.Module.Utilities;
 using Xunit;
 
 namespace Accounting.Stock.Tests
@@ -15,19 +14,16 @@ namespace Accounting.Stock.Tests
         }
 
         /// <summary>
-        /// Opens a new receipt with the store, method, currency, term and one product the lists
-        /// read, and adds two lines of that product as the user does.
+        /// Adds two lines of the product the lists read, as the user does.
         /// </summary>
-        View_INV01_PhieuNhap NewReceiptWithTwoLines()
+        static void AddTwoLines(View_INV01_PhieuNhap view)
         {
-            var view = Open<View_INV01_PhieuNhap>();
             Shell.Field<ComboBox>(view, "cboProductId").SelectedIndex = 0;
             Shell.Field<NumericUpDown>(view, "nudQuantity").Value = 2;
             Shell.Field<NumericUpDown>(view, "nudPrice").Value = 100000;
             Shell.Click(view, "btnAdd");
             Shell.Field<NumericUpDown>(view, "nudQuantity").Value = 3;
             Shell.Click(view, "btnAdd");
-            return view;
         }
 
         /// <summary>
@@ -37,13 +33,7 @@ namespace Accounting.Stock.Tests
         [Fact]
         public void A_new_receipt_of_two_lines_is_saved()
         {
-            using (RecordingStore.Open())
-            {
-                var view = NewReceiptWithTwoLines();
-
-                Assert.Equal(MessageHelper.GetMess("0001"), Save(view));
-            }
-            AssertSavedOnTheNewVoucher(2);
+            AssertSavedOnTheNewVoucher<View_INV01_PhieuNhap>(AddTwoLines, 2);
         }
 
         /// <summary>
@@ -55,7 +45,8 @@ namespace Accounting.Stock.Tests
         {
             using (RecordingStore.Open())
             {
-                var view = NewReceiptWithTwoLines();
+                var view = Open<View_INV01_PhieuNhap>();
+                AddTwoLines(view);
                 RecordingStore.Rows.Remove("sp_GenCode");
 
                 Assert.NotNull(Save(view));

@@ -72,8 +72,9 @@ namespace Accounting.Stock.Tests
             RecordingStore.Add("ERP_AccountTerm", ("Id", (short)1), ("CenterId", 0), ("BeginDate", new DateTime(DateTime.Today.Year, 1, 1)), ("EndDate", new DateTime(DateTime.Today.Year, 12, 31)), ("IsCurrent", true), ("CostMethodId", (short)1));
             RecordingStore.Add("sp_GenCode", ("Code", "PN0001"));
             RecordingStore.Add("Acc_Account", ("Id", (short)1), ("Code", "1561"), ("Name", "Giá mua hàng hóa"), ("Inactive", false));
-            // A stored bill with its voucher (as the bill is read joined to it), whose version is read
-            // back after the insert.
+            // A stored bill with its voucher (as the bill is read joined to it); the versions of the bill
+            // and the voucher are read back after they are written.
+            RecordingStore.Add("Acc_General", ("Timestamp", new byte[8]));
             RecordingStore.Add("Acc_StoreBill", ("Id", 1), ("MethodId", (byte)1), ("PayByCash", false), ("IsDistribution", false), ("IsFinish", false), ("ProjectId", 0), ("SaleTypeId", 0),
                 ("SubContactId", 0), ("TotalAmount", 0m), ("ForeignTotalAmount", 0m), ("PromotionAmount", 0m), ("Timestamp", new byte[8]), ("Id2", 1), ("BillTypeId", (byte)2), ("BranchId", (short)1),
                 ("CreateDate", DateTime.Today), ("SystemDate", DateTime.Today), ("CreatedById", 0), ("CurrencyId", (short)1), ("ForeignRate", 1m), ("ProjectId2", 0), ("TermId", (short)1));
@@ -112,11 +113,19 @@ namespace Accounting.Stock.Tests
         }
 
         /// <summary>
-        /// The voucher is inserted once, without a key, and its store bill and each of its lines are keyed
+        /// Opens a new voucher, enters it as the user does and presses Lưu: the screen says it is saved,
+        /// the voucher is inserted once, without a key, and its store bill and each of its lines are keyed
         /// on the id the store handed back for it.
         /// </summary>
-        protected static void AssertSavedOnTheNewVoucher(int lines)
+        protected void AssertSavedOnTheNewVoucher<T>(Action<T> enter, int lines) where T : Control
         {
+            using (RecordingStore.Open())
+            {
+                var view = Open<T>();
+                enter(view);
+
+                Assert.Equal(MessageHelper.GetMess("0001"), Save(view));
+            }
             var inserts = RecordingStore.Sent("INSERT");
             Assert.Single(inserts, c => c.Contains("[Acc_General]"));
             Assert.Contains("Acc_General", RecordingStore.Identities.Keys);

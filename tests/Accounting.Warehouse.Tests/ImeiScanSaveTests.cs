@@ -99,7 +99,7 @@ namespace Accounting.Warehouse.Tests
                     ("Inactive", false), ("ProductGroupId", 1), ("ProductTypeId", (short)1), ("UnitId", (short)1));
                 RecordingStore.Add("Insert_WH10_BanIMEIPhieu", ("BillId", 5));
                 var view = Open<View_WH10_BanIMEIPhieu>("View_WH10_BanIMEIPhieu", v => { v.GeneralId = 3; v.BillType = 2; });
-                var bill = new Acc_StoreBill { Acc_General = new Acc_General { Id = 3, AutoCode = "PX0001 ", Description = "Bán lẻ" } };
+                var bill = new Acc_StoreBill { Acc_General = new Acc_General { Id = 3, AutoCode = "PX0001 ", Description = "Bán lẻ", CreateDate = DateTime.Today } };
                 Line(bill);
                 view.Show_DataById(bill);
                 Scan(view, Imei);
