@@ -219,6 +219,9 @@ namespace Infrastructure.Module.Tests
 
                 Assert.Equal("Đã gửi phản hồi.", Shell.MessageShown(() => Assert.True(Shell.Press(view, "button_luu"))));
                 Assert.Equal("Lỗi in phiếu", licence.Received.FeedbackTitle);
+                // The send ends its work before the form closes: ended after it, on a worker thread with
+                // no form open, a failure of that step would open its error box there, which nobody closes.
+                Shell.Wait(view);
             }
         }
 
