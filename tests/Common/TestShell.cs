@@ -173,14 +173,14 @@ namespace TestShell
         }
 
         /// <summary>
-        /// Takes the views the tab workspace shows out of the root WorkItem, so that a topic fired
+        /// Takes the views the workspace shows out of the root WorkItem, so that a topic fired
         /// again builds its view anew, with the rights of the command then attached.
         /// </summary>
-        public void ForgetTabs()
+        public void Forget(RecordingWorkspace workspace)
         {
-            Tabs.Shown.ForEach(Root.SmartParts.Remove);
-            Tabs.Shown.Clear();
-            Tabs.Titles.Clear();
+            workspace.Shown.ForEach(Root.SmartParts.Remove);
+            workspace.Shown.Clear();
+            workspace.Titles.Clear();
         }
 
         /// <summary>
@@ -211,12 +211,8 @@ namespace TestShell
         {
             // Each class begins with no view open: one an earlier class showed (with the rights its
             // command carried then) is not shown again.
-            foreach (RecordingWorkspace workspace in new[] { Tabs, Modal })
-            {
-                workspace.Shown.ForEach(Root.SmartParts.Remove);
-                workspace.Shown.Clear();
-                workspace.Titles.Clear();
-            }
+            Forget(Tabs);
+            Forget(Modal);
         }
 
         static Shell Load()

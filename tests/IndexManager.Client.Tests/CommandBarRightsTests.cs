@@ -58,7 +58,7 @@ namespace IndexManager.Client.Tests
             try
             {
                 // The list opens anew, with the rights of the command.
-                _module.ForgetTabs();
+                _module.Forget(_module.Tabs);
                 pressed = Shell.Press(_module.Fire("Index.Provincies", "Tỉnh - Thành phố"), "button_them");
             }
             finally

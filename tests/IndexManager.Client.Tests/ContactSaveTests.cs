@@ -1,4 +1,3 @@
-using System;
 using System.Linq;
 using System.Windows.Forms;
 using ObdaVel.Accounting.Shared;
@@ -62,11 +61,9 @@ namespace IndexManager.Client.Tests
                 SystemConfig.AttachCommand(new CommandInfo("", "", "") { Permision = Permission.None });
             }
             var inserts = RecordingStore.Sent("INSERT");
-            // The contact INSERT's columns and its values, each list between its brackets.
-            string[][] contact = Assert.Single(inserts, c => c.Contains("[Shared_Contact]")).Split(new[] { "VALUES" }, StringSplitOptions.None)
-                .Select(part => part.Substring(part.IndexOf('(') + 1, part.LastIndexOf(')') - part.IndexOf('(') - 1).Split(new[] { ", " }, StringSplitOptions.None)).ToArray();
-            Assert.Equal("KH01", contact[1][Array.IndexOf(contact[0], "[Code]")]);
-            Assert.Equal("Nguyễn Văn A", contact[1][Array.IndexOf(contact[0], "[Name]")]);
+            string contact = Assert.Single(inserts, c => c.Contains("[Shared_Contact]"));
+            Assert.Equal("KH01", RecordingStore.Value(contact, "Code"));
+            Assert.Equal("Nguyễn Văn A", RecordingStore.Value(contact, "Name"));
             Assert.Contains(inserts, c => c.Contains("[Acc_Contact]"));
         }
     }

@@ -94,7 +94,7 @@ namespace IndexManager.Client.Tests
         public void A_list_screen_inserts_through_its_editing_screen(string topic, string title, Type editType)
         {
             // The list opens anew, with the rights of the command that opens it.
-            _module.ForgetTabs();
+            _module.Forget(_module.Tabs);
             SystemConfig.AttachCommand(new CommandInfo(title, "", topic) { Permision = Permission.All });
             try
             {

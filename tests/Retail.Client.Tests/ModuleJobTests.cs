@@ -69,7 +69,7 @@ namespace Retail.Client.Tests
         public void The_price_list_screen_inserts_through_the_price_editor()
         {
             // The list opens anew, with the rights of the command that opens it.
-            _module.ForgetTabs();
+            _module.Forget(_module.Tabs);
             SystemConfig.AttachCommand(new CommandInfo("Giá bán sỉ", "", "SalePoint.DonGiaBanSi") { Permision = Permission.All });
             try
             {
