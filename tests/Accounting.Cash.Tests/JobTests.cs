@@ -33,14 +33,12 @@ namespace Accounting.Cash.Tests
         }
 
         /// <summary>
-        /// H30, H31, H35, H36, H37: the receipt and payment lists, of the bill type of the entry;
-        /// opened for sales the list shows every user's receipts.
+        /// H30, H31, H35, H36: the receipt and payment lists, of the bill type of the entry.
         /// </summary>
         [Theory]
         [InlineData("Acc.Report.PaymentCash", "DS. Chi tiền", 8, false)]
         [InlineData("Acc.Report.PaymentBank", "Báo cáo Thu tiền gửi", 10, false)]
         [InlineData("Acc.Report.ReceiptBank", "Báo cáo Chi tiền gửi", 9, false)]
-        [InlineData("Acc.Report.PaymentBankForSale", "Danh sách phiếu thu", 10, true)]
         public void A_list_topic_opens_the_receipt_and_payment_list(string topic, string title, byte billTypeId, bool fromSale)
         {
             var view = Assert.IsType<View_BaoCaoThuChi>(_module.Fire(topic, title));
@@ -99,24 +97,23 @@ namespace Accounting.Cash.Tests
         }
 
         /// <summary>
-        /// A double-click on a line of a receipt/payment list opens its voucher, of the list's bill
-        /// type: in a tab, or in a modal window when the list was opened from sales.
+        /// H37: the receipt list opened for sales shows every user's receipts; a double-click on a
+        /// line opens its voucher, of the list's bill type, in a modal window.
         /// </summary>
-        [Theory]
-        [InlineData("Acc.Report.PaymentBankForSale", "Danh sách phiếu thu", 10, true)]
-        public void A_line_of_the_receipt_list_opens_its_voucher(string topic, string title, byte billTypeId, bool fromSale)
+        [Fact]
+        public void A_line_of_the_receipt_list_opens_its_voucher()
         {
-            var list = (View_BaoCaoThuChi)_module.Fire(topic, title);
+            var list = (View_BaoCaoThuChi)_module.Fire("Acc.Report.PaymentBankForSale", "Danh sách phiếu thu");
+            Assert.True(list.IsAdmin);
             list.ShowData(new List<View_BaoCaoThuChiPresenter.CashBillDetailInfo> { new View_BaoCaoThuChiPresenter.CashBillDetailInfo { AutoCode = "PT0001", Amount = 100000 } });
 
             Shell.DoubleClickRow(list, "gridControl1", 0);
 
-            var workspace = fromSale ? _module.Modal : _module.Tabs;
-            var voucher = Assert.IsType<View_PhieuThu>(workspace.Shown.Last());
+            var voucher = Assert.IsType<View_PhieuThu>(_module.Modal.Shown.Last());
             Shell.AssertBound(voucher);
-            Assert.Equal(billTypeId, voucher.BillTypeId);
+            Assert.Equal(10, voucher.BillTypeId);
             Assert.Equal("PT0001", voucher.AutoCode);
-            Assert.Equal("PT0001", workspace.Titles.Last());
+            Assert.Equal("PT0001", _module.Modal.Titles.Last());
         }
     }
 }

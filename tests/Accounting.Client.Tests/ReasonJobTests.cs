@@ -27,15 +27,24 @@ namespace Accounting.Client.Tests
             WPFWindowWorkspace windows = new WPFWindowWorkspace();
             root.Workspaces.Add(windows, "ModalWindows");
             var viewer = new Viewer<View_ReasonUpdate>("View_ReasonUpdate", "ModalWindows") { ShowCommandBar = false };
-            bool keptOpenWhenEmpty = false;
+            bool keptOpenWhenEmpty = false, closed = false;
             Timer user = new Timer { Interval = 200 };
             user.Tick += delegate
             {
                 user.Stop();
-                Shell.Click(viewer.Instance, "button_DongY");
-                keptOpenWhenEmpty = windows.SmartParts.Contains(viewer.Instance);
-                Shell.Field<TextBox>(viewer.Instance, "textBox_LyDo").Text = " Sai đơn giá ";
-                Shell.Click(viewer.Instance, confirm ? "button_DongY" : "button_Huy");
+                try
+                {
+                    Shell.Click(viewer.Instance, "button_DongY");
+                    keptOpenWhenEmpty = windows.SmartParts.Contains(viewer.Instance);
+                    Shell.Field<TextBox>(viewer.Instance, "textBox_LyDo").Text = " Sai đơn giá ";
+                    Shell.Click(viewer.Instance, confirm ? "button_DongY" : "button_Huy");
+                    closed = !windows.SmartParts.Contains(viewer.Instance);
+                }
+                finally
+                {
+                    // A window the buttons left open is closed here, so that Show returns and the test fails.
+                    if (windows.SmartParts.Contains(viewer.Instance)) windows.Close(viewer.Instance);
+                }
             };
             user.Start();
 
@@ -43,7 +52,7 @@ namespace Accounting.Client.Tests
 
             Assert.True(keptOpenWhenEmpty);
             Assert.Equal(reason, viewer.Instance.Reason);
-            Assert.Empty(windows.SmartParts);
+            Assert.True(closed);
         }
     }
 }

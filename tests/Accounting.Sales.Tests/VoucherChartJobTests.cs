@@ -76,15 +76,21 @@ namespace Accounting.Sales.Tests
         public void A_new_sales_order_can_be_saved()
         {
             var form = new Form();
-            using (RecordingStore.Open())
+            try
             {
-                var view = NewOrderWithALine(form);
-
-                Shell.MessageShown(() =>
+                using (RecordingStore.Open())
                 {
-                    Assert.True(Shell.Press(view, "button_luu"));
-                    Shell.Wait(view);
-                });
+                    var view = NewOrderWithALine(form);
+
+                    Shell.MessageShown(() =>
+                    {
+                        Assert.True(Shell.Press(view, "button_luu"));
+                        Shell.Wait(view);
+                    });
+                }
+            }
+            finally
+            {
                 form.Close();
             }
             var inserts = RecordingStore.Sent("INSERT");
@@ -101,32 +107,38 @@ namespace Accounting.Sales.Tests
         public void An_opened_order_is_saved_as_an_update()
         {
             var form = new Form();
-            using (RecordingStore.Open())
+            try
             {
-                var list = (View_SALE02_DonHang_List)_module.Fire("SO.OrderList", "Tổng hợp đơn hàng");
-                form.Controls.Add(list);
-                form.Show();
-                Shell.Wait(list);
-                list.Show_DataDetail(new System.Collections.Generic.List<SaleExportBillDetailInfo> { new SaleExportBillDetailInfo { Id = 1, OrderId = 1 } }, true);
-                AddListRows();
-                RecordingStore.Add("SO_Order", ("Id", 1), ("BranchId", (short)1), ("AutoCode", "DH0001"), ("CreatedDate", DateTime.Today), ("PayByCash", false),
-                    ("CreatedById", 1), ("Description", ""), ("StateId", 0), ("ContactId", 9), ("ContactName", "Nguyễn Văn A"), ("IsRetail", false));
-                // The line with its product, catalogue entry, unit and store, under the names the opening query's join gives them.
-                RecordingStore.Add("SO_OrderDetail", ("Id", 1), ("OrderId", 1), ("OutputStoreId", (short)1), ("ProductId", 5), ("Quantity", 2), ("Price", 0m),
-                    ("ProductAmount", 0m), ("DiscountAmount", 0m), ("Discription", ""), ("Id2", 5), ("IsStock", true), ("Id3", 5), ("CrtDate", DateTime.Today),
-                    ("Inactive", false), ("ProductGroupId", 1), ("ProductTypeId", (short)1), ("UdtDate", DateTime.Today), ("UnitId", (short)1), ("Id4", (short)1),
-                    ("Inactive2", false), ("Id5", (short)1), ("BranchId", (short)1), ("SubBranchId", (short)1), ("StoreTypeId", 1), ("Inactive3", false));
-
-                Assert.True(Shell.Press(list, "button_sua"));
-                var order = Assert.IsType<View_SALE01_DonHang>(_module.Tabs.Shown.Last());
-                form.Controls.Add(order);
-                order.BringToFront();
-                Shell.Wait(order);
-                Shell.MessageShown(() =>
+                using (RecordingStore.Open())
                 {
-                    Assert.True(Shell.Press(order, "button_luu"));
+                    var list = (View_SALE02_DonHang_List)_module.Fire("SO.OrderList", "Tổng hợp đơn hàng");
+                    form.Controls.Add(list);
+                    form.Show();
+                    Shell.Wait(list);
+                    list.Show_DataDetail(new System.Collections.Generic.List<SaleExportBillDetailInfo> { new SaleExportBillDetailInfo { Id = 1, OrderId = 1 } }, true);
+                    AddListRows();
+                    RecordingStore.Add("SO_Order", ("Id", 1), ("BranchId", (short)1), ("AutoCode", "DH0001"), ("CreatedDate", DateTime.Today), ("PayByCash", false),
+                        ("CreatedById", 1), ("Description", ""), ("StateId", 0), ("ContactId", 9), ("ContactName", "Nguyễn Văn A"), ("IsRetail", false));
+                    // The line with its product, catalogue entry, unit and store, under the names the opening query's join gives them.
+                    RecordingStore.Add("SO_OrderDetail", ("Id", 1), ("OrderId", 1), ("OutputStoreId", (short)1), ("ProductId", 5), ("Quantity", 2), ("Price", 0m),
+                        ("ProductAmount", 0m), ("DiscountAmount", 0m), ("Discription", ""), ("Id2", 5), ("IsStock", true), ("Id3", 5), ("CrtDate", DateTime.Today),
+                        ("Inactive", false), ("ProductGroupId", 1), ("ProductTypeId", (short)1), ("UdtDate", DateTime.Today), ("UnitId", (short)1), ("Id4", (short)1),
+                        ("Inactive2", false), ("Id5", (short)1), ("BranchId", (short)1), ("SubBranchId", (short)1), ("StoreTypeId", 1), ("Inactive3", false));
+
+                    Assert.True(Shell.Press(list, "button_sua"));
+                    var order = Assert.IsType<View_SALE01_DonHang>(_module.Tabs.Shown.Last());
+                    form.Controls.Add(order);
+                    order.BringToFront();
                     Shell.Wait(order);
-                });
+                    Shell.MessageShown(() =>
+                    {
+                        Assert.True(Shell.Press(order, "button_luu"));
+                        Shell.Wait(order);
+                    });
+                }
+            }
+            finally
+            {
                 form.Close();
             }
             Assert.Empty(RecordingStore.Sent("INSERT").Where(c => c.Contains("[SO_Order]")));
@@ -142,17 +154,23 @@ namespace Accounting.Sales.Tests
         public void After_a_failed_save_the_order_can_be_saved_again()
         {
             var form = new Form();
-            using (RecordingStore.Open())
+            try
             {
-                var view = NewOrderWithALine(form);
-                RecordingStore.Rows.Remove("sp_GenCode");
-
-                Assert.NotNull(Shell.MessageShown(() =>
+                using (RecordingStore.Open())
                 {
-                    Assert.True(Shell.Press(view, "button_luu"));
-                    Shell.Wait(view);
-                }));
-                Assert.True(Shell.SaveEnabled(view));
+                    var view = NewOrderWithALine(form);
+                    RecordingStore.Rows.Remove("sp_GenCode");
+
+                    Assert.NotNull(Shell.MessageShown(() =>
+                    {
+                        Assert.True(Shell.Press(view, "button_luu"));
+                        Shell.Wait(view);
+                    }));
+                    Assert.True(Shell.SaveEnabled(view));
+                }
+            }
+            finally
+            {
                 form.Close();
             }
             Assert.Empty(RecordingStore.Sent("INSERT").Where(c => c.Contains("[SO_Order")));

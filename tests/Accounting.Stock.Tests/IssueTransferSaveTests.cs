@@ -23,6 +23,8 @@ namespace Accounting.Stock.Tests
         {
             AssertSavedOnTheNewVoucher<View_PhieuXuat_New>(view =>
             {
+                // A plain issue: the return's method (12) is not set.
+                Assert.Equal(0, view.MethodId);
                 Shell.Field<ContactEdit>(view, "cboContactId").ContactId = 9;
                 PickProduct(view, "tqcGridViewProduct", "colProductId", 5);
             }, 1);

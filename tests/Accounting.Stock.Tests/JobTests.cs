@@ -70,11 +70,8 @@ namespace Accounting.Stock.Tests
         /// return entries with the return method.
         /// </summary>
         [Theory]
-        [InlineData("Acc.Export", "Phiếu xuất kho", "View_PhieuXuat_New", 0)]
         [InlineData("Acc.ExportTraLai", "Phiếu xuất kho", "View_PhieuXuat_New", 12)]
-        [InlineData("Acc.Import", "Phiếu nhập kho", "View_INV01_PhieuNhap", 0)]
         [InlineData("Acc.ImportTraLai", "Phiếu nhập kho", "View_INV01_PhieuNhap", 3)]
-        [InlineData("Acc.Transfer", "Phiếu chuyển kho", "View_INV03_DieuChuyen", -1)]
         [InlineData("Acc.ImportFromCenter", "Phiếu nhận hàng", "View_INV05_PhieuNhanHang", -1)]
         public void A_voucher_topic_opens_an_empty_voucher(string topic, string title, string viewName, int methodId)
         {

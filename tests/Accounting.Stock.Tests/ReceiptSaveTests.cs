@@ -33,7 +33,12 @@ namespace Accounting.Stock.Tests
         [Fact]
         public void A_new_receipt_of_two_lines_is_saved()
         {
-            AssertSavedOnTheNewVoucher<View_INV01_PhieuNhap>(AddTwoLines, 2);
+            AssertSavedOnTheNewVoucher<View_INV01_PhieuNhap>(view =>
+            {
+                // A plain receipt: the return's method (3) is not set.
+                Assert.Equal(0, view.MethodId);
+                AddTwoLines(view);
+            }, 2);
         }
 
         /// <summary>

@@ -38,15 +38,16 @@ namespace IndexManager.Client.Tests
             EventHandler user = null;
             user = delegate
             {
-                Form window = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Controls.OfType<CommandBar>().Any(b => b.SmartPart is View_TinhTP_Update));
+                // Whatever modal window Thêm opened is closed, so that Thêm returns.
+                Form window = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
                 // This handler runs before the bar's own: the bar has refreshed from the view once
                 // the window has been seen on an earlier tick.
                 if (window == null || ticks++ == 0) return;
                 SystemConfig.GlobalTimer.Tick -= user;
                 try
                 {
-                    CommandBar bar = window.Controls.OfType<CommandBar>().Single();
-                    seen = Shell.Field<ToolStripButton>(bar, "button_luu").Enabled;
+                    CommandBar bar = window.Controls.OfType<CommandBar>().SingleOrDefault(b => b.SmartPart is View_TinhTP_Update);
+                    if (bar != null) seen = Shell.Field<ToolStripButton>(bar, "button_luu").Enabled;
                 }
                 finally
                 {

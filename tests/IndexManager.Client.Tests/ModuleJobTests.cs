@@ -19,24 +19,18 @@ namespace IndexManager.Client.Tests
         }
 
         /// <summary>
-        /// One row per entry of HỆ THỐNG › Danh mục: the topic shows its screen in the tab workspace,
-        /// bound to its presenter.
+        /// One row per entry of HỆ THỐNG › Danh mục that no save or insert test opens: the topic
+        /// shows its screen in the tab workspace, bound to its presenter.
         /// </summary>
         [Theory]
-        [InlineData("Index.Contact", typeof(View_DoiTuongDS), "Đối tượng")]
         [InlineData("Index.ContactGroup", typeof(View_IDX03_NhomDonVi), "Nhóm đối tượng")]
         [InlineData("Index.Product", typeof(View_HangHoa), "Hàng hóa")]
         [InlineData("Index.ProductGroup", typeof(IDX02_NhomVatTu), "Nhóm hàng hóa")]
-        [InlineData("Index.Units", typeof(View_Unit), "Đơn vị tính")]
-        [InlineData("Index.Stores", typeof(View_Kho_DanhSach), "Kho hàng")]
-        [InlineData("Index.Departments", typeof(View_Department), "Phòng ban")]
-        [InlineData("Index.Project", typeof(View_DuAn), "Dự án")]
         [InlineData("Index.Contract", typeof(View_DanhMucHopDong), "Hợp đồng")]
         [InlineData("Index.ContractGroup", typeof(View_NhomHopDong), "Nhóm hợp đồng")]
         [InlineData("Index.SaleType", typeof(View_LoaiDoanhThu), "Loại doanh thu")]
         [InlineData("Index.Bank", typeof(View_NganHang), "Ngân hàng")]
         [InlineData("Index.BankAccount", typeof(View_TaiKhoanNganHang), "Tài khoản ngân hàng")]
-        [InlineData("Index.Districts", typeof(View_QuanHuyen), "Quận - Huyện")]
         public void A_menu_topic_shows_its_view_with_its_presenter(string topic, Type viewType, string title)
         {
             Assert.IsType(viewType, _module.Fire(topic, title));
@@ -87,7 +81,6 @@ namespace IndexManager.Client.Tests
         /// </summary>
         [Theory]
         [InlineData("Index.Units", "Đơn vị tính", typeof(View_Unit_Update))]
-        [InlineData("Index.Districts", "Quận - Huyện", typeof(View_QuanHuyen_Update))]
         [InlineData("Index.Stores", "Kho hàng", typeof(View_Kho_Update))]
         [InlineData("Index.Departments", "Phòng ban", typeof(View_Department_Update))]
         [InlineData("Index.Project", "Dự án", typeof(View_DuAn_Update))]

@@ -25,7 +25,6 @@ namespace Retail.Client.Tests
         /// </summary>
         [Theory]
         [InlineData("SalePont.GiaBanLe", typeof(View_LamGiaDS), "Giá bán lẻ", false)]
-        [InlineData("SalePoint.DonGiaBanSi", typeof(View_LamGiaDS), "Giá bán sỉ", true)]
         [InlineData("SalePont.GiamGia", typeof(View_DSGiamGia), "Giảm giá, quà tặng", null)]
         [InlineData("SalePont.ChinhSachKhenThuong", typeof(View_DiemThuong), "Chính sách khen thưởng", null)]
         public void A_topic_shows_its_view_with_its_presenter(string topic, Type viewType, string title, bool? isDistribution)
@@ -62,8 +61,9 @@ namespace Retail.Client.Tests
         }
 
         /// <summary>
-        /// Thêm on the price list screen, opened with Add rights, opens a new price list of the same
-        /// kind as a modal window with its presenter; nothing was saved, so the list does not reload.
+        /// The wholesale price list screen opens in wholesale mode; its Thêm, with Add rights, opens a
+        /// new price list of the same kind as a modal window with its presenter; nothing was saved,
+        /// so the list does not reload.
         /// </summary>
         [Fact]
         public void The_price_list_screen_inserts_through_the_price_editor()
@@ -74,6 +74,7 @@ namespace Retail.Client.Tests
             try
             {
                 var list = (View_LamGiaDS)_module.Fire("SalePoint.DonGiaBanSi", "Giá bán sỉ");
+                Assert.True(list.IsDistribution);
                 int before = _module.Modal.Shown.Count;
 
                 Assert.True(Shell.Press(list, "button_them"));
