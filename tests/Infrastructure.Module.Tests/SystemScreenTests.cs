@@ -217,11 +217,15 @@ namespace Infrastructure.Module.Tests
                 Assert.Equal("Vui lòng nhập Tiêu đề", Shell.MessageShown(() => Assert.True(Shell.Press(view, "button_luu"))));
                 Shell.Field<TextBox>(view, "textBox_Title").Text = "Lỗi in phiếu";
 
-                Assert.Equal("Đã gửi phản hồi.", Shell.MessageShown(() => Assert.True(Shell.Press(view, "button_luu"))));
+                // The send ends its work before its box is checked and the form closes: ended after it, on
+                // a worker thread with no form open, a failure of that step would open its error box there,
+                // which nobody closes.
+                Assert.Equal("Đã gửi phản hồi.", Shell.MessageShown(() =>
+                {
+                    Assert.True(Shell.Press(view, "button_luu"));
+                    Shell.Wait(view);
+                }));
                 Assert.Equal("Lỗi in phiếu", licence.Received.FeedbackTitle);
-                // The send ends its work before the form closes: ended after it, on a worker thread with
-                // no form open, a failure of that step would open its error box there, which nobody closes.
-                Shell.Wait(view);
             }
         }
 
