@@ -67,11 +67,7 @@ namespace Accounting.Cash.Tests
                 // Server's WHERE gives them (the store ignores WHERE).
                 RecordingStore.Rows["Acc_Account"].RemoveAll(c => !DebtManager.NeedContactAccount.Contains(((string)c["Code"]).Substring(0, 3)));
 
-                Assert.Equal(MessageHelper.GetMess("0001"), Shell.MessageShown(() =>
-                {
-                    Assert.True(Shell.Press(view, "button_luu"));
-                    Shell.Wait(view);
-                }));
+                Assert.Equal(MessageHelper.GetMess("0001"), Shell.Save(view));
             }
             var inserts = RecordingStore.Sent("INSERT");
             Assert.Single(inserts, c => c.Contains("[Acc_General]"));

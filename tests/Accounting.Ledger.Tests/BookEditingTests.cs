@@ -47,13 +47,7 @@ namespace Accounting.Ledger.Tests
                     Shell.Press(view, "button_tailai");
                     Shell.Wait(view);
 
-                    // The save's work ends, its box closed, before the box is checked: a refused save
-                    // fails the test and leaves no work waiting on a closed form.
-                    Assert.Equal(MessageHelper.GetMess("0001"), Shell.MessageShown(() =>
-                    {
-                        Assert.True(Shell.Press(view, "button_luu"));
-                        Shell.Wait(view);
-                    }));
+                    Assert.Equal(MessageHelper.GetMess("0001"), Shell.Save(view));
                 }
                 Assert.Equal(new[] { string.Format("VALUES ({0}, 2020, {1}, {2}, False)", SystemConfig.CenterId, new DateTime(2020, 1, 1), new DateTime(2020, 3, 31)) },
                     RecordingStore.Sent("INSERT INTO [dbo].[Acc_LockBill]").Select(c => c.Substring(c.IndexOf("VALUES"))));

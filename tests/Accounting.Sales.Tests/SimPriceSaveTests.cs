@@ -47,11 +47,7 @@ namespace Accounting.Sales.Tests
                     view.ShowData(new List<SimPriceInfo> { new SimPriceInfo { SIM = 351, Price = 100000 }, new SimPriceInfo { SIM = 352, Price = 200000 } });
                     Shell.Field<DRADELIXGridView>(view, "dradelixGridView1").SetRowCellValue(0, "Price", 150000m);
 
-                    Assert.NotNull(Shell.MessageShown(() =>
-                    {
-                        Assert.True(Shell.Press(view, "button_luu"));
-                        Shell.Wait(view);
-                    }));
+                    Assert.NotNull(Shell.Save(view));
                 }
             }
             finally

@@ -82,11 +82,7 @@ namespace Accounting.Sales.Tests
                 {
                     var view = NewOrderWithALine(form);
 
-                    Shell.MessageShown(() =>
-                    {
-                        Assert.True(Shell.Press(view, "button_luu"));
-                        Shell.Wait(view);
-                    });
+                    Shell.Save(view);
                 }
             }
             finally
@@ -130,11 +126,7 @@ namespace Accounting.Sales.Tests
                     form.Controls.Add(order);
                     order.BringToFront();
                     Shell.Wait(order);
-                    Shell.MessageShown(() =>
-                    {
-                        Assert.True(Shell.Press(order, "button_luu"));
-                        Shell.Wait(order);
-                    });
+                    Shell.Save(order);
                 }
             }
             finally
@@ -161,11 +153,7 @@ namespace Accounting.Sales.Tests
                     var view = NewOrderWithALine(form);
                     RecordingStore.Rows.Remove("sp_GenCode");
 
-                    Assert.NotNull(Shell.MessageShown(() =>
-                    {
-                        Assert.True(Shell.Press(view, "button_luu"));
-                        Shell.Wait(view);
-                    }));
+                    Assert.NotNull(Shell.Save(view));
                     Assert.True(Shell.SaveEnabled(view));
                 }
             }

@@ -54,7 +54,7 @@ namespace Accounting.Stock.Tests
                 AddTwoLines(view);
                 RecordingStore.Rows.Remove("sp_GenCode");
 
-                Assert.NotNull(Save(view));
+                Assert.NotNull(Shell.Save(view));
                 Assert.True(Shell.SaveEnabled(view));
             }
         }

@@ -101,18 +101,6 @@ namespace Accounting.Stock.Tests
         }
 
         /// <summary>
-        /// Presses Lưu and returns the text of the box the save shows.
-        /// </summary>
-        protected static string Save(object view)
-        {
-            return Shell.MessageShown(() =>
-            {
-                Assert.True(Shell.Press(view, "button_luu"));
-                Shell.Wait(view);
-            });
-        }
-
-        /// <summary>
         /// Opens a new voucher, enters it as the user does and presses Lưu: the screen says it is saved,
         /// the voucher is inserted once, without a key, and its store bill and each of its lines are keyed
         /// on the id the store handed back for it.
@@ -124,7 +112,7 @@ namespace Accounting.Stock.Tests
                 var view = Open<T>();
                 enter(view);
 
-                Assert.Equal(MessageHelper.GetMess("0001"), Save(view));
+                Assert.Equal(MessageHelper.GetMess("0001"), Shell.Save(view));
             }
             var inserts = RecordingStore.Sent("INSERT");
             Assert.Single(inserts, c => c.Contains("[Acc_General]"));

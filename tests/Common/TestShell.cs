@@ -165,6 +165,21 @@ namespace TestShell
             return text;
         }
 
+        /// <summary>
+        /// Presses Lưu as the user does and returns the text of the box the save shows, once the
+        /// save's work has ended: a failed save is then checked with no work left running, whose last
+        /// step, after the test's form closed, would open on a worker thread an error box that nobody
+        /// closes.
+        /// </summary>
+        public static string Save(object view)
+        {
+            return MessageShown(() =>
+            {
+                Assert.True(Press(view, "button_luu"));
+                Wait(view);
+            });
+        }
+
         public static void AssertBound(object view)
         {
             object presenter = Field<object>(view, "_presenter");

@@ -47,11 +47,7 @@ namespace IndexManager.Client.Tests
                     Shell.Field<TextBox>(view, "txtCode").Text = "KH01";
                     Shell.Field<TextBox>(view, "txtName").Text = "Nguyễn Văn A";
 
-                    Assert.Equal(MessageHelper.GetMess("0001"), Shell.MessageShown(() =>
-                    {
-                        Assert.True(Shell.Press(view, "button_luu"));
-                        Shell.Wait(view);
-                    }));
+                    Assert.Equal(MessageHelper.GetMess("0001"), Shell.Save(view));
                     Assert.True(view.IsSave);
                 }
             }

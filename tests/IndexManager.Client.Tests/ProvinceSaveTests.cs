@@ -46,7 +46,7 @@ namespace IndexManager.Client.Tests
                     Shell.Field<TextBox>(edit, "txtCode").Text = "HN";
                     Shell.Field<TextBox>(edit, "txtName").Text = "Hà Nội";
 
-                    Assert.Null(Shell.MessageShown(() => { Assert.True(Shell.Press(edit, "button_luu")); Shell.Wait(edit); }));
+                    Assert.Null(Shell.Save(edit));
 
                     Assert.Equal("", Shell.Field<TextBox>(edit, "txtCode").Text);
                     Assert.Empty(RecordingStore.Sent("UPDATE"));

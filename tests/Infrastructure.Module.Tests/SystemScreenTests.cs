@@ -214,17 +214,10 @@ namespace Infrastructure.Module.Tests
             {
                 var view = Load("Sytem.SendFeedBack ", true, "Gửi phản hồi", Permission.None, form);
 
-                Assert.Equal("Vui lòng nhập Tiêu đề", Shell.MessageShown(() => Assert.True(Shell.Press(view, "button_luu"))));
+                Assert.Equal("Vui lòng nhập Tiêu đề", Shell.Save(view));
                 Shell.Field<TextBox>(view, "textBox_Title").Text = "Lỗi in phiếu";
 
-                // The send ends its work before its box is checked and the form closes: ended after it, on
-                // a worker thread with no form open, a failure of that step would open its error box there,
-                // which nobody closes.
-                Assert.Equal("Đã gửi phản hồi.", Shell.MessageShown(() =>
-                {
-                    Assert.True(Shell.Press(view, "button_luu"));
-                    Shell.Wait(view);
-                }));
+                Assert.Equal("Đã gửi phản hồi.", Shell.Save(view));
                 Assert.Equal("Lỗi in phiếu", licence.Received.FeedbackTitle);
             }
         }
