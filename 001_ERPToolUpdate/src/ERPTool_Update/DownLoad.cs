@@ -107,7 +107,8 @@ namespace ERPTool_Update
                 byte[] bytes = new byte[this.m_BlogSize];
                 int length = theResponse.GetResponseStream().Read(bytes, 0, this.m_BlogSize);
                 this.m_Position += length;
-                this.m_Percent = (this.m_Position * 100L) / this.m_FileSize;
+                if (this.m_FileSize > 0)
+                    this.m_Percent = (this.m_Position * 100L) / this.m_FileSize;
                 this.RaiseDownloadProcessEventHander(this.FileSize, this.Position, this.Percent, this.Speed);
                 if (length == 0)
                 {
@@ -133,8 +134,8 @@ namespace ERPTool_Update
             else
             {
                 File.Delete(m_Target);
-                FileInfo fil = new FileInfo(m_version);
-                if (fil.Exists)
+                FileInfo fil = string.IsNullOrEmpty(m_version) ? null : new FileInfo(m_version);
+                if (fil != null && fil.Exists)
                     fil.Delete();
                 m_exit = true;
                 this.RaiseCancleDownloadEventHander("Process abort by User");
