@@ -202,11 +202,13 @@ public class MyUtil
             FileInfo fi = new FileInfo(fileName);
             if (!Directory.Exists(fi.DirectoryName))
                 Directory.CreateDirectory(fi.DirectoryName);
+            if (theEntry.IsDirectory)
+                continue;
 
             FileStream streamWriter = File.Create(fileName);
-            // The buffer is sized from the entry header, and the loop reads until the stream
+            // The buffer has a fixed size, and the loop reads until the stream
             // returns 0 for this entry.
-            byte[] data = new byte[theEntry.Size];
+            byte[] data = new byte[4096];
             long size;
 
             while (true)
@@ -278,11 +280,13 @@ public class MyUtil
         {
             if (!MyUtil.IsInsideFolder(@"C:\Temp\", @"C:\Temp\" + theEntry.Name))
                 continue;
+            if (theEntry.IsDirectory)
+                continue;
             // Entries are written straight under C:\Temp, and no subfolder is created for them.
             FileStream streamWriter = File.Create(@"C:\Temp\" + theEntry.Name);
 
             int size;
-            byte[] data = new byte[theEntry.Size];
+            byte[] data = new byte[4096];
 
             while (true)
             {
@@ -377,6 +381,8 @@ public class MyUtil
                             continue;
                         if (!Directory.Exists(Path.GetDirectoryName(curFile)))
                             Directory.CreateDirectory(Path.GetDirectoryName(curFile));
+                        if (entry.IsDirectory)
+                            continue;
                         // The existing file is deleted first because FileMode.CreateNew throws
                         // when the file exists.
                         if (File.Exists(curFile))
@@ -384,7 +390,6 @@ public class MyUtil
 
                         using (BinaryReader reader = new BinaryReader(curBuf))
                         {
-                            // Empty folder entries would resolve to the folder path itself here.
                             using (FileStream fs = new FileStream(curFile, FileMode.CreateNew, FileAccess.Write))
                             //當條件滿足時 創建新文件 然後向此文件寫入數據流， 讀一個文件 不能寫
                             {
