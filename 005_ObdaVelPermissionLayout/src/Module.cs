@@ -86,9 +86,10 @@ namespace ObdaVel.PermissionLayout
                     _rightWorkspace.Close(_rightWorkspace.SmartParts[_rightWorkspace.SmartParts.Count - 1]);
                 }
             if (_modalWorkspace != null)
-                while (_modalWorkspace.SmartParts.Count > 0)
+                for (int i = _modalWorkspace.SmartParts.Count - 1; i >= 0; i--)
                 {
-                    _modalWorkspace.Close(_modalWorkspace.SmartParts[_modalWorkspace.SmartParts.Count - 1]);
+                    if (i < _modalWorkspace.SmartParts.Count)
+                        _modalWorkspace.Close(_modalWorkspace.SmartParts[i]);
                 }
         }
         #endregion
