@@ -133,8 +133,8 @@ namespace ObdaVel.Accounting.Client
             ConfigurationManager.Add("Kế toán", "Thời hạn khóa sổ", 30, "Số ngày hệ thống tự động khóa sổ",
                 ConfigurationScope.Center, true, SystemConfig.CenterId);
 
-            // Registered with Center scope, but OnLogined reads it with
-            // ConfigurationScope.Application.
+            // Registered with Center scope, and OnLogined reads it with
+            // ConfigurationScope.Center.
             ConfigurationManager.Add("Kế toán", "Khách lẻ", "KL", "Khách lẻ",
                 ConfigurationScope.Center, true, SystemConfig.CenterId);
 
@@ -192,9 +192,8 @@ namespace ObdaVel.Accounting.Client
                                 ConfigurationScope.Application);
             }
             #endregion
-            // This read uses section "System", while InitConfig registers this name under "Kế
-            // toán".
-            AccSecurity.IS_STOCK_DEBT_IN_INDEX = ConfigurationManager.GetValue<bool>("System", "Quản lý tồn kho, công nợ ở danh mục", false,
+            // This read uses section "Kế toán", the section InitConfig registers this name under.
+            AccSecurity.IS_STOCK_DEBT_IN_INDEX = ConfigurationManager.GetValue<bool>("Kế toán", "Quản lý tồn kho, công nợ ở danh mục", false,
                                 ConfigurationScope.Application);
 
             // An explicit cast in the default unchecked context keeps only the low 8 bits. A
@@ -219,7 +218,7 @@ namespace ObdaVel.Accounting.Client
             AccSecurity.LoadRate = ConfigurationManager.GetValue<decimal>("Kế toán", "Tỉ suất vay", 20M,
                      ConfigurationScope.Center, SystemConfig.CenterId);
             AccSecurity.KhachLe = ConfigurationManager.GetValue<string>("Kế toán", "Khách lẻ", "KL",
-                     ConfigurationScope.Application);
+                     ConfigurationScope.Center, SystemConfig.CenterId);
             #endregion
 
             AccSecurity.SeriNo = ConfigurationManager.GetValue<string>("Kế toán", "Số Seri", "",
