@@ -100,9 +100,9 @@ namespace ObdaVel.Accounting
                     foreach (var old in orgin)
                     {
                         // A stored row is kept only when the user's list still has a link with the
-                        // same CenterId, AccKey and TaxKey. Otherwise the user removed or changed
-                        // it.
-                        if (old.Id > 0 && !LocalMapIndexes.Any(s => s.CenterId == old.CenterId && s.AccKey == old.AccKey && s.TaxKey == old.TaxKey))
+                        // same Id, or with the same CenterId, AccKey and TaxKey. Otherwise the user
+                        // removed it.
+                        if (old.Id > 0 && !LocalMapIndexes.Any(s => s.Id == old.Id || (s.CenterId == old.CenterId && s.AccKey == old.AccKey && s.TaxKey == old.TaxKey)))
                         {
                             //Xoa do nguoi dung thay doi
                             deleteList.Add(old);
