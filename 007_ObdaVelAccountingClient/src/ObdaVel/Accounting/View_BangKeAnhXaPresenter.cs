@@ -127,7 +127,7 @@ namespace ObdaVel.Accounting
             result = result.OrderBy(c => c.TaxCode).OrderBy(c => c.MapTypeName).ToList();
 
                 //Them tai khoan dinh khoan chua gan
-                var table01 = accountattachment.Where(c => !result.Any(s => s.MapTypeName == TAI_KHOAN && s.TaxCode == c.Code)).OrderBy(c => c.Code).ToList();
+                var table01 = account.Where(c => !result.Any(s => s.MapTypeName == TAI_KHOAN && s.TaxCode == c.Code)).OrderBy(c => c.Code).ToList();
                 foreach (var item in table01)
                 {
                     result.Add(new MapIndexItem()
