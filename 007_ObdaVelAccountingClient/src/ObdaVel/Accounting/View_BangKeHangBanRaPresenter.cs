@@ -65,9 +65,9 @@ namespace ObdaVel.Accounting
                 {
                     // Hóa đơn bán hàng
                     List<sp_StoreBillListResult> bb = db.sp_StoreBillList((byte)2, fromDate.Value.Date, toDate.Value.Date, centerId, (short)0).ToList();
-                    // The empty-bill list is queried for SystemConfig.CenterId, not the centerId
-                    // argument, so its rows are not limited to the chosen branch.
-                    var gg = db.sp_GetStoreBillEmptyList(SystemConfig.CenterId, fromDate, toDate, (byte)2, null).ToList();
+                    // The empty-bill list is queried for the centerId argument, so its rows are
+                    // limited to the chosen branch.
+                    var gg = db.sp_GetStoreBillEmptyList(centerId, fromDate, toDate, (byte)2, null).ToList();
                     List<sp_StoreBillListResult> emptyList = gg.Select(c => new sp_StoreBillListResult
                     {
                         ReportTaxCode = c.ReportTaxCode,
