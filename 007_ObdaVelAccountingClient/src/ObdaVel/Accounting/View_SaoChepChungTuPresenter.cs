@@ -325,7 +325,7 @@ namespace ObdaVel.Accounting
                                         item.DiscountAmount = Math.Round(item.DiscountAmount.GetValueOrDefault(0), 0, MidpointRounding.AwayFromZero);
                                         item.FeeAmount = Math.Round(item.FeeAmount.GetValueOrDefault(0), 0, MidpointRounding.AwayFromZero);
                                         item.ForeignDiscountAmount = Math.Round(item.ForeignDiscountAmount.GetValueOrDefault(0), 0, MidpointRounding.AwayFromZero);
-                                        item.ForeignDiscountAmountWithVAT = Math.Round(item.ForeignDiscountAmount.GetValueOrDefault(0) * (1 + ((decimal) exportBill.Acc_General.VAT.GetValueOrDefault(0) / 100)), 0);
+                                        item.ForeignDiscountAmountWithVAT = Math.Round(item.ForeignDiscountAmount.GetValueOrDefault(0) * (1 + ((decimal) exportBillArray[i].Acc_General.VAT.GetValueOrDefault(0) / 100)), 0);
                                         item.ForeignFeeAmount = Math.Round(item.ForeignFeeAmount.GetValueOrDefault(0), 0, MidpointRounding.AwayFromZero);
                                         item.ForeignImportTaxAmount = Math.Round(item.ForeignImportTaxAmount.GetValueOrDefault(0), 0, MidpointRounding.AwayFromZero);
                                         item.ForeignPaidAmount = Math.Round(item.ForeignPaidAmount.GetValueOrDefault(0), 0, MidpointRounding.AwayFromZero);
