@@ -185,7 +185,7 @@ namespace ObdaVel.Accounting.Client.Utility
               new BalanceTaget("9", 339, "Quỹ phát triển khoa học và công nghệ") {Calculator= new BalanceCalculator(false,356),Description ="C: 356"},
 
               new BalanceTaget("B", 400, "VỐN CHỦ SỞ HỮU", true){CodeChilds= new List<int>(){410,430},Description ="410 + 430" }
-              ,new BalanceTaget("I", 410, "Vốn chủ sở hữu", true) {CodeChilds= new List<int>(){411,412,413,414,415,416,417,418,419,420,421}, Description="411 + 412 + 413 + 414 + 415 + 416 + 417 + 418 + 419 + 420 + 421" },
+              ,new BalanceTaget("I", 410, "Vốn chủ sở hữu", true) {CodeChilds= new List<int>(){411,412,413,414,415,416,417,418,419,420,421,422}, Description="411 + 412 + 413 + 414 + 415 + 416 + 417 + 418 + 419 + 420 + 421 + 422" },
 
               new BalanceTaget("1", 411, "Vốn đầu tư của chủ sở hữu") {Calculator= new BalanceCalculator(false,4111),Description ="C: 4111" },
               new BalanceTaget("2", 412, "Thặng dư vốn cổ phần") {Calculator= new BalanceCalculator(false,4112),Description ="C: 4112" },
