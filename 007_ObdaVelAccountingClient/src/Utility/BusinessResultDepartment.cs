@@ -150,6 +150,7 @@ namespace ObdaVel.Accounting.Client.Utility
                     Code = c.Acc_Account.Code,
                     Debit = c.Debit,
                     Credit = c.Credit,
+                    DepartmentId = DepartmentId,
                 }).ToList();
 
                 //Lấy giảm trừ doanh thu
