@@ -21,10 +21,10 @@ namespace ObdaVel.Accounting.Client.Utility
             this.Month = month;
         }
         /// <summary>
-        /// This field is static, so a newer instance overwrites the data an older instance reads in
-        /// GetSource.
+        /// This field belongs to each instance, so GetSource reads the data loaded for the same
+        /// instance.
         /// </summary>
-        private static List<BusinessSourceInfo> Source11x;
+        private List<BusinessSourceInfo> Source11x;
         private void InitData(int month)
         {
             using (ERPSystemDataContext db = ERPSystemHelper.CreateInstance())
@@ -57,8 +57,10 @@ namespace ObdaVel.Accounting.Client.Utility
                 var term = db.ERP_AccountTerms.First(c => c.Id == this.TermId);
                 var centerid = term.CenterId;
                 var year = term.BeginDate.Year;
-                // The month is taken in the term's starting year, so a term spanning two years
-                // always resolves to its first year.
+                // The month is taken in the term's starting year, or in the following year when it
+                // falls before the term's starting month.
+                if (month < term.BeginDate.Month)
+                    year++;
                 var todate = new DateTime(year, month, DateTime.DaysInMonth(year, month));
                 // get balance 11
 
