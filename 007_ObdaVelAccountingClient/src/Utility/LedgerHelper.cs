@@ -209,10 +209,10 @@ namespace ObdaVel.Accounting.Client.Utility
                         // added to the stock debit but credited to its own account. For example,
                         // dd 1000 and dt 100 give a stock debit of 1100, which balances against
                         // credits of 1000 and 100.
-                        decimal dd = item.Sum(c => c.ProductAmount - c.DiscountAmount.GetValueOrDefault(0) - c.UnpaidAmount.GetValueOrDefault(0));
-                        decimal dq = item.Sum(c => c.ForeignProductAmount - c.ForeignDiscountAmount.GetValueOrDefault(0) - c.ForeignUnpaidAmount.GetValueOrDefault(0));
-                        decimal dt = item.Sum(c => c.ImportTaxAmount.GetValueOrDefault(0));
-                        decimal ex = item.Sum(c => c.ForeignImportTaxAmount.GetValueOrDefault(0));
+                        decimal dd = Math.Round(item.Sum(c => c.ProductAmount - c.DiscountAmount.GetValueOrDefault(0) - c.UnpaidAmount.GetValueOrDefault(0)), 0);
+                        decimal dq = Math.Round(item.Sum(c => c.ForeignProductAmount - c.ForeignDiscountAmount.GetValueOrDefault(0) - c.ForeignUnpaidAmount.GetValueOrDefault(0)), 2);
+                        decimal dt = Math.Round(item.Sum(c => c.ImportTaxAmount.GetValueOrDefault(0)), 0);
+                        decimal ex = Math.Round(item.Sum(c => c.ForeignImportTaxAmount.GetValueOrDefault(0)), 2);
                         if (item.Key != null)
                         {
                             returnGeneralDetail.Add(new Acc_GeneralDetail()//Nguyên vật liệu
@@ -1130,10 +1130,10 @@ namespace ObdaVel.Accounting.Client.Utility
                             data.SubmitChanges();
                             result.Add(summaryList);
 
-                            // Only the account actually used in the entry joins the list that
-                            // receives body rows. Parent ledgers are created but get no body rows
-                            // here.
-                            if (account.Id == accNew)
+                            // Only accounts actually used in the entry join the list that
+                            // receives body rows. Other parent ledgers are created but get no body
+                            // rows here.
+                            if (AccIdList.Contains(account.Id))
                                 AccLederList.Add(new LedgerCompact { AccountId = ledger.AccountId, LederId = ledger.Id, BranchId = ledger.BranchId });
                         }
                     }
