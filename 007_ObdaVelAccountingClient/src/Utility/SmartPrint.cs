@@ -371,14 +371,14 @@ namespace ObdaVel.Accounting.Client.Utility
                     paraValues.Add("");
                 // "Dealine" receives the voucher creation date.
                 paraValues.Add(general.CreateDate.ToString("dd/MM/yyyy"));
-                decimal DiscountAmount = result.Sum(c => c.Amount);
-                decimal totalAmount = result.Sum(c => c.ProductAmount);
-                decimal productAmount = totalAmount - DiscountAmount;
+                decimal DiscountAmount = result.Sum(c => c.DiscountAmount);
+                // Each line's Amount is already net of its discount.
+                decimal totalAmount = result.Sum(c => c.Amount);
                 // These three values fill DiscountAmount, Amount and TotalAmount, in that order.
-                paraValues.Add(productAmount);
                 paraValues.Add(DiscountAmount);
-                // The amount in words is built from the second value, not from productAmount.
-                paraValues.Add(ReadMoneyHelper.WriteMoneyVN(DiscountAmount, "đồng", "xu"));
+                paraValues.Add(totalAmount);
+                // The amount in words is built from the second value, totalAmount.
+                paraValues.Add(ReadMoneyHelper.WriteMoneyVN(totalAmount, "đồng", "xu"));
                 /******************************************/
                 string reportPath = "ReportDocuments\\RPT_PhieuXuatKho_KeToan_ZallaDex.rpt";
 
@@ -630,7 +630,7 @@ namespace ObdaVel.Accounting.Client.Utility
                                  FeeAmount = c.FeeAmount.GetValueOrDefault(),
                                  FiredImei = c.FiredImei.GetValueOrDefault(),
                                  ForeignAmount = c.ForeignAmount,
-                                 ForeignDiscountAmount = c.ForeignDiscountAmount.GetValueOrDefault() + c.ForeignPaidAmount.GetValueOrDefault(),
+                                 ForeignDiscountAmount = c.ForeignDiscountAmount.GetValueOrDefault() + c.ForeignUnpaidAmount.GetValueOrDefault(),
                                  ForeignFeeAmount = c.ForeignFeeAmount.GetValueOrDefault(),
                                  ForeignImportTaxAmount = c.ForeignImportTaxAmount.GetValueOrDefault(),
                                  ForeignPaidAmount = c.ForeignPaidAmount.GetValueOrDefault(),
