@@ -32,9 +32,9 @@ namespace ObdaVel.Accounting.Client.Utility
         public static bool IsEqualTo(Object one, Object two)
         {
             bool isEqual = true;
-            // Only properties whose type derives from something other than Object are compared, so
-            // plain classes and strings are skipped while value types remain.
-            List<PropertyInfo> proper = one.GetType().GetProperties().Where(c => c.PropertyType.BaseType.FullName != "System.Object").ToList();
+            // Only strings and properties whose type derives from something other than Object are
+            // compared, so plain classes are skipped while value types remain.
+            List<PropertyInfo> proper = one.GetType().GetProperties().Where(c => c.PropertyType == typeof(string) || c.PropertyType.BaseType != null && c.PropertyType.BaseType.FullName != "System.Object").ToList();
             foreach (PropertyInfo item in proper)
             {
                 // Throws if a compared property on the first object is null; the two objects are
