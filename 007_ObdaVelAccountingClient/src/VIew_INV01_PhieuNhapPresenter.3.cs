@@ -102,9 +102,10 @@ namespace ObdaVel.Accounting.Client
                                 ReceiptCode = c.ReceiptCode,
                                 Quantity = c.AccessedQuantity ?? 0,
                                 UnitPrice = c.UnitPrice
-                            }).ToList().Select(c => new Acc_OtherCost_Products
+                            }).ToList().Where(c => storeBillDetailsInputOutput.Any(m => m.GeneralDetailCode == c.ReceiptCode && m.ProductId == c.ProductId)
+                                && !context.Acc_OtherCost_Productss.Any(o => o.ID == storeBill.Id && o.TypeInput == 1 && o.ProductID == c.ProductId)).Select(c => new Acc_OtherCost_Products
                             {
-                                ID = storeBillDetailsInputOutput.Where(m => m.GeneralDetailCode == c.ReceiptCode && m.ProductId == c.ProductId).Select(s => s.Acc_StoreBill.Id).FirstOrDefault(),
+                                ID = storeBillDetailsInputOutput.Where(m => m.GeneralDetailCode == c.ReceiptCode && m.ProductId == c.ProductId).Select(s => storeBill.Id).FirstOrDefault(),
                                 TypeInput = 1,
                                 ProductID = c.ProductId,
                                 Quantity = c.Quantity,
@@ -144,10 +145,9 @@ namespace ObdaVel.Accounting.Client
                                             // line's quantity, rounded to the unit-price
                                             // precision. For example, 1,000,000 / 8 gives 125,000.
                                             // A Quantity of 0 throws. Each pass writes this price
-                                            // to every transfer line, so the last pass sets the
-                                            // final value.
+                                            // to its own transfer line.
                                             decimal price = Global.RoundNumberByConfig(cost.Price / p.Quantity, GlobalEnums.NumberDecimalSeparator_UnitPrice, 1);
-                                            storeBillDetailsInputOutput.ForEach(c => c.Price = price);
+                                            p.Price = price;
                                         }
                                     }
                                 }
@@ -195,6 +195,7 @@ namespace ObdaVel.Accounting.Client
                             .OrderBy(c => c.Order)
                             .Select(c => new
                             {
+                                Id = c.Id,
                                 ContactId = c.ContactId ?? 0,
                                 TradingCurrencyAmount = c.TradingCurrencyAmount,
                                 DebitAccount = c.DebitAccountNumber,
@@ -210,21 +211,19 @@ namespace ObdaVel.Accounting.Client
                         foreach (var c in payableBillDetailsList)
                         {
                             var Remain = c.PayableRemain;
-                            // The update targets the account line whose Id equals the ContactId
-                            // value of this row, as the code stands.
+                            // The update targets the account line with this row's Id.
                             foreach (var a in accountBillDetailsList)
                             {
                                 var amount = a.TradingCurrencyAmount;
                                 if (Remain >= amount)
                                 {
-                                    context.Acc_AccountBillDetails.Update(new Acc_AccountBillDetail() { DebtRemainAmount = amount, TradingCurrencyRemainAmount = a.TradingCurrencyAmount, IsProcessed = true }, m => m.Id == a.ContactId);
-                                    // In this branch the remaining amount drops by the whole
-                                    // account bill total, not by the line amount.
-                                    Remain -= c.PayableBill.AccountBill.TotalAmount;
+                                    context.Acc_AccountBillDetails.Update(new Acc_AccountBillDetail() { DebtRemainAmount = amount, TradingCurrencyRemainAmount = a.TradingCurrencyAmount, IsProcessed = true }, m => m.Id == a.Id);
+                                    // In this branch the remaining amount drops by the line amount.
+                                    Remain -= amount;
                                 }
                                 else
                                 {
-                                    context.Acc_AccountBillDetails.Update(new Acc_AccountBillDetail() { DebtRemainAmount = Remain, TradingCurrencyRemainAmount = a.TradingCurrencyAmount, IsProcessed = true }, m => m.Id == a.ContactId);
+                                    context.Acc_AccountBillDetails.Update(new Acc_AccountBillDetail() { DebtRemainAmount = Remain, TradingCurrencyRemainAmount = a.TradingCurrencyAmount, IsProcessed = true }, m => m.Id == a.Id);
                                 }
                             }
                         }
@@ -243,12 +242,12 @@ namespace ObdaVel.Accounting.Client
                                 // 300, then 200.
                                 if (Remain >= amount)
                                 {
-                                    context.Acc_AccountBillDetails.Update(new Acc_AccountBillDetail() { DebtRemainAmount = amount, TradingCurrencyRemainAmount = a.TradingCurrencyAmount, IsProcessed = true }, m => m.Id == a.ContactId);
+                                    context.Acc_AccountBillDetails.Update(new Acc_AccountBillDetail() { DebtRemainAmount = amount, TradingCurrencyRemainAmount = a.TradingCurrencyAmount, IsProcessed = true }, m => m.Id == a.Id);
                                     Remain -= amount;
                                 }
                                 else
                                 {
-                                    context.Acc_AccountBillDetails.Update(new Acc_AccountBillDetail() { DebtRemainAmount = Remain, TradingCurrencyRemainAmount = a.TradingCurrencyAmount, IsProcessed = true }, m => m.Id == a.ContactId);
+                                    context.Acc_AccountBillDetails.Update(new Acc_AccountBillDetail() { DebtRemainAmount = Remain, TradingCurrencyRemainAmount = a.TradingCurrencyAmount, IsProcessed = true }, m => m.Id == a.Id);
                                 }
                             }
                         }
@@ -262,7 +261,7 @@ namespace ObdaVel.Accounting.Client
                             // is reduced. Remain can go below zero.
                             foreach (var a in accountBillDetailsList)
                             {
-                                context.Acc_AccountBillDetails.Update(new Acc_AccountBillDetail() { DebtRemainAmount = Remain, TradingCurrencyRemainAmount = a.TradingCurrencyAmount, IsProcessed = true }, m => m.Id == a.ContactId);
+                                context.Acc_AccountBillDetails.Update(new Acc_AccountBillDetail() { DebtRemainAmount = Remain, TradingCurrencyRemainAmount = a.TradingCurrencyAmount, IsProcessed = true }, m => m.Id == a.Id);
                                 Remain -= a.TradingCurrencyAmount;
                             }
                         }
@@ -300,19 +299,20 @@ namespace ObdaVel.Accounting.Client
                             UnitPrice = c.UnitPrice
                         }));
 
-                        // The delete is queued with an entity that carries only the Id.
-                        delete.ForEach(c => context.Acc_StoreBillFeeDetails.DeleteOnSubmit(new Acc_StoreBillFeeDetail { Id = c.Id }));
+                        // The delete is queued with the stored entity that has this Id.
+                        delete.ForEach(c => context.Acc_StoreBillFeeDetails.DeleteOnSubmit(context.Acc_StoreBillFeeDetails.First(m => m.Id == c.Id)));
 
                         StoreFeeDetailList.ForEach(g =>
                         {
                             var gOld = oldStoreFees.Find(c => c.Id == g.Id);
                             // An update is made only when the serialized fee differs from the
-                            // stored one. Quantity is not part of the update object.
+                            // stored one. Quantity is part of the update object.
                             if (gOld != null && g.ToJSON() != gOld.ToJSON())
                                 context.Acc_StoreBillFeeDetails.Update(
                                     new Acc_StoreBillFeeDetail
                                     {
                                         FeeId = g.FeeId,
+                                        Quanlity = g.Quantity,
                                         UnitPrice = g.UnitPrice,
                                         IntoMoney = g.IntoMoney,
                                     },
