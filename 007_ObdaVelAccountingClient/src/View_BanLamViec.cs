@@ -451,16 +451,23 @@ namespace ObdaVel.Accounting.Client
         }
 
         /// <summary>
-        /// Unlike the quick buttons, this path and the stock one below run no permission check and
-        /// attach no command before opening their reports.
+        /// This path uses the same key as the sales quick button. Unlike the quick buttons, the
+        /// stock path below runs no permission check and attaches no command before opening its report.
         /// </summary>
         void View_DoanhThu_DoubleClick(object sender, EventArgs e)
         {
-            Viewer<View_BaoCaoTongHop> viewer = new Viewer<View_BaoCaoTongHop>("View_BaoCaoTongHop", "ModalWindows");
-            viewer.ControlBox = true;
-            viewer.IsMaximum = true;
-            viewer.ShowCommandBar = true;
-            viewer.Show("Doanh số bán");
+            Permission p = CommandManagement.RootModule.GetPermission(string.Format("{0}", btnDoanhSo.Tag));
+            if (PermissionHelper.Contants(p, Permission.View))
+            {
+                Viewer<View_BaoCaoTongHop> viewer = new Viewer<View_BaoCaoTongHop>("View_BaoCaoTongHop", "ModalWindows");
+                viewer.ControlBox = true;
+                viewer.IsMaximum = true;
+                viewer.ShowCommandBar = true;
+                SystemConfig.AttachCommand(CommandManagement.RootModule.GetCommand(string.Format("{0}", btnDoanhSo.Tag)));
+                viewer.Show("Doanh số bán");
+            }
+            else
+                MessageHelper.ShowMessage("Bạn không đủ quyền truy cập");
 
         }
 
