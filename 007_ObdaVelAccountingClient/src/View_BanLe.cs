@@ -717,11 +717,11 @@ namespace ObdaVel.Accounting.Client
             var storebill = new Acc_StoreBill();
 
             #region Kiem tra
-            // Lines with no product selected: answering yes to this question stops the save, and
-            // answering no continues with the remaining checks.
+            // Lines with no product selected: answering no to this question stops the save, and
+            // answering yes continues with the remaining checks.
             if (source.Any(c=>c.ProductId <= 0))
             {
-                if (MessageHelper.ShowQuestion("Chưa chọn vật tư.\nNếu muốn sửa lại phiếu này, bạn có thể vào mục Sửa sổ.\nBạn có muốn tiếp tục lưu không?"))
+                if (!MessageHelper.ShowQuestion("Chưa chọn vật tư.\nNếu muốn sửa lại phiếu này, bạn có thể vào mục Sửa sổ.\nBạn có muốn tiếp tục lưu không?"))
                 {
                     e.Cancel = true;
                     return;
