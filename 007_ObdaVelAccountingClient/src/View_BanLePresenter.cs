@@ -594,6 +594,7 @@ namespace ObdaVel.Accounting.Client
             data.SubmitChanges(ConflictMode.FailOnFirstConflict);
 
             storeBill.Id = general.Id;
+            generalMain.ReplaceById = general.Id;
             data.Acc_StoreBills.InsertOnSubmit(storeBill);//Bổ sung phiếu 
 
             Acc_GeneralLog log = new Acc_GeneralLog();
@@ -611,7 +612,7 @@ namespace ObdaVel.Accounting.Client
             {
                 if (item.Id > 0)
                 {
-                    if (firedProductIds.Contains(item.Id))
+                    if (firedProductIds.Contains(item.Id) || storeBillDetailsOld.Any(c => c.Id == item.Id && item.Quantity < c.FiredImei))
                         throw new Exception("Vật tư " + item.ProductName + " đã được bắn IMEI\nBạn không thể giảm số lượng nhỏ hơn số lượng IMEI đang có.");
                 }
                 Acc_StoreBillDetail detail = new Acc_StoreBillDetail()
@@ -810,7 +811,7 @@ namespace ObdaVel.Accounting.Client
                     CostAccountId = it.ERP_Product.CostAccountId,
                     RootCostAmount = it.Acc_CostDetails1
                         .Sum(s => s.Acc_StoreBillDetail.ImportCostPrice.GetValueOrDefault()
-                        * (decimal)s.ExportQuantity.GetValueOrDefault()),// Giá vốn rút ruột
+                        * (decimal)(s.ExportQuantity.GetValueOrDefault() - s.ReturnQuantity.GetValueOrDefault())),// Giá vốn rút ruột
                     SOOrderDetailId = it.SOOrderDetailId
                 }).ToList();
             List<Acc_GeneralDetail> generalDetails = LedgerHelper.CreatedDetailFromStoreBill(data, general.Id,
