@@ -28,8 +28,8 @@ namespace ObdaVel.Accounting.Client
                 {
                     var predicate = PredicateBuilder.True<Store_Imei>();
                     predicate = predicate.And(c => c.LastCenterId == SystemConfig.CenterId && c.IsExported == false);
-                    // Lists only this branch's unexported SIMs. A SIM with no price row gets Price
-                    // 0; otherwise the first price row found is used.
+                    // Lists only this branch's unexported SIMs. A SIM with no price row at this branch
+                    // gets Price 0; otherwise this branch's first price row is used.
                     simPrices = dbConText.Store_Imeis.Where(predicate)
                         .Select(c => new SimPriceInfo
                         {
@@ -40,7 +40,7 @@ namespace ObdaVel.Accounting.Client
                             ProductTypeName = c.Shared_Product.Shared_ProductType.Name,
                             ProductGroupName = c.Shared_Product.Shared_ProductGroup.Name,
                             SIM = c.Id,
-                            Price = c.Acc_SIMPrices.Count > 0 ? c.Acc_SIMPrices.FirstOrDefault().Price : 0
+                            Price = c.Acc_SIMPrices.Count(s => s.CenterId == SystemConfig.CenterId) > 0 ? c.Acc_SIMPrices.Where(s => s.CenterId == SystemConfig.CenterId).FirstOrDefault().Price : 0
                         }
                         ).ToList();
                 }
