@@ -48,8 +48,8 @@ namespace ObdaVel.Accounting.Client
                 Acc_BusinessProcess.SearchContacts("", "", "", false, "", "Customer", true, true, true, false, true, termId, 0, 100).OfType<Acc_Contact>()
                     .Where(c => contactList.Any(s => s.Id == c.Id)).ToList().ForEach(c => lockupContact.Add(c.Id, c));
 
-                // termId goes in as the center id and is overwritten by the out value, so only
-                // this first search is scoped by centerId; the later searches pass 0.
+                // termId goes in as the center id and is overwritten by the out value, so the
+                // later searches pass centerId directly.
                 DebtDetailItem[] debtdetailList = Acc_BusinessProcess.SearchDebtDetailItem(string.Empty, out termId,
                 "Customer", termId, -1, fromdate, reportDate, "", true, 0, Acc_BusinessProcess.CountRecordResult).OfType<DebtDetailItem>().Where(c =>
                 {
@@ -58,9 +58,8 @@ namespace ObdaVel.Accounting.Client
                     return (c.CreateDate.Date >= fromdate.Date && c.CreateDate.Date <= reportDate.Date);
                 }).ToArray();
 
-                // The deadline is the largest MaxDeadline across all fetched lines, not per line.
-                // If no line matches, Max on int? yields null; every DebtAge - MaxDeadline below
-                // is then null, each comparison is false, and all three buckets come out empty.
+                // The largest MaxDeadline across all fetched lines; the buckets below measure each
+                // line against its own MaxDeadline. If no line matches, Max on int? yields null.
                 int? MaxDeadline = debtdetailList.Max(d => d.MaxDeadline);
 
                 debtdetailList = debtdetailList.Where(c =>
@@ -68,8 +67,8 @@ namespace ObdaVel.Accounting.Client
                     // This is the first bucket: 1 to 3 days past the deadline, inclusive. For
                     // example, DebtAge 12 with MaxDeadline 10 gives 2 and lands here, while 14 -
                     // 10 = 4 does not.
-                    return (c.CreateDate.Date >= fromdate.Date && c.CreateDate.Date <= reportDate.Date && c.DebtAge - MaxDeadline >= Range0 && (c.DebtAge - MaxDeadline <= Range1));
-                }).ToArray();
+                    return (c.CreateDate.Date >= fromdate.Date && c.CreateDate.Date <= reportDate.Date && c.DebtAge - c.MaxDeadline >= Range0 && (c.DebtAge - c.MaxDeadline <= Range1));
+                }).ToArray().Where(c => lockupContact.Keys.Contains(c.ContactId)).ToArray();
                 var q1 = from c in debtdetailList
                          where c.ContactId > 0
                          group c by new {c.ContactId, c.GeneralId}
@@ -98,13 +97,13 @@ namespace ObdaVel.Accounting.Client
                 result.AddRange(q1);
                 
                 debtdetailList = Acc_BusinessProcess.SearchDebtDetailItem(string.Empty, out termId,
-                 "Customer", 0, -1, fromdate, reportDate, "", false, 0, Acc_BusinessProcess.CountRecordResult).OfType<DebtDetailItem>()
+                 "Customer", centerId, -1, fromdate, reportDate, "", false, 0, Acc_BusinessProcess.CountRecordResult).OfType<DebtDetailItem>()
                 .Where(c =>
                 {
                     // This is the over-range bucket: more than Range1 days past, so 4 or more.
                     // Lines whose contact is not in lockupContact are dropped before grouping, so
                     // the indexer below finds every key.
-                    return (c.CreateDate.Date >= fromdate.Date && c.CreateDate.Date <= reportDate.Date && c.DebtAge - MaxDeadline > Range1);
+                    return (c.CreateDate.Date >= fromdate.Date && c.CreateDate.Date <= reportDate.Date && c.DebtAge - c.MaxDeadline > Range1);
                 }).ToArray().Where(c => lockupContact.Keys.Contains(c.ContactId)).ToArray();
 
                 var q2 = from c in debtdetailList
@@ -131,13 +130,13 @@ namespace ObdaVel.Accounting.Client
                 result.AddRange(q2);
 
                 debtdetailList = Acc_BusinessProcess.SearchDebtDetailItem(string.Empty, out termId,
-                 "Customer", 0, -1, fromdate, reportDate, "", false, 0, Acc_BusinessProcess.CountRecordResult).OfType<DebtDetailItem>()
+                 "Customer", centerId, -1, fromdate, reportDate, "", false, 0, Acc_BusinessProcess.CountRecordResult).OfType<DebtDetailItem>()
                 .Where(c =>
                 {
                     // Range2 is 7 or more days past. This band is inside the over-range above, so
                     // a line 8 days past is summed into both RangeOver and Range2, on separate
                     // rows.
-                    return (c.CreateDate.Date >= fromdate.Date && c.CreateDate.Date <= reportDate.Date && c.DebtAge - MaxDeadline >= Range2);
+                    return (c.CreateDate.Date >= fromdate.Date && c.CreateDate.Date <= reportDate.Date && c.DebtAge - c.MaxDeadline >= Range2);
                 }).ToArray().Where(c=> lockupContact.Keys.Contains(c.ContactId)).ToArray();
 
                 var q3 = from c in debtdetailList
