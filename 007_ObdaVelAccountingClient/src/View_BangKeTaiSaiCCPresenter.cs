@@ -42,6 +42,7 @@ namespace ObdaVel.Accounting.Client
                 List<AssetElementInfo> result;
                 List<Acc_AssetBillDetail> Details;
                 List<Acc_AssetDepreciationDetail> DepDetails;
+                List<Acc_AssetDepreciationDetail> LaterDepDetails;
                 using (ERPSystemDataContext db = ERPSystemHelper.CreateInstance())
                 {
                     // LINQ to SQL load options must be set before the first query runs on this
@@ -97,6 +98,10 @@ namespace ObdaVel.Accounting.Client
                                  && c.Acc_AssetDepreciation.Acc_AccountBill.Acc_General.ERP_SubBranch.CenterId == SystemConfig.CenterId
                                  && c.Acc_AssetDepreciation.Acc_AccountBill.Acc_General.CreateDate.Date <= todate.Date
                                  ).ToList();
+                    LaterDepDetails = db.Acc_AssetDepreciationDetails.Where(c => !c.Acc_AssetDepreciation.Acc_AccountBill.Acc_General.ReplaceById.HasValue
+                                 && c.Acc_AssetDepreciation.Acc_AccountBill.Acc_General.ERP_SubBranch.CenterId == SystemConfig.CenterId
+                                 && c.Acc_AssetDepreciation.Acc_AccountBill.Acc_General.CreateDate.Date > todate.Date
+                                 ).ToList();
                 }
 
                 // Tinh cac chi tieu theo dieu kien
@@ -132,9 +137,10 @@ namespace ObdaVel.Accounting.Client
                                                                            && c.AssetId == asset.AssetId
                                                                              ).Sum(c => c.Amount);
                     // Opening depreciation is the asset's stored depreciation total minus what was
-                    // depreciated inside the period, with a null total treated as 0. For example,
+                    // depreciated inside and after the period, with a null total treated as 0. For example,
                     // a total of 500 with 120 booked in the period gives an opening value of 380.
-                    asset.BeginDepreciationAmount = asset.AssetDepreciationAmount.GetValueOrDefault(0) - asset.DepreciationAmount;
+                    asset.BeginDepreciationAmount = asset.AssetDepreciationAmount.GetValueOrDefault(0) - asset.DepreciationAmount
+                                             - LaterDepDetails.Where(c => c.AssetId == asset.AssetId).Sum(c => c.Amount);
                 }
                 // An item is dropped only when it is inactive and every computed amount is zero.
                 // Active items stay even if all their amounts are zero.
