@@ -270,7 +270,7 @@ namespace ObdaVel.Accounting.Client
             this.bandedGridView1.GridControl = this.dradelixGridControl1;
             this.bandedGridView1.GroupSummary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
             new DevExpress.XtraGrid.GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Sum, "QuantityImport", this.colQuantityImport, "{0:N0}"),
-            new DevExpress.XtraGrid.GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Count, "QuantityExport", this.colQuantityExport, "{0:N0}"),
+            new DevExpress.XtraGrid.GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Sum, "QuantityExport", this.colQuantityExport, "{0:N0}"),
             new DevExpress.XtraGrid.GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Sum, "AmountExport", this.colAmountExport, "{0:N0}"),
             new DevExpress.XtraGrid.GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Sum, "TotalExportQuantity", this.colTotalExportQuantity, "{0:N0}")});
             this.bandedGridView1.Name = "bandedGridView1";
