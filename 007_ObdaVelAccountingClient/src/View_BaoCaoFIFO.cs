@@ -133,7 +133,8 @@ namespace ObdaVel.Accounting.Client
 
         private void CommandReload_Click(object sender, CancelEventArgs e)
         {
-            // Assumes the center lookup holds an int; a null value throws here.
+            // Assumes the center lookup holds an int; a cleared center skips the reload.
+            if (cboCenter.EditValue == null) return;
             int _storeId = (int)cboCenter.EditValue;
             var _inputstoreid = new List<short>();
             foreach (DevExpress.XtraEditors.Controls.CheckedListBoxItem item in cboInputStoreId.Properties.Items)
