@@ -345,7 +345,7 @@ namespace ObdaVel.Accounting.Client
                     newRow["BillDate"] = row.BillDate;
                 newRow["BillNo"] = row.BillNo;
                 newRow["SeriNo"] = row.SeriNo;
-                newRow["DepartmentName"] = string.IsNullOrEmpty(row.SaleStaffName) ? "DepartmentName" : row.DepartmentName;
+                newRow["DepartmentName"] = string.IsNullOrEmpty(row.DepartmentName) ? "DepartmentName" : row.DepartmentName;
                 newRow["ProductGroupName"] = row.ProductGroupName;
                 newRow["ProductTypeName"] = row.ProductTypeName;
                 newRow["StoreName"] = row.StoreName;
