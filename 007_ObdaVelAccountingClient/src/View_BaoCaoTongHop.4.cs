@@ -128,10 +128,10 @@ namespace ObdaVel.Accounting.Client
             dtResult.Columns.Add("AmountWithTax", typeof(decimal));
             dtResult.Columns.Add("Percent", typeof(decimal));
             //Xử Lý
-            List<IGrouping<Int16?, SaleReportDetailInfo>> list =
-                localBillExportDetail.GroupBy(c => c.ContactGroupId).ToList();
+            List<IGrouping<string, SaleReportDetailInfo>> list =
+                localBillExportDetail.GroupBy(c => string.IsNullOrWhiteSpace(c.ContactTypeName) ? null : c.ContactTypeName).ToList();
             decimal tongDoanhThu = localBillExportDetail.Sum(c => c.Amount);
-            foreach (IGrouping<Int16?, SaleReportDetailInfo> items in list)
+            foreach (IGrouping<string, SaleReportDetailInfo> items in list)
             {
                 SaleReportDetailInfo iData = items.First();
                 decimal doanhThu = items.Sum(c => c.Amount);
