@@ -136,8 +136,8 @@ namespace ObdaVel.Accounting.Client
         #region HoaDon()
 
         /// <summary>
-        /// Report with one row per invoice. Lines are grouped by series number, bill date and
-        /// customer name together, so the same invoice number under two names becomes two rows.
+        /// Report with one row per invoice. Lines are grouped by series number, bill number, bill date
+        /// and customer name together, so the same invoice number under two names becomes two rows.
         /// </summary>
         private void HoaDon()
         {
@@ -159,7 +159,7 @@ namespace ObdaVel.Accounting.Client
             dtBand2.Columns.Add("Amount", typeof(decimal));
             dtBand2.Columns.Add("AmountWithTax", typeof(decimal));
 
-            var group1 = localBillExportDetail.GroupBy(c => new { c.SeriNo, c.BillDate, c.ContactName }).ToList();
+            var group1 = localBillExportDetail.GroupBy(c => new { c.SeriNo, c.BillNo, c.BillDate, c.ContactName }).ToList();
             foreach (var item1 in group1)
             {
                 // Bill number, address and codes come from the first line in the group.
