@@ -97,12 +97,12 @@ namespace ObdaVel.Accounting.Client
             }
 
 
-            // These ids are kept in fields because Save and the import both use them later. The
-            // selectors are locked while editing, so the stored ids stay matched to the rows in
-            // the grid.
-            branchId = (short)cboBranch.EditValue;
-            termId = (short)cboTerm.EditValue;
-            accountId = (short)cboAccountId.EditValue;
+            // These ids are kept in fields because Save and the import both use them later. They
+            // replace the stored ids only when the import puts rows in the grid, so the stored ids
+            // stay matched to the rows in the grid.
+            var newBranchId = (short)cboBranch.EditValue;
+            var newTermId = (short)cboTerm.EditValue;
+            var newAccountId = (short)cboAccountId.EditValue;
 
 
             var viewer = new Viewer<View_ImportFile>("View_ImportFile", "ModalWindows");
@@ -112,7 +112,22 @@ namespace ObdaVel.Accounting.Client
                 //fileTemplateName
                 viewer.Instance.TemplateFileName = @"ExcelTemplate\cong_no.xls";
                 //Button lưu
-                viewer.Instance.ImportData = (data) => ImportFile(data);
+                viewer.Instance.ImportData = (data) =>
+                {
+                    var oldIds = new[] { branchId, termId, accountId };
+                    var oldSource = dradelixGridControl1.DataSource;
+                    branchId = newBranchId;
+                    termId = newTermId;
+                    accountId = newAccountId;
+                    var failed = ImportFile(data);
+                    if (ReferenceEquals(dradelixGridControl1.DataSource, oldSource))
+                    {
+                        branchId = oldIds[0];
+                        termId = oldIds[1];
+                        accountId = oldIds[2];
+                    }
+                    return failed;
+                };
             }
             viewer.Show(@"Nhập liệu từ Excel");
 
