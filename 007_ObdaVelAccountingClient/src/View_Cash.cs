@@ -118,7 +118,7 @@ namespace ObdaVel.Accounting.Client {
                 return;
             }
             CommandManagement.WorkItem.EventTopics["Index_ThemKhachHang"].Fire(null,new ObdaVel.Infrastructure.Interface.EventArgs<string>(string.Empty),CommandManagement.WorkItem,Microsoft.Practices.CompositeUI.EventBroker.PublicationScope.Global);
-            List<Shared_Contact> ContactList = SharedData.ContactList(null,true);
+            ContactList = SharedData.ContactList(null,true);
             List<ObdaVel.Infrastructure.Shared.Shared_Contact> contactListNew = ContactList.Select(c => new ObdaVel.Infrastructure.Shared.Shared_Contact {Id = c.Id,Address = c.Address,Name = c.Name,CenterId = c.CenterId,Code = c.Code,Email = c.Email,Fax = c.Fax,Phone = c.Phone,TaxCode = c.TaxCode,Inactive = c.Inactive,ContactGroupId = c.ContactGroupId}).ToList();
             contactListNew.Insert(0,new ObdaVel.Infrastructure.Shared.Shared_Contact() {Id=0,Name="",Address="",TaxCode="",DeliveryAddress="" });
             this.cboContactId.Properties.DataSource = contactListNew;
@@ -764,8 +764,8 @@ namespace ObdaVel.Accounting.Client {
 
                         generalList.Add(new Acc_GeneralDetail {
                             AccountId = (short)cboAccountId.EditValue,
-                            Credit = changeList.Sum(c => (c.Amount + c.VATAmount)),
-                            ForeignCredit = changeList.Sum(c => (c.ForeignAmount + c.ForeignVATAmount)),
+                            Credit = changeList.Sum(c => (c.Amount + (c.VATAmount ?? 0))),
+                            ForeignCredit = changeList.Sum(c => (c.ForeignAmount + (c.ForeignVATAmount ?? 0))),
                         });
                     } else {
                         var groupByAccount = changeList.Where(c => c.AccountId > 0).GroupBy(c => c.AccountId).ToList();
