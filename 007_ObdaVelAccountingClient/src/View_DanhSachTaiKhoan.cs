@@ -149,6 +149,7 @@ namespace ObdaVel.Accounting.Client {
             {
                 foreach(DataGridViewRow row in dataGridViewEx_DanhSach.Rows){
                     if(row.Cells[0].Value.ToString()==code){
+                        dataGridViewEx_DanhSach.CurrentCell = row.Cells[0];
                         row.Selected = true;
                         break;
                     }
