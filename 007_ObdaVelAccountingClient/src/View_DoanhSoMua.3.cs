@@ -223,10 +223,9 @@ namespace ObdaVel.Accounting.Client
             dt.Columns.Add("AmountWithTax", typeof(decimal));
 
 
-            // One row per series number, bill date and contact name, not per GeneralId or BillNo.
-            // GeneralId, BillNo and address come from the first line, so two invoices that share
-            // these three keys merge into one row.
-            var GroupItems = localBillImportDetail.GroupBy(c => new { c.SeriNo, c.BillDate, c.ContactName }).ToList();
+            // One row per invoice, keyed by bill number, series number, bill date and contact name.
+            // GeneralId and address come from the first line of each invoice.
+            var GroupItems = localBillImportDetail.GroupBy(c => new { c.BillNo, c.SeriNo, c.BillDate, c.ContactName }).ToList();
             foreach (var groups in GroupItems)
             {
                 var firstInGroup = groups.First();                
