@@ -118,7 +118,7 @@ namespace ObdaVel.Accounting.Client
                 row["BillNo"] = p.BillNo;
                 row["SeriNo"] = p.SeriNo;
 
-                row["DepartmentName"] = string.IsNullOrEmpty(p.SaleStaffName) ? "DepartmentName" : p.DepartmentName;
+                row["DepartmentName"] = string.IsNullOrEmpty(p.DepartmentName) ? "DepartmentName" : p.DepartmentName;
                 row["ProductGroupName"] = p.ProductGroupName;
                 row["ProductTypeName"] = p.ProductTypeName;
                 row["StoreName"] = p.StoreName;
