@@ -59,9 +59,8 @@ namespace ObdaVel.Accounting.Client
 
         void grid_main_KeyDown(object sender, KeyEventArgs e)
         {
-            // RowSel is read without a range check, so this relies on the grid always having a
-            // selected row when Return is pressed.
-            if (CallAsIndex && e.KeyCode == Keys.Return)
+            // Return only picks an account when a data row is selected.
+            if (CallAsIndex && e.KeyCode == Keys.Return && grid_main.RowSel > 0)
             {
                 var account = grid_main.Rows[grid_main.RowSel].DataSource as AccountItem;
                 if (account != null)
@@ -74,7 +73,7 @@ namespace ObdaVel.Accounting.Client
 
         void grid_main_DoubleClick(object sender, EventArgs e)
         {
-            if (CallAsIndex)
+            if (CallAsIndex && grid_main.RowSel > 0)
             {
                 var account = grid_main.Rows[grid_main.RowSel].DataSource as AccountItem;
                 if (account != null)
