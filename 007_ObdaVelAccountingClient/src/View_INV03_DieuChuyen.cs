@@ -882,11 +882,11 @@ namespace ObdaVel.Accounting.Client
             else
             {
                 products.Clear();
-                // A new binding list is built so rows from the previous source store, whose
-                // products may not exist in the new one, drop out of the grid.
-                bdlStoreDetail = new BindingList<StoreBillDetailInfo>();
-                dradelixGridControlProduct.DataSource = bdlStoreDetail;
             }
+            // A new binding list is built so rows from the previous source store, whose
+            // products may not exist in the new one, drop out of the grid.
+            bdlStoreDetail = new BindingList<StoreBillDetailInfo>();
+            dradelixGridControlProduct.DataSource = bdlStoreDetail;
 
             cboProductId.DisplayMember = "ProductCode";
             cboProductId.ValueMember = "ProductId";
@@ -1169,11 +1169,7 @@ namespace ObdaVel.Accounting.Client
             else
             {
                 State = BillState.Edit;
-                ClearControl();
-                LockControl(false);
-                _presenter.GetDataById(IdCurrent).RunWithFinaly(() =>
-                {
-                });
+                SetData();
             }
         }
 
@@ -1462,6 +1458,7 @@ namespace ObdaVel.Accounting.Client
                 LockControl(false);
                 _presenter.GetDataById(IdCurrent).RunWithFinaly(() =>
                 {
+                    if (State != BillState.Edit || storeBillOld == null) return;
                     // A completed slip can still have its header and prices edited, but lines
                     // cannot be added and product and quantity are locked.
                     if (storeBillOld.FireCompleted == true)
