@@ -41,7 +41,8 @@ namespace ObdaVel.Accounting.Client
         }
        private void dradelixGridView1_KeyDown(object sender, KeyEventArgs e)
         {
-            CommandUpdate.Run();
+            if (e.KeyCode == Keys.Enter)
+                CommandUpdate.Run();
         }
        private void dradelixGridView1_RowStyle(object sender, DevExpress.XtraGrid.Views.Grid.RowStyleEventArgs e)
        {
