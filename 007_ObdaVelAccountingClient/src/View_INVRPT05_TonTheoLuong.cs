@@ -75,10 +75,9 @@ namespace ObdaVel.Accounting.Client
         void CommandExcel_Click(object sender, CancelEventArgs e)
         {
 
-            // Unlike Print, the Excel export reads the week picker directly and calls .Value. A
-            // changed but not reloaded week gives a header that differs from the rows, and an
-            // empty picker throws here.
-            ERPExcelSource.QuickExport(tqcGridControl1, "nxttheosoluong.xls", "TỒN KHO THEO LƯỢNG", cboInputStoreId.Text, string.Format("Từ ngày {0} đến ngày {1}", weekControl1.FromDate.Value.ToString("dd/MM/yyyy"), weekControl1.ToDate.Value.ToString("dd/MM/yyyy")));
+            // Like Print, the Excel export uses the dates captured at the last reload, so the
+            // header matches the exported rows even if the week has been changed since.
+            ERPExcelSource.QuickExport(tqcGridControl1, "nxttheosoluong.xls", "TỒN KHO THEO LƯỢNG", cboInputStoreId.Text, string.Format("Từ ngày {0} đến ngày {1}", fromDate.ToString("dd/MM/yyyy"), toDate.ToString("dd/MM/yyyy")));
         }
 
         void CommandPrint_Click(object sender, CancelEventArgs e)
