@@ -228,6 +228,12 @@ namespace ObdaVel.Accounting.Client
         {
             // The export title reads the date range from the picker directly, so it can differ
             // from the data shown if the dates were changed after the last reload.
+            if (!this.weekControl1.FromDate.HasValue || !this.weekControl1.ToDate.HasValue)
+            {
+                MessageHelper.ShowMessage(MessageHelper.GetMess("0005"));
+                this.weekControl1.Focus();
+                return;
+            }
             ERPExcelSource.QuickExport(this.tqcGridControl1, "TheKho.xls", "THẺ KHO",
             cboProductId.Text, "Từ ngày " + weekControl1.FromDate.Value.ToString("dd/MM/yyyy") + " đến ngày " + weekControl1.ToDate.Value.ToString("dd/MM/yyyy"));
         }
@@ -281,15 +287,15 @@ namespace ObdaVel.Accounting.Client
             _presenter.OnViewReady();
             base.OnLoad(e);
 
-            // These columns are removed from the view outright, not just hidden, so the value, lot
-            // and error-flag columns do not appear in the grid or in the Excel export. The
-            // chkIsChange filter still refers to colIsChange after it has been removed.
+            // These columns are removed from the view outright, not just hidden, so the value and
+            // lot columns do not appear in the grid or in the Excel export. The error-flag column
+            // stays in the view but hidden, so the chkIsChange filter can still use colIsChange.
             bandedGridView1.Columns.Remove(colImportCostPrice);
             bandedGridView1.Columns.Remove(colImportAmount);
             bandedGridView1.Columns.Remove(colExportAmount);
             bandedGridView1.Columns.Remove(colRemainAmount);
             bandedGridView1.Columns.Remove(colLotName);
-            bandedGridView1.Columns.Remove(colIsChange);
+            colIsChange.Visible = false;
 
             this.colImportCostPrice.Visible = false;
 
@@ -387,9 +393,9 @@ namespace ObdaVel.Accounting.Client
                 ton = item.TonQuantity;
                 amount = item.RemainAmount;
 
-                // ImportQuantity is nullable, so a row with no receipt quantity (null) makes this
-                // comparison false and is never flagged here.
-                if (item.TonQuantity < 0 && item.ImportQuantity <= 0)      //Có tồn âm mà không có nhập báo lỗi
+                // ImportQuantity is nullable, so a row with no receipt quantity (null) is treated
+                // as a receipt of zero here.
+                if (item.TonQuantity < 0 && item.ImportQuantity.GetValueOrDefault() <= 0)      //Có tồn âm mà không có nhập báo lỗi
                     item.IsChange = true;
                 // Outside store mode, a row is also flagged when the quantity is positive but the
                 // value has gone negative. Store mode skips this value check.
