@@ -90,7 +90,7 @@ namespace ObdaVel.Accounting.Client
                 // before the bill date, and the end date, if any, on or after it. Those with a use
                 // cap must still have uses left, where a missing use count counts as 0.
                 var discounts = contxt.SO_Discounts.Where(c => c.Inactive == false &&
-                c.ApplyCenterId == SystemConfig.CenterId && (!c.ApplyBranchId.HasValue || c.ApplyCenterId == SystemConfig.SubBranchId) && c.FromDate.Date <= CreateDate.Date &&
+                c.ApplyCenterId == SystemConfig.CenterId && (!c.ApplyBranchId.HasValue || c.ApplyBranchId == SystemConfig.SubBranchId) && c.FromDate.Date <= CreateDate.Date &&
                 (!c.ToDate.HasValue || c.ToDate.Value.Date >= CreateDate.Date) &&
                 (!c.UseMaxTime.HasValue || c.UseMaxTime.Value > c.CurrentUseTime.GetValueOrDefault(0)))
                 .ToList();
