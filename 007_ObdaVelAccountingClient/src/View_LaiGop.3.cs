@@ -640,9 +640,9 @@ namespace ObdaVel.Accounting.Client
             gridview.Columns.Clear();
             gridview.Bands.Clear();
             GridBand band = CreateBand("");
-            // The field name is spelled with a capital T in ConTactGroupName. Binding depends on
+            // The field name is ContactGroupName, as filled above. Binding depends on
             // the row type exposing that exact name.
-            CreateColumn(band, "NKH", "ConTactGroupName", SummaryItemType.Custom, "", FormatType.None, "", true, 150);
+            CreateColumn(band, "NKH", "ContactGroupName", SummaryItemType.Custom, "", FormatType.None, "", true, 150);
             CreateColumn(band, "Số lượng", "Quantity", SummaryItemType.Sum, "{0:N0}", FormatType.Numeric, "N0", true);
             CreateColumn(band, "Doanh thu", "ProductAmount", SummaryItemType.Sum, "{0:N2}", FormatType.Numeric, "N2", true);
             CreateColumn(band, "Giá vốn", "CostAmount", SummaryItemType.Sum, "{0:N2}", FormatType.Numeric, "N2", true);
