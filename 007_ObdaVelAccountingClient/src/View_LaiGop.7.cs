@@ -34,9 +34,9 @@ namespace ObdaVel.Accounting.Client
 
             dtbSource.Columns.Add("Profit", typeof(decimal));
 
-            // Rows are grouped by serial, date and customer, not by BillNo, so two bills sharing
-            // those three values merge into one row that shows only the first bill's number.
-            var queriesSQL = localBillExportDetail.GroupBy(c => new { c.SeriNo, c.BillDate, c.ContactName }).ToList();
+            // Rows are grouped by bill number, serial, date and customer, so each bill keeps its
+            // own row.
+            var queriesSQL = localBillExportDetail.GroupBy(c => new { c.BillNo, c.SeriNo, c.BillDate, c.ContactName }).ToList();
 
             foreach (var queries in queriesSQL)
             {
