@@ -107,12 +107,14 @@ namespace ObdaVel.Accounting.Client
         }
 
         /// <summary>
-        /// Same contract as getBranchId. When the state setter assigns a short[] instead, the 'as'
-        /// cast yields null and Count throws.
+        /// Same contract as getBranchId, except that a short[] set by the state setter is returned
+        /// as is and an empty editor gives an empty array.
         /// </summary>
         public short[] getInputStoreId()
         {
-            List<object> storeArray = cboInputStoreId.EditValue as List<object>;
+            if (cboInputStoreId.EditValue is short[])
+                return (short[])cboInputStoreId.EditValue;
+            List<object> storeArray = cboInputStoreId.EditValue as List<object> ?? new List<object>();
             short[] returnValue = new short[storeArray.Count];
             for (int i = 0; i < returnValue.Length; i++)
                 returnValue[i] = (short)storeArray[i];
@@ -277,14 +279,21 @@ namespace ObdaVel.Accounting.Client
                         data.Add(getContactTypeIdChecked());
                         data.Add(ckbIsStock.Checked ? new short[] { (short)StockTypeEnum.TonKho } : new short[] { (short)StockTypeEnum.TonKho, (short)StockTypeEnum.TonChan });
                         data.Add(cboMethodId.EditValue);
-                        // The wait dialog is closed only when PrintReport returns data. On null,
-                        // no report is shown and this branch never closes the dialog.
+                        // The wait dialog is closed once PrintReport finishes, whatever it
+                        // returns. On null, no report is shown.
                         WaitDialogForm fWait = new WaitDialogForm();
                         // Argument 13 is passed through to PrintReport unchanged.
-                        DataSet reportResource = PrintReport(data, 13);
-                        if (reportResource != null)
+                        DataSet reportResource;
+                        try
+                        {
+                            reportResource = PrintReport(data, 13);
+                        }
+                        finally
                         {
                             fWait.Close();
+                        }
+                        if (reportResource != null)
+                        {
                             PreviewModeProcess printMode = PreviewModeProcess.NewModeExcel;
                             // Index 0 is the average-cost report and any other index is the
                             // purchase-price report. Both are named "BH_BaoCaoLaiGop".
