@@ -334,9 +334,8 @@ namespace ObdaVel.Accounting.Client
             // it stays as loaded or typed.
             if (rdLapRap.Checked)
             {
-                // The grid's data source is a BindingList, so this cast to List yields null and
-                // the master amount is left unchanged here.
-                var details = dradelixGridViewProduct.DataSource as List<StoreBillDetailInfo>;
+                // The grid's data source is a BindingList of the part lines.
+                var details = dradelixGridViewProduct.DataSource as BindingList<StoreBillDetailInfo>;
                 if (details != null && txtQuantity.Value > 0)
                 {
                     // Divides the summed line amounts by the finished quantity, e.g. lines
