@@ -333,14 +333,19 @@ namespace ObdaVel.Accounting.Client
                             sbmodify.MasterStoreId = oldscrappBill.MasterStoreId;
                             sbmodify.ReplaceBy = oldscrappBill.ReplaceBy;
                             sbmodify.TermId = oldscrappBill.TermId;
+                            sbmodify.DetailCreateDate = oldscrappBill.DetailCreateDate;
+                            sbmodify.DetailDescription = oldscrappBill.DetailDescription;
+                            sbmodify.DetailStoreId = oldscrappBill.DetailStoreId;
+                            sbmodify.IsScnapp = oldscrappBill.IsScnapp;
+                            sbmodify.MasterCreateDate = oldscrappBill.MasterCreateDate;
                             // The new document ids and auto codes are written back to the record,
                             // because GetDataById finds the stock documents again through
                             // MasterAutoCode and DetailAutoCode.
-                            sbmodify.MasterId = stoTabular.Id;
+                            sbmodify.MasterId = genAuto.Id;
                             sbmodify.DetailAutoCode = genTabular.AutoCode;
                             sbmodify.MasterPrice = oldscrappBill.MasterPrice;
                             sbmodify.MasterAmount = oldscrappBill.MasterAmount;
-                            sbmodify.DetailId = stoAuto.Id;
+                            sbmodify.DetailId = genTabular.Id;
                             sbmodify.MasterAutoCode = genAuto.AutoCode;
                         }
                         else
