@@ -134,8 +134,9 @@ namespace ObdaVel.Accounting.Client
                                                   if (!IsAdmin)
                                                   {
                                                       // Same rule as for the chosen employee, but for the
-                                                      // logged-in user. The result only narrows
-                                                      // AllowProductIds further down.
+                                                      // logged-in user. The result narrows
+                                                      // AllowProductIds further down, or replaces it
+                                                      // when no employee was chosen.
                                                       AllowProductIdDefault =
                                                           db.SO_BusinessSpecialDetails.Where(
                                                               c => c.SO_BusinessSpecial.EmployeeId == SystemConfig.UserLoginId).Select(c => c.ProductId).Distinct().ToList();
@@ -181,12 +182,12 @@ namespace ObdaVel.Accounting.Client
                                                   // When the login user's own product list is not
                                                   // empty, the chosen employee's products are cut down
                                                   // to those also in it. If no employee was chosen,
-                                                  // AllowProductIds is still empty, so the result is
-                                                  // empty too.
+                                                  // the login user's own product list is used.
                                                   if (AllowProductIdDefault.Count>0)
                                                   {
-                                                      AllowProductIds =
-                                                          AllowProductIds.Where(s => AllowProductIdDefault.Contains(s)).ToList();
+                                                      AllowProductIds = (EmployeeId.HasValue && EmployeeId > 0)
+                                                          ? AllowProductIds.Where(s => AllowProductIdDefault.Contains(s)).ToList()
+                                                          : AllowProductIdDefault;
                                                   }
 
 
