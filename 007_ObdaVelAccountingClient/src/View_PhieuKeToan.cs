@@ -569,9 +569,15 @@ namespace ObdaVel.Accounting.Client
                     }
 
                     if (total > 0)
+                    {
                         item.ForeignCredit = total;
+                        item.Credit = item.ForeignCredit * foreignCurrency.ForeignRate;
+                    }
                     else
+                    {
                         item.ForeignDebit = -total;
+                        item.Debit = item.ForeignDebit * foreignCurrency.ForeignRate;
+                    }
                 }
                 
             }
