@@ -1468,7 +1468,7 @@ namespace ObdaVel.Accounting.Client
                 }
 
                 // Each non-empty DepreciationAccountCode group adds a debit to that account and a
-                // credit to 153, each for the full goods total. Lines without such a code add
+                // credit to 153, each for that group's own goods total. Lines without such a code add
                 // nothing.
                 if (listImportAssetDetail != null)
                 {
@@ -1480,7 +1480,7 @@ namespace ObdaVel.Accounting.Client
                             {
                                 if (string.IsNullOrEmpty(item.Key) == false)
                                 {
-                                    var TongTien = Tong;
+                                    var TongTien = clear_debitandcredit ? 0m : item.Sum(c => c.ProductAmount);
                                     detail = new Utility.Acc_GeneralDetailInfo
                                     {
                                         AccountCode = Utility.LedgerHelper.GetAccountCode((byte)Method, item.Key),
