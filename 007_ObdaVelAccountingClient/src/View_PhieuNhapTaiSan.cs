@@ -1088,8 +1088,9 @@ namespace ObdaVel.Accounting.Client
                     if (item.Quantity != val)
                     {
                         grdProductList.EndEdit();
-                        // Total is computed from the item's current Quantity after EndEdit has
-                        // committed the new value to the bound item.
+                        // The new quantity is written to the bound item first, so Total and the
+                        // tax amounts are computed from it.
+                        item.Quantity = val;
                         item.Total = item.Price * item.Quantity;
                         UpdateVATNotDinhKhoan();
                         UpdateTNK();
