@@ -312,6 +312,10 @@ namespace ObdaVel.Accounting.Client
                                         Acc_Asset asset = datacontext.Acc_Assets.FirstOrDefault(c => c.Id == obj.AssetId);
                                         if (asset != null)
                                         {
+                                            // An asset not on this voucher's old lines that already
+                                            // has an import date belongs to another receipt.
+                                            if (asset.ImportDate != null && (listAccessbilldetailOld == null || !listAccessbilldetailOld.Any(o => o.AssetId == obj.AssetId)))
+                                                throw new Exception("Tài sản " + obj.AssetName + " này đã được nhập");
                                             Acc_AssetBillDetail m = new Acc_AssetBillDetail();
                                             m.BillId = generalnew.Id;
                                             m.AssetId = obj.AssetId;
