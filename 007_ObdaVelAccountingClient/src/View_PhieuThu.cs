@@ -270,12 +270,11 @@ namespace ObdaVel.Accounting.Client
                 }
 
                 var list = gridcontrol.DataSource as BindingList<CashBillDetailEx>;
-                if (list != null)
+                if (list != null && contact != null)
                 {
                     foreach (CashBillDetailEx item in list.Where(item => item.ContactId.GetValueOrDefault() == 0))
                     {
-                        // contact is used here without a null check, so this relies on contactId
-                        // being in the list.
+                        // Rows are filled only when contactId is found in the list.
                         item.ContactId = contact.Id;
                         item.ContactName = contact.Name;
                         item.ContactAddress = contact.Address;
@@ -647,8 +646,8 @@ namespace ObdaVel.Accounting.Client
                         lst.Add(new Acc_GeneralDetail
                         {
                             AccountId = (short)cboAccountId.EditValue,
-                            Credit = gridData.Sum(c => c.Amount +c.VATAmount),
-                            ForeignCredit =gridData.Sum(c=>c.ForeignAmount+c.ForeignVATAmount)
+                            Credit = gridData.Sum(c => c.Amount + (c.VATAmount ?? 0)),
+                            ForeignCredit =gridData.Sum(c=>c.ForeignAmount + (c.ForeignVATAmount ?? 0))
                         });
                     }
                     else
