@@ -587,7 +587,7 @@ namespace ObdaVel.Accounting.Client
                                                month,
                                                year,
                                                "TM/CK",
-                                               hanthanhtoan,
+                                               hanthanhtoan == DateTime.MinValue ? DateTime.Now.AddDays(3) : hanthanhtoan,
                                                "VND"
                                                };
                 var rpt = frm.Instance.SetupReport(@"ReportDocuments\RPT_PhieuXuatTS_CC_GTGT.rpt", listImportAssetDetail, listParamName, paramValue, null);
@@ -617,7 +617,7 @@ namespace ObdaVel.Accounting.Client
         {
             txtDescription.Text = cboMethod.Text;
             // The due date printed on the invoice is three days after the moment the method was
-            // last chosen by the user.
+            // last chosen by the user, or after printing when it was never chosen.
             hanthanhtoan = DateTime.Now.AddDays(3);
         }
 
