@@ -316,6 +316,7 @@ namespace ObdaVel.Accounting.Client
                                             acc_generaldetail.AccountId = info.AccountId;
                                             acc_generaldetail.Credit = info.Credit;
                                             acc_generaldetail.Debit = info.Debit;
+                                            acc_generaldetail.ContactId = assetbillnew.ContactId;
                                             acc_generaldetail.BillDate = assetbillnew.BillDate;
                                             acc_generaldetail.BillNo = assetbillnew.BillNo;
                                             acc_generaldetail.DepartmentId = generalnew.DepartmentId;
