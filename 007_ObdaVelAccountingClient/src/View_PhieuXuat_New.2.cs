@@ -153,7 +153,7 @@ namespace ObdaVel.Accounting.Client
                     FinalPrice = Math.Round(item.Amount / (decimal)item.Quantity, 2, MidpointRounding.AwayFromZero),
 
                     Price = price,
-                    ProductAmount = item.Amount,
+                    ProductAmount = item.ProductAmount,
 
                     DiscountPercent = item.ProductAmount > 0 ? 100 * (((item.DiscountAmount ?? 0) + (item.UnpaidAmount ?? 0)) / item.ProductAmount) : 0,
 
