@@ -83,10 +83,9 @@ namespace ObdaVel.Accounting.Client
                 infoValues.Add(!string.IsNullOrEmpty(storeBillOld.ContactTaxCode) ? storeBillOld.ContactTaxCode : storeBillOld.Shared_Contact.TaxCode); //6
                 infoValues.Add("TM/CK"); //7
                 infoValues.Add("");
-                // This discount sums each line's DiscountAmount plus ForeignUnpaidAmount. The
-                // per-line detail below uses UnpaidAmount instead, so the header total and the
-                // line discounts come from different fields.
-                decimal discountAmount = bdlStoreDetail.Sum(c => c.DiscountAmount.GetValueOrDefault() + c.ForeignUnpaidAmount.GetValueOrDefault());
+                // This discount sums each line's DiscountAmount plus UnpaidAmount, the same
+                // fields the per-line detail below uses.
+                decimal discountAmount = bdlStoreDetail.Sum(c => c.DiscountAmount.GetValueOrDefault() + c.UnpaidAmount.GetValueOrDefault());
                 // The discount is passed as a negative number. For example, a summed discount of
                 // 50 reaches the report as -50.
                 infoValues.Add(-discountAmount);
