@@ -111,11 +111,11 @@ namespace ObdaVel.Accounting.Client
         private void CommandSave_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             Acc_General general = new Acc_General();
-            // Here answering Yes cancels the save and No carries on, so a line with no product
-            // chosen is saved only when the user declines the question.
+            // Here answering No cancels the save and Yes carries on, so a line with no product
+            // chosen is saved only when the user confirms the question.
             if (bdlStoreDetail.Any(c => c.ProductId <= 0))
             {
-                if (MessageHelper.ShowQuestion("Chưa chọn vật tư.\nNếu muốn sửa lại phiếu này, bạn có thể vào mục Sửa sổ.\nBạn có muốn tiếp tục lưu không?"))
+                if (!MessageHelper.ShowQuestion("Chưa chọn vật tư.\nNếu muốn sửa lại phiếu này, bạn có thể vào mục Sửa sổ.\nBạn có muốn tiếp tục lưu không?"))
                 {
                     e.Cancel = true;
                     return;
