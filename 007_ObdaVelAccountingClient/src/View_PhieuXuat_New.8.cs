@@ -126,6 +126,8 @@ namespace ObdaVel.Accounting.Client
                     // A null FireCompleted counts as false. When it is true, the lines can't be
                     // added to, and product and quantity can't be changed, while other fields stay
                     // editable.
+                    if (this.storeBillOld == null)
+                        return;
                     if (this.storeBillOld.FireCompleted ?? false)
                     {
                         tqcGridViewProduct.OptionsBehavior.AllowAddRows = DevExpress.Utils.DefaultBoolean.False;
