@@ -317,6 +317,7 @@ namespace ObdaVel.Accounting.Client
                 catch (Exception ex)
                 {
                     ActionItem.UIThreadCall(() => ExceptionHelper.WriteLog(ex));
+                    ActionItem.UIThreadCall(() => View.Show_Error());
                 }
             }).Run();
         }
@@ -527,6 +528,7 @@ namespace ObdaVel.Accounting.Client
                 catch (Exception ex)
                 {
                     ActionItem.UIThreadCall(() => ExceptionHelper.WriteLog(ex));
+                    ActionItem.UIThreadCall(() => MessageHelper.ShowMessage(ex.Message));
                 }
             }).Run();
         }
