@@ -189,6 +189,23 @@ namespace ObdaVel.Accounting.Client
                     {
                         result = result.Where(c => stateIds.Contains(c.State)).ToList();
                     }
+                    if (contactId > 0)
+                    {
+                        result = result.Where(c => c.ContactId == contactId).ToList();
+                    }
+                    if (!string.IsNullOrWhiteSpace(autoCode))
+                    {
+                        result = result.Where(c => c.AutoCode != null && c.AutoCode.Contains(autoCode)).ToList();
+                    }
+                    if (createdByIds.Count > 0)
+                    {
+                        result = result.Where(c => createdByIds.Contains(c.CreatedById)).ToList();
+                    }
+                    if (reviewByIds.Count > 0)
+                    {
+                        // A missing reviewer is compared as 0, as in GetData.
+                        result = result.Where(c => reviewByIds.Contains(c.ReviewBy.GetValueOrDefault())).ToList();
+                    }
 
                     // Only the first matching permission branch raises a notice, and each
                     // permission level looks at its own pending states.
@@ -555,6 +572,7 @@ namespace ObdaVel.Accounting.Client
                 catch (Exception ex)
                 {
                     ActionItem.UIThreadCall(() => ExceptionHelper.WriteLog(ex));
+                    ActionItem.UIThreadCall(() => MessageHelper.ShowMessage(ex.Message));
                 }
             }).Run();
 
