@@ -202,7 +202,7 @@ namespace ObdaVel.Accounting.Client
                     }
                     else if (temp[temp.Length - 1] == "xlsx")
                     {
-                        connStr = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + filepath + ";Extended Properties=\"Excel 8.0;HDR=YES;\"";
+                        connStr = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + filepath + ";Extended Properties=\"Excel 12.0 Xml;HDR=YES;\"";
                     }
 
                     if (connStr == "") return;
