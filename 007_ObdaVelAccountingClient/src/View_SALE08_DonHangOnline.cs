@@ -58,6 +58,9 @@ namespace ObdaVel.Accounting.Client
             if (disposing)
             {
                 // The view owns the presenter and disposes it along with its own components.
+                if (timer1 != null)
+                    timer1.Dispose();
+
                 if (_presenter != null)
                     _presenter.Dispose();
 
