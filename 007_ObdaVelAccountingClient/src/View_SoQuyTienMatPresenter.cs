@@ -153,22 +153,14 @@ namespace ObdaVel.Accounting.Client
 
                 var tongdauky = Nogầu - Cókầu;
                 var tongforeign = ForeignNogầu - ForeignCókầu;
-                // Running balance. Each row moves the balance by one side only, chosen by
-                // IsReceiptBill: a receipt adds Receipt and a payment subtracts Payment. For
+                // Running balance. Each row moves the balance by both sides: Receipt is added and
+                // Payment is subtracted, so a merged row holding both is counted in full. For
                 // example, opening 1,000, then a receipt of 500 gives 1,500, then a payment of 200
                 // gives 1,300. Local and foreign balances are carried separately.
                 foreach (var c in bookCash)
                 {
-                    if (c.IsReceiptBill)
-                    {
-                        c.Save = tongdauky + c.Receipt;
-                        c.ForeignSave = tongforeign + c.ForeignReceipt;
-                    }
-                    else
-                    {
-                        c.Save = tongdauky - c.Payment;
-                        c.ForeignSave = tongforeign - c.ForeignPayment;
-                    }
+                    c.Save = tongdauky + c.Receipt - c.Payment;
+                    c.ForeignSave = tongforeign + c.ForeignReceipt - c.ForeignPayment;
                     // Save is nullable. A null amount makes Save null, and GetValueOrDefault then
                     // carries 0 forward rather than null into the next row.
                     tongdauky = c.Save.GetValueOrDefault();
