@@ -85,7 +85,7 @@ namespace ObdaVel.Accounting.Client
                 HideControl();
                 _presenter.GetDataById(idCurrent).RunWithFinaly(() =>
                 {
-                    if (IsView)
+                    if (IsView || (generalOld != null && generalOld.ReplaceById.HasValue))
                         btnIsLocked.Enabled = false;
                     else btnIsLocked.Enabled = true;
                 });
@@ -301,7 +301,7 @@ namespace ObdaVel.Accounting.Client
             var value = listStoreDetailInfo.Sum(c => c.VATAmount);
             listparameterValue.Add(value);
             // The printed import tax rate comes from the first line only. Null is printed as 0%.
-            listparameterValue.Add(listStoreDetailInfo.FirstOrDefault().ImportTaxRate.GetValueOrDefault() + "%");
+            listparameterValue.Add(listStoreDetailInfo.Select(c => c.ImportTaxRate).FirstOrDefault().GetValueOrDefault() + "%");
             value = listStoreDetailInfo.Sum(c => c.ImportTaxAmount);
             listparameterValue.Add(value);
             value = listStoreDetailInfo.Sum(c => c.FeeAmount);
