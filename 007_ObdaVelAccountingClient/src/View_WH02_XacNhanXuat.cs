@@ -528,10 +528,9 @@ namespace ObdaVel.Accounting.Client
 
                 _presenter.GetDataById(idCurrent).RunWithFinaly(() =>
                 {
-                    // The lock button is enabled again after every load, except in view-only mode;
-                    // this runs after loading, so it undoes the disabling done in Show_DataById
-                    // for replaced slips.
-                    if (IsView)
+                    // The lock button is enabled again after every load, except in view-only mode
+                    // and for replaced slips, which Show_DataById has already disabled.
+                    if (IsView || (generalOld != null && generalOld.ReplaceById != null))
                         btnIsLocked.Enabled = false;
                     else
                         btnIsLocked.Enabled = true;
