@@ -54,9 +54,9 @@ namespace ObdaVel.Accounting.Client
                 HideControl();
                 _presenter.GetDataById(idCurrent).RunWithFinaly(delegate()
                 {
-                      // This runs after Show_DataById, so it overwrites the disabled state that
-                      // method sets for a replaced slip whenever IsView is false.
-                      btnIsLocked.Enabled=btn_MoPhieu.Enabled = !IsView;
+                      // This runs after Show_DataById, so it keeps the disabled state that
+                      // method sets for a replaced slip even when IsView is false.
+                      btnIsLocked.Enabled=btn_MoPhieu.Enabled = !IsView && !(generalOld != null && generalOld.ReplaceById != null);
                 });
              }
         }
