@@ -504,6 +504,16 @@ namespace ObdaVel.Accounting.Client
             // change which row that is.
             int currentIndex = dradelixGridViewImei.FocusedRowHandle;
             var item = dradelixGridViewImei.GetRow(currentIndex) as ImeiInfo;
+            var newProductLines = bdlStoreDetailInfo.Where(c => c.ProductId == itemStoreImei.LastProductId).ToList();
+            if (item.ProductId != itemStoreImei.LastProductId && newProductLines.Sum(c => c.Quantity) <= newProductLines.Sum(c => c.FiredImei ?? 0))
+            {
+                Beep(2024, 100);
+                txtImei.Focus();
+                txtImei.SelectAll();
+                if (chkIsJalvonor.Checked)
+                    MessageHelper.ShowMessage("Số lượng Imei của mặt hàng này vượt quá số lượng cho phép.");
+                return;
+            }
             var storeBillDetailold = bdlStoreDetailInfo.FirstOrDefault(c => c.ProductId == item.ProductId);
             // One is moved from the old product's line to the new product's line, so the totals
             // stay the same. Only the first line per product is used here, not the pooled search
@@ -521,6 +531,7 @@ namespace ObdaVel.Accounting.Client
                 if (item.Imei != updateImei) chkOverride.Checked = false;
             }
             item.Imei = updateImei;
+            item.State = 1;
             item.ProductId = itemStoreImei.LastProductId;
             item.ProductCode = itemStoreImei.Shared_Product.Code;
             item.ProductName = itemStoreImei.Shared_Product.Name;
