@@ -120,7 +120,16 @@ namespace ObdaVel.Accounting.Client
                         general.Description != null ? general.Description.Trim() : "").First().BillId;
                 }
 
-                // A null or non-positive BillId skips all writes, yet the view still gets 1 below.
+                // A null or non-positive BillId skips all writes and is passed to the view as it is.
+                if (!(result > 0))
+                {
+                    ActionItem.UIThreadCall(() =>
+                    {
+                        this.View.Show_Insert(result.GetValueOrDefault());
+                    });
+                    return;
+                }
+
                 if (result > 0)
                 {
                     #region Khong duoc xoa
@@ -293,6 +302,15 @@ namespace ObdaVel.Accounting.Client
                                                             general.CustomerId,
                                                             general.Employee1Id,
                                                             general.Description != null ? general.Description.Trim() : "").First().BillId;
+                    }
+
+                    if (!(result > 0))
+                    {
+                        ActionItem.UIThreadCall(() =>
+                        {
+                            this.View.Show_Insert(result.GetValueOrDefault());
+                        });
+                        return;
                     }
 
                     if (result > 0)
