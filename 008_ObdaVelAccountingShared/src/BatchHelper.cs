@@ -23,7 +23,7 @@ namespace ObdaVel.Accounting.Shared
         /// that point at the old document are relinked before new return lines are created.
         /// </summary>
         public static void InsertOrUpdate_ImportReturn(ERPSystemDataContext data, int oldImportId, List<Acc_StoreBillDetail> OldListtoreDetail, List<Acc_StoreBillDetail> NewListtoreDetail, Acc_General newAccGeneral, ref List<object> result) {
-            if (result != null) result = new List<object>();
+            if (result == null) result = new List<object>();
             if (oldImportId == 0) {
                 TaoLoNhapTra(data, NewListtoreDetail, ref result);
             } else {
@@ -237,7 +237,7 @@ namespace ObdaVel.Accounting.Shared
         /// are the return's own cost lines deleted.
         /// </summary>
         public static void Delete_ImportReturn(ERPSystemDataContext data, int oldImportId, ref List<object> result) {
-            if (result != null) result = new List<object>();
+            if (result == null) result = new List<object>();
 
             var listChange = data.Acc_CostDetails.Where(c => c.Acc_StoreBillDetail2.StoreBillId == oldImportId);
             foreach (var item in listChange) item.IsChange = true;
@@ -276,7 +276,7 @@ namespace ObdaVel.Accounting.Shared
         }
 
         public static void Delete_Import(ERPSystemDataContext data, int ImportId, ref List<object> result) {
-            if(result != null) result = new List<object>();
+            if(result == null) result = new List<object>();
 
             // Lines drawing on this import's lots are only flagged here. None are deleted.
             var listChange = data.Acc_CostDetails.Where(c => c.Acc_StoreBillDetail.StoreBillId == ImportId);
@@ -290,7 +290,7 @@ namespace ObdaVel.Accounting.Shared
         #region EXPORT
 
         public static void InsertOrUpdate_Export(ERPSystemDataContext data, int oldStoreBillId, List<Acc_StoreBillDetail> OldStoreDetail, List<Acc_StoreBillDetail> NewStoreDetail, Acc_General newGeneral, Acc_StoreBill newStoreBill, ref List<object> result) {
-            if (result != null) result = new List<object>();
+            if (result == null) result = new List<object>();
 
             // The previous allocations are deleted and submitted before the lots are read
             // again.
