@@ -71,6 +71,7 @@ namespace ObdaVel.Accounting.Shared.Constants
                 DaDuyetGia => "Đã duyệt giá",
                 DaDuyetCongNo => "Đã duyệt công nợ",
                 ChoBaoLanh => "Chờ bảo lãnh",
+                DaBaoLanh => "Đã bảo lãnh",
                 TuChoi => "Từ chối",
                 DaTaoPhieuXuat => "Đã tạo phiếu xuất",
                 HoanThanh => "Đã hoàn thành",
