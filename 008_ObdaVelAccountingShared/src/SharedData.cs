@@ -208,7 +208,10 @@ namespace ObdaVel.Accounting.Shared
                 Options.LoadWith<ERP_Store>((System.Linq.Expressions.Expression<System.Func<ERP_Store, object>>)(c => c.ERP_SubBranch));
                 data.LoadOptions = Options;
             }
-            if (localStoreList == null || HasChangeVersion<ERP_Store>(data) )
+            bool storeChanged = HasChangeVersion<ERP_Store>(data);
+            if (storeChanged)
+                localStoreListAll = null;
+            if (localStoreList == null || storeChanged)
             {
                 localStoreList = data.ERP_Stores.Where((System.Linq.Expressions.Expression<System.Func<ERP_Store, bool>>)(c => !c.Inactive && c.ERP_SubBranch.CenterId == SystemConfig.CenterId)).ToList();
                 // The default store is recomputed only on a reload: the first ERP_ALCStore row for
@@ -243,7 +246,10 @@ namespace ObdaVel.Accounting.Shared
             {
                 data = ERPSystemHelper.CreateInstance();
             }
-            if (localStoreListAll == null || HasChangeVersion<ERP_Store>(data))
+            bool storeChanged = HasChangeVersion<ERP_Store>(data);
+            if (storeChanged)
+                localStoreList = null;
+            if (localStoreListAll == null || storeChanged)
             {
                 localStoreListAll = data.ERP_Stores.Where((System.Linq.Expressions.Expression<System.Func<ERP_Store, bool>>)(c => !c.Inactive)).ToList();
             }
@@ -344,18 +350,19 @@ namespace ObdaVel.Accounting.Shared
             // Reload follows the version of the Shared_Person table, not that of ERP_Employees.
             if (localEmployeeList == null || HasChangeVersion<Shared_Person>(data))
             {
-                // These load options replace any already on the context, including one the caller
-                // passed in.
+                // These load options are set on a new context made for the reload, so a
+                // passed-in context keeps its own options.
                 System.Data.Linq.DataLoadOptions Options = new System.Data.Linq.DataLoadOptions();
                 Options.LoadWith<ERP_Employee>((System.Linq.Expressions.Expression<System.Func<ERP_Employee, object>>)(c => c.Shared_Person));
                 Options.LoadWith<ERP_Employee>((System.Linq.Expressions.Expression<System.Func<ERP_Employee, object>>)(c => c.Shared_Department));
-                data.LoadOptions = Options;
+                ERPSystemDataContext loadData = ERPSystemHelper.CreateInstance();
+                loadData.LoadOptions = Options;
 
                 // The filtered list keeps active people of SystemConfig.SubBranchId. The full list
                 // and the lookup keep every employee, inactive or from other branches.
-                localEmployeeList = data.ERP_Employees.Where((System.Linq.Expressions.Expression<System.Func<ERP_Employee, bool>>)(c => c.Shared_Person.BranchId == SystemConfig.SubBranchId && !c.Shared_Person.Inactive)).ToList();
+                localEmployeeList = loadData.ERP_Employees.Where((System.Linq.Expressions.Expression<System.Func<ERP_Employee, bool>>)(c => c.Shared_Person.BranchId == SystemConfig.SubBranchId && !c.Shared_Person.Inactive)).ToList();
 
-                localEmployeeAllList = data.ERP_Employees.ToList();
+                localEmployeeAllList = loadData.ERP_Employees.ToList();
                 localLookupEmployee = new Dictionary<int, Shared_Person>();
                 // Dictionary.Add throws ArgumentException on a repeated Id, so each ERP_Employee
                 // Id may appear only once.
@@ -940,13 +947,13 @@ namespace ObdaVel.Accounting.Shared
                 options.LoadWith<Shared_Contact>((System.Linq.Expressions.Expression<System.Func<Shared_Contact, object>>)(c => c.Shared_Trust));
                 options.LoadWith<Shared_Contact>((System.Linq.Expressions.Expression<System.Func<Shared_Contact, object>>)(c => c.Shared_ContactGroup));
                 data.LoadOptions = options;
-                // For non-admins the ids of contacts linked to the logged-in user in
-                // Acc_SaleStaffContacts are read fresh on every call, not cached. This read
-                // happens only when the context is created here.
-                if (!IsAdmin)
-                {
-                    staffContactId = data.Acc_SaleStaffContacts.Where((System.Linq.Expressions.Expression<System.Func<Acc_SaleStaffContact, bool>>)(c => c.StaffId == SystemConfig.UserLoginId)).Select((System.Linq.Expressions.Expression<System.Func<Acc_SaleStaffContact, int>>)(c => c.ContactId)).ToList();
-                }
+            }
+            // For non-admins the ids of contacts linked to the logged-in user in
+            // Acc_SaleStaffContacts are read fresh on every call, not cached, from whichever
+            // context this call uses.
+            if (!IsAdmin)
+            {
+                staffContactId = data.Acc_SaleStaffContacts.Where((System.Linq.Expressions.Expression<System.Func<Acc_SaleStaffContact, bool>>)(c => c.StaffId == SystemConfig.UserLoginId)).Select((System.Linq.Expressions.Expression<System.Func<Acc_SaleStaffContact, int>>)(c => c.ContactId)).ToList();
             }
 
             if (localContactList == null || HasChangeVersion<Shared_Contact>(data))
@@ -1020,19 +1027,20 @@ namespace ObdaVel.Accounting.Shared
             // Reload follows the version of the Shared_Product table, not that of ERP_Products.
             if (localERP_ProductList == null || HasChangeVersion<Shared_Product>(data))
             {
-                // These options eager load the related rows ProductList reads. They replace the
-                // options on a passed-in context too.
+                // These options eager load the related rows ProductList reads. They are set on a
+                // new context made for the reload, so a passed-in context keeps its own options.
                 System.Data.Linq.DataLoadOptions dataOption = new System.Data.Linq.DataLoadOptions();
                 dataOption.LoadWith<ERP_Product>((System.Linq.Expressions.Expression<System.Func<ERP_Product, object>>)(p => p.Shared_Product));
                 dataOption.LoadWith<ERP_Product>((System.Linq.Expressions.Expression<System.Func<ERP_Product, object>>)(p => p.Acc_Account1));
                 dataOption.LoadWith<Shared_Product>((System.Linq.Expressions.Expression<System.Func<Shared_Product, object>>)(c => c.ERP_Unit));
                 dataOption.LoadWith<Shared_Product>((System.Linq.Expressions.Expression<System.Func<Shared_Product, object>>)(p => p.Shared_ProductGroup));
                 dataOption.LoadWith<Shared_Product>((System.Linq.Expressions.Expression<System.Func<Shared_Product, object>>)(p => p.Shared_ProductType));
-                data.LoadOptions = dataOption;
+                ERPSystemDataContext loadData = ERPSystemHelper.CreateInstance();
+                loadData.LoadOptions = dataOption;
 
                 // Only products whose Shared_Product is active are cached, so the Inactive value
                 // ProductList copies is false for every item.
-                localERP_ProductList = data.ERP_Products.Where((System.Linq.Expressions.Expression<System.Func<ERP_Product, bool>>)(c => !c.Shared_Product.Inactive)).ToList();
+                localERP_ProductList = loadData.ERP_Products.Where((System.Linq.Expressions.Expression<System.Func<ERP_Product, bool>>)(c => !c.Shared_Product.Inactive)).ToList();
             }
 
             System.Collections.Generic.List<ObdaVel.Accounting.Shared.ERP_Product> result = new System.Collections.Generic.List<ERP_Product>();
