@@ -68,10 +68,10 @@ namespace ObdaVel.BriroRix.Client.Utilities
         {
             //Get Property Info and check if object property data is equal
             bool result = true;
-            // Keeps only properties whose type derives from something other than Object, such as
-            // value types and string, so reference-typed members are skipped. A property typed as
-            // an interface or as Object has a null BaseType and would throw here.
-            List<PropertyInfo> LsOne = one.GetType().GetProperties().Where(y => y.PropertyType.BaseType.FullName != "System.Object").ToList();
+            // Keeps only string properties and properties whose type derives from something other
+            // than Object, such as value types, so other reference-typed members are skipped. A property typed as
+            // an interface or as Object has a null BaseType and is skipped too.
+            List<PropertyInfo> LsOne = one.GetType().GetProperties().Where(y => y.PropertyType == typeof(string) || y.PropertyType.BaseType != null && y.PropertyType.BaseType.FullName != "System.Object").ToList();
             foreach (PropertyInfo prop in LsOne)
             {
                 if (!object.Equals(prop.GetValue(one, null), prop.GetValue(two, null)))
