@@ -190,9 +190,9 @@ namespace ObdaVel.BriroRix.Client
             {
                 var predicate = PredicateBuilder.True<Shared_Person>();
                 // An empty centre or branch selection adds no condition. Both conditions test the
-                // person's BranchId.
+                // person's BranchId; the centre condition uses the branches of the ticked centres.
                 if (centerid.Count > 0)
-                    predicate = PredicateBuilder.And<Shared_Person>(predicate, c => centerid.Contains(c.BranchId));
+                    predicate = PredicateBuilder.And<Shared_Person>(predicate, c => subbranch_src.Any(b => b.Id == c.BranchId));
                 if (branchid.Count > 0)
                     predicate = PredicateBuilder.And<Shared_Person>(predicate, c => branchid.Contains(c.BranchId));
                 arn_person = src_person.Where(predicate.Compile()).ToList();
@@ -228,7 +228,8 @@ namespace ObdaVel.BriroRix.Client
             else if (chk_phukien.CheckState == CheckState.Unchecked) phukien = false;
 
             List<int> technicalUserIds = new List<int>();
-            technicalUserIds = cbo_ktv.GetSelectedItems<Employee>().Select(c => c.Id).ToList();
+            List<Shared_Person> selectedPersons = cbo_ktv.GetSelectedItems<Shared_Person>().ToList();
+            technicalUserIds = SharedData.EmployeeList(null).Where(c => selectedPersons.Any(p => p.Id == c.Shared_Person.Id)).Select(c => c.Id).ToList();
             
             // The search only runs when a reception start date is set. Otherwise the click does
             // nothing.
