@@ -146,9 +146,10 @@ namespace ObdaVel.BriroRix.Client
                         // Placeholder only. The real count is set after grouping by IMEI.
                         service.ReceptionCount = 1;//tinh sau, gap group lai dem.
 
-                        // This throws KeyNotFoundException if a row's ProductId is not in the
-                        // cached product list, and the branch lookup below behaves the same way.
-                        var product = LookupProduct[service.ProductId];
+                        // A row whose ProductId is not in the cached product list gets a null
+                        // product. The branch lookup below throws KeyNotFoundException on a missing Id.
+                        Caches_ProductFull product;
+                        LookupProduct.TryGetValue(service.ProductId, out product);
                         var branch = LoockupSubBranch[service.BranchId];
                         service.BranchName = branch.Code;
                         service.CenterId = branch.CenterId;
