@@ -124,11 +124,11 @@ namespace ObdaVel.BriroRix.Client
             if (src_person != null)
             {
                 var predicate = PredicateBuilder.True<Shared_Person>();
-                // Both the center filter and the sub-branch filter test the same BranchId field,
-                // so when both are chosen a person must match both lists. The (int) cast fails on
-                // a person with no BranchId.
+                // The center filter keeps people of the ticked centers' sub-branches and the
+                // sub-branch filter the ticked sub-branches, so when both are chosen a person must
+                // match both lists. The (int) cast fails on a person with no BranchId.
                 if (centerids.Count > 0)
-                    predicate = predicate.And(c => centerids.Contains((int)c.BranchId));
+                    predicate = predicate.And(c => subbranch_src.Any(b => b.Id == c.BranchId));
                 if (branchids.Count > 0)
                     predicate = predicate.And(c => branchids.Contains((int)c.BranchId));
                 // When no center or branch is ticked the predicate stays true and every employee
@@ -243,7 +243,8 @@ namespace ObdaVel.BriroRix.Client
                 have = false;
             var ktv_ids = new List<int>();
             //Lấy ids ktv
-            ktv_ids = cbo_ktv.GetSelectedItems<Employee>().Select(c => c.Id).ToList();
+            var ktv_persons = cbo_ktv.GetSelectedItems<Shared_Person>().ToList();
+            ktv_ids = SharedData.EmployeeAllList().Where(c => c.Shared_Person != null && ktv_persons.Any(p => p.Id == c.Shared_Person.Id)).Select(c => c.Id).ToList();
             var statids = new List<int>();
             //Lấy ids trạng thái
             statids = cbo_trangthai.GetSelectedItems<Care_State>().Select(c => c.Id).ToList();
