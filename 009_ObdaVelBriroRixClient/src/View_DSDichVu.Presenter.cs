@@ -111,8 +111,8 @@ namespace ObdaVel.BriroRix.Client
                 
                     foreach (var obj in list_service)
                     {
-                        // Dropping the time part here also affects the repair duration below,
-                        // because that is computed from this value.
+                        // The repair duration below uses the full creation time kept here.
+                        var createdAt = obj.CreatedDate;
                         obj.CreatedDate = obj.CreatedDate.Date;
                         // The indexer throws if a ticket's BranchId has no row in ERP_SubBranches,
                         // which fails the whole load instead of leaving the name blank.
@@ -142,10 +142,9 @@ namespace ObdaVel.BriroRix.Client
                         }
                         if (obj.FinishDate.HasValue)
                         {
-                            // Duration is measured from CreatedDate after it was cut to midnight,
-                            // so a ticket created at 15:30 and finished at 17:00 the same day
-                            // shows 0 days 17 hours, not 1 hour 30 minutes.
-                            var t = obj.FinishDate.Value.Subtract(obj.CreatedDate);
+                            // Duration is measured from the full creation time, so a ticket
+                            // created at 15:30 and finished at 17:00 the same day shows 1 hour 30 minutes.
+                            var t = obj.FinishDate.Value.Subtract(createdAt);
                             obj.ThoiGianSua = string.Format("{0} ngày {1} giờ : {2} phút {3} giây", t.Days, t.Hours, t.Minutes, t.Seconds);
                         }
                     }
