@@ -137,11 +137,9 @@ namespace ObdaVel.BriroRix.Client {
 
                         foreach (var c in list_service)
                         {
-                            // CreatedDate is cut to midnight here, before the repair time is
-                            // computed below. So ThoiGianSua counts from the start of the creation
-                            // day. For example, created 14:30 on day 1 and finished 10:00 on day 2
-                            // gives "1 ngày 10 giờ". Moving this line would change every repair
-                            // time shown.
+                            // CreatedDate is cut to midnight here; the repair time below uses
+                            // the full creation time kept first.
+                            var createdAt = c.CreatedDate;
                             c.CreatedDate = c.CreatedDate.Date;
                             // The indexer throws KeyNotFoundException if a ticket's BranchId has
                             // no ERP_SubBranch row. The other lookups below are guarded with
@@ -176,9 +174,9 @@ namespace ObdaVel.BriroRix.Client {
 
                             if (c.FinishDate.HasValue)
                             {
-                                // Subtract uses the date-only CreatedDate set above. Days, Hours,
-                                // Minutes and Seconds are TimeSpan components, not totals.
-                                var thoigian = c.FinishDate.Value.Subtract(c.CreatedDate);
+                                // Subtract uses the full creation time. Days, Hours, Minutes and
+                                // Seconds are TimeSpan components, not totals.
+                                var thoigian = c.FinishDate.Value.Subtract(createdAt);
                                 c.ThoiGianSua = string.Format("{0} ngày {1} giờ : {2} phút {3} giây",
                                     thoigian.Days,
                                     thoigian.Hours,
