@@ -24,7 +24,7 @@ namespace ObdaVel.BriroRix.Client
         
         public int TechnicalId { get; private set; }
         public string TechnicalName { get; private set; }
-        public DateTime DeadLine { get; private set; }
+        public DateTime? DeadLine { get; private set; }
 
         public View_PhanCong()
         {
@@ -68,14 +68,14 @@ namespace ObdaVel.BriroRix.Client
         private void btn_xacnhan_Click(object sender, RoutedEventArgs e)
         {
             // With no technician chosen the three properties keep their previous values (0, null,
-            // default date), yet the view still closes.
+            // null), yet the view still closes.
             if (txt_nhanvien.Text != "")
             {
                 // Tag is always set together with Text by the grid handlers, so non-empty text
                 // means Tag holds the technician id.
                 TechnicalId = (int)txt_nhanvien.Tag;
                 TechnicalName = txt_nhanvien.Text;
-                DeadLine = dtp_thoihan.SelectedDate.Value;
+                DeadLine = dtp_thoihan.SelectedDate;
             }
             _presenter.OnCloseView();
         }
