@@ -395,9 +395,9 @@ namespace ObdaVel.BriroRix.Client
             newrowobj.AmountWhenDone = amount;
             issave = true;
             newrowobj.ReceptionCount = old_careservice.ReceptionCount;
-            // The state date is renewed only when the combo's state differs from the stored one.
-            // The laststate argument plays no part in this comparison.
-            if (old_careservice.LastStateId != (int)cbo_state.SelectedValue)
+            // The state date is renewed only when the new state differs from the stored one.
+            // The laststate argument is the state compared here.
+            if (old_careservice.LastStateId != laststate)
                 newrowobj.LastStateDate = DateTime.Now;
             else
                 newrowobj.LastStateDate = old_careservice.LastStateDate;
@@ -958,7 +958,7 @@ namespace ObdaVel.BriroRix.Client
             if (state== BillState.Update)
             {
                 newrowobj.ReceptionCount = old_careservice.ReceptionCount;
-                if (old_careservice.LastStateId != (int)cbo_state.SelectedValue)
+                if (old_careservice.LastStateId != newrowobj.LastStateId)
                     newrowobj.LastStateDate = DateTime.Now;
                 else
                     newrowobj.LastStateDate = old_careservice.LastStateDate;
