@@ -130,9 +130,8 @@ namespace ObdaVel.BriroRix.Client
                             // changed, even when a value is now supplied.
                             if (temp_service.LevelId != null && temp_service.LevelId != new_careservice.LevelId) array.Add("LevelId");
                             if (temp_service.TechnicalId != null && temp_service.TechnicalId != new_careservice.TechnicalId) array.Add("TechnicalId");
-                            // Throws NullReferenceException if either ContactPerson is null; the
-                            // catch below then reports a failed save.
-                            if (temp_service.ContactPerson.Trim() != new_careservice.ContactPerson.Trim()) array.Add("ContactPerson");
+                            // A null ContactPerson is compared as an empty string.
+                            if ((temp_service.ContactPerson ?? "").Trim() != (new_careservice.ContactPerson ?? "").Trim()) array.Add("ContactPerson");
                             if (temp_service.IsCare != new_careservice.IsCare) array.Add("IsCare");
                             var logmap = Utility.ActionDescription(array);
                             #endregion
