@@ -293,7 +293,7 @@ namespace ObdaVel.ChromeLayout
                     Items.Clear();
                     Items.Add(page);
                     foreach (TabItem tab in tabs)
-                        Items.Add(tab);
+                        if (tab != page) Items.Add(tab);
                 }
                 else if (!Items.Contains(page))
                 {
@@ -405,7 +405,7 @@ namespace ObdaVel.ChromeLayout
             {
                 var first = pages.FirstOrDefault(p => p.Value == lastSelect);
                 if (first.Key != null)
-                    if (first.Key.GetType().Name.StartsWith("View_ChromeStartup")) this.CloseTabItems(lastSelectIndex, lastSelectIndex);
+                    if (first.Key.GetType().Name.StartsWith("View_ChromeStartup")) this.CloseTabItems(this.Items.IndexOf(lastSelect), this.Items.IndexOf(lastSelect));
             }
         }
 
