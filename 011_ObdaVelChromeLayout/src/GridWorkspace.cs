@@ -52,7 +52,14 @@ namespace ObdaVel.ChromeLayout
         public void Activate(object smartPart)
         {
             UIElement element = smartPart as UIElement;
-            element.Focus();
+            if (element != null)
+            {
+                element.Focus();
+            }
+            else if (smartPart is System.Windows.Forms.Control)
+            {
+                ((System.Windows.Forms.Control)smartPart).Focus();
+            }
         }
 
         /// <summary>
