@@ -206,9 +206,10 @@ namespace ObdaVel.IndexManager.Client
             }
             catch (Exception ex)
             {
-                // Import errors are only logged, so the caller gets no sign that the import
+                // Import errors are logged and then passed on, so the caller sees that the import
                 // failed.
                 ExceptionHelper.WriteLog(ex);
+                throw;
             }
         }
 
