@@ -170,8 +170,9 @@ namespace ObdaVel.IndexManager.Client
             }
             catch (Exception ex)
             {
-                // A failed import is only logged, and the caller is not told.
+                // A failed import is logged and then passed on, so the caller sees that it failed.
                 ExceptionHelper.WriteLog(ex);
+                throw;
             }
         }
 
