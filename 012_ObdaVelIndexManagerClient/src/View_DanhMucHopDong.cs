@@ -645,10 +645,14 @@ namespace ObdaVel.IndexManager.Client
             int index = tqcgridviewGroup.LocateByValue(colName.FieldName, lastName);
             if (index >= 0)
             {
-                // Setting the focused row raises FocusedRowChanged, which narrows the contract
+                // Setting the focused row raises FocusedRowChanged, or the handler is called
+                // directly when that row is already focused, which narrows the contract
                 // grid to this group again. Without it the reloaded list would show every contract
                 // while the old group still looks chosen.
+                bool alreadyFocused = tqcgridviewGroup.FocusedRowHandle == index;
                 tqcgridviewGroup.FocusedRowHandle = index;
+                if (alreadyFocused)
+                    tqcgridviewGroup_FocusedRowChanged(tqcgridviewGroup, new FocusedRowChangedEventArgs(index, index));
             }
 
         }
