@@ -131,6 +131,7 @@ namespace ObdaVel.IndexManager.Client
             // ProductId 0 makes a later reload return no product, and ShowData then falls back to
             // the defaults.
             ProductId = 0;
+            MainProduct = null;
             DataDefault();
         }
 
