@@ -48,7 +48,13 @@ namespace ObdaVel.IndexManager.Client
                         // nothing is loaded.
                         if (ImportData != null)
                         {
-                            DataTable dt = LoadData(op.FileName);
+                            DataTable dt = null;
+                            try
+                            {
+                                dt = LoadData(op.FileName);
+                            }
+                            catch (Exception ex)
+                            { Infrastructure.Module.Utilities.MessageHelper.ShowError(ex.Message); }
                             if (dt != null && dt.Rows.Count > 0)
                             {
                                 // ImportData returns true when some rows were rejected; the same
@@ -99,7 +105,7 @@ namespace ObdaVel.IndexManager.Client
                 if (kha[kha.Length - 1] == "xls")
                     ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + fileName + ";Extended Properties=Excel 8.0;";
                 else if (kha[kha.Length - 1] == "xlsx")
-                    ConnectionString = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + fileName + ";Extended Properties=\"Excel 8.0;HDR=YES;\"";
+                    ConnectionString = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + fileName + ";Extended Properties=\"Excel 12.0 Xml;HDR=YES;\"";
                 if (ConnectionString == "") return null;
                 conn = new System.Data.OleDb.OleDbConnection(ConnectionString);
                 conn.Open();
@@ -110,7 +116,7 @@ namespace ObdaVel.IndexManager.Client
                 {
                     // Schema table names end in '$' and may be wrapped in quotes; trimming '$'
                     // here and appending it again in the query rebuilds the sheet reference.
-                    sheetName[i] = dr["TABLE_NAME"].ToString().Trim('$');
+                    sheetName[i] = dr["TABLE_NAME"].ToString().Trim('\'').Trim('$');
                     i++;
                 }
                 if (sheetName.Length > 0)
