@@ -237,8 +237,9 @@ namespace ObdaVel.IndexManager.Client
             {
                 MessageHelper.ShowMessage("Lưu thành công");
                 // Resetting the Id before the insert command makes the form start a new group
-                // after a save. MainProductGroup is not reset here.
+                // after a save. MainProductGroup is reset here as well.
                 ProductGroupId = 0;
+                MainProductGroup = null;
                 CommandInsert.Run();
             }
         }
