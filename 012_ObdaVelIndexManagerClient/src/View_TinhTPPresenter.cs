@@ -58,8 +58,8 @@ namespace ObdaVel.IndexManager.Client
                             else
                             {
                                 // Throwing here skips scope.Complete, so nothing is committed; the
-                                // catch below only logs it, and the grid gets no refresh or
-                                // status.
+                                // catch below logs it, which shows it to the user, and reloads
+                                // the grid.
                                 throw new Exception("Mã vùng " + Code + " không tồn tại");
                             }
                         }
@@ -67,16 +67,16 @@ namespace ObdaVel.IndexManager.Client
                         // scope is disposed.
                         scope.Complete();
                     }
-                    // Reached only after the commit, so a failed delete never refreshes the grid
-                    // or reports success.
+                    // Reached only after the commit, so a failed delete never reports success.
                     ActionItem.UIThreadCall(() => View.RefreshGrid());
                     ShowStatus("Xóa dữ liệu thành công");
                 }
                 catch(Exception ex)
                 {
-                    // Failures, including an id that isn't found, are only logged; the user sees
-                    // no message.
+                    // Failures, including an id that isn't found, are logged, which shows them
+                    // to the user, and the grid is reloaded.
                     ExceptionHelper.WriteLog(ex);
+                    ActionItem.UIThreadCall(() => View.RefreshGrid());
                 }
             });
             actionItem.Run();
