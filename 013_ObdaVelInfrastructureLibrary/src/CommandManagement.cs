@@ -153,7 +153,12 @@ namespace ObdaVel.Infrastructure.Library
                     // An unknown resource name yields null, and the item is shown without an icon.
                     if (manisfestResourceStream != null)
                     {
-                        img = Image.FromStream(manisfestResourceStream);
+                        // The image keeps reading from its stream, so it gets its own copy that
+                        // stays open.
+                        MemoryStream imageStream = new MemoryStream();
+                        manisfestResourceStream.CopyTo(imageStream);
+                        imageStream.Position = 0;
+                        img = Image.FromStream(imageStream);
                         manisfestResourceStream.Close();
                         manisfestResourceStream.Dispose();
                     }
