@@ -129,7 +129,7 @@ namespace ObdaVel.Infrastructure.Interface
             else if (Items != null && Items.Count > 0)
             {
                 foreach (CommandInfo item in Items)
-                    item.FindAndShow(cmd, parent, permision, CHMFile, HTMLPath);
+                    item.FindAndShow(cmd, parent, permision, cHMFile, hTMLPath);
             }
         }
 
