@@ -145,13 +145,13 @@ namespace ObdaVel.Infrastructure.Interface
         public void SetRoles(List<RoleInfo> value)
         {
             // Clears the whole subtree first, so nodes not matched in the list stay unticked. This
-            // also refills the children's ParentName, which their own match below relies on.
+            // also refills the children's Parent, which their own match below relies on.
             SetAllow(false);
             if (value != null)
             {
                 // A role matches only when Name, Description and Parent all agree with this node.
-                // Parent is compared against this node's ParentName.
-                var role = value.FirstOrDefault(c => c.Name == Data.Name && c.Description == Data.Description && c.Parent == Data.ParentName);
+                // Parent is compared against this node's Parent.
+                var role = value.FirstOrDefault(c => c.Name == Data.Name && c.Description == Data.Description && c.Parent == Data.Parent);
                 if (role != null)
                     if (role.Allowed == true)
                         SetAllow(true);
