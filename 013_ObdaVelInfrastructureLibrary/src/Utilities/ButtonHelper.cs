@@ -45,9 +45,8 @@ namespace ObdaVel.Infrastructure.Library.Utilities
 
             if (parent.ParentForm != null)
             {
-                // This handler is attached to the immediate Parent, but the null check is on
-                // ParentForm. Keys reach it only if that parent receives them.
-                parent.Parent.KeyDown += new KeyEventHandler(delegate(object sender, KeyEventArgs e)
+                // This handler is attached to ParentForm, the same form the null check is on.
+                parent.ParentForm.KeyDown += new KeyEventHandler(delegate(object sender, KeyEventArgs e)
                 {
                     // XOR of the key and the modifier flags is compared by enum name with the
                     // shortcut. A plain function key with no modifiers matches its own name, for
@@ -66,8 +65,10 @@ namespace ObdaVel.Infrastructure.Library.Utilities
             {
                 // Used when the control is hosted in WPF, with no WinForms parent form. If there
                 // is no top window, no key binding is made at all.
-                if (WUserControl.TopWindow != null)
-                    WUserControl.TopWindow.KeyDown += new System.Windows.Input.KeyEventHandler(delegate(object sender, System.Windows.Input.KeyEventArgs e)
+                var topWindow = WUserControl.TopWindow;
+                if (topWindow != null)
+                {
+                    System.Windows.Input.KeyEventHandler keyHandler = new System.Windows.Input.KeyEventHandler(delegate(object sender, System.Windows.Input.KeyEventArgs e)
                     {
                         if ((e.Key ^ e.SystemKey).ToString() == shortcut.ToString())
                         {
@@ -76,6 +77,9 @@ namespace ObdaVel.Infrastructure.Library.Utilities
                                 hander(button, e);
                         }
                     });
+                    topWindow.KeyDown += keyHandler;
+                    parent.Disposed += delegate { topWindow.KeyDown -= keyHandler; };
+                }
             }
             // The returned text, for example "F9: Add", can be used to list the shortcut.
             return string.Format("{0}: {1}", shortcut.ToString(), button.Text);
@@ -161,9 +165,10 @@ namespace ObdaVel.Infrastructure.Library.Utilities
             }
             else
             {
-                if (WUserControl.TopWindow != null)
+                var topWindow = WUserControl.TopWindow;
+                if (topWindow != null)
                 {
-                    WUserControl.TopWindow.KeyDown += new System.Windows.Input.KeyEventHandler(delegate(object sender, System.Windows.Input.KeyEventArgs e)
+                    System.Windows.Input.KeyEventHandler keyHandler = new System.Windows.Input.KeyEventHandler(delegate(object sender, System.Windows.Input.KeyEventArgs e)
                     {
                         // Here the match is by Key value itself, so modifier keys are ignored,
                         // unlike the button overload.
@@ -174,6 +179,8 @@ namespace ObdaVel.Infrastructure.Library.Utilities
                                 hander(lklabel, e);
                         }
                     });
+                    topWindow.KeyDown += keyHandler;
+                    parent.Disposed += delegate { topWindow.KeyDown -= keyHandler; };
                 }
             }
         }
