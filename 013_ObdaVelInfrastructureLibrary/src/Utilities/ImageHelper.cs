@@ -102,6 +102,7 @@ namespace ObdaVel.Infrastructure.Library.Utilities
                 // The stream stays open because GDI+ needs it for as long as the image lives.
                 MemoryStream memoryStream = new MemoryStream();
                 memoryStream.Write(bytes, 0, bytes.Length);
+                memoryStream.Position = 0;
                 return Image.FromStream(memoryStream);
             }
         }
