@@ -32,6 +32,7 @@ namespace ObdaVel.Infrastructure.Library
 
             XmlReaderSettings settings = new XmlReaderSettings();
             settings.Schemas.Add(schemaUri, xsdReader);
+            settings.ValidationType = ValidationType.Schema;
 
             StringReader strReader = new StringReader(xml);
 
