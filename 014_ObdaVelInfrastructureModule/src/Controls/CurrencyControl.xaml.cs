@@ -52,7 +52,8 @@ namespace ObdaVel.Infrastructure.Module.Controls
             {
                 // "#,###" rounds to a whole number and groups digits, so 1500.6 shows as "1,501"
                 // and 0 shows as an empty box.
-                textBox1.Text = selectedItem.DefaultRate.ToString("#,###");
+                ERP_ForeignCurrency shared = DataSource.FirstOrDefault(c => c.Id == selectedItem.Id) ?? selectedItem;
+                textBox1.Text = shared.DefaultRate.ToString("#,###");
                 textBox1.IsReadOnly = selectedItem.Id == 1;
             }
             else textBox1.Text = "";
@@ -91,7 +92,7 @@ namespace ObdaVel.Infrastructure.Module.Controls
 
         public void Reset()
         {
-            if (DataSource != null && DataSource.Count > 0) comboBox1.SelectedValue = 1;
+            if (DataSource != null && DataSource.Count > 0) comboBox1.SelectedValue = (short)1;
         }
 
         public short CurrencyId
