@@ -32,7 +32,7 @@ namespace ObdaVel.Infrastructure.Module.Controls
            
             // The search term goes through ToUnsign here, once. The row value goes through it
             // inside the expression below.
-            svalue = ObdaVel.Infrastructure.Library.Utilities.StringHelper.ToUnsign(svalue);
+            svalue = ObdaVel.Infrastructure.Library.Utilities.StringHelper.ToUnsign(svalue.ToUpper());
             
             //Xây dựng function like
             System.Reflection.MethodInfo like;
