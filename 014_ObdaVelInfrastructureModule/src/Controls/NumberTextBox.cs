@@ -57,6 +57,7 @@ namespace ObdaVel.Infrastructure.Module.Controls
 
         protected override void OnEnter(System.EventArgs e)
         {
+            base.OnEnter(e);
             // An empty box becomes formatted zero when entered.
             if (this.Text.Trim() == "")
             {
@@ -71,13 +72,15 @@ namespace ObdaVel.Infrastructure.Module.Controls
 
         protected override void OnKeyDown(KeyEventArgs e)
         {
+            base.OnKeyDown(e);
             
             // Shift+T negates the value, the only way to get a minus sign since OnKeyPress rejects
-            // '-'. Empty text makes the conversion throw. The result goes to base.Text to skip the
+            // '-'. Unparsable or empty text counts as 0. The result goes to base.Text to skip the
             // parsing setter.
             if (e.Shift && e.KeyCode == Keys.T) // Turn the incoming value to minus value.
             {
-                double v = Convert.ToDouble(Text, mNumberFormat);
+                double v = 0;
+                double.TryParse(Text, NumberStyles.Float | NumberStyles.AllowThousands, mNumberFormat, out v);
                 v = (-v);
 
                 base.Text = v.ToString("N", mNumberFormat);
@@ -106,6 +109,7 @@ namespace ObdaVel.Infrastructure.Module.Controls
                     e.Handled = true;
                 }
             }
+            base.OnKeyPress(e);
         }
 
         protected override void OnValidated(System.EventArgs e)
@@ -118,8 +122,9 @@ namespace ObdaVel.Infrastructure.Module.Controls
                 this.Text = "0";
             }
             // Parsing with the captured format accepts group separators, so "1234.5" and "1,234.5"
-            // both become "1,234.50" under en-US.
-            double v = Convert.ToDouble(Text, mNumberFormat);
+            // both become "1,234.50" under en-US. Unparsable text becomes 0.
+            double v = 0;
+            double.TryParse(Text, NumberStyles.Float | NumberStyles.AllowThousands, mNumberFormat, out v);
             base.Text = v.ToString("N", mNumberFormat);
         }
 
@@ -132,7 +137,7 @@ namespace ObdaVel.Infrastructure.Module.Controls
         [Browsable(false)]
         public char PasswordChar
         {
-            get { return Convert.ToChar(string.Empty); }
+            get { return '\0'; }
             set { }
         }
 
