@@ -43,6 +43,7 @@ namespace ObdaVel.Infrastructure.Module.Controls
         {
             container.Add(this);
             InitializeComponent();
+            mNumberFormat = Thread.CurrentThread.CurrentCulture.NumberFormat;
         }
         #endregion
         public TextBoxEx() : base()
@@ -69,7 +70,7 @@ namespace ObdaVel.Infrastructure.Module.Controls
         [Browsable(false)]
         public Char PasswordChar
         {
-            get { return Convert.ToChar(String.Empty); }
+            get { return '\0'; }
             set { }
         }
 
@@ -120,6 +121,7 @@ namespace ObdaVel.Infrastructure.Module.Controls
 
         protected override void OnEnter(EventArgs e)
         {
+            base.OnEnter(e);
             if (Text.Trim() == "")
             {
                 Value = 0;
@@ -133,6 +135,7 @@ namespace ObdaVel.Infrastructure.Module.Controls
 
         protected override void OnKeyDown(KeyEventArgs e)
         {
+            base.OnKeyDown(e);
             // The key is not marked handled, so OnKeyPress still receives the 'T' and rejects it
             // as a non-digit. E.g. 1,234.50 becomes -1,234.50.
             if (e.Shift && (e.KeyCode == Keys.T))
