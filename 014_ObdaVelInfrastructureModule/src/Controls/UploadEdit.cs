@@ -236,6 +236,7 @@ namespace ObdaVel.Infrastructure.Module.Controls
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
+                throw;
             }
         }
     }
