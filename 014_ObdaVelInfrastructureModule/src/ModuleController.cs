@@ -148,7 +148,7 @@ namespace ObdaVel.Infrastructure.Module
         {
             // The view is looked up under "AddNewViewChrome", the id used by AddNewView when it
             // creates it.
-            if (WorkItem.SmartParts.Contains("View_ChromeStartup"))
+            if (WorkItem.SmartParts.Contains("AddNewViewChrome"))
             {
                 var view = this.WorkItem.SmartParts.Get<View_ChromeStartup>("AddNewViewChrome");
                 this.WorkItem.Workspaces["TabWorkspace"].Hide(view);
