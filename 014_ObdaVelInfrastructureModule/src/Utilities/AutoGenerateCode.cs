@@ -43,9 +43,9 @@ namespace ObdaVel.Infrastructure.Module.Utilities
 
             if (x.Count > 0)
             {
-                // Max is a string comparison, so P.HN.05.1000 ranks below P.HN.05.999 and
-                // numbering restarts from 1000.
-                string max = x.Max();
+                // Longer codes rank first, then string order, so P.HN.05.1000 ranks above
+                // P.HN.05.999.
+                string max = x.OrderBy(s => s.Length).ThenBy(s => s).Last();
 
                 var index = max.LastIndexOf('.');
                 if (index > 0)
