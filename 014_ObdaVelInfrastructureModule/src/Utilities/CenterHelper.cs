@@ -202,9 +202,9 @@ namespace ObdaVel.Infrastructure.Module.Utilities
         /// </summary>
         public static List<ERP_SubBranch> GetBranchAll(int centerId, BranchPermission permisson)
         {
-            // The branch set comes from the logged-in user's CenterId subtree, limited to allowed
+            // The branch set comes from the requested center's subtree, limited to allowed
             // active centers.
-            List<int> centerids = GetChildList(Library.SystemConfig.CenterId).Select(c => c.Id).ToList();
+            List<int> centerids = GetChildList(centerId).Select(c => c.Id).ToList();
             using (ERPSystemDataContext context = ERPSystem.CreateInstance())
             {
                 var Option = new System.Data.Linq.DataLoadOptions();
