@@ -266,7 +266,7 @@ namespace ObdaVel.Infrastructure.Module.Utilities
                         List<ERP_Configuration> deletes = originalItems.Where(csdl => !entitySave.Any(old => old.Id == csdl.Id)).ToList();
                         // Rows still in the cache take the cached Value. Only Value is copied; no
                         // other column changes.
-                        List<ERP_Configuration> upadtes = originalItems.Where(csdl => entitySave.Any(old => old.Id == csdl.Id)).ToList();
+                        List<ERP_Configuration> upadtes = db.ERP_Configurations.Where(GetFilter()).ToList().Where(csdl => entitySave.Any(old => old.Id == csdl.Id)).ToList();
                         #region update Entity
                         foreach (ERP_Configuration updateItem in upadtes)
                         {
