@@ -192,9 +192,12 @@ namespace ObdaVel.Infrastructure.Module.Utilities
         /// <returns> I number </returns>
         public static int ToInteger32(object sValue)
         {
-            // This is an unboxing test, not a parse: a string "5" or a boxed long gives 0, as do
-            // null and DBNull.
+            // A boxed int is returned as is; other values are read from their text as an integer.
+            // Null, DBNull and text that is not an integer give 0.
             int? result = sValue as int?;
+            int parsed;
+            if (!result.HasValue && int.TryParse(Convert.ToString(sValue, mCulture), NumberStyles.Integer, mCulture, out parsed))
+                result = parsed;
             return result.HasValue ? result.Value : 0;
         }
 
@@ -236,13 +239,13 @@ namespace ObdaVel.Infrastructure.Module.Utilities
         /// <returns> I number </returns>
         public static TType ConvertTo<TType>(Object sValue) where TType : new()
         {
-            // A direct cast is used, so a boxed int requested as long falls to the catch and
-            // returns default instead of converting.
+            // A value already of the requested type is cast directly; others are converted, and
+            // a failed conversion returns default.
             if (sValue == null)
                 return default(TType);
             try
             {
-                return (TType)sValue;
+                return sValue is TType ? (TType)sValue : (TType)Convert.ChangeType(sValue, typeof(TType), mCulture);
             }
             catch
             {
