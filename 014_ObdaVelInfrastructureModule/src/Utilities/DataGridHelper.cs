@@ -146,7 +146,7 @@ namespace ObdaVel.Infrastructure.Module.Utilities
             DataGridHelper.GetNextCell(grid, currentRow, currentIndex, AllowReadOnly, out nextRow, out nextIndex);
             if (nextRow >= 0)
             {
-              DataGridCell cell = DataGridHelper.GetCell(grid, nextRow, nextIndex);
+              DataGridCell cell = DataGridHelper.GetCell(grid, nextRow, grid.Columns.IndexOf(grid.ColumnFromDisplayIndex(nextIndex)));
               if (cell != null)
               {
                 grid.SelectedIndex = nextRow;
