@@ -101,9 +101,8 @@ namespace ObdaVel.Infrastructure.Module.Utilities
             {
                 if (!e.Row.IsNewRow)
                 {
-                    // The message argument is not passed on; only the title is shown in the
-                    // question.
-                    if (!MessageHelper.ShowQuestion(title))
+                    // The message argument is shown as the question.
+                    if (!MessageHelper.ShowQuestion(message))
                     {
                         e.Cancel = true;
                     }
@@ -121,12 +120,12 @@ namespace ObdaVel.Infrastructure.Module.Utilities
             {
                 // Editing controls are reused between cells, so the handler is removed before
                 // adding it to keep exactly one subscription per combo box.
-                if (((DataGridView)sender).CurrentCellAddress.X == columnIndex)
+                var combo = e.Control as ComboBox;
+                if (combo != null)
                 {
-                    var combo = e.Control as ComboBox;
-                    if (combo != null)
+                    combo.SelectedIndexChanged -= eventHandler;
+                    if (((DataGridView)sender).CurrentCellAddress.X == columnIndex)
                     {
-                        combo.SelectedIndexChanged -= eventHandler;
                         combo.SelectedIndexChanged += eventHandler;
                     }
                 }
