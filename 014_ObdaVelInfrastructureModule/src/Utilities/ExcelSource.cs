@@ -340,7 +340,7 @@ namespace ObdaVel.Infrastructure.Module.Utilities
                     }
                     else if (DataSource is DataView)
                     {
-                        rowCountTable = (DataSource as DataView).Table.Rows.Count;
+                        rowCountTable = (DataSource as DataView).Count;
                     }
 
                     int colCountTable = excelColumns.Count;
@@ -542,11 +542,7 @@ namespace ObdaVel.Infrastructure.Module.Utilities
                 //Khoi tao
                 for (int j = col; j <= newCol; j++)
                 {
-                    if (data[i, j].Color == 0 && data[i, j].Label == data[row, col].Label)
-                    {
-                        data[i, j].Color = color;
-                    }
-                    else
+                    if (!(data[i, j].Color == 0 && data[i, j].Label == data[row, col].Label))
                     {
                         hasFill = false;
                         break;
@@ -555,6 +551,10 @@ namespace ObdaVel.Infrastructure.Module.Utilities
                 if (!hasFill)
                 {
                     break;
+                }
+                for (int j = col; j <= newCol; j++)
+                {
+                    data[i, j].Color = color;
                 }
             }
         }
