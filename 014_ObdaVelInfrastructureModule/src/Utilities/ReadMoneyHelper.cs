@@ -97,9 +97,11 @@ namespace ObdaVel.Infrastructure.Module.Utilities
         public static string WriteMoneyEnglish(decimal NumberValue, [Optional]string MoneyUnit, [Optional]string CoinName)
         {
             string Temp;
-            string strNum = NumberValue.ToString();
+            string strNum = Math.Abs(NumberValue).ToString();
             if (strNum.IndexOf(".") <= 0)
                 strNum = strNum + ".0000";
+            if (strNum.Length - strNum.IndexOf(".") == 2)
+                strNum = strNum + "0";
             string strShow = ReadMoney(strNum, 2) + " ";
             if (strShow.IndexOf(",") > 0)
             {
@@ -123,8 +125,9 @@ namespace ObdaVel.Infrastructure.Module.Utilities
             {
                 ReadMoneyStringEnglish(strShow.Substring(0, strShow.Length - 1));
                 Temp = msAmount.ToLower();
-                // Throws if the reading is empty, because Substring(1) needs at least one
-                // character.
+                // An empty reading means a zero amount, so it is read as "zero".
+                if (Temp.Length == 0)
+                    Temp = "zero";
                 Temp = Temp.Substring(0, 1).ToUpper() + Temp.Substring(1);
                 Temp = Temp + " " + MoneyUnit + " only";
             }
