@@ -95,7 +95,7 @@ namespace ObdaVel.Infrastructure.Module
                 {
                     ERP_Center center = db.ERP_Centers.First(c => c.Id == SelectedItem.Id);
 
-                    Shared_Contact contact = db.Shared_Contacts.First(c => c.Id == SelectedItem.Id);
+                    Shared_Contact contact = db.Shared_Contacts.FirstOrDefault(c => c.Id == SelectedItem.Id);
 
                     List<ERP_Store> storeCollection = db.ERP_Stores.Where(c => c.ERP_SubBranch.CenterId == SelectedItem.Id).ToList();
 
