@@ -27,23 +27,29 @@ namespace ObdaVel.Infrastructure.Module
                     {
                         // Rows are removed child-first (allocations, store allocations, stores,
                         // then the branch) so that no row is left pointing at a deleted parent.
-                        // Each SubmitChanges commits on its own, so if a later step throws, the
-                        // earlier deletions stay committed.
-                        _db.ERP_ALCBranches.DeleteAllOnSubmit(_db.ERP_ALCBranches.Where(c => (int)c.BranchId == (int)subBranchId));
-                        _db.SubmitChanges();
+                        // All SubmitChanges run in one transaction, so if a later step throws, the
+                        // earlier deletions are rolled back.
+                        _db.Connection.Open();
+                        using (_db.Transaction = _db.Connection.BeginTransaction())
+                        {
+                            _db.ERP_ALCBranches.DeleteAllOnSubmit(_db.ERP_ALCBranches.Where(c => (int)c.BranchId == (int)subBranchId));
+                            _db.SubmitChanges();
 
-                        // Store allocations are matched through their ERP_Store's BranchId, so
-                        // this step must run before the stores themselves are deleted.
-                        _db.ERP_ALCStores.DeleteAllOnSubmit(_db.ERP_ALCStores.Where(c => (int)c.ERP_Store.BranchId == (int)subBranchId));
-                        _db.SubmitChanges();
+                            // Store allocations are matched through their ERP_Store's BranchId, so
+                            // this step must run before the stores themselves are deleted.
+                            _db.ERP_ALCStores.DeleteAllOnSubmit(_db.ERP_ALCStores.Where(c => (int)c.ERP_Store.BranchId == (int)subBranchId));
+                            _db.SubmitChanges();
 
-                        _db.ERP_Stores.DeleteAllOnSubmit(_db.ERP_Stores.Where(c => (int)c.BranchId == (int)subBranchId));
-                        _db.SubmitChanges();
+                            _db.ERP_Stores.DeleteAllOnSubmit(_db.ERP_Stores.Where(c => (int)c.BranchId == (int)subBranchId));
+                            _db.SubmitChanges();
 
-                        // First throws if no branch has this Id, which happens only after the
-                        // dependent rows are already gone.
-                        _db.ERP_SubBranches.DeleteOnSubmit(_db.ERP_SubBranches.First(c => (int)c.Id == (int)subBranchId));
-                        _db.SubmitChanges();
+                            // First throws if no branch has this Id, which happens only after the
+                            // dependent rows are already deleted within the transaction.
+                            _db.ERP_SubBranches.DeleteOnSubmit(_db.ERP_SubBranches.First(c => (int)c.Id == (int)subBranchId));
+                            _db.SubmitChanges();
+
+                            _db.Transaction.Commit();
+                        }
                        
                     }
                     // The view is told only after all four submits have succeeded.
@@ -56,13 +62,15 @@ namespace ObdaVel.Infrastructure.Module
         }
         internal List<BranchInfo> GetBranchAll(int CenterId)
         {
+            // The given centre and the centres under it, as in CenterHelper.GetBranchAll.
+            List<int> centerids = Utilities.CenterHelper.GetChildList(CenterId).Select(c => c.Id).ToList();
             using (ERPSystemDataContext db = ERPSystem.CreateInstance())
             {
 
-                // Only branches whose centre is active are listed, but the branch's own Inactive
-                // flag is still returned as is.
+                // Only branches of those centres, when their centre is active, are listed, but
+                // the branch's own Inactive flag is still returned as is.
                 var list_branch = (from c in db.ERP_SubBranches
-                                   where c.ERP_Center.Inactive == false
+                                   where c.ERP_Center.Inactive == false && centerids.Contains(c.CenterId)
                                    select new BranchInfo
                                    {
                                        CenterId = c.CenterId,
