@@ -351,7 +351,7 @@ namespace ObdaVel.Infrastructure.Module
                    {
                        var centerInfo = comboBox_Center.SelectedItem as CenterLoginInfo;
                        branchId = 0;
-                       if (cboBranh.SelectedValue != null)
+                       if (centerInfo != null && centerInfo.Childs != null && centerInfo.Childs.Count > 1 && cboBranh.SelectedValue != null)
                        {
                            // This unboxes SelectedValue as a short, which matches the branchId
                            // type loaded from the saved config.
