@@ -58,6 +58,8 @@ namespace ObdaVel.Infrastructure.Module
             {
                 // ActionLogin runs before Show_Login, so session settings, the dictionary and
                 // commands are in place by the time the view reacts to the login state.
+                if (userinfo == null)
+                    return;
                 this.ActionLogin(userinfo,username, st_password, centerID.GetValueOrDefault(0), userinfo.SubBranchId, language, autoSave);
 
                 View.Show_Login(userinfo.LoginState);
@@ -93,6 +95,8 @@ namespace ObdaVel.Infrastructure.Module
 
             }).RunWithFinaly(() =>
             {
+                if (userinfo == null)
+                    return;
                 this.ActionLogin(userinfo, username, passwordCode, centerId, branchId, language, true);
 
                 View.Show_Login(userinfo.LoginState);
