@@ -148,6 +148,7 @@ namespace ObdaVel.Infrastructure.Module
                 this.gridView1.Columns.Add(new GridColumn()
                 {
                     FieldName = "IsSelected",
+                    Visible = true,
                 });
 
                 foreach (var item in Columns)
@@ -158,6 +159,7 @@ namespace ObdaVel.Infrastructure.Module
                         {
                             Caption = item.Header,
                             FieldName = item.FieldName,
+                            Visible = true,
                         });
                     }
                 }
