@@ -197,6 +197,8 @@ namespace ObdaVel.Infrastructure.Module
                         context.SubmitChanges();
                         context.ERP_UserALCs.DeleteAllOnSubmit(context.ERP_UserALCs.Where(c => c.UserId == empId));
                         context.SubmitChanges();
+                        context.ERP_ProductTypeALCs.DeleteAllOnSubmit(context.ERP_ProductTypeALCs.Where(c => c.UserId == empId));
+                        context.SubmitChanges();
                         context.ERP_MacLists.DeleteAllOnSubmit(context.ERP_MacLists.Where(c => c.UserId == empId));
                         context.SubmitChanges();
                         context.ERP_SessionDetails.DeleteAllOnSubmit(context.ERP_SessionDetails.Where(c => c.ERP_Session.UserId == empId));
