@@ -235,11 +235,14 @@ namespace ObdaVel.Infrastructure.Module
                                 }
                                 data.SubmitChanges();
 
-                                // These values are set after the last submit that includes the
-                                // login row; later submits in this method may still write them
-                                // since the context tracks the item.
-                                item.CreatedBy = SystemConfig.UserLoginId;
-                                item.CreatedDate = DateTime.Now;
+                                // For a new login these values are set after the last submit that
+                                // includes the login row; later submits in this method may still
+                                // write them since the context tracks the item.
+                                if (NEW_MODE)
+                                {
+                                    item.CreatedBy = SystemConfig.UserLoginId;
+                                    item.CreatedDate = DateTime.Now;
+                                }
 
                                 // Each permission table is replaced wholesale: delete this user's
                                 // rows, submit, then insert the new set. Submitting the delete
