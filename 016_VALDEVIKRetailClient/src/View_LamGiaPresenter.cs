@@ -88,7 +88,7 @@ namespace VALDEVIK.Retail.Client
                  }
                  catch
                  {
-
+                     throw;
                  }
                  using(ERPSystemDataContext isd = ERPSystemHelper.CreateInstance())
                  {
@@ -192,7 +192,7 @@ namespace VALDEVIK.Retail.Client
                                                select c).ToList();
                                 foreach (var x in prices)
                                 {
-                                    if(!x.ToDate.HasValue || x.FromDate.Date > x.ToDate.Value.Date)
+                                    if(!x.ToDate.HasValue || x.ToDate.Value.Date >= MainPrice.FromDate.Date)
                                     {
                                         // Closed lists end the day before the new list starts, so
                                         // a start of the 10th gives an end of the 9th.
