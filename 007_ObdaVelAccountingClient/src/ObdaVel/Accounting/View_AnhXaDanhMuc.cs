@@ -96,7 +96,7 @@ namespace ObdaVel.Accounting
             if (row == null || acc == null)
                 return;
             mapIndexes.RemoveAll(c => c.TaxKey == row.TaxKey || c.AccKey == acc.Id);
-            mapIndexes.Add(new Tax_MapIndex { TaxKey = row.TaxKey, AccKey = acc.Id });
+            mapIndexes.Add(new Tax_MapIndex { CenterId = SystemConfig.CenterId, MapType = (byte)IndexType, TaxKey = row.TaxKey, AccKey = acc.Id });
             ShowRows();
         }
 
