@@ -532,7 +532,7 @@ namespace ObdaVel.Accounting.Client
                     Month,
                     Year,
                     "TM/CK",
-                    hanthanhtoan,
+                    hanthanhtoan == DateTime.MinValue ? DateTime.Now.AddDays(3) : hanthanhtoan,
                     "VND"
                  };
                 ReportDocument doc = viewer.Instance.SetupReport("ReportDocuments\\RPT_PhieuXuatTS_CC_GTGT.rpt", listImportAssetDetail, reportPropertyNames, values);
@@ -555,7 +555,7 @@ namespace ObdaVel.Accounting.Client
         {
             txtDescription.Text = cboMethod.Text;
             // The payment due date printed on the invoice is set three days after the method is
-            // committed.
+            // committed, or after printing when it never was.
             hanthanhtoan = DateTime.Now.AddDays(3);
         }
 
