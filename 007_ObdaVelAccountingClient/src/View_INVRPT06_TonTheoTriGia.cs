@@ -80,9 +80,9 @@ namespace ObdaVel.Accounting.Client
 
         private void CommandExcel_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            // The export header reads the live week control and store text, which can differ from
-            // the loaded data. Both dates must be set, or .Value throws.
-            ERPExcelSource.QuickExport(this.dradelixGridControl1, "nxttheotrigia.xls", "TỒN KHO THEO TRỊ GIÁ", this.cboInputStoreId.Text, string.Format("Từ ngày {0} đến ngày {1}", this.weekControl1.FromDate.Value.ToString("dd/MM/yyyy"), this.weekControl1.ToDate.Value.ToString("dd/MM/yyyy")));
+            // Like Print, the export header uses the dates captured at the last reload, so it
+            // matches the exported rows even if the week has been changed since.
+            ERPExcelSource.QuickExport(this.dradelixGridControl1, "nxttheotrigia.xls", "TỒN KHO THEO TRỊ GIÁ", this.cboInputStoreId.Text, string.Format("Từ ngày {0} đến ngày {1}", this.fromDate.ToString("dd/MM/yyyy"), this.toDate.ToString("dd/MM/yyyy")));
         }
 
         private void CommandPrint_Click(object sender, System.ComponentModel.CancelEventArgs e)
