@@ -123,7 +123,7 @@ namespace ObdaVel.Accounting.Client
                     if (suffix[suffix.Length - 1] == "xls")
                         con = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + pathConn + ";Extended Properties=Excel 8.0;";
                     else if (suffix[suffix.Length - 1] == "xlsx")
-                        con = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + pathConn + ";Extended Properties=\"Excel 8.0;HDR=YES;\"";
+                        con = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + pathConn + ";Extended Properties=\"Excel 12.0 Xml;HDR=YES;\"";
                     // Any other extension ends the import without a message.
                     if (con == "")
                         return;
