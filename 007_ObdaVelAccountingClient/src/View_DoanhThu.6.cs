@@ -217,11 +217,10 @@ namespace ObdaVel.Accounting.Client {
             dt.Columns.Add("Amount", typeof(decimal));
             dt.Columns.Add("AmountWithTax", typeof(decimal));
 
-            // Invoice rows are keyed by serial number, bill date and contact name, not by BillNo.
-            // Lines that share all three values merge into one row, and that row shows the BillNo
-            // of the first line in the group.
+            // Invoice rows are keyed by serial number, bill number, bill date and contact name, so
+            // each invoice keeps its own row.
             var entity =
-                localBillExportDetail.GroupBy(c => new { c.SeriNo, c.BillDate, c.ContactName }).ToList();
+                localBillExportDetail.GroupBy(c => new { c.SeriNo, c.BillNo, c.BillDate, c.ContactName }).ToList();
 
             foreach (var item in entity) {
                 SaleReportDetailInfo info = item.First();
