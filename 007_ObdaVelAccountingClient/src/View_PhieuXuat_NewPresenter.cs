@@ -501,6 +501,7 @@ namespace ObdaVel.Accounting.Client
             // The slip shares its primary key with the new header, which was submitted just above
             // to obtain the Id.
             storeBill.Id = general.Id;
+            generalUpdate.ReplaceById = general.Id;
             data.Acc_StoreBills.InsertOnSubmit(storeBill);
 
             var generalLog = new Acc_GeneralLog();
