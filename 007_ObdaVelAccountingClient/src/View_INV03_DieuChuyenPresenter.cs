@@ -380,6 +380,7 @@ namespace ObdaVel.Accounting.Client
             // The store bill shares its key with the general, so the general must already be
             // submitted to have its generated Id.
             storeBill.Id = general.Id;//do them out INTO triger cua bang acc_GeneralMethod can id general
+            generalUpdate.ReplaceById = general.Id;
             data.Acc_StoreBills.InsertOnSubmit(storeBill);
 
             var generalLogReplace = new Acc_GeneralLog();
