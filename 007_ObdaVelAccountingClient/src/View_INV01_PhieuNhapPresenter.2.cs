@@ -126,6 +126,7 @@ namespace ObdaVel.Accounting.Client
             data.SubmitChanges(System.Data.Linq.ConflictMode.FailOnFirstConflict);
 
             storeBill.Id = general.Id;
+            generalUpdate.ReplaceById = general.Id;
             data.Acc_StoreBills.InsertOnSubmit(storeBill);
 
             Acc_GeneralLog generalLog = new Acc_GeneralLog();
