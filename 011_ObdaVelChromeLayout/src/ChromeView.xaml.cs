@@ -363,11 +363,12 @@ namespace ObdaVel.ChromeLayout
         public void UI_CloseAll(object sender, EventArgs<string> e)
         {
             if (layout != null)
-                while (layout.SmartParts.Count > 0)
+                for (int i = layout.SmartParts.Count - 1; i >= 0; i--)
                 {
                     // Screens are closed from the last index down, so removing one never shifts
-                    // the index of the next one to close.
-                    layout.Close(layout.SmartParts[layout.SmartParts.Count - 1]);
+                    // the index of the next one to close; a screen that cancels its close stays.
+                    if (i < layout.SmartParts.Count)
+                        layout.Close(layout.SmartParts[i]);
                 }
             if (_modalWorkspace != null)
                 while (_modalWorkspace.SmartParts.Count > 0)
