@@ -10,7 +10,7 @@ using ObdaVel.Accounting.Shared;
 namespace ObdaVel.Accounting.Client
 {
     /// <summary>
-    /// Phần của View_LaiGop.3.cs mà bản đó để ở View_LaiGop.cs và View_LaiGop.10.cs (không build cùng nó):
+    /// Phần của View_LaiGop.Screen.cs mà bản đó để ở View_LaiGop.cs và View_LaiGop.BoPhan.cs (không build cùng nó):
     /// các ô của designer, dữ liệu đã nạp và cách dựng cột lưới.
     /// </summary>
     partial class View_LaiGop
