@@ -58,10 +58,6 @@ namespace ObdaVel.Accounting.Client
                     return (c.CreateDate.Date >= fromdate.Date && c.CreateDate.Date <= reportDate.Date);
                 }).ToArray();
 
-                // The largest MaxDeadline across all fetched lines; the buckets below measure each
-                // line against its own MaxDeadline. If no line matches, Max on int? yields null.
-                int? MaxDeadline = debtdetailList.Max(d => d.MaxDeadline);
-
                 debtdetailList = debtdetailList.Where(c =>
                 {
                     // This is the first bucket: 1 to 3 days past the deadline, inclusive. For
