@@ -236,9 +236,9 @@ namespace ObdaVel.Accounting.Client
         /// </summary>
         public static List<sp_StoreBillListResult> GetSourceStoreBillList(int centerId, short storeId, DateTime fromDate, DateTime toDate, byte billType)
         {
-            using (ERPSystemDataContext vnmrDB = ERPSystemHelper.CreateInstance())
+            using (ERPSystemDataContext db = ERPSystemHelper.CreateInstance())
             {
-                return vnmrDB.sp_StoreBillList(billType, fromDate, toDate, centerId, storeId).ToList();
+                return db.sp_StoreBillList(billType, fromDate, toDate, centerId, storeId).ToList();
             }
         }
 
