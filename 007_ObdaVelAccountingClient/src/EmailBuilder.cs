@@ -61,7 +61,7 @@ namespace ObdaVel.Accounting.Client
         /// Each pair stays null until both of its files exist. A missing pair is tried again on the
         /// next call, and once loaded it is never reread until restart.
         /// </summary>
-        private static string MasterOrgin, DetailOrgin,DebtMasterOrgin,DebtDetailOrgin,SaleOutMasterOrgin, SaleOutDetailOrgin;
+        private static string MasterOrigin, DetailOrigin,DebtMasterOrigin,DebtDetailOrigin,SaleOutMasterOrigin, SaleOutDetailOrigin;
         private static List<ERP_EMailList> EMailLists;
         private static List<ERP_EmailConfig> EmailConfigs;
 
@@ -73,7 +73,7 @@ namespace ObdaVel.Accounting.Client
         {
             //1.Nap noi dung email
             //1.1Nap noi dung chi tiet do email
-            if (string.IsNullOrEmpty(MasterOrgin))
+            if (string.IsNullOrEmpty(MasterOrigin))
             {
 
                 // The center's mail settings and recipients are loaded only here. So they are read
@@ -82,12 +82,12 @@ namespace ObdaVel.Accounting.Client
                 if (File.Exists(fileName_Master) && File.Exists(fileName_Detail))
                 {
                     StreamReader sr = new StreamReader(fileName_Master);
-                    MasterOrgin = sr.ReadToEnd();
+                    MasterOrigin = sr.ReadToEnd();
                     sr.Close();
                     sr.Dispose();
 
                     sr = new StreamReader(fileName_Detail);
-                    DetailOrgin = sr.ReadToEnd();
+                    DetailOrigin = sr.ReadToEnd();
                     sr.Close();
                     sr.Dispose();
                     using (var ERPContext = ERPSystemHelper.CreateInstance())
@@ -110,36 +110,36 @@ namespace ObdaVel.Accounting.Client
 
             }
             //Nap noi dung cong no
-            if(string.IsNullOrEmpty(DebtMasterOrgin))
+            if(string.IsNullOrEmpty(DebtMasterOrigin))
             {
                 if (File.Exists(fileName_DebtMaster) && File.Exists(fileName_DebtDetail))
                 {
                     StreamReader sr = new StreamReader(fileName_DebtMaster);
-                    DebtMasterOrgin = sr.ReadToEnd();
+                    DebtMasterOrigin = sr.ReadToEnd();
                     sr.Close();
                     sr.Dispose();
 
                     sr = new StreamReader(fileName_DebtDetail);
-                    DebtDetailOrgin = sr.ReadToEnd();
+                    DebtDetailOrigin = sr.ReadToEnd();
                     sr.Close();
                     sr.Dispose();
                 }
 
             }
 
-            if(string.IsNullOrEmpty(SaleOutMasterOrgin))
+            if(string.IsNullOrEmpty(SaleOutMasterOrigin))
             {
-                if (string.IsNullOrEmpty(SaleOutMasterOrgin))
+                if (string.IsNullOrEmpty(SaleOutMasterOrigin))
                 {
                     if (File.Exists(fileName_SaleOutMaster) && File.Exists(fileName_SaleOutDetail))
                     {
                         StreamReader sr = new StreamReader(fileName_SaleOutMaster);
-                        SaleOutMasterOrgin = sr.ReadToEnd();
+                        SaleOutMasterOrigin = sr.ReadToEnd();
                         sr.Close();
                         sr.Dispose();
 
                         sr = new StreamReader(fileName_SaleOutDetail);
-                        SaleOutDetailOrgin = sr.ReadToEnd();
+                        SaleOutDetailOrigin = sr.ReadToEnd();
                         sr.Close();
                         sr.Dispose();
                     }
@@ -329,7 +329,7 @@ namespace ObdaVel.Accounting.Client
 
             // Formatting a null template yields an empty string. So a missing sale-out template
             // gives an empty body rather than an exception.
-            var body = string.Format("{0}", SaleOutMasterOrgin);
+            var body = string.Format("{0}", SaleOutMasterOrigin);
             body = body.Replace("dtpFromDate", fromdate.ToString("dd/MM/yyyy"));
             body = body.Replace("dtpToDate", toDate.ToString("dd/MM/yyyy"));
 
@@ -348,7 +348,7 @@ namespace ObdaVel.Accounting.Client
 
             for(var i=0;i<listProduct.Count;i++)
             {
-                var itemBody = string.Format("{0}", SaleOutDetailOrgin);
+                var itemBody = string.Format("{0}", SaleOutDetailOrigin);
                 var first = listProduct[i].First();
                 itemBody = itemBody.Replace(iTT, ((i + 1)).ToString("N0"));
                 itemBody = itemBody.Replace("txtCreateDate", listProduct[i].Key.CreateDate.ToString("dd/MM"));
@@ -370,7 +370,7 @@ namespace ObdaVel.Accounting.Client
             // The statement spans one month before the order's creation. Its closing balance is
             // the last row's running Remain, or 0 when there are no rows.
             var listData = View_ChiTietCongNoPresenter.GetDataSource(SystemConfig.CenterId, null, contactId, null, fromdate, toDate, true, true,true);
-            var master = string.Format("{0}", DebtMasterOrgin);
+            var master = string.Format("{0}", DebtMasterOrigin);
             master = master.Replace("dtpFromDate", fromdate.ToString("dd/MM/yyyy"));
             master = master.Replace("dtpToDate", toDate.ToString("dd/MM/yyyy"));
 
@@ -385,7 +385,7 @@ namespace ObdaVel.Accounting.Client
             var sb = new StringBuilder();
             for (var i = 0; i < listData.Count; i++)
             {
-                var detail = string.Format("{0}", DebtDetailOrgin);
+                var detail = string.Format("{0}", DebtDetailOrigin);
                 // Each row gets its own copy of the detail template. Replacing inside the copy
                 // leaves the cached template intact for the next row.
                 detail = detail.Replace("iTT", (i + 1).ToString("N0"));
@@ -414,7 +414,7 @@ namespace ObdaVel.Accounting.Client
         /// </summary>
         private static string GetDetailItem(int index, OrderDetailInfo detail)
         {
-            var item = string.Format("{0}", DetailOrgin);
+            var item = string.Format("{0}", DetailOrigin);
             item = item.Replace(EmailBuilder.iTT, index.ToString("N0"));
             item = item.Replace(EmailBuilder.txtProductName, WebUtility.HtmlEncode(detail.ProductName));
             item = item.Replace(EmailBuilder.quantityItem, detail.Quantity.ToString("N0"));
@@ -436,9 +436,9 @@ namespace ObdaVel.Accounting.Client
        /// </summary>
        private static string GetMaster(string AutoCode,DateTime CreateDate,string orderState,string ContactName,string ContactAddress,
             int MaxDeadLine,decimal MaxDebtAmount,decimal CurrentDebtAmount,
-            string SaleName,string InsideDescription,string Description,int totalQuantiy,decimal totalAmount,string AmountText,decimal totalCK)
+            string SaleName,string InsideDescription,string Description,int totalQuantity,decimal totalAmount,string AmountText,decimal totalCK)
         {
-            var content = string.Format("{0}", MasterOrgin);
+            var content = string.Format("{0}", MasterOrigin);
             content = content.Replace(txtAutoCode, WebUtility.HtmlEncode(AutoCode));
             content = content.Replace(txtOrderState, orderState);
             // hh is the 12-hour clock with no AM/PM marker, so morning and afternoon times print
@@ -457,7 +457,7 @@ namespace ObdaVel.Accounting.Client
 
             content = content.Replace(txtInsideDesc, WebUtility.HtmlEncode(InsideDescription));
             content = content.Replace(txtDesc, WebUtility.HtmlEncode(Description));
-            content = content.Replace(txtTotalquantity, totalQuantiy.ToString("N0"));
+            content = content.Replace(txtTotalquantity, totalQuantity.ToString("N0"));
             content = content.Replace(txtTotalamount, totalAmount.ToString("N0"));
             content = content.Replace(txtAmountText, AmountText);
             return content;

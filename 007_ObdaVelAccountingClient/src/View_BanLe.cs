@@ -89,10 +89,10 @@ namespace ObdaVel.Accounting.Client
             colForeignUnpaidAmountWithVAT.Visible = newValue > 0;
             if (source != null)
             {
-                var totalAmout = source.Sum(c => c.ForeignProductAmount);
+                var totalAmount = source.Sum(c => c.ForeignProductAmount);
                 // If the discount exceeds the sum of the lines, nothing is redistributed and each
                 // line keeps its earlier share.
-                if (totalAmout >= newValue)
+                if (totalAmount >= newValue)
                 {
                     decimal total = 0;
                     decimal uv = 0;
@@ -106,8 +106,8 @@ namespace ObdaVel.Accounting.Client
                         else
                         {
                             // The divisor cannot be zero here, because a positive newValue that is
-                            // no larger than totalAmout forces totalAmout above zero.
-                            uv = Math.Round(item.ForeignProductAmount / totalAmout * newValue, 0, MidpointRounding.AwayFromZero);
+                            // no larger than totalAmount forces totalAmount above zero.
+                            uv = Math.Round(item.ForeignProductAmount / totalAmount * newValue, 0, MidpointRounding.AwayFromZero);
                             total += uv;
                         }
                         item.ForeignUnpaidAmountWithVAT = uv;
