@@ -25,7 +25,7 @@ namespace ObdaVel.Accounting.Client
 
         #region Action list
 
-        internal ActionItem GetAssetData(string name, bool isAsset, int deparment, int assetGroup, int depreciationAcount, bool? conkhauhao)
+        internal ActionItem GetAssetData(string name, bool isAsset, int department, int assetGroup, int depreciationAccount, bool? conkhauhao)
         {
             return new ActionItem(View, () =>
             {
@@ -53,12 +53,12 @@ namespace ObdaVel.Accounting.Client
                     else
                         where = where.And(c => c.AssetTypeId == 2);
                     // Zero in department, group or account means no filter on that field.
-                    if (deparment != 0)
-                        where = where.And(c => c.DepartmentId == deparment);
+                    if (department != 0)
+                        where = where.And(c => c.DepartmentId == department);
                     if (assetGroup != 0)
                         where = where.And(c => (int) c.AssetGroupId == assetGroup);
-                    if (depreciationAcount != 0)
-                        where = where.And(c => (int)c.DepreciationAccountId == depreciationAcount);
+                    if (depreciationAccount != 0)
+                        where = where.And(c => (int)c.DepreciationAccountId == depreciationAccount);
                     // A null flag leaves depreciation status unfiltered; either value also drops
                     // assets that have no ImportDate.
                     if(conkhauhao.HasValue)

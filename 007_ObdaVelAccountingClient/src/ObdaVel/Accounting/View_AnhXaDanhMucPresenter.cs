@@ -95,9 +95,9 @@ namespace ObdaVel.Accounting
             {
                 using (ERPSystemDataContext db = ERPSystemHelper.CreateInstance())
                 {
-                    List<Tax_MapIndex> orgin = db.Tax_MapIndexes.Where(c => c.CenterId == SystemConfig.CenterId && c.MapType == mapType).ToList();
+                    List<Tax_MapIndex> origin = db.Tax_MapIndexes.Where(c => c.CenterId == SystemConfig.CenterId && c.MapType == mapType).ToList();
                     List<Tax_MapIndex> deleteList = new List<Tax_MapIndex>();
-                    foreach (var old in orgin)
+                    foreach (var old in origin)
                     {
                         // A stored row is kept only when the user's list still has a link with the
                         // same Id, or with the same CenterId, AccKey and TaxKey. Otherwise the user
@@ -129,7 +129,7 @@ namespace ObdaVel.Accounting
                         {
                             // Only rows loaded from this center and type can be updated. A link
                             // with any other Id is skipped.
-                            Tax_MapIndex mapIndex = orgin.FirstOrDefault(c => c.Id == item.Id);
+                            Tax_MapIndex mapIndex = origin.FirstOrDefault(c => c.Id == item.Id);
                             if (mapIndex != null)
                             {
                                 mapIndex.AccKey = item.AccKey;
