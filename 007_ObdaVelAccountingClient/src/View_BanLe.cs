@@ -37,7 +37,7 @@ namespace ObdaVel.Accounting.Client
                 _presenter.View = this;
             }
         }
-        private List<ProductSearchInfo> InvetoryList;
+        private List<ProductSearchInfo> InventoryList;
 
         private List<Shared_Contact> ContactList;
 
@@ -166,7 +166,7 @@ namespace ObdaVel.Accounting.Client
             viewer.Instance.DataSource = source;
             viewer.Instance.BranchId = store.BranchId;
             viewer.Instance.ContactId = cboContactId.ContactId;
-            viewer.Instance.InvetoryList = this.InvetoryList;
+            viewer.Instance.InventoryList = this.InventoryList;
 
             var discounts = viewer.Instance.GetData();
             
@@ -252,7 +252,7 @@ namespace ObdaVel.Accounting.Client
                         else
                         {
                             //Tạo mặt hàng đi kèm
-                            var itemProduct = InvetoryList.FirstOrDefault(c => c.ProductId == discount.TakeProductId);
+                            var itemProduct = InventoryList.FirstOrDefault(c => c.ProductId == discount.TakeProductId);
                             // If the gift product is not in the current store's inventory list,
                             // the gift line is silently not added.
                             if (itemProduct != null)
@@ -316,7 +316,7 @@ namespace ObdaVel.Accounting.Client
                 else
                 {
                     //Tạo mặt hàng đi kèm
-                    var itemProduct = InvetoryList.FirstOrDefault(c => c.ProductId == findOrder1.TakeProductId);
+                    var itemProduct = InventoryList.FirstOrDefault(c => c.ProductId == findOrder1.TakeProductId);
                     if (itemProduct != null)
                     {
                         // The invoice-level gift line gets no PromotionId; the promotion is
@@ -392,12 +392,12 @@ namespace ObdaVel.Accounting.Client
         }
 
         /// <summary>
-        /// Customer changes reload inventory, because GetInvetory takes the contact. Name, address
+        /// Customer changes reload inventory, because GetInventory takes the contact. Name, address
         /// and phone are then filled from the contact list and can be overwritten by hand.
         /// </summary>
         private void cboContactId_SelectionChanged(object sender, EventArgs e)
         {
-            ChangeInvetory();
+            ChangeInventory();
             var item = SharedData.ContactList(null, this.IsAdmin).FirstOrDefault(c => c.Id == cboContactId.ContactId);
             if (item != null)
             {
@@ -409,7 +409,7 @@ namespace ObdaVel.Accounting.Client
 
         private void cboOutputStoreId_SelectedIndexChanged(object sender, EventArgs e)
         {
-            ChangeInvetory();
+            ChangeInventory();
         }
 
         /// <summary>
@@ -465,14 +465,14 @@ namespace ObdaVel.Accounting.Client
         {
             var ProductTypeId = cboLoaiHang.SelectedValue as short?;
             searchBar1.Reset();
-            if (InvetoryList != null)
+            if (InventoryList != null)
             {
                 // The stock grid never lists IMEI-tracked products; those must be added by
                 // scanning their serial.
                 if (ProductTypeId > 0)
-                    tqgridcontrol_tonkho.DataSource = InvetoryList.Where(c => c.ProductTypeId == ProductTypeId && !c.IsFireIMEI).ToList();
+                    tqgridcontrol_tonkho.DataSource = InventoryList.Where(c => c.ProductTypeId == ProductTypeId && !c.IsFireIMEI).ToList();
                 else
-                    tqgridcontrol_tonkho.DataSource = InvetoryList.Where(c => !c.IsFireIMEI).ToList();
+                    tqgridcontrol_tonkho.DataSource = InventoryList.Where(c => !c.IsFireIMEI).ToList();
                 tqgridview_tonkho.BestFitColumns();
             }
         }
@@ -683,7 +683,7 @@ namespace ObdaVel.Accounting.Client
             MainStoreBill = null;
             AutoCode = "";
             DataDefault();
-            ChangeInvetory();
+            ChangeInventory();
             btnBarcode.Focus();
         }
 
@@ -1000,7 +1000,7 @@ namespace ObdaVel.Accounting.Client
                 }
                 // The code comparison ignores case and surrounding spaces on the stored code. A
                 // product missing from the list means it is out of stock or unknown.
-                var itemProduct = InvetoryList.FirstOrDefault(c=>c.ProductCode.Trim().ToUpper() == ProductCode.ToUpper());
+                var itemProduct = InventoryList.FirstOrDefault(c=>c.ProductCode.Trim().ToUpper() == ProductCode.ToUpper());
                 if (itemProduct == null)
                 {
                     MessageHelper.ShowMessage("Đã hết hàng hoặc không tìm thấy mã hàng này.");
@@ -1094,7 +1094,7 @@ namespace ObdaVel.Accounting.Client
         /// <summary>
         /// Đồng bộ lại danh sách hàng hóa khi có thay đổi kho xuất / khách hàng
         /// </summary>
-        private void ChangeInvetory()
+        private void ChangeInventory()
         {
             var OutputStoreId = cboOutputStoreId.SelectedValue as short?;
             if (OutputStoreId.HasValue)
@@ -1102,9 +1102,9 @@ namespace ObdaVel.Accounting.Client
                 // Inventory depends on the store, the customer and the bill date, so it is
                 // reloaded when any of the first two change. The search bar is rebound to the new
                 // list.
-                InvetoryList = _presenter.GetInvetory(OutputStoreId, cboContactId.ContactId, dtpCreateDate.Value.Date);
+                InventoryList = _presenter.GetInventory(OutputStoreId, cboContactId.ContactId, dtpCreateDate.Value.Date);
                 searchBar1.Reset();
-                searchBar1.Setup(tqgridcontrol_tonkho, InvetoryList, ss => ShowOnGrid(ss), new FieldMapping<ProductSearchInfo>("Tên hàng", s => s.ProductName));
+                searchBar1.Setup(tqgridcontrol_tonkho, InventoryList, ss => ShowOnGrid(ss), new FieldMapping<ProductSearchInfo>("Tên hàng", s => s.ProductName));
             }
         }
 

@@ -43,7 +43,7 @@ namespace ObdaVel.Accounting.Client
         /// sub-branch, holds a positive quantity. Non-stock items always appear, with quantity 0.
         /// Prices come from the price list valid at createdate for the given contact.
         /// </summary>
-        internal List<ProductSearchInfo> GetInvetory(short? storeId, int? ContactId, DateTime createdate)
+        internal List<ProductSearchInfo> GetInventory(short? storeId, int? ContactId, DateTime createdate)
         {
             List<Caches_ProductFull> products = SharedData.ProductList();
             List<SO_PriceDetail> priceDetails = RetailHelper.GetPriceList(SystemConfig.SubBranchId, createdate, false, ContactId);

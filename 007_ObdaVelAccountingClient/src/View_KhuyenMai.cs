@@ -30,7 +30,7 @@ namespace ObdaVel.Accounting.Client
         }
 
         public List<StoreBillDetailInfo> DataSource;
-        public List<ProductSearchInfo> InvetoryList;
+        public List<ProductSearchInfo> InventoryList;
         public DateTime CreateDate;
         public short BranchId;
         public int? ContactId;
@@ -76,8 +76,8 @@ namespace ObdaVel.Accounting.Client
         {
             // Missing inputs are replaced with empty lists, so the lookups below yield no matches
             // instead of failing.
-            if (InvetoryList == null)
-                InvetoryList = new List<ProductSearchInfo>();
+            if (InventoryList == null)
+                InventoryList = new List<ProductSearchInfo>();
             if (DataSource == null)
                 DataSource = new List<StoreBillDetailInfo>();
             var result = new List<CheckDiscountInfo>();
@@ -251,7 +251,7 @@ namespace ObdaVel.Accounting.Client
                 case 2:
                     // Only stock entries with a known quantity above zero can be offered as gifts.
                     // If no such entry exists, the promotion adds no rows for this line.
-                    var inventorys = InvetoryList.Where(c => c.ProductGroupId == discount.TakeReferId && c.Quantity.GetValueOrDefault() > 0 && c.Quantity.HasValue).ToList();
+                    var inventorys = InventoryList.Where(c => c.ProductGroupId == discount.TakeReferId && c.Quantity.GetValueOrDefault() > 0 && c.Quantity.HasValue).ToList();
                     foreach (var item in inventorys)
                     {
                         itemApply = ApplyInfo(discount);
@@ -268,7 +268,7 @@ namespace ObdaVel.Accounting.Client
 
                 //Goods
                 case 3:
-                    var inventorys1 = InvetoryList.Where(c => c.ProductId == discount.TakeReferId && c.Quantity.GetValueOrDefault() > 0 && c.Quantity.HasValue).ToList();
+                    var inventorys1 = InventoryList.Where(c => c.ProductId == discount.TakeReferId && c.Quantity.GetValueOrDefault() > 0 && c.Quantity.HasValue).ToList();
                     foreach (var item in inventorys1)
                     {
                         itemApply = ApplyInfo(discount);
@@ -315,7 +315,7 @@ namespace ObdaVel.Accounting.Client
 
                 //Goods Group
                 case 2:
-                    var inventorys = InvetoryList.Where(c => c.ProductGroupId == discount.TakeReferId && c.Quantity.GetValueOrDefault() > 0 && c.Quantity.HasValue).ToList();
+                    var inventorys = InventoryList.Where(c => c.ProductGroupId == discount.TakeReferId && c.Quantity.GetValueOrDefault() > 0 && c.Quantity.HasValue).ToList();
                     foreach (var item in inventorys)
                     {
                         itemApply = ApplyInfo(discount);
@@ -330,7 +330,7 @@ namespace ObdaVel.Accounting.Client
 
                 //Goods
                 case 3:
-                    var inventorys1 = InvetoryList.Where(c => c.ProductId == discount.TakeReferId && c.Quantity.GetValueOrDefault() > 0 && c.Quantity.HasValue).ToList();
+                    var inventorys1 = InventoryList.Where(c => c.ProductId == discount.TakeReferId && c.Quantity.GetValueOrDefault() > 0 && c.Quantity.HasValue).ToList();
                     foreach (var item in inventorys1)
                     {
                         itemApply = ApplyInfo(discount);
