@@ -211,20 +211,20 @@ namespace ObdaVel.Accounting.Client
 
             /*--------------------Inventory--------------*/
 
-            foreach (var invetoryNew in InventoryBooks_New)
+            foreach (var inventoryNew in InventoryBooks_New)
             {
 
                 // Inventory rows are matched on the pair StoreId and ProductId. The first match
                 // wins.
-                inventoryBook_temp = InventoryBooks_Current.FirstOrDefault(c => c.StoreId == invetoryNew.StoreId && c.ProductId == invetoryNew.ProductId);
+                inventoryBook_temp = InventoryBooks_Current.FirstOrDefault(c => c.StoreId == inventoryNew.StoreId && c.ProductId == inventoryNew.ProductId);
                 if (inventoryBook_temp != null)
                 {
                     InventoryBookCompare.Add(new InventoryBookComparingTerm()
                     {
-                        ProductId = invetoryNew.ProductId,
-                        StoreId = invetoryNew.StoreId,
-                        TotalAmount_New = invetoryNew.TotalAmount,
-                        TotalQuantity_New = invetoryNew.TotalQuantity,
+                        ProductId = inventoryNew.ProductId,
+                        StoreId = inventoryNew.StoreId,
+                        TotalAmount_New = inventoryNew.TotalAmount,
+                        TotalQuantity_New = inventoryNew.TotalQuantity,
                         TotalAmount_Current = inventoryBook_temp.TotalAmount,
                         TotalQuantity_Current = inventoryBook_temp.TotalQuantity,
                         IsMissing = false
@@ -234,10 +234,10 @@ namespace ObdaVel.Accounting.Client
                 {
                     InventoryBookCompare.Add(new InventoryBookComparingTerm()
                     {
-                        ProductId = invetoryNew.ProductId,
-                        StoreId = invetoryNew.StoreId,
-                        TotalAmount_New = invetoryNew.TotalAmount,
-                        TotalQuantity_New = invetoryNew.TotalQuantity,
+                        ProductId = inventoryNew.ProductId,
+                        StoreId = inventoryNew.StoreId,
+                        TotalAmount_New = inventoryNew.TotalAmount,
+                        TotalQuantity_New = inventoryNew.TotalQuantity,
                         TotalAmount_Current = 0,
                         TotalQuantity_Current = 0,
                         IsMissing = true
@@ -456,14 +456,14 @@ namespace ObdaVel.Accounting.Client
 
                                 if (type == 0 || type == 2)
                                 {
-                                    Acc_DebtBook debtBookOnCurrrent_Temp;
+                                    Acc_DebtBook debtBookOnCurrent_Temp;
                                     foreach (var debt in DebtBookCompare)
                                     {
-                                        debtBookOnCurrrent_Temp = debtOnCurrent.FirstOrDefault(c => c.BranchId == debt.BranchId && c.AccountId == debt.AccountId && c.ContactId == debt.ContactId);
-                                        if (debtBookOnCurrrent_Temp != null)
+                                        debtBookOnCurrent_Temp = debtOnCurrent.FirstOrDefault(c => c.BranchId == debt.BranchId && c.AccountId == debt.AccountId && c.ContactId == debt.ContactId);
+                                        if (debtBookOnCurrent_Temp != null)
                                         {
-                                            debtBookOnCurrrent_Temp.CreditBalance = debt.CreditBalance_New;
-                                            debtBookOnCurrrent_Temp.DebitBalance = debt.DebitBalance_New;
+                                            debtBookOnCurrent_Temp.CreditBalance = debt.CreditBalance_New;
+                                            debtBookOnCurrent_Temp.DebitBalance = debt.DebitBalance_New;
                                         }
                                         else
                                         {
