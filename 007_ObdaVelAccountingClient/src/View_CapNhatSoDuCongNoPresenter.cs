@@ -155,11 +155,11 @@ namespace ObdaVel.Accounting.Client
                 {
                     // Related rows are loaded eagerly because contact.Shared_ContactGroup is read
                     // after the data context has been disposed.
-                    var loasd = new System.Data.Linq.DataLoadOptions();
-                    loasd.LoadWith<Acc_DebtBook>(c => c.Acc_Account);
-                    loasd.LoadWith<Acc_DebtBook>(c => c.ERP_AccountTerm);
-                    loasd.LoadWith<Shared_Contact>(c => c.Shared_ContactGroup);
-                    db.LoadOptions = loasd;
+                    var loadOptions = new System.Data.Linq.DataLoadOptions();
+                    loadOptions.LoadWith<Acc_DebtBook>(c => c.Acc_Account);
+                    loadOptions.LoadWith<Acc_DebtBook>(c => c.ERP_AccountTerm);
+                    loadOptions.LoadWith<Shared_Contact>(c => c.Shared_ContactGroup);
+                    db.LoadOptions = loadOptions;
 
                     var DebtBooks = db.Acc_DebtBooks;
                     DebtBook = DebtBooks.Where(c => c.BranchId == BranchId && c.TermId == TermId && c.AccountId == AccountId).ToList();

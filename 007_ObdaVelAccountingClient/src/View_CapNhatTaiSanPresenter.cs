@@ -28,11 +28,11 @@ namespace ObdaVel.Accounting.Client
             {
                 using (ObdaVel.Accounting.Shared.ERPSystemDataContext ct = ObdaVel.Accounting.Shared.ERPSystemHelper.CreateInstance())
                 {
-                    DataLoadOptions dtwi = new DataLoadOptions();
+                    DataLoadOptions loadOptions = new DataLoadOptions();
                     // The unit is loaded eagerly so the view can read it after the context is
                     // disposed.
-                    dtwi.LoadWith<Acc_Asset>(c => c.ERP_Unit);
-                    ct.LoadOptions = dtwi;
+                    loadOptions.LoadWith<Acc_Asset>(c => c.ERP_Unit);
+                    ct.LoadOptions = loadOptions;
                     // If no asset has this id, the view is shown null.
                     ObdaVel.Accounting.Shared.Acc_Asset asset = ct.GetTable<ObdaVel.Accounting.Shared.Acc_Asset>().FirstOrDefault(c => c.Id == id);
                     // The view is touched only on the UI thread, because this delegate runs inside

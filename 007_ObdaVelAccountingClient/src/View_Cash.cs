@@ -187,9 +187,9 @@ namespace ObdaVel.Accounting.Client {
         void txtContactName_TextChanged(object sender,EventArgs e) {
             if(!cboContactId.ContactId.HasValue) {
                 gridview_tien.PostEditor();
-                var dataSoure = gridcontrol.DataSource as BindingList<CashBillDetailEx>;
-                if(dataSoure!=null) {
-                    foreach(var item in dataSoure) {
+                var dataSource = gridcontrol.DataSource as BindingList<CashBillDetailEx>;
+                if(dataSource!=null) {
+                    foreach(var item in dataSource) {
                         if(!item.ContactId.HasValue) {
                             item.ContactName = txtContactName.Text;
                             item.ContactAddress = txtAddress.Text;

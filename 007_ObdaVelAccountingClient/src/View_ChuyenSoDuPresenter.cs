@@ -303,8 +303,8 @@ namespace ObdaVel.Accounting.Client
 
             // This covers debt rows that exist only in the current term; their new balances count
             // as zero.
-            var missingDebtBoot = DebtBooks_Current.Where(c => !DebtBooks_New.Any(k => k.BranchId == c.BranchId && k.AccountId == c.AccountId && k.ContactId == c.ContactId)).ToList();
-            foreach (var debt in missingDebtBoot)
+            var missingDebtBooks = DebtBooks_Current.Where(c => !DebtBooks_New.Any(k => k.BranchId == c.BranchId && k.AccountId == c.AccountId && k.ContactId == c.ContactId)).ToList();
+            foreach (var debt in missingDebtBooks)
                 DebtBookCompare.Add(new DebtBookComparingTerm()
                 {
                     BranchId = debt.BranchId,

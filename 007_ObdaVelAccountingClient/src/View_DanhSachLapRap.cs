@@ -464,8 +464,8 @@ namespace ObdaVel.Accounting.Client
             for (int i = list.Count, j = 0; j < i; j++)
             {
                 if (list[0] == null) continue;
-                var dence = new Viewer<View_LapRap>("View_LapRap","ModalWindows") { ShowCommandBar = true,Instance={EditMode = true,IsAutoFix = true,IdCurrent = list[j].Id}};
-                dence.Show(string.Format("Lắp ráp, tháo dỡ {0}/{1}", j + 1, i));
+                var viewer = new Viewer<View_LapRap>("View_LapRap","ModalWindows") { ShowCommandBar = true,Instance={EditMode = true,IsAutoFix = true,IdCurrent = list[j].Id}};
+                viewer.Show(string.Format("Lắp ráp, tháo dỡ {0}/{1}", j + 1, i));
             }
             // The list is reloaded only once, after every selected voucher has been processed.
             CommandReload.Run();

@@ -61,12 +61,12 @@ namespace ObdaVel.Accounting.Client
             {
                 // With no branch ticked, the store list covers every branch the current user may
                 // see, not none. This matches how CommandReload_Click chooses branches.
-                var roms = ((List<object>)cboBranchId.Properties.Items.GetCheckedValues()).Select(c => (short)c).ToList();
-                if (roms.Count <= 0)
-                    roms = ObdaVel.Infrastructure.Module.Utilities.CenterHelper.GetBranchByList(SystemConfig.CenterId, BranchPermission.Current).Select(c => c.Id).ToList();
+                var branchIds = ((List<object>)cboBranchId.Properties.Items.GetCheckedValues()).Select(c => (short)c).ToList();
+                if (branchIds.Count <= 0)
+                    branchIds = ObdaVel.Infrastructure.Module.Utilities.CenterHelper.GetBranchByList(SystemConfig.CenterId, BranchPermission.Current).Select(c => c.Id).ToList();
                 // The store picker is rebuilt from the cached stores list, so InitData must have
                 // filled that list before the branch value is first set.
-                var s = stores.Where(c => roms.Contains((short)c.BranchId)).ToList();
+                var s = stores.Where(c => branchIds.Contains((short)c.BranchId)).ToList();
                 cboInputStoreId.Properties.DisplayMember = "Name";
                 cboInputStoreId.Properties.ValueMember = "Id";
                 cboInputStoreId.Properties.DataSource = s;

@@ -876,9 +876,9 @@ namespace ObdaVel.Accounting.Client
         {
             // SelectedValue is boxed as a short, so this cast yields null for the blank row or an
             // unbound value and leaves the else branch to clear the grid.
-            var sotreId = cboOutputStoreId.SelectedValue as short?;
-            if (sotreId > 0)
-                products = _presenter.GetProducts(sotreId.Value);
+            var storeId = cboOutputStoreId.SelectedValue as short?;
+            if (storeId > 0)
+                products = _presenter.GetProducts(storeId.Value);
             else
             {
                 products.Clear();
@@ -893,7 +893,7 @@ namespace ObdaVel.Accounting.Client
             cboProductId.DataSource = products;
             btnProductName.DataSource = products;
             // A StoreId of 0 means no store is selected.
-            btnProductName.StoreId = sotreId.GetValueOrDefault();
+            btnProductName.StoreId = storeId.GetValueOrDefault();
         }
 
         /// <summary>
@@ -1109,10 +1109,10 @@ namespace ObdaVel.Accounting.Client
             oStoreBill.MethodId = 20; //Vì hiện tại StoreBill phải có method nên chuyển sang method có id bết nhất trong danh sách : Method = 20 là Điều chuyển giũa 2 kho
 
             //Kho Các dòng chi tiết
-            foreach (var oDeltail in bdlStoreDetail)
+            foreach (var oDetail in bdlStoreDetail)
             {
-                oDeltail.InputStoreId = (short) cboInputStoreId.SelectedValue;
-                oDeltail.OutputStoreId = (short) cboOutputStoreId.SelectedValue;
+                oDetail.InputStoreId = (short) cboInputStoreId.SelectedValue;
+                oDetail.OutputStoreId = (short) cboOutputStoreId.SelectedValue;
             }
 
             #endregion [ Kiểm tra dữ liệu hợp lệ]

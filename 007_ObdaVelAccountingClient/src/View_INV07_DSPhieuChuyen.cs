@@ -128,10 +128,10 @@ namespace ObdaVel.Accounting.Client
                 // With no branch ticked, the store lists fall back to every branch the login may
                 // see, not to an empty list. CommandReload_Click applies the same fallback, so
                 // keep the two in step.
-                List<short> brannchIds = cboBranchId.Properties.Items.GetCheckedValues().Cast<short>().Select(c => (short)c).ToList();
-                if (!(brannchIds.Count > 0))
-                    brannchIds = CenterHelper.GetBranchByList(SystemConfig.CenterId, BranchPermission.Login).Select(c => c.Id).ToList();
-                var stores_ = stores.Where(c => brannchIds.Contains(c.BranchId)).ToList();
+                List<short> branchIds = cboBranchId.Properties.Items.GetCheckedValues().Cast<short>().Select(c => (short)c).ToList();
+                if (!(branchIds.Count > 0))
+                    branchIds = CenterHelper.GetBranchByList(SystemConfig.CenterId, BranchPermission.Login).Select(c => c.Id).ToList();
+                var stores_ = stores.Where(c => branchIds.Contains(c.BranchId)).ToList();
                 // A blank entry with Id 0 heads both store lists. Reload turns an unset or
                 // non-short selection into 0, so 0 means "any store".
                 stores_.Insert(0, new ERP_Store() { Id = 0, Name = "" });
@@ -179,16 +179,16 @@ namespace ObdaVel.Accounting.Client
             // a message and the grid keeps its old rows.
             if (weekControl1.FromDate.HasValue && weekControl1.ToDate.HasValue)
             {
-                List<short> brannchIds = cboBranchId.Properties.Items.GetCheckedValues().Cast<short>().Select(c => (short)c).ToList();
-                if (!(brannchIds.Count > 0))
-                    brannchIds = CenterHelper.GetBranchByList(SystemConfig.CenterId, BranchPermission.Login).Select(c => c.Id).ToList();
+                List<short> branchIds = cboBranchId.Properties.Items.GetCheckedValues().Cast<short>().Select(c => (short)c).ToList();
+                if (!(branchIds.Count > 0))
+                    branchIds = CenterHelper.GetBranchByList(SystemConfig.CenterId, BranchPermission.Login).Select(c => c.Id).ToList();
                 // 'as short?' gives null when the selected value is missing or not a boxed short,
                 // and GetValueOrDefault then sends 0, the "any store" value.
                 short? inputStoreId = cboInputStoreId.SelectedValue as short?;
                 short? outputStoreId = cboOutputStoreId.SelectedValue as short?;
                 // With no employee chosen this becomes 0, passed as "any employee".
                 int? saleEmployeeId = cboSaleEmployeeId.EditValue as int?;
-                _presenter.GetData(brannchIds, inputStoreId.GetValueOrDefault(), outputStoreId.GetValueOrDefault(), saleEmployeeId.GetValueOrDefault(), weekControl1.FromDate.Value, weekControl1.ToDate.Value,base.IsAdmin);
+                _presenter.GetData(branchIds, inputStoreId.GetValueOrDefault(), outputStoreId.GetValueOrDefault(), saleEmployeeId.GetValueOrDefault(), weekControl1.FromDate.Value, weekControl1.ToDate.Value,base.IsAdmin);
             }
             else
             {

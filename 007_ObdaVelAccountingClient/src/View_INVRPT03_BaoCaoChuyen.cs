@@ -266,7 +266,7 @@ namespace ObdaVel.Accounting.Client
             var productTypes = SharedData.ProductTypeList(null);
             var erp_products = SharedData.ERP_ProductList(null);
             var employees = new List<ERP_Employee>(SharedData.EmployeeList(null));
-            var saleEmployies = employees.Select(c => new SaleEmployeeInfo()
+            var saleEmployees = employees.Select(c => new SaleEmployeeInfo()
             { 
                 Id=c.Id,
                 Code= c.Shared_Person.Code,
@@ -306,7 +306,7 @@ namespace ObdaVel.Accounting.Client
 
             cboSaleEmployeeId.Properties.DisplayMember = "Name";
             cboSaleEmployeeId.Properties.ValueMember = "Id";
-            cboSaleEmployeeId.Properties.DataSource = saleEmployies;
+            cboSaleEmployeeId.Properties.DataSource = saleEmployees;
         }
         void DataDefault()
         {

@@ -41,7 +41,7 @@ namespace ObdaVel.Accounting
                 var account = SharedData.AccountList(null);
                 // The second argument changes which partners are returned; this list provides both
                 // the TaxKey lookups and the unpaired partner rows.
-                var contac = SharedData.ContactList(null, true);                
+                var contacts = SharedData.ContactList(null, true);                
                 var product = SharedData.ProductList(null);
                 var accountattachment = AccClient.Proxy.GetAccIndexList(SystemConfig.CustomerCode, Infrastructure.Library.Synchronization.SessionId, MappingIndexType.TaiKhoan, SystemConfig.CenterId);
                 var contactattachment = AccClient.Proxy.GetAccIndexList(SystemConfig.CustomerCode, Infrastructure.Library.Synchronization.SessionId, MappingIndexType.Contact, SystemConfig.CenterId);
@@ -87,7 +87,7 @@ namespace ObdaVel.Accounting
                             break;
                         case MappingIndexType.Contact:
                             var accDonVi = contactattachment.FirstOrDefault(c => c.Id == item.AccKey);
-                            var taxDonVi = contac.FirstOrDefault(c => c.Id == item.TaxKey);
+                            var taxDonVi = contacts.FirstOrDefault(c => c.Id == item.TaxKey);
                             if (accDonVi != null && taxDonVi != null)
                             {
                                 result.Add(new MapIndexItem()
@@ -144,7 +144,7 @@ namespace ObdaVel.Accounting
 
                 // Rows count as already listed by category plus tax code, not by Id, so a partner
                 // whose code matches a paired row is skipped even if its Id differs.
-                var table02 = contac.Where(c => !result.Any(s => s.MapTypeName == Don_VI && s.TaxCode == c.Code)).OrderBy(c => c.Code).ToList();
+                var table02 = contacts.Where(c => !result.Any(s => s.MapTypeName == Don_VI && s.TaxCode == c.Code)).OrderBy(c => c.Code).ToList();
                 foreach (var item in table02)
                 {
                     result.Add(new MapIndexItem()

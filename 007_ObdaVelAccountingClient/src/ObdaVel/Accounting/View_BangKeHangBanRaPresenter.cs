@@ -95,7 +95,7 @@ namespace ObdaVel.Accounting
                     // The date range is applied again here because the merged empty-bill rows did
                     // not pass through the first procedure's filter. Only rows whose MethodId is
                     // in this fixed set are listed as sales.
-                    var fff = from e in bb
+                    var saleRows = from e in bb
                               where (fromDate == null || e.CreateDate.Date >= fromDate.Value.Date)
                               && (toDate == null || e.CreateDate.Date <= toDate.Value.Date)
                               && (VAT == null ? e.VAT.HasValue == false : VAT == -10 ? e.VAT.HasValue == true : e.VAT.HasValue == true && e.VAT == VAT)
@@ -129,10 +129,10 @@ namespace ObdaVel.Accounting
                               select e;
                     // When no sales rows match, serviceSoldList stays empty, and the return slips
                     // are still added below.
-                    if (fff.Count() > 0)
+                    if (saleRows.Count() > 0)
                     {
 
-                        serviceSoldList = (from s in fff.ToList()
+                        serviceSoldList = (from s in saleRows.ToList()
                                            select new ServiceSoldList
                                            {
                                                GeneralId = s.GeneralId,
