@@ -128,7 +128,7 @@ namespace ObdaVel.Accounting.Client
                 // With no branch ticked, the store lists fall back to every branch the login may
                 // see, not to an empty list. CommandReload_Click applies the same fallback, so
                 // keep the two in step.
-                List<short> branchIds = cboBranchId.Properties.Items.GetCheckedValues().Cast<short>().Select(c => (short)c).ToList();
+                List<short> branchIds = cboBranchId.Properties.Items.GetCheckedValues().Cast<short>().ToList();
                 if (!(branchIds.Count > 0))
                     branchIds = CenterHelper.GetBranchByList(SystemConfig.CenterId, BranchPermission.Login).Select(c => c.Id).ToList();
                 var stores_ = stores.Where(c => branchIds.Contains(c.BranchId)).ToList();
@@ -179,7 +179,7 @@ namespace ObdaVel.Accounting.Client
             // a message and the grid keeps its old rows.
             if (weekControl1.FromDate.HasValue && weekControl1.ToDate.HasValue)
             {
-                List<short> branchIds = cboBranchId.Properties.Items.GetCheckedValues().Cast<short>().Select(c => (short)c).ToList();
+                List<short> branchIds = cboBranchId.Properties.Items.GetCheckedValues().Cast<short>().ToList();
                 if (!(branchIds.Count > 0))
                     branchIds = CenterHelper.GetBranchByList(SystemConfig.CenterId, BranchPermission.Login).Select(c => c.Id).ToList();
                 // 'as short?' gives null when the selected value is missing or not a boxed short,

@@ -202,7 +202,7 @@ namespace ObdaVel.Accounting.Client
                 // Rebinding the store list on each branch change resets the store selection. With
                 // no branch checked it falls back to every viewable branch, the same rule as the
                 // reload.
-                var branchIds = cboBranchId.Properties.Items.GetCheckedValues().Cast<short>().Select(c => (short)c).ToList();
+                var branchIds = cboBranchId.Properties.Items.GetCheckedValues().Cast<short>().ToList();
                 if (branchIds.Count <= 0) branchIds = CenterHelper.GetBranchByList(SystemConfig.CenterId, BranchPermission.CanView).Select(c => c.Id).ToList(); ;
                 List<ERP_Store> store = localStoreList.Where(c => branchIds.Contains(c.BranchId)).ToList();
                 cboInputStoreId.Properties.DisplayMember = "Name";
