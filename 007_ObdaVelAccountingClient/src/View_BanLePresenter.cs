@@ -434,7 +434,7 @@ namespace ObdaVel.Accounting.Client
                         // body, which reference them.
                         data.SubmitChanges();
                         //update lại kho
-                        data.sp_UpdateQuantity(storeBill.Id, 1, false, SharedData.AllowNegativeInventory);
+                        data.sp_UpdateQuantity(storeBill.Id, (int)CompareType.OutputStore, false, SharedData.AllowNegativeInventory);
 
                         //start create ledger
                         if (generalDetails.Count > 0)
@@ -853,7 +853,7 @@ namespace ObdaVel.Accounting.Client
             data.SubmitChanges();
             // Quantities are recalculated from the new bill's lines, using the same negative-stock
             // setting as Insert.
-            data.sp_UpdateQuantity(storeBill.Id, 1, false, SharedData.AllowNegativeInventory);
+            data.sp_UpdateQuantity(storeBill.Id, (int)CompareType.OutputStore, false, SharedData.AllowNegativeInventory);
 
             data.SubmitChanges(ConflictMode.FailOnFirstConflict);
             ts3 = new TimeSpan(DateTime.Now.Ticks);

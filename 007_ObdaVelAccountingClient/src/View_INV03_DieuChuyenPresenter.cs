@@ -257,12 +257,12 @@ namespace ObdaVel.Accounting.Client
 
                             //cần cập nhật thành tiền phiếu tính trên bảng ACC_StoreBillDetail lần nữa
                             //thành tiền = ProductAmount + ImportAmount + .....
-                            data.sp_UpdateQuantity(storeBill.Id, 2, true, SharedData.AllowNegativeInventory);
+                            data.sp_UpdateQuantity(storeBill.Id, (int)CompareType.InputStore, true, SharedData.AllowNegativeInventory);
 
                             data.SubmitChanges(ConflictMode.FailOnFirstConflict);
 
                             //cập nhật số dư
-                            data.sp_UpdateQuantity(storeBill.Id, 1, false, SharedData.AllowNegativeInventory);
+                            data.sp_UpdateQuantity(storeBill.Id, (int)CompareType.OutputStore, false, SharedData.AllowNegativeInventory);
 
                             // The ledger body is only written when the ledger detail list has
                             // entries.
@@ -480,7 +480,7 @@ namespace ObdaVel.Accounting.Client
             //cần cập nhật thành tiền phiếu tính trên bảng ACC_StoreBillDetail lần nữa
             //thành tiền = ProductAmount + ImportAmount + .....
             data.SubmitChanges(ConflictMode.FailOnFirstConflict);
-            data.sp_UpdateQuantity(storeBill.Id, 2, true, SharedData.AllowNegativeInventory);
+            data.sp_UpdateQuantity(storeBill.Id, (int)CompareType.InputStore, true, SharedData.AllowNegativeInventory);
 
             data.SubmitChanges();
 
@@ -488,7 +488,7 @@ namespace ObdaVel.Accounting.Client
             InventoryHelper.DecreaseInventory(data, generalOld, storeBillOld, storeBillDetailsOld, 3, ref batchWarrantys); //IN mode 
 
             //cập nhật số dư
-            data.sp_UpdateQuantity(storeBill.Id, 1, false, SharedData.AllowNegativeInventory);
+            data.sp_UpdateQuantity(storeBill.Id, (int)CompareType.OutputStore, false, SharedData.AllowNegativeInventory);
             data.SubmitChanges(ConflictMode.FailOnFirstConflict);
             var end = new TimeSpan(DateTime.Now.Ticks);
             Debug.WriteLine(string.Format("Update: {0}", end.Subtract(start).TotalSeconds));
