@@ -21,16 +21,16 @@ namespace ObdaVel.Accounting.Client
         /// Amounts, account, tax code and department come from the ledger line; contact, bill and
         /// VAT data come from the bill detail. Neither argument may be null.
         /// </summary>
-        public AccountDetailEx(Acc_AccountBillDetail detail, Acc_GeneralDetail genral)
+        public AccountDetailEx(Acc_AccountBillDetail detail, Acc_GeneralDetail general)
         {
             Id = detail.Id;
-            GeneralId = genral.GeneralId;
-            AccountId = genral.AccountId;
-            Debit = genral.Debit;
-            Credit = genral.Credit;
-            ForeignDebit = genral.ForeignDebit;
-            ForeignCredit = genral.ForeignCredit;
-            ReportTaxCode = genral.ReportTaxCode;
+            GeneralId = general.GeneralId;
+            AccountId = general.AccountId;
+            Debit = general.Debit;
+            Credit = general.Credit;
+            ForeignDebit = general.ForeignDebit;
+            ForeignCredit = general.ForeignCredit;
+            ReportTaxCode = general.ReportTaxCode;
 
             AccountBillId = detail.AccountBillId;
             ContactId = detail.ContactId;
@@ -44,14 +44,14 @@ namespace ObdaVel.Accounting.Client
             SerialNo = detail.SerialNo;
 
             ProjectId = detail.ProjectId;
-            DepartmentId = genral.DepartmentId;
+            DepartmentId = general.DepartmentId;
 
             ContactName = detail.ContactName;
             ContactTaxCode = detail.ContactTaxCode;
             ContactAddress = detail.ContactAddress;
 
             // When no department is linked, an empty name is used, so the grid never shows null.
-            DepartmentName = genral.Shared_Department != null ? genral.Shared_Department.Name : "";
+            DepartmentName = general.Shared_Department != null ? general.Shared_Department.Name : "";
 
         }
         public string DepartmentName { get; set; }

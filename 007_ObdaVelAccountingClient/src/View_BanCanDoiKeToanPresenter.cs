@@ -32,18 +32,18 @@ namespace ObdaVel.Accounting.Client
             base.CloseView();
         }
 
-        internal void Get_BaocCao(short temrid, int month, bool AutoCal632 )
+        internal void Get_BaocCao(short termId, int month, bool AutoCal632 )
         { 
             var item = new ActionItem((IXSATORUserControl)View, delegate {
                 // The ledger is recalculated first, then inventory, and only then the balance
                 // sheet is built, so the sheet reads figures for this term that are already up to
                 // date.
-                ObdaVel.Accounting.Shared.AccClient.Proxy.LedgerCalculate(SystemConfig.CustomerCode, Synchronization.SessionId, temrid);
-                ObdaVel.Accounting.Shared.AccClient.Proxy.InventoryCalculate(SystemConfig.CustomerCode, Synchronization.SessionId, temrid);
+                ObdaVel.Accounting.Shared.AccClient.Proxy.LedgerCalculate(SystemConfig.CustomerCode, Synchronization.SessionId, termId);
+                ObdaVel.Accounting.Shared.AccClient.Proxy.InventoryCalculate(SystemConfig.CustomerCode, Synchronization.SessionId, termId);
                 // t1 and t2 only time the BalanceSheet build; the two recalculations above are
                 // excluded from the logged seconds.
                 var t1 = new TimeSpan(DateTime.Now.Ticks);
-                var balanceSheet = new BalanceSheet(temrid,month, AutoCal632);
+                var balanceSheet = new BalanceSheet(termId,month, AutoCal632);
                 	
             	balanceSheet.Build();
             	var t2 = new TimeSpan(DateTime.Now.Ticks);

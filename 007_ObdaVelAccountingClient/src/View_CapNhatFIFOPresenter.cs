@@ -706,7 +706,7 @@ namespace ObdaVel.Accounting.Client
         /// </summary>
         private StoreBillDetailInfo CloneStoreBillDetail(Acc_StoreBillDetail c, Acc_StoreBillEmployee storeBillEmployee, decimal? VAT)
         {
-            long? dfath = null ;
+            long? noImei = null ;
             StoreBillDetailInfo result = new StoreBillDetailInfo
             {
                 AddBySystem = c.AddBySystem,
@@ -757,7 +757,7 @@ namespace ObdaVel.Accounting.Client
                 result.StoreStaffId = storeBillEmployee.StoreStaffId;
                 result.SecondStoreStaffId = storeBillEmployee.SecondStoreStaffId;
                 result.ManagerStaffId = storeBillEmployee.ManagerStaffId;
-                result.IMEI = c.Store_LogImeis.Count > 0 ? c.Store_LogImeis.Select(s => s.ImeiId).First() : dfath;
+                result.IMEI = c.Store_LogImeis.Count > 0 ? c.Store_LogImeis.Select(s => s.ImeiId).First() : noImei;
                 result.RewardSale = storeBillEmployee.RewardSale;
                 result.RewardCash = storeBillEmployee.RewardCash;
                 result.RewardTech = storeBillEmployee.RewardTech;

@@ -72,7 +72,7 @@ namespace ObdaVel.Accounting.Client
         }
 
         internal void SaveData(byte BillTypeId, Acc_CashBill saveCashBill,
-            Acc_General saveGeneral, List<CashBillDetailEx> saveCashBillDetai,List<Acc_GeneralDetail> saveGeneralDetail,String Reasion
+            Acc_General saveGeneral, List<CashBillDetailEx> saveCashBillDetail,List<Acc_GeneralDetail> saveGeneralDetail,String Reasion
         ,ViewAcc_CashBill Cashbill)
         {
             
@@ -273,7 +273,7 @@ namespace ObdaVel.Accounting.Client
 
                                 List<Acc_CashBillDetail> newList = new List<Acc_CashBillDetail>();
                                 {
-                                    foreach (var item in saveCashBillDetai)
+                                    foreach (var item in saveCashBillDetail)
                                     {
                                         var rItem = item;
                                         // On edit, ids of zero or below are stored as null; the
@@ -381,7 +381,7 @@ namespace ObdaVel.Accounting.Client
 
                                 List<Acc_CashBillDetail> newList = new List<Acc_CashBillDetail>();
                                 {
-                                    foreach (var item in saveCashBillDetai)
+                                    foreach (var item in saveCashBillDetail)
                                     {
                                         var rItem = item;
                                         var o = new Acc_CashBillDetail()

@@ -387,17 +387,17 @@ namespace ObdaVel.Accounting.Client
                                 List<Store_InventoryBook> inventoryOnCurrent = ctx.Store_InventoryBooks.Where(c => c.TermId == CurrentTermId).ToList();
                                 if (type == 0 || type == 1)
                                 {
-                                    Store_InventoryBook inventoryOnCurrnet_Temp;
+                                    Store_InventoryBook inventoryOnCurrent_Temp;
                                     foreach (var inven in InventoryBookCompare)
                                     {
-                                        inventoryOnCurrnet_Temp = inventoryOnCurrent.FirstOrDefault(c => c.ProductId == inven.ProductId && c.StoreId == inven.StoreId);
-                                        if (inventoryOnCurrnet_Temp != null)
+                                        inventoryOnCurrent_Temp = inventoryOnCurrent.FirstOrDefault(c => c.ProductId == inven.ProductId && c.StoreId == inven.StoreId);
+                                        if (inventoryOnCurrent_Temp != null)
                                         {
                                             // An existing current row is overwritten with the new
                                             // values, including a row that exists only in the
                                             // current term, which is set to zero.
-                                            inventoryOnCurrnet_Temp.TotalAmount = inven.TotalAmount_New;
-                                            inventoryOnCurrnet_Temp.TotalQuantity = inven.TotalQuantity_New;
+                                            inventoryOnCurrent_Temp.TotalAmount = inven.TotalAmount_New;
+                                            inventoryOnCurrent_Temp.TotalQuantity = inven.TotalQuantity_New;
                                         }
                                         else
                                         {

@@ -115,15 +115,15 @@ namespace ObdaVel.Accounting
                     db.SubmitChanges();
 
                     //Insert nhung index moi vao trong
-                    List<Tax_MapIndex> inserlist = new List<Tax_MapIndex>();
+                    List<Tax_MapIndex> insertList = new List<Tax_MapIndex>();
                     foreach (var item in LocalMapIndexes)
                     {
                         // Id 0 marks a link that has not been stored yet. Two new links with the
                         // same TaxKey and AccKey pair are inserted only once.
                         if (item.Id == 0)
                         {
-                            if (!inserlist.Any(c => c.TaxKey == item.TaxKey && c.AccKey == item.AccKey))
-                                inserlist.Add(new Tax_MapIndex() { CenterId = item.CenterId, MapType = item.MapType, AccKey = item.AccKey, TaxKey = item.TaxKey });
+                            if (!insertList.Any(c => c.TaxKey == item.TaxKey && c.AccKey == item.AccKey))
+                                insertList.Add(new Tax_MapIndex() { CenterId = item.CenterId, MapType = item.MapType, AccKey = item.AccKey, TaxKey = item.TaxKey });
                         }
                         else
                         {
@@ -140,7 +140,7 @@ namespace ObdaVel.Accounting
                     // Updates to the tracked rows are submitted before the new rows are queued for
                     // insert.
                     db.SubmitChanges();
-                    db.Tax_MapIndexes.InsertAllOnSubmit(inserlist);
+                    db.Tax_MapIndexes.InsertAllOnSubmit(insertList);
                     db.SubmitChanges();
                 }
                 sc.Complete();
