@@ -64,7 +64,7 @@ namespace ObdaVel.Accounting.Client
                 cboTerm.Focus();
                 return;
             }
-            _presenter.Get_BaocCao(term.Id, (int)numThang.Value, chkAutoCal632.Checked);
+            _presenter.Get_BaoCao(term.Id, (int)numThang.Value, chkAutoCal632.Checked);
         }
 
         #endregion

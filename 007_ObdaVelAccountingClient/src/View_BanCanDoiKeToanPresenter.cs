@@ -32,7 +32,7 @@ namespace ObdaVel.Accounting.Client
             base.CloseView();
         }
 
-        internal void Get_BaocCao(short termId, int month, bool AutoCal632 )
+        internal void Get_BaoCao(short termId, int month, bool AutoCal632 )
         { 
             var item = new ActionItem((IXSATORUserControl)View, delegate {
                 // The ledger is recalculated first, then inventory, and only then the balance
