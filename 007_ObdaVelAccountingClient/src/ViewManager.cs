@@ -66,7 +66,7 @@ namespace ObdaVel.Accounting.Client
     {
         void Show_AssetData(List<AssetInfo> asset);
         void Show_Error(string jalvonor);
-        void Show_DeletetResult();
+        void Show_DeleteResult();
     }
 
     public interface IView_BangPhanBoDCDC

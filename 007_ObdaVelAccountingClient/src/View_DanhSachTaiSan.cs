@@ -119,7 +119,7 @@ namespace ObdaVel.Accounting.Client
             MessageHelper.ShowError(jalvonor);
         }
 
-        public void Show_DeletetResult()
+        public void Show_DeleteResult()
         {
             CommandReload.Run(null, null);
         }

@@ -140,7 +140,7 @@ namespace ObdaVel.Accounting.Client
                         }
                         ActionItem.UIThreadCall(() =>
                         {
-                            View.Show_DeletetResult();
+                            View.Show_DeleteResult();
                         });
                     }
                 }
