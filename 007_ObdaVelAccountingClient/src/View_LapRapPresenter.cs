@@ -251,8 +251,8 @@ namespace ObdaVel.Accounting.Client
                         var scrappBill = cxt.Acc_ScrappBills.First(c => c.Id == oldscrappBill.Id);
                         // The existing stock documents are found through the auto codes stored on
                         // the record. First throws if either of them is not found.
-                        var masgenId = cxt.Acc_StoreBills.First(c => c.Acc_General.AutoCode == oldscrappBill.MasterAutoCode);
-                        var detailgenId = cxt.Acc_StoreBills.First(c => c.Acc_General.AutoCode == oldscrappBill.DetailAutoCode);
+                        var masterStoreBill = cxt.Acc_StoreBills.First(c => c.Acc_General.AutoCode == oldscrappBill.MasterAutoCode);
+                        var detailStoreBill = cxt.Acc_StoreBills.First(c => c.Acc_General.AutoCode == oldscrappBill.DetailAutoCode);
                         // The branch follows IsScnapp as it is stored in the database, not the
                         // value being saved. The stored value decides which document is the
                         // receipt and which is the issue.
@@ -271,7 +271,7 @@ namespace ObdaVel.Accounting.Client
                             var stoAuto = new Acc_StoreBill()
                             {
                                 MethodId = (byte)ExportMethod.NoncommercialGoodsDisposal,
-                                FireCompleted = masgenId.FireCompleted
+                                FireCompleted = masterStoreBill.FireCompleted
                             };
 
                             var unitId = cxt.Shared_Products.First(c => c.Id == oldscrappBill.MasterProductId).UnitId;
@@ -283,8 +283,8 @@ namespace ObdaVel.Accounting.Client
                                     // the update changes that row instead of adding a new one. If
                                     // there is no detail row, a new empty entity supplies default
                                     // values.
-                                    Id=(masgenId.Acc_StoreBillDetails.FirstOrDefault()??new Acc_StoreBillDetail()).Id,
-                                    FiredImei=(masgenId.Acc_StoreBillDetails.FirstOrDefault()??new Acc_StoreBillDetail()).FiredImei,
+                                    Id=(masterStoreBill.Acc_StoreBillDetails.FirstOrDefault()??new Acc_StoreBillDetail()).Id,
+                                    FiredImei=(masterStoreBill.Acc_StoreBillDetails.FirstOrDefault()??new Acc_StoreBillDetail()).FiredImei,
                                     InputStoreId = oldscrappBill.MasterStoreId,
                                     ProductId = oldscrappBill.MasterProductId,
                                     UnitId = unitId,
@@ -314,14 +314,14 @@ namespace ObdaVel.Accounting.Client
                             var stoTabular = new Acc_StoreBill()
                             {
                                 MethodId = (byte)ImportMethod.ForOther,
-                                FireCompleted = detailgenId.FireCompleted
+                                FireCompleted = detailStoreBill.FireCompleted
                             };
                             var storeBillDeTailSource = source.ToList();
                             // The master line goes through the import update and the item lines go
                             // through the export update. The FireCompleted flags are copied from
                             // the documents being replaced.
-                            View_INV01_PhieuNhapPresenter.GlobalUpdateImport(cxt, masgenId.Acc_General, genAuto, masgenId, stoAuto, new List<Acc_GeneralDetail>(), masgenId.Acc_StoreBillDetails.ToList(), storeBillDeTail, "", null, null);
-                            View_PhieuXuat_NewPresenter.GlobalUpdate(cxt, detailgenId.Acc_General, genTabular, detailgenId, stoTabular, new List<Acc_GeneralDetail>(), detailgenId.Acc_StoreBillDetails.ToList(), storeBillDeTailSource, "", null);
+                            View_INV01_PhieuNhapPresenter.GlobalUpdateImport(cxt, masterStoreBill.Acc_General, genAuto, masterStoreBill, stoAuto, new List<Acc_GeneralDetail>(), masterStoreBill.Acc_StoreBillDetails.ToList(), storeBillDeTail, "", null, null);
+                            View_PhieuXuat_NewPresenter.GlobalUpdate(cxt, detailStoreBill.Acc_General, genTabular, detailStoreBill, stoTabular, new List<Acc_GeneralDetail>(), detailStoreBill.Acc_StoreBillDetails.ToList(), storeBillDeTailSource, "", null);
 
                             var sbmodify = cxt.Acc_ScrappBills.First(c => c.Id == oldscrappBill.Id);
                             sbmodify.BranchId = oldscrappBill.BranchId;
@@ -363,15 +363,15 @@ namespace ObdaVel.Accounting.Client
                             var stoTabular = new Acc_StoreBill()
                             {
                                 MethodId = (byte)ImportMethod.ForOther,
-                                FireCompleted = masgenId.FireCompleted
+                                FireCompleted = masterStoreBill.FireCompleted
                             };
                             var unitId = cxt.Shared_Products.First(c => c.Id == oldscrappBill.MasterProductId).UnitId;
                             var storeBillDeTail = new List<StoreBillDetailInfo>
                             {
                                 new StoreBillDetailInfo()
                                 {
-                                    Id=(masgenId.Acc_StoreBillDetails.FirstOrDefault()??new Acc_StoreBillDetail()).Id,
-                                    FiredImei=(masgenId.Acc_StoreBillDetails.FirstOrDefault()??new Acc_StoreBillDetail()).FiredImei,
+                                    Id=(masterStoreBill.Acc_StoreBillDetails.FirstOrDefault()??new Acc_StoreBillDetail()).Id,
+                                    FiredImei=(masterStoreBill.Acc_StoreBillDetails.FirstOrDefault()??new Acc_StoreBillDetail()).FiredImei,
                                     OutputStoreId = oldscrappBill.MasterStoreId,
                                     ProductId = oldscrappBill.MasterProductId,
                                     UnitId = unitId,
@@ -400,13 +400,13 @@ namespace ObdaVel.Accounting.Client
                             var stoAuto = new Acc_StoreBill()
                             {
                                 MethodId = (byte)ExportMethod.NoncommercialGoodsDisposal,
-                                FireCompleted = detailgenId.FireCompleted
+                                FireCompleted = detailStoreBill.FireCompleted
                             };
                             var storeBillDeTailSource = source.ToList();
                             // Here the roles are reversed: the master line is exported and the
                             // item lines are imported.
-                            View_PhieuXuat_NewPresenter.GlobalUpdate(cxt, masgenId.Acc_General, genTabular, masgenId, stoTabular, new List<Acc_GeneralDetail>(), masgenId.Acc_StoreBillDetails.ToList(), storeBillDeTail, "", null);
-                            View_INV01_PhieuNhapPresenter.GlobalUpdateImport(cxt, detailgenId.Acc_General, genAuto, detailgenId, stoAuto, new List<Acc_GeneralDetail>(), detailgenId.Acc_StoreBillDetails.ToList(), storeBillDeTailSource, "", null, null);
+                            View_PhieuXuat_NewPresenter.GlobalUpdate(cxt, masterStoreBill.Acc_General, genTabular, masterStoreBill, stoTabular, new List<Acc_GeneralDetail>(), masterStoreBill.Acc_StoreBillDetails.ToList(), storeBillDeTail, "", null);
+                            View_INV01_PhieuNhapPresenter.GlobalUpdateImport(cxt, detailStoreBill.Acc_General, genAuto, detailStoreBill, stoAuto, new List<Acc_GeneralDetail>(), detailStoreBill.Acc_StoreBillDetails.ToList(), storeBillDeTailSource, "", null, null);
 
                             var sbmodify = cxt.Acc_ScrappBills.First(c => c.Id == oldscrappBill.Id);
                             sbmodify.DetailId = genTabular.Id;
