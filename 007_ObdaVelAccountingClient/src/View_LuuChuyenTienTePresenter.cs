@@ -19,7 +19,7 @@ namespace ObdaVel.Accounting.Client
             base.CloseView();
         }
 
-        internal void Get_BaoCao(short temrid, int month)
+        internal void Get_BaoCao(short termId, int month)
         {
             // The work runs inside an ActionItem, so the view must only be touched through
             // UIThreadCall below.
@@ -33,7 +33,7 @@ namespace ObdaVel.Accounting.Client
                 {
                     // Current account term
                     ERP_AccountTerm accountTerm = db.ERP_AccountTerms
-                        .First(c => c.Id == temrid);
+                        .First(c => c.Id == termId);
 
                     // Previous account term (same center)
                     ERP_AccountTerm accountTermPrevious = db.ERP_AccountTerms
@@ -63,10 +63,10 @@ namespace ObdaVel.Accounting.Client
                 ObdaVel.Accounting.Shared.AccClient.Proxy.LedgerCalculate(
                     ObdaVel.Infrastructure.Library.SystemConfig.CustomerCode,
                     ObdaVel.Infrastructure.Library.Synchronization.SessionId,
-                    temrid);
+                    termId);
 
                 DateTime now = DateTime.Now;
-                Utility.CashFlow cashFlow = new Utility.CashFlow(temrid, month);
+                Utility.CashFlow cashFlow = new Utility.CashFlow(termId, month);
                 // This timing covers only the CashFlow constructor, not GetSource.
                 DateTime done = DateTime.Now;
                 List<Utility.CashFlowItem> result = cashFlow.GetSource();

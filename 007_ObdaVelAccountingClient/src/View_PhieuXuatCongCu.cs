@@ -1140,8 +1140,8 @@ namespace ObdaVel.Accounting.Client
                 else
                     if (grdProductList.Columns[e.ColumnIndex].Name.Equals("ForeignPrice") && !grdProductList.CurrentRow.IsNewRow)
                     {
-                        decimal valueForgeinPrice;
-                        if (!decimal.TryParse(value, out valueForgeinPrice) || valueForgeinPrice < 0)
+                        decimal valueForeignPrice;
+                        if (!decimal.TryParse(value, out valueForeignPrice) || valueForeignPrice < 0)
                         {
                             MessageHelper.ShowMessage("Giá trị vừa nhập chưa đúng.");
                             grdProductList.CancelEdit();
@@ -1153,12 +1153,12 @@ namespace ObdaVel.Accounting.Client
                             grdProductList.CancelEdit();
                             return;
                         }
-                        if (detail.ForeignPrice != valueForgeinPrice)
+                        if (detail.ForeignPrice != valueForeignPrice)
                         {
                             grdProductList.EndEdit();
                             // The VND price always follows from the foreign price times the
                             // current rate. Example: 100 at 23,000 gives 2,300,000.
-                            detail.Price = valueForgeinPrice * foreignCurrency1.ForeignRate;
+                            detail.Price = valueForeignPrice * foreignCurrency1.ForeignRate;
                             detail.Total = (detail.Price) * detail.Quantity;
                             UpdateVAT();
                             grdProductList.Refresh();

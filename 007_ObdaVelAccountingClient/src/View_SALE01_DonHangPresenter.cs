@@ -33,9 +33,9 @@ namespace ObdaVel.Accounting.Client
             using (ERPSystemDataContext db = ERPSystemHelper.CreateInstance())
             {
                 // A null state from the procedure is returned as 0.
-                int? statte = 0;
-                db.GetSOOrderState(orderId, ref statte);
-                return statte.GetValueOrDefault();
+                int? state = 0;
+                db.GetSOOrderState(orderId, ref state);
+                return state.GetValueOrDefault();
             }
         }
 

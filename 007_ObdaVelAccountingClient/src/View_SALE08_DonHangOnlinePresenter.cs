@@ -58,9 +58,9 @@ namespace ObdaVel.Accounting.Client
                         UserName = c.UserName,
                     }).ToList();
 
-                    // The notice shows only when notityMe is set, the caller asked for it, and the
+                    // The notice shows only when notifyMe is set, the caller asked for it, and the
                     // loaded list holds at least one unapproved order.
-                    if (notityMe)
+                    if (notifyMe)
                     {
                         if (thongbao && list.Any((c) => c.IsCheck == false))
                         {
@@ -151,6 +151,6 @@ namespace ObdaVel.Accounting.Client
             deleteCompanyDetailtAction.Run();
         }
 
-        protected bool notityMe = true;
+        protected bool notifyMe = true;
     }
 }

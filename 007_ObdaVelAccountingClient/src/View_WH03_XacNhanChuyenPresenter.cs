@@ -72,20 +72,20 @@ namespace ObdaVel.Accounting.Client
                     {
                         using (var sc = new TransactionScope())
                         {
-                            var genral = db.Acc_Generals.FirstOrDefault(c => c.Id == generalOld.Id);
+                            var general = db.Acc_Generals.FirstOrDefault(c => c.Id == generalOld.Id);
                             // The store bill is looked up by the general record's id, so both rows
                             // share one key.
                             var storeBill = db.Acc_StoreBills.FirstOrDefault(c => c.Id == generalOld.Id);
 
-                            if (genral == null || storeBill == null)
+                            if (general == null || storeBill == null)
                                 throw new Exception("Phiếu này không tồn tại.");
                             // Comparing against the timestamps of the copies the view holds
                             // reveals edits made by others since loading.
-                            if (generalOld.Timestamp != genral.Timestamp || storeBillOld.Timestamp != storeBill.Timestamp)
+                            if (generalOld.Timestamp != general.Timestamp || storeBillOld.Timestamp != storeBill.Timestamp)
                                 throw new Exception("Dữ liệu này đã bị thay đổi bởi người khác.\nBạn nên nạp lại dữ liệu.");
-                            if (genral.ReplaceById != null)
+                            if (general.ReplaceById != null)
                                 throw new Exception("Phiếu này đã bị xóa.\nBạn không thể sửa đổi được.");
-                            if (genral.LockById != null)
+                            if (general.LockById != null)
                                 throw new Exception("Phiếu này đã bị khóa.\nBạn không thể sửa đổi được.");
 
                             storeBill.FireCompleted = isLock;
