@@ -288,7 +288,7 @@ namespace ObdaVel.Accounting.Client
                         // 0 is in reviewByIds.
                         predicate = predicate.And(c => reviewByIds.Contains(c.ReviewById.GetValueOrDefault()));
                     }
-                    var heke = plp.SO_Orders.Where(predicate).ToList();
+                    var orders = plp.SO_Orders.Where(predicate).ToList();
                     if (!IsAdmin)
                     {
                         ResponsibleContactList = (from c in plp.Acc_SaleStaffContacts where c.StaffId == SystemConfig.UserLoginId select c.ContactId).ToList();
@@ -299,7 +299,7 @@ namespace ObdaVel.Accounting.Client
                     // passes it by ref and overwrites it.
                     int? state = 0;
 
-                    foreach (var item in heke)
+                    foreach (var item in orders)
                     {
                         var row = new SaleExportBillInfo();
                         row.Id = item.Id;

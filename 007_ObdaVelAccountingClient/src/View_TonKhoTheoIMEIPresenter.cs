@@ -99,12 +99,12 @@ namespace ObdaVel.Accounting.Client
             this.ProductName = parent.ProductName;
             this.TotalQuantity = parent.TotalQuantity;
         }
-        private decimal? htp;
+        private decimal? opportunityCost;
 
         public decimal? OpportunityCost
         {
-            get { return htp; }
-            set { htp = value; }
+            get { return opportunityCost; }
+            set { opportunityCost = value; }
         }
     }
 }

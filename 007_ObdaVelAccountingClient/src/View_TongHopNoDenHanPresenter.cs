@@ -101,9 +101,9 @@ namespace ObdaVel.Accounting.Client
                     // Grouping by GeneralId merges all lines of one document, and the opening rows
                     // share GeneralId 0, so a contact's opening debit and credit are netted
                     // together.
-                    var ggg = g.GroupBy(c => c.GeneralId).ToList();
+                    var byGeneralId = g.GroupBy(c => c.GeneralId).ToList();
                     var newg = new List<DebtDetailItem>();
-                    foreach (var detail in ggg)
+                    foreach (var detail in byGeneralId)
                     {
                         DebtDetailItem first = detail.First();
                         DebtDetailItem gitem = new DebtDetailItem();
