@@ -162,7 +162,7 @@ namespace ObdaVel.Accounting.Client
                 AutoCode = AutoGenerateCode.Generate(data, "PhieuPhanBoCCDC", c.CreateDate);
             c.AutoCode = AutoCode;
             // Bill type 13 is the type that HuyPhieu passes when it cancels this voucher.
-            c.BillTypeId = (byte)13;
+            c.BillTypeId = ObdaVel.Accounting.Shared.Constants.BillTypeConst.AssetDepreciation;
             c.CurrencyId = 1;
             c.ForeignRate = 1;
             if(AssetTypeId == 1)

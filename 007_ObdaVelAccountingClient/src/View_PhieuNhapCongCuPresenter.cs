@@ -84,7 +84,7 @@ namespace ObdaVel.Accounting.Client
                         using (ERPSystemDataContext context = ERPSystemHelper.CreateInstance())
                         {
                             autocode = AutoGenerateCode.Generate(context, "PhieuNhapCC", generalnew.CreateDate, SystemConfig.SubBranchCode, "", "");
-                            generalnew.BillTypeId = 14;
+                            generalnew.BillTypeId = ObdaVel.Accounting.Shared.Constants.BillTypeConst.ImportTool;
                             generalnew.AutoCode = autocode;
                             generalnew.ShiftId = SystemConfig.ShiftId;
                             generalnew.SystemDate = DateTime.Now;

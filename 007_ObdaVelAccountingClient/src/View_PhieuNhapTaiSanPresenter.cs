@@ -109,7 +109,7 @@ namespace ObdaVel.Accounting.Client
                             autocode = AutoGenerateCode.Generate(datacontext, "PhieuNhapTS", generalnew.CreateDate, SystemConfig.SubBranchCode, "", "");
                             // 11 is the bill type used for asset receipt vouchers; Update copies
                             // BillTypeId from the old row rather than setting it again.
-                            generalnew.BillTypeId = 11;
+                            generalnew.BillTypeId = ObdaVel.Accounting.Shared.Constants.BillTypeConst.ImportAsset;
                             generalnew.AutoCode = autocode;
                             generalnew.ShiftId = SystemConfig.ShiftId;
                             generalnew.SystemDate = DateTime.Now;

@@ -107,7 +107,7 @@ namespace ObdaVel.Accounting.Client
                             autocode = AutoGenerateCode.Generate(dbcontext, "PhieuXuatTS", generalnew.CreateDate, SystemConfig.SubBranchCode, "", "");
 
                             // Bill type 12 marks this voucher as an asset issue.
-                            generalnew.BillTypeId = (byte)12;
+                            generalnew.BillTypeId = ObdaVel.Accounting.Shared.Constants.BillTypeConst.ExportAsset;
                             generalnew.AutoCode = autocode;
                             generalnew.ShiftId = SystemConfig.ShiftId;
                             // A new voucher starts at change count 1; each edit raises the count

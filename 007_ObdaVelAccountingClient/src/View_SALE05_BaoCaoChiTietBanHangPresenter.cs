@@ -71,14 +71,14 @@ namespace ObdaVel.Accounting.Client
                              join ct in db.Shared_Contacts on b.ContactId equals ct.Id into cts
                              from ct in cts.DefaultIfEmpty()
                              where !g.ReplaceById.HasValue && g.CreateDate >= fromDate.Date && g.CreateDate < endDate && branchIds.Contains(g.BranchId)
-                                   && ((g.BillTypeId == 2 && SaleMethodIds.Contains(b.MethodId)) || (g.BillTypeId == 3 && ReturnMethodIds.Contains(b.MethodId)))
+                                   && ((g.BillTypeId == ObdaVel.Accounting.Shared.Constants.BillTypeConst.Store_Export && SaleMethodIds.Contains(b.MethodId)) || (g.BillTypeId == ObdaVel.Accounting.Shared.Constants.BillTypeConst.Store_Import && ReturnMethodIds.Contains(b.MethodId)))
                              select new { d, b, g, ct, ContactGroupName = ct == null ? null : ct.Shared_ContactGroup.Name }).ToList();
                 var result = new List<KeyValuePair<int, SaleReportDetailInfo>>();
                 foreach (var l in lines)
                 {
                     Caches_ProductFull p;
                     products.TryGetValue(l.d.ProductId, out p);
-                    bool isReturn = l.g.BillTypeId == 3;
+                    bool isReturn = l.g.BillTypeId == ObdaVel.Accounting.Shared.Constants.BillTypeConst.Store_Import;
                     short storeId = (isReturn ? l.d.InputStoreId : l.d.OutputStoreId).GetValueOrDefault();
                     if (storeIds.Count > 0 && !storeIds.Contains(storeId)) continue;
                     if (productGroupIds.Count > 0 && (p == null || !productGroupIds.Contains(p.ProductGroupId))) continue;

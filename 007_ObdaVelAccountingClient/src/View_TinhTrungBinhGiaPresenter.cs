@@ -171,7 +171,7 @@ namespace ObdaVel.Accounting.Client
                     {
                         BranchId = SystemConfig.SubBranchId,
                         CreateDate = daysInMonth,
-                        BillTypeId = 6,
+                        BillTypeId = ObdaVel.Accounting.Shared.Constants.BillTypeConst.Movement,
                         ForeignRate = 1m,
                         CurrencyId = 1,
                         CreatedById = SystemConfig.UserLoginId,
@@ -227,7 +227,7 @@ namespace ObdaVel.Accounting.Client
                     generalForSale = new Acc_General
                     {
                         BranchId = SystemConfig.SubBranchId,
-                        BillTypeId = 6,
+                        BillTypeId = ObdaVel.Accounting.Shared.Constants.BillTypeConst.Movement,
                         CreateDate = daysInMonth,
                         ForeignRate = 1m,
                         CurrencyId = 1,

@@ -69,19 +69,19 @@ namespace ObdaVel.Accounting.Client
                                 // Bill type 3 is an import: goods go from the bill's contact into
                                 // the branch's center. Types 2 and 18 are exports and go the other
                                 // way.
-                                if (itemImei.Acc_StoreBillDetail.Acc_StoreBill.Acc_General.BillTypeId == 3)
+                                if (itemImei.Acc_StoreBillDetail.Acc_StoreBill.Acc_General.BillTypeId == ObdaVel.Accounting.Shared.Constants.BillTypeConst.Store_Import)
                                 {
                                     itemResult.ImportExport = "Nhập";
                                     itemResult.FromContactName = itemImei.Acc_StoreBillDetail.Acc_StoreBill.ContactName;
                                     itemResult.ToContactName = itemImei.Acc_StoreBillDetail.Acc_StoreBill.Acc_General.ERP_SubBranch.ERP_Center.Name;
                                 }
-                                else if (itemImei.Acc_StoreBillDetail.Acc_StoreBill.Acc_General.BillTypeId == 2)
+                                else if (itemImei.Acc_StoreBillDetail.Acc_StoreBill.Acc_General.BillTypeId == ObdaVel.Accounting.Shared.Constants.BillTypeConst.Store_Export)
                                 {
                                     itemResult.ImportExport = "Xuất";
                                     itemResult.FromContactName = itemImei.Acc_StoreBillDetail.Acc_StoreBill.Acc_General.ERP_SubBranch.ERP_Center.Name;
                                     itemResult.ToContactName = itemImei.Acc_StoreBillDetail.Acc_StoreBill.ContactName;
                                 }
-                                else if (itemImei.Acc_StoreBillDetail.Acc_StoreBill.Acc_General.BillTypeId == 18)
+                                else if (itemImei.Acc_StoreBillDetail.Acc_StoreBill.Acc_General.BillTypeId == ObdaVel.Accounting.Shared.Constants.BillTypeConst.SalePoint)
                                 {
                                     itemResult.ImportExport = "Xuất";
                                     itemResult.FromContactName = itemImei.Acc_StoreBillDetail.Acc_StoreBill.Acc_General.ERP_SubBranch.ERP_Center.Name;
