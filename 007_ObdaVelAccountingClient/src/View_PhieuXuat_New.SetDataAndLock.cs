@@ -175,37 +175,37 @@ namespace ObdaVel.Accounting.Client
             {
                 if (control is TextBox)
                 {
-                    TextBox txtbox = (TextBox)control as TextBox;
+                    TextBox txtbox = (TextBox)control;
                     txtbox.ReadOnly = locked;
                 }
                 else if (control is CheckBox)
                 {
-                    CheckBox chkBox = (CheckBox)control as CheckBox;
+                    CheckBox chkBox = (CheckBox)control;
                     chkBox.Enabled = !locked;
                 }
                 else if (control is ComboBox)
                 {
-                    ComboBox cbobox = (ComboBox)control as ComboBox;
+                    ComboBox cbobox = (ComboBox)control;
                     cbobox.Enabled = !locked;
                 }
                 else if (control is NumericUpDown)
                 {
-                    NumericUpDown num = (NumericUpDown)control as NumericUpDown;
+                    NumericUpDown num = (NumericUpDown)control;
                     num.Enabled = !locked;
                 }
                 else if (control is Infrastructure.Module.Controls.HDateTimePicker)
                 {
-                    Infrastructure.Module.Controls.HDateTimePicker dt = (Infrastructure.Module.Controls.HDateTimePicker)control as Infrastructure.Module.Controls.HDateTimePicker;
+                    Infrastructure.Module.Controls.HDateTimePicker dt = (Infrastructure.Module.Controls.HDateTimePicker)control;
                     dt.Enabled = !locked;
                 }
                 else if (control is DevExpress.XtraEditors.SearchLookUpEdit)
                 {
-                    DevExpress.XtraEditors.SearchLookUpEdit dv = (DevExpress.XtraEditors.SearchLookUpEdit)control as DevExpress.XtraEditors.SearchLookUpEdit;
+                    DevExpress.XtraEditors.SearchLookUpEdit dv = (DevExpress.XtraEditors.SearchLookUpEdit)control;
                     dv.Enabled = !locked;
                 }
                 else if (control is Infrastructure.Module.Controls.ForeignCurrency)
                 {
-                    Infrastructure.Module.Controls.ForeignCurrency dv = (Infrastructure.Module.Controls.ForeignCurrency)control as Infrastructure.Module.Controls.ForeignCurrency;
+                    Infrastructure.Module.Controls.ForeignCurrency dv = (Infrastructure.Module.Controls.ForeignCurrency)control;
                     dv.Enabled = !locked;
                 }
             }
@@ -258,17 +258,17 @@ namespace ObdaVel.Accounting.Client
             {
                 if (control is TextBox)
                 {
-                    TextBox txtbox = (TextBox)control as TextBox;
+                    TextBox txtbox = (TextBox)control;
                     ((TextBox)control).Clear();
                 }
                 else if (control is NumericUpDown)
                 {
-                    NumericUpDown num = (NumericUpDown)control as NumericUpDown;
+                    NumericUpDown num = (NumericUpDown)control;
                     ((NumericUpDown)control).Value = 0;
                 }
                 else if (control is ComboBox)
                 {
-                    ComboBox cbo = (ComboBox)control as ComboBox;
+                    ComboBox cbo = (ComboBox)control;
                     if (cbo.Name == "cboPayment")
                     {
                         bool method = AccSecurity.IsPaymentCash;
@@ -279,7 +279,7 @@ namespace ObdaVel.Accounting.Client
                 }
                 else if (control is Infrastructure.Module.Controls.HDateTimePicker)
                 {
-                    Infrastructure.Module.Controls.HDateTimePicker dt = (Infrastructure.Module.Controls.HDateTimePicker)control as Infrastructure.Module.Controls.HDateTimePicker;
+                    Infrastructure.Module.Controls.HDateTimePicker dt = (Infrastructure.Module.Controls.HDateTimePicker)control;
                     // This sets the current clock time. DataDefault later replaces it with the
                     // working date in the waiting and new states, and loaded data replaces it in
                     // edit and view.
@@ -287,12 +287,12 @@ namespace ObdaVel.Accounting.Client
                 }
                 else if (control is DevExpress.XtraEditors.SearchLookUpEdit)
                 {
-                    DevExpress.XtraEditors.SearchLookUpEdit dv = (DevExpress.XtraEditors.SearchLookUpEdit)control as DevExpress.XtraEditors.SearchLookUpEdit;
+                    DevExpress.XtraEditors.SearchLookUpEdit dv = (DevExpress.XtraEditors.SearchLookUpEdit)control;
                     dv.EditValue = null;
                 }
                 else if (control is Infrastructure.Module.Controls.ForeignCurrency)
                 {
-                    Infrastructure.Module.Controls.ForeignCurrency dv = (Infrastructure.Module.Controls.ForeignCurrency)control as Infrastructure.Module.Controls.ForeignCurrency;
+                    Infrastructure.Module.Controls.ForeignCurrency dv = (Infrastructure.Module.Controls.ForeignCurrency)control;
                     dv.CurrencyId = 1;
                 }
             }
