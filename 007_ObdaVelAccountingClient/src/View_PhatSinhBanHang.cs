@@ -56,7 +56,7 @@ namespace ObdaVel.Accounting.Client
         {
             if (cboBranchId.EditValue != null)
             {                
-                List<short> branchIds = cboBranchId.Properties.Items.GetCheckedValues().Cast<short>().Select(c => (short)c).ToList();
+                List<short> branchIds = cboBranchId.Properties.Items.GetCheckedValues().Cast<short>().ToList();
                 // No branch ticked means all branches the centre allows under
                 // BranchPermission.Atomatic. The store list then covers every store in those
                 // branches instead of going empty.
@@ -85,18 +85,18 @@ namespace ObdaVel.Accounting.Client
             // below. Otherwise the user gets message "0005" and the grid keeps its old rows.
             if (weekControl1.FromDate != null && weekControl1.ToDate != null)
             {                
-                    List<short> branchIds = cboBranchId.Properties.Items.GetCheckedValues().Cast<short>().Select(c=>(short)c).ToList();
+                    List<short> branchIds = cboBranchId.Properties.Items.GetCheckedValues().Cast<short>().ToList();
                     if (branchIds.Count <= 0)
                         branchIds = CenterHelper.GetBranchByList(SystemConfig.CenterId, BranchPermission.EditOnlyView).Select(c => c.Id).ToList();
 
-                    List<short> inputStoreIds = cboInputStoreId.Properties.Items.GetCheckedValues().Cast<short>().Select(c => (short)c).ToList();
-                    List<int> productGroupIds = cboProductGroupId.Properties.Items.GetCheckedValues().Cast<int>().Select(c => (int)c).ToList();
-                    List<short> contactGroupIds = cboContactGroupId.Properties.Items.GetCheckedValues().Cast<short>().Select(c => (short)c).ToList();
-                    List<short> productTypeIds = cboProductTypeId.Properties.Items.GetCheckedValues().Cast<short>().Select(c => (short)c).ToList();
-                    List<short> contactTypeIds = cboContactTypeId.Properties.Items.GetCheckedValues().Cast<short>().Select(c => (short)c).ToList();
+                    List<short> inputStoreIds = cboInputStoreId.Properties.Items.GetCheckedValues().Cast<short>().ToList();
+                    List<int> productGroupIds = cboProductGroupId.Properties.Items.GetCheckedValues().Cast<int>().ToList();
+                    List<short> contactGroupIds = cboContactGroupId.Properties.Items.GetCheckedValues().Cast<short>().ToList();
+                    List<short> productTypeIds = cboProductTypeId.Properties.Items.GetCheckedValues().Cast<short>().ToList();
+                    List<short> contactTypeIds = cboContactTypeId.Properties.Items.GetCheckedValues().Cast<short>().ToList();
                     int? productId = cboProductId.ProductId;
                     int? contactId = cboContactId.ContactId;
-                    List<int> staffIds = cboStaffName.Properties.Items.GetCheckedValues().Cast<int>().Select(c => (int)c).ToList();
+                    List<int> staffIds = cboStaffName.Properties.Items.GetCheckedValues().Cast<int>().ToList();
                     // The three-state checkbox maps to a nullable filter: Indeterminate gives null
                     // (stock status ignored), otherwise true or false. The designer starts it
                     // Checked, so the first load asks for stock items only.

@@ -60,7 +60,7 @@ namespace ObdaVel.Accounting.Client
             int centerId = Convert.ToInt32(this.cboCenterId.SelectedValue);
             if (centerId <= 0) centerId = SystemConfig.CenterId;
             // Danh sách chi nhánh được phép xem
-            List<short> listBranchIds = cboBranchId.Properties.Items.GetCheckedValues().Cast<short>().Select(c => (short)c).ToList();
+            List<short> listBranchIds = cboBranchId.Properties.Items.GetCheckedValues().Cast<short>().ToList();
             // No branch checked means every branch of the center the user may view.
             if (listBranchIds.Count <= 0)
             {
@@ -68,17 +68,17 @@ namespace ObdaVel.Accounting.Client
                 listBranchIds = CenterHelper.GetBranchByList(centerId, BranchPermission.View).Select(c => c.Id).ToList();
             }
             // Danh sách kho nhập xem
-            List<short> stockIds = cboInputStoreId.Properties.Items.GetCheckedValues().Cast<short>().Select(c => (short)c).ToList();
+            List<short> stockIds = cboInputStoreId.Properties.Items.GetCheckedValues().Cast<short>().ToList();
             // No store checked means all stores of the chosen branches. Product group, type and
             // product filters stay empty when nothing is checked.
             if (stockIds.Count <= 0)
                 stockIds = stores.Where(c => listBranchIds.Contains(c.BranchId)).Select(c => c.Id).ToList();
             // Danh sách nhóm vật tư
-            List<int> productGroupIds = cboProductGroupId.Properties.Items.GetCheckedValues().Cast<int>().Select(c => (int)c).ToList();
+            List<int> productGroupIds = cboProductGroupId.Properties.Items.GetCheckedValues().Cast<int>().ToList();
             // Danh sách loại vật tư
-            List<short> productTypeIds = cboProductTypeId.Properties.Items.GetCheckedValues().Cast<short>().Select(c => (short)c).ToList();
+            List<short> productTypeIds = cboProductTypeId.Properties.Items.GetCheckedValues().Cast<short>().ToList();
             // Danh sách vật tư
-            List<int> productIds = cboProductId.Properties.Items.GetCheckedValues().Cast<int>().Select(c => (int)c).ToList();
+            List<int> productIds = cboProductId.Properties.Items.GetCheckedValues().Cast<int>().ToList();
             // The period settings (statistic, current term, term count, full detail) come from the
             // summary control. Full detail also decides the tree level shown in Show_Data.
             _presenter.GetData(centerId, listBranchIds, stockIds, productGroupIds, productTypeIds, productIds, tongHopControl1._Statistic, tongHopControl1._CurrentTerm, tongHopControl1._CountTerm, tongHopControl1._IsFull);
@@ -110,7 +110,7 @@ namespace ObdaVel.Accounting.Client
             // Nothing is rebuilt while no branch value is set.
             if (cboBranchId.EditValue != null)
             {
-                List<short> listBranchIds = cboBranchId.Properties.Items.GetCheckedValues().Cast<short>().Select(c => (short)c).ToList();
+                List<short> listBranchIds = cboBranchId.Properties.Items.GetCheckedValues().Cast<short>().ToList();
                 // As in reload, no branch checked widens the store list to every viewable branch
                 // of the center.
                 if (listBranchIds.Count <= 0)
