@@ -107,13 +107,13 @@ namespace ObdaVel.Accounting.Client
         /// </summary>
         /// <param name="GeneralId"></param>
         /// <param name="timeSpan"></param>
-        /// <param name="Reasion"></param>
-        internal void Delete(int GeneralId, Binary timeSpan, string Reasion)
+        /// <param name="reason"></param>
+        internal void Delete(int GeneralId, Binary timeSpan, string reason)
         {
             ActionItem action = new ActionItem(base.View, () =>
             {
                 // Xoá nhật ký chung
-                AccountUtility.DeleteBill(GeneralId, (byte)BillTypeName.PHIEU_KE_TOAN, timeSpan, Reasion);
+                AccountUtility.DeleteBill(GeneralId, (byte)BillTypeName.PHIEU_KE_TOAN, timeSpan, reason);
                 ActionItem.UIThreadCall(() =>
                 {
                     base.View.ShowDelete();
@@ -130,8 +130,8 @@ namespace ObdaVel.Accounting.Client
         /// <param name="saveAccountBill"></param>
         /// <param name="saveGeneral"></param>
         /// <param name="sourceDetail"></param>
-        /// <param name="Reasion"></param>
-        internal void SaveData(Acc_AccountBill saveAccountBill, Acc_General saveGeneral, List<AccountDetailEx> sourceDetail, string Reasion)
+        /// <param name="reason"></param>
+        internal void SaveData(Acc_AccountBill saveAccountBill, Acc_General saveGeneral, List<AccountDetailEx> sourceDetail, string reason)
         {
             ActionItem action = new ActionItem(base.View, () =>
             {
@@ -177,7 +177,7 @@ namespace ObdaVel.Accounting.Client
                                     Id = saveGeneral.Id,
                                     ReplaceBy = SystemConfig.UserLoginId,
                                     ReplaceDate = DateTime.Now,
-                                    Reasion = Reasion
+                                    Reasion = reason
                                 };
                                 _context.Acc_GeneralLogs.InsertOnSubmit(generalLog);
                                 _context.SubmitChanges();

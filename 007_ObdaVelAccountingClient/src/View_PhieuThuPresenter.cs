@@ -64,7 +64,7 @@ namespace ObdaVel.Accounting.Client
         }
 
 
-        internal void SaveData(byte BillTypeId, Acc_CashBill saveCashBill, Acc_General saveGeneral, List<CashBillDetailEx> saveCashBillDetai, List<Acc_GeneralDetail> saveGeneralDetail, string Reasion, ViewAcc_CashBill Cashbill)
+        internal void SaveData(byte BillTypeId, Acc_CashBill saveCashBill, Acc_General saveGeneral, List<CashBillDetailEx> saveCashBillDetai, List<Acc_GeneralDetail> saveGeneralDetail, string reason, ViewAcc_CashBill Cashbill)
         {
             try
             {
@@ -190,7 +190,7 @@ namespace ObdaVel.Accounting.Client
                                 Id = saveGeneral.Id,
                                 ReplaceBy = SystemConfig.UserLoginId,
                                 ReplaceDate = DateTime.Now,
-                                Reasion = Reasion
+                                Reasion = reason
                             };
                             db.Acc_GeneralLogs.InsertOnSubmit(log);
                             // This submit writes the renamed code before the new row with the

@@ -170,16 +170,16 @@ namespace ObdaVel.Accounting.Client
         /// name lets the topic and the permission key differ, as with "Acc.ImportTraLai" checked
         /// against "Acc.Import".
         /// </summary>
-        internal static void Fire(string EventName,string EventPermision="")
+        internal static void Fire(string EventName,string EventPermission="")
         {
-            if (string.IsNullOrWhiteSpace(EventPermision))
-                EventPermision = EventName;
-            var permi = CommandManagement.RootModule.GetPermission(EventPermision);
+            if (string.IsNullOrWhiteSpace(EventPermission))
+                EventPermission = EventName;
+            var permi = CommandManagement.RootModule.GetPermission(EventPermission);
             if (PermissionHelper.Contants(permi, Permission.View))
             {
                 // The command is looked up by the permission key, not the topic name, and is
                 // attached before the topic fires.
-                SystemConfig.AttachCommand(CommandManagement.RootModule.GetCommand(EventPermision));
+                SystemConfig.AttachCommand(CommandManagement.RootModule.GetCommand(EventPermission));
                 // Global scope lets subscribers outside this view's work item receive the topic.
                 CommandManagement.WorkItem.EventTopics[EventName].Fire(null, new Infrastructure.Interface.EventArgs<string>(string.Empty), CommandManagement.WorkItem, PublicationScope.Global);
             }
