@@ -275,7 +275,7 @@ namespace ObdaVel.Accounting.Client
                             };
 
                             var unitId = cxt.Shared_Products.First(c => c.Id == oldscrappBill.MasterProductId).UnitId;
-                            var storeBillDeTail = new List<StoreBillDetailInfo>
+                            var storeBillDetail = new List<StoreBillDetailInfo>
                             {
                                 new StoreBillDetailInfo()
                                 {
@@ -316,12 +316,12 @@ namespace ObdaVel.Accounting.Client
                                 MethodId = (byte)ImportMethod.ForOther,
                                 FireCompleted = detailStoreBill.FireCompleted
                             };
-                            var storeBillDeTailSource = source.ToList();
+                            var storeBillDetailSource = source.ToList();
                             // The master line goes through the import update and the item lines go
                             // through the export update. The FireCompleted flags are copied from
                             // the documents being replaced.
-                            View_INV01_PhieuNhapPresenter.GlobalUpdateImport(cxt, masterStoreBill.Acc_General, genAuto, masterStoreBill, stoAuto, new List<Acc_GeneralDetail>(), masterStoreBill.Acc_StoreBillDetails.ToList(), storeBillDeTail, "", null, null);
-                            View_PhieuXuat_NewPresenter.GlobalUpdate(cxt, detailStoreBill.Acc_General, genTabular, detailStoreBill, stoTabular, new List<Acc_GeneralDetail>(), detailStoreBill.Acc_StoreBillDetails.ToList(), storeBillDeTailSource, "", null);
+                            View_INV01_PhieuNhapPresenter.GlobalUpdateImport(cxt, masterStoreBill.Acc_General, genAuto, masterStoreBill, stoAuto, new List<Acc_GeneralDetail>(), masterStoreBill.Acc_StoreBillDetails.ToList(), storeBillDetail, "", null, null);
+                            View_PhieuXuat_NewPresenter.GlobalUpdate(cxt, detailStoreBill.Acc_General, genTabular, detailStoreBill, stoTabular, new List<Acc_GeneralDetail>(), detailStoreBill.Acc_StoreBillDetails.ToList(), storeBillDetailSource, "", null);
 
                             var sbmodify = cxt.Acc_ScrappBills.First(c => c.Id == oldscrappBill.Id);
                             sbmodify.BranchId = oldscrappBill.BranchId;
@@ -366,7 +366,7 @@ namespace ObdaVel.Accounting.Client
                                 FireCompleted = masterStoreBill.FireCompleted
                             };
                             var unitId = cxt.Shared_Products.First(c => c.Id == oldscrappBill.MasterProductId).UnitId;
-                            var storeBillDeTail = new List<StoreBillDetailInfo>
+                            var storeBillDetail = new List<StoreBillDetailInfo>
                             {
                                 new StoreBillDetailInfo()
                                 {
@@ -402,11 +402,11 @@ namespace ObdaVel.Accounting.Client
                                 MethodId = (byte)ExportMethod.NoncommercialGoodsDisposal,
                                 FireCompleted = detailStoreBill.FireCompleted
                             };
-                            var storeBillDeTailSource = source.ToList();
+                            var storeBillDetailSource = source.ToList();
                             // Here the roles are reversed: the master line is exported and the
                             // item lines are imported.
-                            View_PhieuXuat_NewPresenter.GlobalUpdate(cxt, masterStoreBill.Acc_General, genTabular, masterStoreBill, stoTabular, new List<Acc_GeneralDetail>(), masterStoreBill.Acc_StoreBillDetails.ToList(), storeBillDeTail, "", null);
-                            View_INV01_PhieuNhapPresenter.GlobalUpdateImport(cxt, detailStoreBill.Acc_General, genAuto, detailStoreBill, stoAuto, new List<Acc_GeneralDetail>(), detailStoreBill.Acc_StoreBillDetails.ToList(), storeBillDeTailSource, "", null, null);
+                            View_PhieuXuat_NewPresenter.GlobalUpdate(cxt, masterStoreBill.Acc_General, genTabular, masterStoreBill, stoTabular, new List<Acc_GeneralDetail>(), masterStoreBill.Acc_StoreBillDetails.ToList(), storeBillDetail, "", null);
+                            View_INV01_PhieuNhapPresenter.GlobalUpdateImport(cxt, detailStoreBill.Acc_General, genAuto, detailStoreBill, stoAuto, new List<Acc_GeneralDetail>(), detailStoreBill.Acc_StoreBillDetails.ToList(), storeBillDetailSource, "", null, null);
 
                             var sbmodify = cxt.Acc_ScrappBills.First(c => c.Id == oldscrappBill.Id);
                             sbmodify.DetailId = genTabular.Id;
@@ -476,7 +476,7 @@ namespace ObdaVel.Accounting.Client
                                 MethodId = (byte)ExportMethod.NoncommercialGoodsDisposal,
                             };
                             var unitId = cxt.Shared_Products.First(c => c.Id == oldscrappBill.MasterProductId).UnitId;
-                            var storeBillDeTail = new List<StoreBillDetailInfo>
+                            var storeBillDetail = new List<StoreBillDetailInfo>
                             {
                                 new StoreBillDetailInfo()
                                 {
@@ -510,12 +510,12 @@ namespace ObdaVel.Accounting.Client
                             {
                                 MethodId = (byte)ImportMethod.ForOther,
                             };
-                            var storeBillDeTailSource = source.ToList();
+                            var storeBillDetailSource = source.ToList();
                             // For a new record in this mode, the master line is inserted as a
                             // receipt and the items as an issue. The generated ids and auto codes
                             // are then copied onto the record.
-                            View_INV01_PhieuNhapPresenter.GlobalInsert(cxt, genTabular, stoTabular, storeBillDeTail, null, null, null);
-                            View_PhieuXuat_NewPresenter.GlobalInsert(cxt, genAuto, stoAuto, storeBillDeTailSource, 0, null, null);
+                            View_INV01_PhieuNhapPresenter.GlobalInsert(cxt, genTabular, stoTabular, storeBillDetail, null, null, null);
+                            View_PhieuXuat_NewPresenter.GlobalInsert(cxt, genAuto, stoAuto, storeBillDetailSource, 0, null, null);
                             oldscrappBill.DetailId = genAuto.Id;
                             oldscrappBill.DetailAutoCode = genAuto.AutoCode;
                             oldscrappBill.MasterId = genTabular.Id;
@@ -538,7 +538,7 @@ namespace ObdaVel.Accounting.Client
                                 MethodId = (byte)ImportMethod.ForOther,
                             };
                             var unitId = cxt.Shared_Products.First(c => c.Id == oldscrappBill.MasterProductId).UnitId;
-                            var storeBillDeTail = new List<StoreBillDetailInfo>
+                            var storeBillDetail = new List<StoreBillDetailInfo>
                             {
                                 new StoreBillDetailInfo()
                                 {
@@ -571,11 +571,11 @@ namespace ObdaVel.Accounting.Client
                             {
                                 MethodId = (byte)ExportMethod.NoncommercialGoodsDisposal
                             };
-                            var storeBillDeTailSource = source.ToList();
+                            var storeBillDetailSource = source.ToList();
                             // For a new record in this mode, the master line is inserted as an
                             // issue and the items as a receipt.
-                            View_PhieuXuat_NewPresenter.GlobalInsert(cxt, genAuto, stoAuto, storeBillDeTail, 0, null, null);
-                            View_INV01_PhieuNhapPresenter.GlobalInsert(cxt, genTabular, stoTabular, storeBillDeTailSource, null, null, null);
+                            View_PhieuXuat_NewPresenter.GlobalInsert(cxt, genAuto, stoAuto, storeBillDetail, 0, null, null);
+                            View_INV01_PhieuNhapPresenter.GlobalInsert(cxt, genTabular, stoTabular, storeBillDetailSource, null, null, null);
 
                             oldscrappBill.DetailId = genAuto.Id;
                             oldscrappBill.DetailAutoCode = genAuto.AutoCode;

@@ -64,7 +64,7 @@ namespace ObdaVel.Accounting.Client
         }
 
 
-        internal void SaveData(byte BillTypeId, Acc_CashBill saveCashBill, Acc_General saveGeneral, List<CashBillDetailEx> saveCashBillDetai, List<Acc_GeneralDetail> saveGeneralDetail, string reason, ViewAcc_CashBill Cashbill)
+        internal void SaveData(byte BillTypeId, Acc_CashBill saveCashBill, Acc_General saveGeneral, List<CashBillDetailEx> saveCashBillDetail, List<Acc_GeneralDetail> saveGeneralDetail, string reason, ViewAcc_CashBill Cashbill)
         {
             try
             {
@@ -240,7 +240,7 @@ namespace ObdaVel.Accounting.Client
 
                             //Cập nhật phiếu chi tiết cho phiếu thu
                             List<Acc_CashBillDetail> newCashBillDetail = new List<Acc_CashBillDetail>();
-                            foreach (CashBillDetailEx item in saveCashBillDetai)
+                            foreach (CashBillDetailEx item in saveCashBillDetail)
                             {
                                 var detailEx = item;
                                 var detail = new Acc_CashBillDetail
@@ -345,7 +345,7 @@ namespace ObdaVel.Accounting.Client
 
                             //update phiếu thu chi tiết
                             List<Acc_CashBillDetail> newCashBillDetail = new List<Acc_CashBillDetail>();
-                            foreach (var dd in saveCashBillDetai)
+                            foreach (var dd in saveCashBillDetail)
                             {
                                 var detail = new Acc_CashBillDetail
                                 {
