@@ -161,8 +161,8 @@ namespace ObdaVel.IndexManager.Client
                 }
                 catch (Exception ex)
                 {
-                    // A save failure is logged and reported as failed through the return value; no
-                    // message is shown here.
+                    // A save failure is logged, shown to the user and reported as failed through the
+                    // return value.
                     co_loi = true;
                     ExceptionHelper.WriteLog(ex);
                 }

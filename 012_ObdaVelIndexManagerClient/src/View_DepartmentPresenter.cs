@@ -84,8 +84,8 @@ namespace ObdaVel.IndexManager.Client
                     {
                         View.RefreshGrid();
                     });
-                    // The refresh and status only run after the scope has committed; failures go
-                    // to the log instead of the user.
+                    // The refresh and status only run after the scope has committed; failures are
+                    // logged and shown to the user.
                     ShowStatus("Xóa dữ liệu thành công");
                 }
                 catch (Exception ex)

@@ -148,8 +148,8 @@ namespace ObdaVel.IndexManager.Client
                 if (!error)
                     list.Add(addItem);
             }
-            // An empty file, or one whose rows all fail, saves nothing. A save exception is logged
-            // and reported as failure without a message to the user.
+            // An empty file, or one whose rows all fail, saves nothing. A save exception is logged,
+            // shown to the user and reported as failure.
             if (!haserror && list.Count > 0)
             {
                 try

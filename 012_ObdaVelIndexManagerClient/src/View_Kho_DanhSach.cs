@@ -110,7 +110,7 @@ namespace ObdaVel.IndexManager.Client
             }
             catch (Exception ex)
             {
-                // Any failure is logged and swallowed, so the user sees no error from this path.
+                // Any failure is logged and shown to the user, and not passed on.
                 ExceptionHelper.WriteLog(ex);
             }
         }

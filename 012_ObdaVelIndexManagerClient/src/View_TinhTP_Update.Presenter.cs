@@ -56,7 +56,7 @@ namespace ObdaVel.IndexManager.Client
                          if (province.Count() > 0)
                          {
                              // Throwing here skips scope.Complete, so the transaction is rolled
-                             // back and the error is only logged.
+                             // back and the error is logged and shown to the user.
                              throw new Exception("Mã vùng " + obj.Code + " đã tồn tại"); 
                          }
                           db.Shared_Provinces.InsertOnSubmit(obj);  

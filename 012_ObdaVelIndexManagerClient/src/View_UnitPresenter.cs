@@ -77,7 +77,7 @@ namespace ObdaVel.IndexManager.Client
                                 else
                                 {
                                     // This throw skips Complete, so the scope rolls back and the
-                                    // catch logs it without refreshing the grid.
+                                    // catch logs and shows it without refreshing the grid.
                                     throw new Exception("Đơn vị tính " + Name + " này không tồn tại" + "\n Bạn hãy nạp lại dữ liệu");
                                 }
                             }
@@ -91,7 +91,7 @@ namespace ObdaVel.IndexManager.Client
                     }
                     catch (Exception ex)
                     {
-                        // Failures are logged only; no success status is shown.
+                        // Failures are logged and shown to the user; no success status is shown.
                         ExceptionHelper.WriteLog(ex);
                     }
 

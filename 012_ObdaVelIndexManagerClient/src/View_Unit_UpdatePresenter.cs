@@ -52,7 +52,7 @@ namespace ObdaVel.IndexManager.Client
                             if (query.Count() > 0)
                             {
                                 // Throwing here skips scope.Complete, so the scope rolls back when
-                                // disposed; the catch below only logs the error.
+                                // disposed; the catch below logs the error and shows it to the user.
                                 throw new Exception("Đơn vị tính " + obj.Name + " này đã tồn tại");
                             }
 
@@ -114,7 +114,7 @@ namespace ObdaVel.IndexManager.Client
                             else
                             {
                                 // A unit deleted elsewhere after the dialog opened ends here, and
-                                // only a log entry records it.
+                                // the error is logged and shown to the user.
                                 throw new Exception("Đơn vị tính " + obj.Name + " này không tồn tại");
                             }
                         }
