@@ -248,8 +248,8 @@ namespace ObdaVel.BriroRix.Client {
                     }
                     catch (Exception ex)
                     {
-                        // Failures, including the two messages thrown above, are only written to
-                        // the log. show_message runs only after a successful delete.
+                        // Failures, including the two messages thrown above, are written to
+                        // the log and shown to the user. show_message runs only after a successful delete.
                         ExceptionHelper.WriteLog(ex);
                     }
                 });

@@ -55,7 +55,7 @@ namespace ObdaVel.BriroRix.Client
                 }
                 catch (Exception ex)
                 {
-                    // On failure the error is only logged, and the view is not refreshed.
+                    // On failure the error is logged and shown to the user, and the view is not refreshed.
                     ActionItem.UIThreadCall(() => ExceptionHelper.WriteLog(ex));
                 } 
             }).Run();

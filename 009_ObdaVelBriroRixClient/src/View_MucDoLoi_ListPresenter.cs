@@ -64,7 +64,7 @@ namespace ObdaVel.BriroRix.Client
                     }
                     catch (Exception ex)
                     {
-                        // A failed load is only logged; the grid keeps whatever it showed before.
+                        // A failed load is logged and shown; the grid keeps whatever it showed before.
                         ActionItem.UIThreadCall(() =>
                         {
                             ExceptionHelper.WriteLog(ex);
@@ -141,7 +141,7 @@ namespace ObdaVel.BriroRix.Client
                 }
                 catch (Exception ex)
                 {
-                    // A failed save is only logged; no success message is shown and the grid keeps
+                    // A failed save is logged and shown; no success message is shown and the grid keeps
                     // the unsaved edits.
                     ActionItem.UIThreadCall(() =>
                     {

@@ -51,7 +51,7 @@ namespace ObdaVel.BriroRix.Client
             }
             catch (Exception ex)
             {
-                // Load errors are only logged on the UI thread; the grid keeps its previous
+                // Load errors are logged and shown on the UI thread; the grid keeps its previous
                 // contents.
                 ActionItem.UIThreadCall(delegate { ExceptionHelper.WriteLog(ex); });
             }

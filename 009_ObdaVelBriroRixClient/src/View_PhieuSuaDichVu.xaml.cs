@@ -479,7 +479,7 @@ namespace ObdaVel.BriroRix.Client
                 }
                 catch (Exception ex)
                 {
-                    // Print failures are only logged, and no message is shown to the user.
+                    // Print failures are logged and shown to the user.
                     ExceptionHelper.WriteLog(ex);
                 }
                

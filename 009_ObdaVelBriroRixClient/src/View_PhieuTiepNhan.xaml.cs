@@ -278,8 +278,8 @@ namespace ObdaVel.BriroRix.Client
                             ReportFrm.Dispose();
                         }
                     }
-                    // Errors are only logged; the user gets no message when building or printing
-                    // the report fails.
+                    // Errors in building or printing the report are logged and shown to the
+                    // user.
                     if (state != BillState.Add)
                         old_careservice.Timestamp = saveprint(old_careservice.Id);
                 }

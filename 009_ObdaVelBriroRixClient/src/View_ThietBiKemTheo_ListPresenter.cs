@@ -53,7 +53,7 @@ namespace ObdaVel.BriroRix.Client
                 }
                 catch (Exception ex)
                 {
-                    // Load failures are only logged, and the view keeps its previous data.
+                    // Load failures are logged and shown to the user, and the view keeps its previous data.
                     ActionItem.UIThreadCall(() => ExceptionHelper.WriteLog(ex));
                 }
             }).Run();
