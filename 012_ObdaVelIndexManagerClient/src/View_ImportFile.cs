@@ -101,10 +101,10 @@ namespace ObdaVel.IndexManager.Client
                 // Only the text after the last dot decides the provider, and the comparison is
                 // case-sensitive, so "Data.XLS" gets no connection string and the load returns
                 // null without a message.
-                string[] kha = fileName.Split('.');
-                if (kha[kha.Length - 1] == "xls")
+                string[] nameParts = fileName.Split('.');
+                if (nameParts[nameParts.Length - 1] == "xls")
                     ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + fileName + ";Extended Properties=Excel 8.0;";
-                else if (kha[kha.Length - 1] == "xlsx")
+                else if (nameParts[nameParts.Length - 1] == "xlsx")
                     ConnectionString = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + fileName + ";Extended Properties=\"Excel 12.0 Xml;HDR=YES;\"";
                 if (ConnectionString == "") return null;
                 conn = new System.Data.OleDb.OleDbConnection(ConnectionString);
