@@ -143,29 +143,29 @@ namespace ObdaVel.IndexManager.Client
                 }
                 else
                 {
-                    var xxx = new DataTable();
-                    xxx = ds.Tables[0].Copy();
+                    var sheetTable = new DataTable();
+                    sheetTable = ds.Tables[0].Copy();
                     // Adds the two columns the ImportData check can fill per row. Adding them
                     // fails if the sheet already has a column with the same name.
-                    xxx.Columns.Add(IS_ERROR, typeof(bool));
-                    xxx.Columns.Add(ERROR_CODE, typeof(string));
+                    sheetTable.Columns.Add(IS_ERROR, typeof(bool));
+                    sheetTable.Columns.Add(ERROR_CODE, typeof(string));
                     // Walks rows from last to first so RemoveAt does not shift rows not yet
                     // visited. A row is dropped only when every cell, including the two added
                     // columns, is DBNull or formats to an empty string; despite its name, isNull
                     // is true when some cell has content.
-                    for (var i1 = xxx.Rows.Count - 1; i1 >= 0; i1--)
+                    for (var i1 = sheetTable.Rows.Count - 1; i1 >= 0; i1--)
                     {
                         bool isNull = false;
-                        for (var i2 = xxx.Columns.Count - 1; i2 >= 0; i2--)
+                        for (var i2 = sheetTable.Columns.Count - 1; i2 >= 0; i2--)
                         {
-                            if (xxx.Rows[i1][i2] != DBNull.Value && !string.IsNullOrEmpty(string.Format("{0}", xxx.Rows[i1][i2])))
+                            if (sheetTable.Rows[i1][i2] != DBNull.Value && !string.IsNullOrEmpty(string.Format("{0}", sheetTable.Rows[i1][i2])))
                                 isNull = true;
                         }
                         if (!isNull)
-                            xxx.Rows.RemoveAt(i1);
+                            sheetTable.Rows.RemoveAt(i1);
                     }
                     ds.Dispose();
-                    return xxx;
+                    return sheetTable;
                 }
             }
             return null;
@@ -173,11 +173,11 @@ namespace ObdaVel.IndexManager.Client
         public const string IS_ERROR = "Lỗi";
         public const string ERROR_CODE = "Mã lỗi";
         public Func<DataTable, bool> ImportData;
-        private string ox = "";
+        private string templateFileName = "";
         public string TemplateFileName
         {
-            get { return ox; }
-            set { ox = value; }
+            get { return templateFileName; }
+            set { templateFileName = value; }
         }
         #region CORE
         protected override void OnLoad(EventArgs e)
