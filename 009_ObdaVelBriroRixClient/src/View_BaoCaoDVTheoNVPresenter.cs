@@ -111,9 +111,9 @@ namespace ObdaVel.BriroRix.Client
                     #region build lookup
                     
                     var branchs = db.ERP_SubBranches.ToList();
-                    Dictionary<int,ERP_SubBranch> LoockupSubBranch=new Dictionary<int,ERP_SubBranch>();
+                    Dictionary<int,ERP_SubBranch> LookupSubBranch=new Dictionary<int,ERP_SubBranch>();
                     // Add throws on a duplicate Id, so branch Ids are expected to be unique.
-                    branchs.ForEach(c => LoockupSubBranch.Add(c.Id, c));
+                    branchs.ForEach(c => LookupSubBranch.Add(c.Id, c));
 
 
                     #region Product build
@@ -150,7 +150,7 @@ namespace ObdaVel.BriroRix.Client
                         // product. The branch lookup below throws KeyNotFoundException on a missing Id.
                         Caches_ProductFull product;
                         LookupProduct.TryGetValue(service.ProductId, out product);
-                        var branch = LoockupSubBranch[service.BranchId];
+                        var branch = LookupSubBranch[service.BranchId];
                         service.BranchName = branch.Code;
                         service.CenterId = branch.CenterId;
                         service.CenterName = branch.ERP_Center.Name;

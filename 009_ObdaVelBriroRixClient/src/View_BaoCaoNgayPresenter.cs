@@ -215,7 +215,7 @@ namespace ObdaVel.BriroRix.Client
                     // The indexer throws if a ticket's BranchId has no sub-branch row, and
                     // ERP_Center is read without a null check, so every branch must belong to a
                     // centre.
-                    ERP_SubBranch LoockupCenter = LookupSubBranch[service.BranchId];
+                    ERP_SubBranch subBranch = LookupSubBranch[service.BranchId];
 
                     if (LookupProduct.ContainsKey(service.ProductId))
                     {
@@ -229,10 +229,10 @@ namespace ObdaVel.BriroRix.Client
                         service.Code = "Unknow";
                     }
 
-                    service.BranchName = LoockupCenter.Code;
+                    service.BranchName = subBranch.Code;
 
-                    service.CenterId = LoockupCenter.CenterId;
-                    service.CenterName = LoockupCenter.ERP_Center.Name;
+                    service.CenterId = subBranch.CenterId;
+                    service.CenterName = subBranch.ERP_Center.Name;
 
                     // The indexer throws when the contact is missing from the cached contact list,
                     // so every ticket's ContactId must be present there.

@@ -44,7 +44,7 @@ namespace ObdaVel.BriroRix.Client
                 var LookupLevel = SharedData.LookupLevel();
                 var LookupEmployee = SharedData.LookupEmployee();
                 List<BaoCaoSLHoTroBHInfo> list_result = new List<BaoCaoSLHoTroBHInfo>();
-                Dictionary<int, ERP_SubBranch> LoockupSubBranch;
+                Dictionary<int, ERP_SubBranch> LookupSubBranch;
                 List<Care_ServiceSolution> ltSolution;
                 List<Care_ServiceError> ltError;
                 List<ProductPrice> lists;
@@ -88,8 +88,8 @@ namespace ObdaVel.BriroRix.Client
                                        ThanhTien = c.AmountWhenDone.GetValueOrDefault(0)
                                    }).ToList();
                     var subBranches = db.ERP_SubBranches.ToList();
-                    LoockupSubBranch = new Dictionary<int, ERP_SubBranch>();
-                    subBranches.ForEach(c => LoockupSubBranch.Add(c.Id, c));
+                    LookupSubBranch = new Dictionary<int, ERP_SubBranch>();
+                    subBranches.ForEach(c => LookupSubBranch.Add(c.Id, c));
                     // Solutions and errors are filtered only by branch, not by date. They are
                     // matched to each service in memory by ServiceId.
                     ltSolution = db.Care_ServiceSolutions.Where(c => branchIds.Contains(c.Care_Service.BranchId)).ToList();
@@ -129,7 +129,7 @@ namespace ObdaVel.BriroRix.Client
                     var product = LookupProduct2[service.ProductId];
                     service.Name = product.Name;
                     service.Code = product.Code;
-                    var branch = LoockupSubBranch[service.BranchId];
+                    var branch = LookupSubBranch[service.BranchId];
                     service.BranchName = branch.Code;
                     service.CenterId = branch.CenterId;
                     service.CenterName = branch.ERP_Center.Name;

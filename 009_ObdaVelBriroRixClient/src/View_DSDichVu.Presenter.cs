@@ -35,7 +35,7 @@ namespace ObdaVel.BriroRix.Client
                 madv = madv.Trim().ToUpper();
                 imei = imei.Trim().ToUpper();
                 List<DSDichVuInfo> list_service;
-                Dictionary<int, ObdaVel.Infrastructure.Shared.ERP_SubBranch> LoockupSubBranch;
+                Dictionary<int, ObdaVel.Infrastructure.Shared.ERP_SubBranch> LookupSubBranch;
                 Dictionary<int, Caches_ProductFull> LookupProduct;
                 using (var _db = ERPSystemHelper.CreateInstance())
                 {
@@ -97,9 +97,9 @@ namespace ObdaVel.BriroRix.Client
 
                     //lookup
                     var lookup = _db.ERP_SubBranches.ToList();
-                    LoockupSubBranch = new Dictionary<int, ObdaVel.Infrastructure.Shared.ERP_SubBranch>();
+                    LookupSubBranch = new Dictionary<int, ObdaVel.Infrastructure.Shared.ERP_SubBranch>();
                     // Add throws on a duplicate Id, so each sub-branch Id must be unique.
-                    lookup.ForEach(c => LoockupSubBranch.Add(c.Id, c));
+                    lookup.ForEach(c => LookupSubBranch.Add(c.Id, c));
                 }
                 var products = SharedData.ProductList(null);
                 var productids = list_service.Select(c => c.ProductId).ToList();
@@ -116,7 +116,7 @@ namespace ObdaVel.BriroRix.Client
                         obj.CreatedDate = obj.CreatedDate.Date;
                         // The indexer throws if a ticket's BranchId has no row in ERP_SubBranches,
                         // which fails the whole load instead of leaving the name blank.
-                        obj.BranchName = LoockupSubBranch[obj.BranchId].Name;
+                        obj.BranchName = LookupSubBranch[obj.BranchId].Name;
                         obj.Imei = string.Format("{0}",obj.IMEI);
 
                         if (obj.CoordinatorId.HasValue && usersLookup.ContainsKey(obj.CoordinatorId.Value))

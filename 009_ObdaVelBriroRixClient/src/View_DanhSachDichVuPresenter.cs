@@ -41,9 +41,9 @@ namespace ObdaVel.BriroRix.Client {
             ActionItem action = new ActionItem(this.View,
                 delegate
                 {
-                    var LoockupCreatedBy = SharedData.LookupEmployee(null);
-                    var LoockupState = SharedData.LookupState(null);
-                    var LoockupLevelId = SharedData.LookupLevel(null);
+                    var LookupCreatedBy = SharedData.LookupEmployee(null);
+                    var LookupState = SharedData.LookupState(null);
+                    var LookupLevel = SharedData.LookupLevel(null);
                     // Trim throws on null, so both strings must be non-null. An empty or all-space
                     // value skips its filter at lines 65 and 67.
                     madv = madv.Trim().ToUpper();
@@ -123,10 +123,10 @@ namespace ObdaVel.BriroRix.Client {
                         }).ToList();
                         list_service = list_service.OrderByDescending(c=>c.Id).ToList();
 
-                        var LoockupSubBranch = new Dictionary<int, ERP_SubBranch>();
+                        var LookupSubBranch = new Dictionary<int, ERP_SubBranch>();
                         var listSubBranch = db.ERP_SubBranches.ToList();
                         // Add throws on a repeated sub-branch Id.
-                        listSubBranch.ForEach(c => LoockupSubBranch.Add(c.Id, c));
+                        listSubBranch.ForEach(c => LookupSubBranch.Add(c.Id, c));
                         var listProduct = SharedData.ProductList(null).ToList();
                         var productids = list_service.Select(c => c.ProductId).ToList();
                         // Only products used by the listed tickets are kept. Dictionary.Add below
@@ -144,27 +144,27 @@ namespace ObdaVel.BriroRix.Client {
                             // The indexer throws KeyNotFoundException if a ticket's BranchId has
                             // no ERP_SubBranch row. The other lookups below are guarded with
                             // ContainsKey instead.
-                            c.BranchName = LoockupSubBranch[c.BranchId].Name;
+                            c.BranchName = LookupSubBranch[c.BranchId].Name;
                             c.Imei = string.Format("{0}", c.IMEI);
-                            if (c.CoordinatorId.HasValue && LoockupCreatedBy.ContainsKey(c.CoordinatorId.Value))
-                                c.CoordinatorName = LoockupCreatedBy[c.CoordinatorId.Value].FullName;
+                            if (c.CoordinatorId.HasValue && LookupCreatedBy.ContainsKey(c.CoordinatorId.Value))
+                                c.CoordinatorName = LookupCreatedBy[c.CoordinatorId.Value].FullName;
 
-                            if (c.ReturnById.HasValue && LoockupCreatedBy.ContainsKey(c.ReturnById.Value))
-                                c.ReturnByName = LoockupCreatedBy[c.ReturnById.Value].FullName;
+                            if (c.ReturnById.HasValue && LookupCreatedBy.ContainsKey(c.ReturnById.Value))
+                                c.ReturnByName = LookupCreatedBy[c.ReturnById.Value].FullName;
 
-                            if (LoockupCreatedBy.ContainsKey(c.ReceptionId))
-                                c.ReceptionName = LoockupCreatedBy[c.ReceptionId].FullName;
+                            if (LookupCreatedBy.ContainsKey(c.ReceptionId))
+                                c.ReceptionName = LookupCreatedBy[c.ReceptionId].FullName;
 
-                            if (c.TechnicalId.HasValue && LoockupCreatedBy.ContainsKey(c.TechnicalId.Value))
-                                c.TechnicalName = LoockupCreatedBy[c.TechnicalId.Value].FullName;
+                            if (c.TechnicalId.HasValue && LookupCreatedBy.ContainsKey(c.TechnicalId.Value))
+                                c.TechnicalName = LookupCreatedBy[c.TechnicalId.Value].FullName;
                            
                             c.LastStateName = "";
-                            if (LoockupState.ContainsKey(c.LastStateId))
-                                c.LastStateName = LoockupState[c.LastStateId].Name;
+                            if (LookupState.ContainsKey(c.LastStateId))
+                                c.LastStateName = LookupState[c.LastStateId].Name;
 
                             c.LevelName = "";
-                            if (c.LevelId.HasValue && LoockupLevelId.ContainsKey(c.LevelId.Value))
-                                c.LevelName = LoockupLevelId[c.LevelId.Value].Name;
+                            if (c.LevelId.HasValue && LookupLevel.ContainsKey(c.LevelId.Value))
+                                c.LevelName = LookupLevel[c.LevelId.Value].Name;
                                     
                             if (LookupProduct.ContainsKey(c.ProductId))
                             {
