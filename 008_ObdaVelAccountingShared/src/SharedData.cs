@@ -22,7 +22,7 @@ namespace ObdaVel.Accounting.Shared
         /// Maps an entity type name to the highest Timestamp last read from its table. Entries
         /// start at 0 and are never removed, not even by ClearWhenLogout.
         /// </summary>
-        private static System.Collections.Generic.Dictionary<string, long> LastestVersionLockup = new System.Collections.Generic.Dictionary<string, long>();
+        private static System.Collections.Generic.Dictionary<string, long> LatestVersionLookup = new System.Collections.Generic.Dictionary<string, long>();
 
         /// <summary>
         /// Only the fields set to null here are rebuilt from scratch after logout. The other
@@ -59,20 +59,20 @@ namespace ObdaVel.Accounting.Shared
         private static bool HasChangeVersion<TEntity>(ERPSystemDataContext data) where TEntity : class, new()
         {
             string name = typeof(TEntity).Name;
-            if (!LastestVersionLockup.ContainsKey(name))
-                LastestVersionLockup.Add(name, 0);
+            if (!LatestVersionLookup.ContainsKey(name))
+                LatestVersionLookup.Add(name, 0);
             // The table name is the entity's class name, so the class name must match the SQL
             // table name for this query to run. ISNULL turns an empty table into 0, which equals
             // the initial entry, so an empty table never reports a change.
             var lastTimestamp = data.ExecuteQuery<long>("select ISNULL(MAX(cast([Timestamp] as bigint)),0) FROM " + typeof(TEntity).Name).ToList();
             if (lastTimestamp != null && lastTimestamp.Count > 0)
             {
-                var newue = lastTimestamp[0];
-                var oldVal= LastestVersionLockup[name];
+                var newVal = lastTimestamp[0];
+                var oldVal= LatestVersionLookup[name];
                 // The new value is stored before the comparison, so one change is reported only to
                 // the first caller that checks this type.
-                LastestVersionLockup[name] = newue;
-                if(oldVal!=newue)
+                LatestVersionLookup[name] = newVal;
+                if(oldVal!=newVal)
                     return true;
             }
             return false;
