@@ -451,9 +451,9 @@ namespace ObdaVel.BriroRix.Client
                     var  logo = new List<PrintLogoInfo>();
                     if (File.Exists(AppDomain.CurrentDomain.BaseDirectory + "logo.png"))
                     {
-                        var imageBinaty = ImageHelper.ImageToBinary(AppDomain.CurrentDomain.BaseDirectory + "logo.png");
-                        if (imageBinaty != null)
-                            logo.Add(new PrintLogoInfo { logo = imageBinaty });
+                        var imageBinary = ImageHelper.ImageToBinary(AppDomain.CurrentDomain.BaseDirectory + "logo.png");
+                        if (imageBinary != null)
+                            logo.Add(new PrintLogoInfo { logo = imageBinary });
                       // The report is closed only after Show returns. This depends on the viewer
                       // blocking until it is closed, just as other viewers here are read right
                       // after Show.

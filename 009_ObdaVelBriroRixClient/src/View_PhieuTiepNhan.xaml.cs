@@ -636,11 +636,11 @@ namespace ObdaVel.BriroRix.Client
 
             // The "Hỏi xem trước khi in" setting defaults to true and is looked up per user,
             // branch and client computer.
-            bool resu = ConfigurationManager.GetValue<bool>("Bảo hành", "Hỏi xem trước khi in", true, ConfigurationScope.User | ConfigurationScope.Branch | ConfigurationScope.ClientComputer, SystemConfig.CenterId, SystemConfig.UserLoginId);
+            bool askBeforePrint = ConfigurationManager.GetValue<bool>("Bảo hành", "Hỏi xem trước khi in", true, ConfigurationScope.User | ConfigurationScope.Branch | ConfigurationScope.ClientComputer, SystemConfig.CenterId, SystemConfig.UserLoginId);
 
             if (state == BillState.Add)
             {
-                if (resu == true)
+                if (askBeforePrint == true)
                     if (MessageHelper.ShowQuestion("Bạn có muốn xem trước in?"))
                         ShowPrintNotFill(true);
                     else

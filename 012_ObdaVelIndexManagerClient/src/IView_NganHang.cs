@@ -9,6 +9,6 @@ namespace ObdaVel.IndexManager.Client
     public interface IView_NganHang
     {
         void ShowData(List<Acc_Bank> result);
-        void ShowSave(string erroMessage);
+        void ShowSave(string errorMessage);
     }
 }

@@ -244,9 +244,9 @@ namespace ObdaVel.IndexManager.Client
             dradelixGridControl1.DataSource = new System.ComponentModel.BindingList<Acc_Bank>(result);
         }
 
-        public void ShowSave(string erroMessage)
+        public void ShowSave(string errorMessage)
         {
-            if (string.IsNullOrEmpty(erroMessage))
+            if (string.IsNullOrEmpty(errorMessage))
             {
                 Infrastructure.Module.Utilities.MessageHelper.ShowMessage("Lưu thành công");
                 // Successful saves reload from the presenter, so the grid shows the stored rows
@@ -258,7 +258,7 @@ namespace ObdaVel.IndexManager.Client
                 // On failure the grid stays editable so the user can correct the rows and save
                 // again without losing edits.
                 EditMode = true;
-                Infrastructure.Module.Utilities.MessageHelper.ShowMessage("Lưu thất bại \n" + erroMessage);
+                Infrastructure.Module.Utilities.MessageHelper.ShowMessage("Lưu thất bại \n" + errorMessage);
             }
         }
         #endregion

@@ -90,9 +90,9 @@ namespace ObdaVel.IndexManager.Client
             // back.
             this.dradelixGridControl1.DataSource = new BindingList<BankAccountInfo>(result);
         }
-        public void ShowSave(string erroMessage)
+        public void ShowSave(string errorMessage)
         {
-            if (string.IsNullOrEmpty(erroMessage))
+            if (string.IsNullOrEmpty(errorMessage))
             {
                 MessageHelper.ShowMessage("Lưu thành công");
                 _presenter.GetAll();
@@ -102,7 +102,7 @@ namespace ObdaVel.IndexManager.Client
                 // On failure the grid stays editable and is not reloaded, so the entered rows can
                 // be corrected and saved again.
                 this.EditMode = true;
-                MessageHelper.ShowMessage("Lưu thất bại \n" + erroMessage);
+                MessageHelper.ShowMessage("Lưu thất bại \n" + errorMessage);
             }
         }
         [CreateNew]

@@ -218,7 +218,7 @@ namespace VALDEVIK.Retail.Client
 
                                 isd.SubmitChanges();
 
-                                var curentList = (from c in isd.SO_PriceDetails where c.PriceId == MainPrice.Id select c).ToList();
+                                var currentList = (from c in isd.SO_PriceDetails where c.PriceId == MainPrice.Id select c).ToList();
                                 // Lines with Id zero or below are new; lines with a positive Id
                                 // are matched against the stored lines of this list.
                                 var _insert = source.Where(c => c.Id <= 0).Select(c => new SO_PriceDetail
@@ -237,8 +237,8 @@ namespace VALDEVIK.Retail.Client
                                 // Existing lines that are missing from source are deleted, so
                                 // source must hold every line the user keeps, not only the edited
                                 // ones.
-                                var _del = curentList.Where(c => !source.Any(s => s.Id == c.Id)).ToList();
-                                var _update = curentList.Where(c => source.Any(s => s.Id == c.Id)).ToList();
+                                var _del = currentList.Where(c => !source.Any(s => s.Id == c.Id)).ToList();
+                                var _update = currentList.Where(c => source.Any(s => s.Id == c.Id)).ToList();
 
                                 foreach (var item in _update)
                                 {

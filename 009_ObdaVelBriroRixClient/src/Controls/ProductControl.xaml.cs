@@ -57,13 +57,13 @@ namespace ObdaVel.BriroRix.Client.Controls
             set
             {
                 // Throws if Setup has not been called yet, since product_src_full is still null.
-                var enty = product_src_full.FirstOrDefault(c => c.Id == value);
-                if (enty != null)
+                var entity = product_src_full.FirstOrDefault(c => c.Id == value);
+                if (entity != null)
                 {
                     product = new ProductSearchInfo();
-                    product.ProductId = enty.Id;
-                    product.ProductCode = enty.Code;
-                    product.ProductName = enty.Name;
+                    product.ProductId = entity.Id;
+                    product.ProductCode = entity.Code;
+                    product.ProductName = entity.Name;
                     this.txt_code.Tag = product.ProductId;
                     this.txt_code.Text = product.ProductCode;
                     this.txt_name.Text = product.ProductName;
@@ -96,13 +96,13 @@ namespace ObdaVel.BriroRix.Client.Controls
         {
             if (product_src_full != null)
             {
-                var enty = product_src_full.FirstOrDefault(c => c.Code.ToLower() == txt_code.Text.ToLower());
-                if (enty != null)
+                var entity = product_src_full.FirstOrDefault(c => c.Code.ToLower() == txt_code.Text.ToLower());
+                if (entity != null)
                 {
                     product = new ProductSearchInfo();
-                    product.ProductId = enty.Id;
-                    product.ProductCode = enty.Code;
-                    product.ProductName = enty.Name;
+                    product.ProductId = entity.Id;
+                    product.ProductCode = entity.Code;
+                    product.ProductName = entity.Name;
                     this.txt_code.Tag = product.ProductId;
                     // Setting Text raises TextChanged again; the second pass finds the same entry,
                     // so the recursion stops there.
@@ -125,13 +125,13 @@ namespace ObdaVel.BriroRix.Client.Controls
             if (!this.IsEnabled) return;
             if (product_src_full != null)
             {
-                var enty = product_src_full.FirstOrDefault(c => c.Code.ToLower() == txt_code.Text.ToLower());
-                if (enty != null)
+                var entity = product_src_full.FirstOrDefault(c => c.Code.ToLower() == txt_code.Text.ToLower());
+                if (entity != null)
                 {
                     product = new ProductSearchInfo();
-                    product.ProductId = enty.Id;
-                    product.ProductCode = enty.Code;
-                    product.ProductName = enty.Name;
+                    product.ProductId = entity.Id;
+                    product.ProductCode = entity.Code;
+                    product.ProductName = entity.Name;
                     this.txt_code.Tag = product.ProductId;
                     this.txt_code.Text = product.ProductCode;
                     this.txt_name.Text = product.ProductName;
@@ -166,11 +166,11 @@ namespace ObdaVel.BriroRix.Client.Controls
             }
         }
 
-        void AddProduct(ProductSearchInfo enty)
+        void AddProduct(ProductSearchInfo entity)
         {
             // The picked item is bound as it is, without checking that it exists in
             // product_src_full.
-            product = enty;
+            product = entity;
             this.txt_code.Tag = product.ProductId;
             this.txt_code.Text = product.ProductCode;
             this.txt_name.Text = product.ProductName;
