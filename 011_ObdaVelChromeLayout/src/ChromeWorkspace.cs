@@ -395,7 +395,6 @@ namespace ObdaVel.ChromeLayout
             // Captures the selection before running the command, because the command usually opens
             // a new tab and moves the selection. If the tab that was selected showed the startup
             // view and other pages exist, that startup tab is closed afterwards.
-            int lastSelectIndex = this.SelectedIndex;
             object lastSelect = this.SelectedItem;
 
             CommandInfo command = sender as CommandInfo;
