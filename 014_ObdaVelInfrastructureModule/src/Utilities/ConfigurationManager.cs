@@ -266,9 +266,9 @@ namespace ObdaVel.Infrastructure.Module.Utilities
                         List<ERP_Configuration> deletes = originalItems.Where(csdl => !entitySave.Any(old => old.Id == csdl.Id)).ToList();
                         // Rows still in the cache take the cached Value. Only Value is copied; no
                         // other column changes.
-                        List<ERP_Configuration> upadtes = db.ERP_Configurations.Where(GetFilter()).ToList().Where(csdl => entitySave.Any(old => old.Id == csdl.Id)).ToList();
+                        List<ERP_Configuration> updates = db.ERP_Configurations.Where(GetFilter()).ToList().Where(csdl => entitySave.Any(old => old.Id == csdl.Id)).ToList();
                         #region update Entity
-                        foreach (ERP_Configuration updateItem in upadtes)
+                        foreach (ERP_Configuration updateItem in updates)
                         {
                             ERP_Configuration s = entitySave.First(old => old.Id == updateItem.Id);
                             if (updateItem.Value != s.Value)
@@ -278,7 +278,7 @@ namespace ObdaVel.Infrastructure.Module.Utilities
 
                         }
                         #endregion
-                        newItems.RemoveAll(s => upadtes.Any(c => c.Name == s.Name && c.Scope == (int)ConfigurationScope.Company && c.CenterId == s.CenterId));
+                        newItems.RemoveAll(s => updates.Any(c => c.Name == s.Name && c.Scope == (int)ConfigurationScope.Company && c.CenterId == s.CenterId));
 
                         db.ERP_Configurations.DeleteAllOnSubmit(deletes);
                         db.ERP_Configurations.InsertAllOnSubmit(newItems);
