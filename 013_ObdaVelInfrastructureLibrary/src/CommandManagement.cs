@@ -148,19 +148,19 @@ namespace ObdaVel.Infrastructure.Library
             if (assembly == null && !string.IsNullOrEmpty(source)) 
                 assembly = Assembly.LoadFrom(ResourcePath);
             if (assembly != null && !string.IsNullOrEmpty(source))
-                using (Stream manisfestResourceStream = assembly.GetManifestResourceStream(source))
+                using (Stream manifestResourceStream = assembly.GetManifestResourceStream(source))
                 {
                     // An unknown resource name yields null, and the item is shown without an icon.
-                    if (manisfestResourceStream != null)
+                    if (manifestResourceStream != null)
                     {
                         // The image keeps reading from its stream, so it gets its own copy that
                         // stays open.
                         MemoryStream imageStream = new MemoryStream();
-                        manisfestResourceStream.CopyTo(imageStream);
+                        manifestResourceStream.CopyTo(imageStream);
                         imageStream.Position = 0;
                         img = Image.FromStream(imageStream);
-                        manisfestResourceStream.Close();
-                        manisfestResourceStream.Dispose();
+                        manifestResourceStream.Close();
+                        manifestResourceStream.Dispose();
                     }
                 }
             return img;
