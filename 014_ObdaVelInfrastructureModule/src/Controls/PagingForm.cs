@@ -21,7 +21,7 @@ namespace ObdaVel.Infrastructure.Module.Controls
         /// <summary>
         /// Starts at 0 so that the first assignment of page 1 is not discarded as unchanged.
         /// </summary>
-        private int cunrrentPage = 0;
+        private int currentPage = 0;
 
         /// <summary>
         /// Static, so the page size is shared by every navigator.
@@ -42,7 +42,7 @@ namespace ObdaVel.Infrastructure.Module.Controls
 
         private void UpdateUI()
         {
-            label1.Text = string.Format("{0}/{1}", cunrrentPage, countPage);
+            label1.Text = string.Format("{0}/{1}", currentPage, countPage);
             this.button_back.Enabled = this.button_home.Enabled = (CunrrentPage > 1);
             this.button_next.Enabled = button_end.Enabled = (CunrrentPage < CountPage);
         }
@@ -65,13 +65,13 @@ namespace ObdaVel.Infrastructure.Module.Controls
         {
             get
             {
-                return this.cunrrentPage;
+                return this.currentPage;
             }
             set
             {
-                if (value < 1 || value > countPage || cunrrentPage == value)
+                if (value < 1 || value > countPage || currentPage == value)
                     return;
-                this.cunrrentPage = value;
+                this.currentPage = value;
                 this.UpdatePage();
 
             }
@@ -82,7 +82,7 @@ namespace ObdaVel.Infrastructure.Module.Controls
         /// </summary>
         public void Reset()
         {
-            this.cunrrentPage = 1;
+            this.currentPage = 1;
             this.countPage = 1;
             this.UpdatePage();
         }
