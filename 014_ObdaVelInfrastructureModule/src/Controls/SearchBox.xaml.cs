@@ -47,17 +47,17 @@ namespace ObdaVel.Infrastructure.Module.Controls
       Keyboard.Focus(_txtSearch);
     }
 
-    private bool isFrist = true;
+    private bool isFirst = true;
     void _txtSearch_GotFocus(object sender, RoutedEventArgs e)
     {
       // The first focus clears the text. Later focuses select it so typing replaces it.
-      if (!isFrist)
+      if (!isFirst)
       {
         _txtSearch.SelectAll();
       }
       else
       {
-        isFrist = false;
+        isFirst = false;
         _txtSearch.Clear();
       }
     }
