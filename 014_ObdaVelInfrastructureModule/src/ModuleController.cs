@@ -477,13 +477,13 @@ namespace ObdaVel.Infrastructure.Module
                     var lstDetectNew = Translator.DetectList.Where(c => tagets.Any(s => s.Value.Trim().ToUpper() == c.TagetValue.Trim().ToUpper()) == false).ToList();
                     // Detected entries with the same source code, target language and source text
                     // form one group, and only the first entry of each group is saved.
-                    var lstGrou = lstDetectNew.GroupBy(c => new { c.SourceCode, c.TagetCode, c.SourceValue });
+                    var lstGroup = lstDetectNew.GroupBy(c => new { c.SourceCode, c.TagetCode, c.SourceValue });
                     // The pending list and the wait flag are reset before anything is written, so
                     // if a later insert throws, the remaining detected entries are not retried on
                     // the next call.
                     Translator.DetectList.Clear();
                     Translator.isWaitSave = false;
-                    foreach (var item in lstGrou)
+                    foreach (var item in lstGroup)
                     {
                         // Source lookup matches the source code exactly but the text trimmed and
                         // case-insensitively, so a source differing only in case or padding is
