@@ -35,16 +35,14 @@ namespace ObdaVel.Infrastructure.Module
             // effect on the next proxy without a restart.
             LoadConfig("");
 
-            TContract _contrac = CreateProxy(serviceName, Address, Port);
-            return _contrac;
+            return CreateProxy(serviceName, Address, Port);
         }
 
         public static TContract CreateProxy(string serviceName, string ProfileCatalogFile)
         {
             LoadConfig(ProfileCatalogFile);
 
-            TContract _contrac = CreateProxy(serviceName, Address, Port);
-            return _contrac;
+            return CreateProxy(serviceName, Address, Port);
         }
 
         /// <summary>
