@@ -198,7 +198,7 @@ namespace ObdaVel.Infrastructure.Module.Utilities
         public bool Save(string fileName, bool IsFillDataWithHeader, string sheetName)
         {
             CreateExcelDoc excelDoc = null;
-            Exception exxx = null;
+            Exception failure = null;
             string tempFilePath = "";
             try
             {
@@ -419,15 +419,15 @@ namespace ObdaVel.Infrastructure.Module.Utilities
             {
                 // The failure is kept, the document is disposed in finally, and the exception is
                 // then rethrown, so callers see the exception rather than a false result.
-                exxx = ex;
+                failure = ex;
 
             }
             finally
             {
                 if (excelDoc != null)
                     excelDoc.Dispose();
-                if (exxx != null)
-                    throw exxx;
+                if (failure != null)
+                    throw failure;
             }
             return false;
         }
@@ -713,7 +713,7 @@ namespace ObdaVel.Infrastructure.Module.Utilities
                         isfirst = false;
                         // Merge depth comes from the first exported column only, so all columns
                         // are expected to sit at the same band depth.
-                        this.MergeRowCount = this.GetLevelMeger(col);
+                        this.MergeRowCount = this.GetLevelMerge(col);
                     }
                     string numberFormat = col.DisplayFormat.FormatString;
                     if (col.DisplayFormat.FormatString == "N0")
@@ -769,7 +769,7 @@ namespace ObdaVel.Infrastructure.Module.Utilities
         /// Counts the band chain above a column: a column in a top-level band gives 1, and one
         /// nested a level below gives 2. Non-banded columns give 0, meaning no merge rows.
         /// </summary>
-        private int GetLevelMeger(GridColumn col)
+        private int GetLevelMerge(GridColumn col)
         {
             if (col is BandedGridColumn)
             {
