@@ -774,11 +774,10 @@ namespace ObdaVel.Infrastructure.Module.Utilities
             if (col is BandedGridColumn)
             {
                 int level = 0;
-                var tmp = ((BandedGridColumn)col).OwnerBand;
-                var nnn = tmp;
-                while (nnn != null)
+                var band = ((BandedGridColumn)col).OwnerBand;
+                while (band != null)
                 {
-                    nnn = nnn.ParentBand;
+                    band = band.ParentBand;
                     level++;
                 }
                 return level;
