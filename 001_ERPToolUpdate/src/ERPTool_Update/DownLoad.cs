@@ -119,7 +119,7 @@ namespace ERPTool_Update
                 num++;
                 if (num >= 5)
                 {
-                    this.m_Speed = (double)((this.m_BlogSize * 5) / (((double)watch.ElapsedMilliseconds) / 1000.0));
+                    this.m_Speed = (this.m_BlogSize * 5) / (((double)watch.ElapsedMilliseconds) / 1000.0);
                     watch.Reset();
                     num = 0;
                 }
