@@ -23,8 +23,7 @@ namespace ObdaVel.Infrastructure.Module.Utilities
             // the current culture. Under a culture that groups with commas, 1234.56 becomes
             // "1,235" and then 1235. If parsing fails, value stays 0.
             Decimal.TryParse(NumberValue.ToString("###,##0"), out value);
-            Decimal strInt = value;
-            return strInt;
+            return value;
         }
         #endregion
 
@@ -693,8 +692,7 @@ namespace ObdaVel.Infrastructure.Module.Utilities
                         strReturn = strReturn + arrListChar[int.Parse(Strings.Left(x, 1))] + " ";
                 }
             }
-            string strNum = strReturn;
-            return strNum;
+            return strReturn;
         }
 
         /// <summary>
@@ -709,8 +707,7 @@ namespace ObdaVel.Infrastructure.Module.Utilities
             else
                 x = "Không đồng";
             x = cUpcase + x;
-            string strReturn = x;
-            return strReturn;
+            return x;
         }
 
         /// <summary>
@@ -731,8 +728,7 @@ namespace ObdaVel.Infrastructure.Module.Utilities
                         SpecChar = ",";
                 }
             }
-            bool CheckReturn = bTest;
-            return CheckReturn;
+            return bTest;
         }
 
         /// <summary>
@@ -750,8 +746,7 @@ namespace ObdaVel.Infrastructure.Module.Utilities
                     strShow = Strings.Right(m_mainStr, m_mainStr.Length - 1 - i);
                 }
             }
-            string strNum = strShow;
-            return strNum;
+            return strShow;
         }
     }
 }
