@@ -45,8 +45,7 @@ namespace ObdaVel.Infrastructure.Module
         {
             get
             {
-                IWPFUIElementAdapter v = _WPFUIElementAdapter;
-                return v;
+                return _WPFUIElementAdapter;
             }
 
             set
@@ -71,8 +70,7 @@ namespace ObdaVel.Infrastructure.Module
             get
             {
                 // True only after both the presenter and the adapter have been cleared.
-                bool v = (_presenter == null && _WPFUIElementAdapter == null);
-                return v;
+                return (_presenter == null && _WPFUIElementAdapter == null);
             }
         }
 
@@ -82,8 +80,7 @@ namespace ObdaVel.Infrastructure.Module
         {
             get
             {
-                bool v = _isDisposing;
-                return v;
+                return _isDisposing;
             }
         }
 

@@ -285,8 +285,7 @@ namespace ObdaVel.Infrastructure.Module.Controls
             {
                 get
                 {
-                    var dataResult = this._DataSource;
-                    return dataResult;
+                    return this._DataSource;
                 }
                 set
                 {
@@ -304,8 +303,7 @@ namespace ObdaVel.Infrastructure.Module.Controls
             {
                 get
                 {
-                    var dataResult = this._IsDisplayCode;
-                    return dataResult;
+                    return this._IsDisplayCode;
                 }
                 set
                 {

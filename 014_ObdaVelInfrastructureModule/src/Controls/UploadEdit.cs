@@ -18,8 +18,7 @@ namespace ObdaVel.Infrastructure.Module.Controls
         {
             get
             {
-                var _value = btnFileName.Text;
-                return _value;
+                return btnFileName.Text;
             }
             set
             {
