@@ -281,7 +281,6 @@ namespace ObdaVel.ChromeLayout
 
             try
             {
-                TabItem last_page = (this.SelectedItem as TabItem);
                 callComposerActivateOnIndexChange = false;
 
                 // Putting a tab at the beginning rebuilds Items with the page first and the others
