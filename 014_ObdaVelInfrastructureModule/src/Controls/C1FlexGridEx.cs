@@ -55,7 +55,7 @@ namespace ObdaVel.Infrastructure.Module.Controls
 
         private void C1FlexGridEx_SelChange(object sender, EventArgs e)
         {
-            CalculateSum((C1FlexGridEx)this);
+            CalculateSum(this);
         }
 
         private void CalculateSum(C1FlexGridEx view)
