@@ -10,12 +10,12 @@ namespace ObdaVel.Infrastructure.Module.Controls
         public PagingForm()
         {
             InitializeComponent();
-            // All buttons go through CunrrentPage, so moves past either end are ignored and
+            // All buttons go through CurrentPage, so moves past either end are ignored and
             // PageChanged fires only on a real change.
-            this.button_back.Click += (sender, e) => { this.CunrrentPage -= 1; };
-            this.button_end.Click += (sender, e) => { this.CunrrentPage = this.countPage; };
-            this.button_next.Click += (sender, e) => { this.CunrrentPage += 1; };
-            this.button_home.Click += (sender, e) => { this.CunrrentPage = 1; };
+            this.button_back.Click += (sender, e) => { this.CurrentPage -= 1; };
+            this.button_end.Click += (sender, e) => { this.CurrentPage = this.countPage; };
+            this.button_next.Click += (sender, e) => { this.CurrentPage += 1; };
+            this.button_home.Click += (sender, e) => { this.CurrentPage = 1; };
         }
         private int countPage = 1;
         /// <summary>
@@ -34,7 +34,7 @@ namespace ObdaVel.Infrastructure.Module.Controls
         {
             this.UpdateUI();
             // Page 3 with 30 items per page gives skip 60, take 30.
-            int skip = (this.CunrrentPage - 1) * MaxItemInPage;
+            int skip = (this.CurrentPage - 1) * MaxItemInPage;
 
             if (this.PageChanged != null)
                 this.PageChanged(this, new PagingEventArgs(skip, MaxItemInPage));
@@ -43,8 +43,8 @@ namespace ObdaVel.Infrastructure.Module.Controls
         private void UpdateUI()
         {
             label1.Text = string.Format("{0}/{1}", currentPage, countPage);
-            this.button_back.Enabled = this.button_home.Enabled = (CunrrentPage > 1);
-            this.button_next.Enabled = button_end.Enabled = (CunrrentPage < CountPage);
+            this.button_back.Enabled = this.button_home.Enabled = (CurrentPage > 1);
+            this.button_next.Enabled = button_end.Enabled = (CurrentPage < CountPage);
         }
 
         [Browsable(false)]
@@ -61,7 +61,7 @@ namespace ObdaVel.Infrastructure.Module.Controls
         }
 
         [Browsable(false)]
-        public int CunrrentPage
+        public int CurrentPage
         {
             get
             {
