@@ -71,9 +71,9 @@ namespace ObdaVel.Accounting.Client
             gridControl1.DataSource = bills;
         }
 
-        public void Show_Message(string jalvonor)
+        public void Show_Message(string msg)
         {
-            MessageHelper.ShowMessage(jalvonor);
+            MessageHelper.ShowMessage(msg);
         }
 
         #endregion

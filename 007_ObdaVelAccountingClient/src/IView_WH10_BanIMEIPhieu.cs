@@ -10,9 +10,9 @@ namespace ObdaVel.Accounting.Client
         void Show_DataById(Acc_StoreBill storeBill);
         void Show_StoreBillDetailById(Acc_StoreBillDetail storeBillDetail);
         void Show_Insert(int result);
-        void Show_Delete_LogImei(int result, string jalvonor);
-        void Show_Insert_ImeiImport(int result, string jalvonor);
-        void Show_Insert_ImeiExport(int result, string jalvonor);
-        void Show_Insert_ImeiTransfer(int result, string jalvonor);
+        void Show_Delete_LogImei(int result, string msg);
+        void Show_Insert_ImeiImport(int result, string msg);
+        void Show_Insert_ImeiExport(int result, string msg);
+        void Show_Insert_ImeiTransfer(int result, string msg);
     }
 }

@@ -21,7 +21,7 @@ namespace ObdaVel.Accounting.Client
         public int StoreBillDetailId { get; set; }
         public string ProductCode { get; set; }
         public string ProductName { get; set; }
-        public string JalvonorError { get; set; }
+        public string MsgError { get; set; }
         public int Index { get; set; }
         public int State { get; set; }
         /// <summary>

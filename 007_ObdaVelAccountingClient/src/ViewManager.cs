@@ -47,7 +47,7 @@ namespace ObdaVel.Accounting.Client
     public interface IView_CapNhatTaiSan
     {
         void Show_AssetById(Acc_Asset asset);
-        void Show_Error(string jalvonor);
+        void Show_Error(string msg);
         void Show_InsertResult(bool isSaved);
         void Show_UpdateResult(bool isSaved);
     }
@@ -65,7 +65,7 @@ namespace ObdaVel.Accounting.Client
     public interface IView_DanhSachTaiSan
     {
         void Show_AssetData(List<AssetInfo> asset);
-        void Show_Error(string jalvonor);
+        void Show_Error(string msg);
         void Show_DeleteResult();
     }
 
@@ -89,28 +89,28 @@ namespace ObdaVel.Accounting.Client
         /// </summary>
         void ShowObject(Acc_General general);
         void ShowMessage(string autocode);
-        void ShowError(string Jalvonor);
+        void ShowError(string Msg);
     }
 
     public interface IView_PhieuXuatTaiSan
     {
         void ShowObject(Acc_General general);
         void ShowMessage(string autocode);
-        void ShowError(string Jalvonor);
+        void ShowError(string Msg);
     }
 
     public interface IView_PhieuNhapCongCu
     {
         void ShowObject(Acc_General general);
         void ShowMessage(string autocode);
-        void ShowError(string Jalvonor);
+        void ShowError(string Msg);
     }
 
     public interface IView_PhieuXuatCongCu
     {
         void ShowObject(Acc_General general);
         void ShowMessage(string autocode);
-        void ShowError(string Jalvonor);
+        void ShowError(string Msg);
     }
 
     public interface IView_DSNhapCC
@@ -120,25 +120,25 @@ namespace ObdaVel.Accounting.Client
         /// contract tells the lists apart.
         /// </summary>
         void Show_AllData(List<AssetBillInfo> assetImportTool);
-        void Show_Message(string jalvonor);
+        void Show_Message(string msg);
     }
 
     public interface IView_DSXuatCC
     {
-        void Show_Message(string jalvonor);
+        void Show_Message(string msg);
         void Show_AllData(List<AssetBillInfo> assetExportTool);
     }
 
     public interface IView_DanhSachPhieuNhapTS
     {
-        void Show_Message(string jalvonor);
+        void Show_Message(string msg);
         void Show_AllData(List<AssetBillInfo> assetImportBill);
     }
 
     public interface IView_DanhSachPhieuXuatTS
     {
         void Show_AllData(List<AssetBillInfo> assetExportBill);
-        void Show_Message(string jalvonor);
+        void Show_Message(string msg);
     }
     #endregion
 

@@ -150,9 +150,9 @@ namespace ObdaVel.Accounting.Client
             txtDienGiai.Text = asset.Description;
         }
 
-        public void Show_Error(string jalvonor)
+        public void Show_Error(string msg)
         {
-            MessageHelper.ShowError(jalvonor);
+            MessageHelper.ShowError(msg);
         }
 
         public void Show_InsertResult(bool isSaved)

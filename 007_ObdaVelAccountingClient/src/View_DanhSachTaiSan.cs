@@ -114,9 +114,9 @@ namespace ObdaVel.Accounting.Client
             gridControl1.DataSource = asset;
         }
 
-        public void Show_Error(string jalvonor)
+        public void Show_Error(string msg)
         {
-            MessageHelper.ShowError(jalvonor);
+            MessageHelper.ShowError(msg);
         }
 
         public void Show_DeleteResult()

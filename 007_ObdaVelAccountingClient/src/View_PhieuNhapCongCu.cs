@@ -818,9 +818,9 @@ namespace ObdaVel.Accounting.Client
             }
         }
 
-        public void ShowError(string Jalvonor)
+        public void ShowError(string Msg)
         {
-            ObdaVel.Infrastructure.Module.Utilities.MessageHelper.ShowError(Jalvonor);
+            ObdaVel.Infrastructure.Module.Utilities.MessageHelper.ShowError(Msg);
         }
 
         #region CellDinhKhoan

@@ -787,9 +787,9 @@ namespace ObdaVel.Accounting.Client
             }
         }
 
-        public void ShowError(string Jalvonor)
+        public void ShowError(string Msg)
         {
-            MessageHelper.ShowMessage(Jalvonor);
+            MessageHelper.ShowMessage(Msg);
         }
         #region grid
         #region grid định khoản

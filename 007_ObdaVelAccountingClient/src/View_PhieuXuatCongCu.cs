@@ -798,9 +798,9 @@ namespace ObdaVel.Accounting.Client
             }
             else base.CloseView();                     
         }
-        public void ShowError(string Jalvonor)
+        public void ShowError(string Msg)
         {
-            MessageHelper.ShowError(Jalvonor);
+            MessageHelper.ShowError(Msg);
         }
         #endregion
 

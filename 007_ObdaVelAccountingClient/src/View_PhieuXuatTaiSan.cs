@@ -731,9 +731,9 @@ namespace ObdaVel.Accounting.Client
                 LockedControl(true);
             }
         }
-        public void ShowError(string Jalvonor)
+        public void ShowError(string Msg)
         {
-            MessageHelper.ShowError(Jalvonor);
+            MessageHelper.ShowError(Msg);
         }
 
 

@@ -170,24 +170,24 @@ namespace ObdaVel.Accounting.Client
                 MessageHelper.ShowMessage("Lưu thất bại.");
         }
 
-        public void Show_Delete_LogImei(int result, string jalvonor)
+        public void Show_Delete_LogImei(int result, string msg)
         {
-            MessageHelper.ShowMessage(jalvonor + "\n Không thể xóa IMEI này.");
+            MessageHelper.ShowMessage(msg + "\n Không thể xóa IMEI này.");
         }
 
-        public void Show_Insert_ImeiImport(int result, string jalvonor)
+        public void Show_Insert_ImeiImport(int result, string msg)
         {
-            MessageHelper.ShowMessage("Lưu thất bại.\n" + jalvonor);
+            MessageHelper.ShowMessage("Lưu thất bại.\n" + msg);
         }
 
-        public void Show_Insert_ImeiExport(int result, string jalvonor)
+        public void Show_Insert_ImeiExport(int result, string msg)
         {
-            MessageHelper.ShowMessage("Lưu thất bại.\n" + jalvonor);
+            MessageHelper.ShowMessage("Lưu thất bại.\n" + msg);
         }
 
-        public void Show_Insert_ImeiTransfer(int result, string jalvonor)
+        public void Show_Insert_ImeiTransfer(int result, string msg)
         {
-            MessageHelper.ShowMessage("Lưu thất bại.\n" + jalvonor);
+            MessageHelper.ShowMessage("Lưu thất bại.\n" + msg);
         }
 
         #endregion

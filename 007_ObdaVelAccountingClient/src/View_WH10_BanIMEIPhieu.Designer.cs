@@ -26,11 +26,11 @@ namespace ObdaVel.Accounting.Client
             this.dradelixGridViewImei = new ObdaVel.Infrastructure.Module.Controls.DRADELIXGridView();
             this.colProductName2 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colImei = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.colJalvonorError = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colMsgError = new DevExpress.XtraGrid.Columns.GridColumn();
             this.panel1 = new System.Windows.Forms.Panel();
             this.chkOverride = new System.Windows.Forms.CheckBox();
             this.btnSearchImei = new System.Windows.Forms.Button();
-            this.chkIsJalvonor = new System.Windows.Forms.CheckBox();
+            this.chkIsMsg = new System.Windows.Forms.CheckBox();
             this.flowLayoutPanel1 = new System.Windows.Forms.FlowLayoutPanel();
             this.btnDelete = new System.Windows.Forms.Button();
             this.btnExcel = new System.Windows.Forms.Button();
@@ -272,7 +272,7 @@ namespace ObdaVel.Accounting.Client
             this.dradelixGridViewImei.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
             this.colProductName2,
             this.colImei,
-            this.colJalvonorError});
+            this.colMsgError});
             this.dradelixGridViewImei.FixedLineWidth = 1;
             this.dradelixGridViewImei.GridControl = this.dradelixGridControlImei;
             this.dradelixGridViewImei.GroupPanelText = "Kéo thả cột nào đó vào đây để gom nhóm";
@@ -313,21 +313,21 @@ namespace ObdaVel.Accounting.Client
             this.colImei.VisibleIndex = 1;
             this.colImei.Width = 120;
             // 
-            // colJalvonorError
+            // colMsgError
             // 
-            this.colJalvonorError.Caption = "Thông báo lỗi";
-            this.colJalvonorError.FieldName = "JalvonorError";
-            this.colJalvonorError.Name = "colJalvonorError";
-            this.colJalvonorError.OptionsColumn.TabStop = false;
-            this.colJalvonorError.Visible = true;
-            this.colJalvonorError.VisibleIndex = 2;
-            this.colJalvonorError.Width = 160;
+            this.colMsgError.Caption = "Thông báo lỗi";
+            this.colMsgError.FieldName = "MsgError";
+            this.colMsgError.Name = "colMsgError";
+            this.colMsgError.OptionsColumn.TabStop = false;
+            this.colMsgError.Visible = true;
+            this.colMsgError.VisibleIndex = 2;
+            this.colMsgError.Width = 160;
             // 
             // panel1
             // 
             this.panel1.Controls.Add(this.chkOverride);
             this.panel1.Controls.Add(this.btnSearchImei);
-            this.panel1.Controls.Add(this.chkIsJalvonor);
+            this.panel1.Controls.Add(this.chkIsMsg);
             this.panel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel1.Location = new System.Drawing.Point(0, 62);
             this.panel1.Margin = new System.Windows.Forms.Padding(0);
@@ -357,16 +357,16 @@ namespace ObdaVel.Accounting.Client
             this.btnSearchImei.Text = "&Tìm";
             this.btnSearchImei.UseVisualStyleBackColor = true;
             // 
-            // chkIsJalvonor
+            // chkIsMsg
             // 
-            this.chkIsJalvonor.AutoSize = true;
-            this.chkIsJalvonor.Dock = System.Windows.Forms.DockStyle.Right;
-            this.chkIsJalvonor.Location = new System.Drawing.Point(422, 0);
-            this.chkIsJalvonor.Name = "chkIsJalvonor";
-            this.chkIsJalvonor.Size = new System.Drawing.Size(80, 28);
-            this.chkIsJalvonor.TabIndex = 10;
-            this.chkIsJalvonor.Text = "&Báo trùng";
-            this.chkIsJalvonor.UseVisualStyleBackColor = true;
+            this.chkIsMsg.AutoSize = true;
+            this.chkIsMsg.Dock = System.Windows.Forms.DockStyle.Right;
+            this.chkIsMsg.Location = new System.Drawing.Point(422, 0);
+            this.chkIsMsg.Name = "chkIsMsg";
+            this.chkIsMsg.Size = new System.Drawing.Size(80, 28);
+            this.chkIsMsg.TabIndex = 10;
+            this.chkIsMsg.Text = "&Báo trùng";
+            this.chkIsMsg.UseVisualStyleBackColor = true;
             // 
             // flowLayoutPanel1
             // 
@@ -480,11 +480,11 @@ namespace ObdaVel.Accounting.Client
         private ObdaVel.Infrastructure.Module.Controls.DRADELIXGridControl dradelixGridControlImei;
         private ObdaVel.Infrastructure.Module.Controls.DRADELIXGridView dradelixGridViewImei;
         private DevExpress.XtraGrid.Columns.GridColumn colImei;
-        private DevExpress.XtraGrid.Columns.GridColumn colJalvonorError;
+        private DevExpress.XtraGrid.Columns.GridColumn colMsgError;
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.CheckBox chkOverride;
         private System.Windows.Forms.Button btnSearchImei;
-        private System.Windows.Forms.CheckBox chkIsJalvonor;
+        private System.Windows.Forms.CheckBox chkIsMsg;
         private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel1;
         private System.Windows.Forms.Button btnDelete;
         private System.Windows.Forms.Button btnImeiError;

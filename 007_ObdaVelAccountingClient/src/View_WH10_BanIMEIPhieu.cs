@@ -215,7 +215,7 @@ namespace ObdaVel.Accounting.Client
                     StreamWriter sr = File.CreateText(saveFileDialog1.FileName);
                     foreach (ImeiInfo item in bdlImei)
                     {
-                        if (item.JalvonorError != null) sr.WriteLine(item.Imei + " " + item.JalvonorError);
+                        if (item.MsgError != null) sr.WriteLine(item.Imei + " " + item.MsgError);
                     }
                     sr.Close();
                 }
@@ -267,10 +267,10 @@ namespace ObdaVel.Accounting.Client
                     if (imeiDistincts.Count() < imeis.Count())
                     {
                         var imeiDuplicates = imeis.GroupBy(c => c).Where(g => g.Count() > 1).Select(g => g.Key).ToList();
-                        StringBuilder jalvonor = new StringBuilder();
+                        StringBuilder msg = new StringBuilder();
                         foreach (var item in imeiDuplicates)
-                            jalvonor.AppendLine(item.ToString());
-                        MessageHelper.ShowMessage("Có các IMEI trùng nhau:\n" + jalvonor.ToString());
+                            msg.AppendLine(item.ToString());
+                        MessageHelper.ShowMessage("Có các IMEI trùng nhau:\n" + msg.ToString());
                     }
                     else if (imeiDistincts.Count() + bdlImei.Count() > storeBillDetailsOld.Sum(c => c.Quantity))
                     {
@@ -454,7 +454,7 @@ namespace ObdaVel.Accounting.Client
             if (updateImei == 0)
             {
                 Beep(2024, 100);
-                if (chkIsJalvonor.Checked)
+                if (chkIsMsg.Checked)
                     MessageHelper.ShowMessage("IMEI phải là số.");
                 txtImei.Focus();
                 txtImei.SelectAll();
@@ -463,7 +463,7 @@ namespace ObdaVel.Accounting.Client
             if (str.Length > (localProductType.MaxLengthID ?? 15) || str.Length < (localProductType.MinLengthID ?? 15))
             {
                 Beep(2024, 100);
-                if (chkIsJalvonor.Checked)
+                if (chkIsMsg.Checked)
                     MessageHelper.ShowMessage("IMEI phải có đủ 15 số.");
                 txtImei.Focus();
                 txtImei.SelectAll();
@@ -473,7 +473,7 @@ namespace ObdaVel.Accounting.Client
             if (itemls != null)
             {
                 Beep(2024, 100);
-                if (chkIsJalvonor.Checked)
+                if (chkIsMsg.Checked)
                     MessageHelper.ShowMessage("Số Imei đã tồn tại");
                 txtImei.Focus();
                 txtImei.SelectAll();
@@ -484,7 +484,7 @@ namespace ObdaVel.Accounting.Client
             if (itemStoreImei == null)
             {
                 Beep(2024, 100);
-                if (chkIsJalvonor.Checked)
+                if (chkIsMsg.Checked)
                     MessageHelper.ShowMessage("Số Imei chưa tồn tại trong hệ thống.");
                 txtImei.Focus();
                 txtImei.SelectAll();
@@ -496,7 +496,7 @@ namespace ObdaVel.Accounting.Client
                 Beep(2024, 100);
                 txtImei.Focus();
                 txtImei.SelectAll();
-                if (chkIsJalvonor.Checked)
+                if (chkIsMsg.Checked)
                     MessageHelper.ShowMessage("Số Imei này không đúng mặt hàng.");
                 return;
             }
@@ -510,7 +510,7 @@ namespace ObdaVel.Accounting.Client
                 Beep(2024, 100);
                 txtImei.Focus();
                 txtImei.SelectAll();
-                if (chkIsJalvonor.Checked)
+                if (chkIsMsg.Checked)
                     MessageHelper.ShowMessage("Số lượng Imei của mặt hàng này vượt quá số lượng cho phép.");
                 return;
             }
@@ -552,7 +552,7 @@ namespace ObdaVel.Accounting.Client
                 if (addImei == 0)
                 {
                     Beep(2024, 100);
-                    if (chkIsJalvonor.Checked)
+                    if (chkIsMsg.Checked)
                         MessageHelper.ShowMessage("IMEI phải là số.");
                     txtImei.Focus();
                     txtImei.SelectAll();
@@ -564,7 +564,7 @@ namespace ObdaVel.Accounting.Client
                 if (str.Length > (localProductType.MaxLengthID ?? 15) || str.Length < (localProductType.MinLengthID ?? 15))
                 {
                     Beep(2024, 100);
-                    if (chkIsJalvonor.Checked)
+                    if (chkIsMsg.Checked)
                         MessageHelper.ShowMessage("Dữ liệu phải có đủ 15 số.");
                     txtImei.Focus();
                     txtImei.SelectAll();
@@ -575,7 +575,7 @@ namespace ObdaVel.Accounting.Client
                 if (storeBillDetailsOld.Sum(c => c.Quantity) == bdlImei.Count)
                 {
                     Beep(2024, 100);
-                    if (chkIsJalvonor.Checked)
+                    if (chkIsMsg.Checked)
                         MessageHelper.ShowMessage("Imei đã bắn đủ số lượng.");
                     txtImei.Focus();
                     txtImei.SelectAll();
@@ -588,7 +588,7 @@ namespace ObdaVel.Accounting.Client
                 {
                     int ss = bdlImei.IndexOf(itemls);
                     Beep(2024, 100);
-                    if (chkIsJalvonor.Checked)
+                    if (chkIsMsg.Checked)
                         MessageHelper.ShowMessage("Số Imei đã tồn tại.");
                     dradelixGridViewImei.MoveBy(ss - dradelixGridViewImei.FocusedRowHandle);
                     txtImei.Focus();
@@ -601,7 +601,7 @@ namespace ObdaVel.Accounting.Client
                     Beep(2024, 100);
                     txtImei.Focus();
                     txtImei.SelectAll();
-                    if (chkIsJalvonor.Checked)
+                    if (chkIsMsg.Checked)
                         MessageHelper.ShowMessage("Số Imei chưa tồn tại trong hệ thống.");
                     return;
                 }
@@ -613,7 +613,7 @@ namespace ObdaVel.Accounting.Client
                     Beep(2024, 100);
                     txtImei.Focus();
                     txtImei.SelectAll();
-                    if (chkIsJalvonor.Checked)
+                    if (chkIsMsg.Checked)
                         MessageHelper.ShowMessage("Số Imei này không đúng mặt hàng.");
                     return;
                 }
@@ -624,7 +624,7 @@ namespace ObdaVel.Accounting.Client
                     Beep(2024, 100);
                     txtImei.Focus();
                     txtImei.SelectAll();
-                    if (chkIsJalvonor.Checked)
+                    if (chkIsMsg.Checked)
                         MessageHelper.ShowMessage("Số lượng Imei của mặt hàng này vượt quá số lượng cho phép.");
                     return;
                 }
@@ -862,13 +862,13 @@ namespace ObdaVel.Accounting.Client
                 MessageHelper.ShowMessage("Lưu thất bại.");
             }
         }
-        public void Show_Delete_LogImei(int result, string jalvonor)
+        public void Show_Delete_LogImei(int result, string msg)
         {
-            if (result == -1) MessageHelper.ShowMessage(jalvonor + "\n Không thể xóa IMEI này.");
-            if (result == 0) MessageHelper.ShowMessage(jalvonor);
+            if (result == -1) MessageHelper.ShowMessage(msg + "\n Không thể xóa IMEI này.");
+            if (result == 0) MessageHelper.ShowMessage(msg);
         }
 
-        public void Show_Insert_ImeiImport(int result, string jalvonor)
+        public void Show_Insert_ImeiImport(int result, string msg)
         {
             MessageHelper.ShowMessage("Lưu thất bại.");
             bdlImei.ResetBindings(); btnImeiError.Enabled = true;
@@ -878,13 +878,13 @@ namespace ObdaVel.Accounting.Client
         /// After a failed save, the presenter is asked to mark the scans that have errors, and the
         /// error-file button is turned on.
         /// </summary>
-        public void Show_Insert_ImeiExport(int result, string jalvonor)
+        public void Show_Insert_ImeiExport(int result, string msg)
         {
             MessageHelper.ShowMessage("Lưu thất bại.");
             _presenter.CheckImeiError_Export(storeBillDetailsOld, bdlImei.ToList());
             bdlImei.ResetBindings(); btnImeiError.Enabled = true;
         }
-        public void Show_Insert_ImeiTransfer(int result, string jalvonor)
+        public void Show_Insert_ImeiTransfer(int result, string msg)
         {
             MessageHelper.ShowMessage("Lưu thất bại.");
             _presenter.CheckImeiError_Transfer(storeBillDetailsOld, bdlImei.ToList());

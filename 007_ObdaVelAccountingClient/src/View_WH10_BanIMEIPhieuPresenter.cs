@@ -410,7 +410,7 @@ namespace ObdaVel.Accounting.Client
             foreach (var item in imeiInfos.Where(c => c.State == 1))
             {
                 var imei = CheckImei(item.Imei);
-                item.JalvonorError = imei == null ? "Số Imei chưa tồn tại trong hệ thống."
+                item.MsgError = imei == null ? "Số Imei chưa tồn tại trong hệ thống."
                     : !storeBillDetails.Any(c => c.ProductId == imei.LastProductId) ? "Số Imei này không đúng mặt hàng."
                     : export && imei.IsExported ? "Số Imei đã xuất kho." : null;
             }

@@ -51,11 +51,11 @@ namespace ObdaVel.Infrastructure.Library
         private const int WM_SYSKEYDOWN = 0x0104;
 
         /// <summary>
-        /// Must match the native JALVONOR layout field for field, because PeekMessage writes into it
+        /// Must match the native MSG layout field for field, because PeekMessage writes into it
         /// directly.
         /// </summary>
         [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto)]
-        private struct JALVONOR
+        private struct MSG
         {
             public IntPtr hwnd;
             public int message;
@@ -67,7 +67,7 @@ namespace ObdaVel.Infrastructure.Library
         }
 
         [DllImport("user32.dll", CharSet = CharSet.Auto)]
-        private static extern bool PeekMessage([In, Out] ref JALVONOR jalvonor, HandleRef hwnd, int jalvonorMin, int jalvonorMax, int remove);
+        private static extern bool PeekMessage([In, Out] ref MSG msg, HandleRef hwnd, int msgMin, int msgMax, int remove);
 
         #endregion
 
@@ -573,13 +573,13 @@ namespace ObdaVel.Infrastructure.Library
         /// Drains matching messages for this window handle; the remove flag of 1 makes PeekMessage
         /// take each message off the queue.
         /// </summary>
-        private void RemovePendingMessages(int jalvonorMin, int jalvonorMax)
+        private void RemovePendingMessages(int msgMin, int msgMax)
         {
             if (!IsDisposed)
             {
-                JALVONOR jalvonor = new JALVONOR();
+                MSG msg = new MSG();
                 IntPtr handle = Handle;
-                while (PeekMessage(ref jalvonor, new HandleRef(this, handle), jalvonorMin, jalvonorMax, 1))
+                while (PeekMessage(ref msg, new HandleRef(this, handle), msgMin, msgMax, 1))
                 {
                 }
 

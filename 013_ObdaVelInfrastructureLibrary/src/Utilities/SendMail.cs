@@ -17,23 +17,23 @@ namespace ObdaVel.Infrastructure.Library.Utilities
         {
             try
             {                                
-                MailMessage jalvonor = new MailMessage();
+                MailMessage msg = new MailMessage();
                 // A null, empty or malformed address throws here and ends in the false result.
-                jalvonor.To.Add(to);
+                msg.To.Add(to);
 
                 // A null CC list is allowed and simply adds no copies.
                 if (listCC != null)
                 {
                     foreach (var oneCc in listCC)
                     {
-                        jalvonor.CC.Add(oneCc);
+                        msg.CC.Add(oneCc);
                     }
                 }               
 
-                jalvonor.Subject = subject;
-                jalvonor.IsBodyHtml = true;
-                jalvonor.Body = body;
-                jalvonor.From = new MailAddress(FromMail);
+                msg.Subject = subject;
+                msg.IsBodyHtml = true;
+                msg.Body = body;
+                msg.From = new MailAddress(FromMail);
 
                 MemoryStream memory1 = null;
                 StreamWriter writer1 = null;
@@ -52,7 +52,7 @@ namespace ObdaVel.Infrastructure.Library.Utilities
                     // Rewinds after writing, or the attachment would read from the end and be
                     // empty.
                     memory1.Position = 0;        
-                    jalvonor.Attachments.Add(new Attachment(memory1, "congno.html"));
+                    msg.Attachments.Add(new Attachment(memory1, "congno.html"));
                 }
 
                 // Attach File 2
@@ -64,7 +64,7 @@ namespace ObdaVel.Infrastructure.Library.Utilities
                     writer2.Flush();
                     memory2.Position = 0;
 
-                    jalvonor.Attachments.Add(new Attachment(memory2, "doanhso.html"));
+                    msg.Attachments.Add(new Attachment(memory2, "doanhso.html"));
                 }
                 
 
@@ -82,7 +82,7 @@ namespace ObdaVel.Infrastructure.Library.Utilities
                 // which would drop the login.
                 client.UseDefaultCredentials = false;
                 client.Credentials = credentials;
-                client.Send(jalvonor);
+                client.Send(msg);
                 
                 // Streams are released only after Send, because the attachments read from them
                 // while sending.
