@@ -90,9 +90,9 @@ namespace ObdaVel.Accounting.Client
                     // All persons are loaded once so names resolve from memory instead of one
                     // query per row.
                     List<Shared_Person> personList = db.Shared_Persons.ToList();
-                    Dictionary<int, Shared_Person> lockupEmp = new Dictionary<int, Shared_Person>();
+                    Dictionary<int, Shared_Person> lookupEmp = new Dictionary<int, Shared_Person>();
                     // Add throws on a duplicate Id, so person ids must be unique.
-                    personList.ForEach(c => lockupEmp.Add(c.Id, c));
+                    personList.ForEach(c => lookupEmp.Add(c.Id, c));
 
                     foreach (var rArr in rs)
                     {
@@ -103,7 +103,7 @@ namespace ObdaVel.Accounting.Client
                         row.CreatedById = rArr.CreatedById;
                         // Indexer throws KeyNotFoundException if a creator id has no Shared_Person
                         // row, which aborts the whole load.
-                        row.CreatedByName = lockupEmp[rArr.CreatedById].FullName;
+                        row.CreatedByName = lookupEmp[rArr.CreatedById].FullName;
                         row.CreateDate = rArr.CreateDate.Date;
                         row.AutoCode = rArr.AutoCode;
                         row.BillTypeId = rArr.BillTypeId;
@@ -120,7 +120,7 @@ namespace ObdaVel.Accounting.Client
                             row.ReplaceById = rArr.Acc_GeneralLog.ReplaceBy;
                             // Same lookup rule applies to ReplaceBy: every replacing user must
                             // exist in Shared_Persons.
-                            row.ReplaceByName = lockupEmp[rArr.Acc_GeneralLog.ReplaceBy].FullName;
+                            row.ReplaceByName = lookupEmp[rArr.Acc_GeneralLog.ReplaceBy].FullName;
                             row.ReplaceDate = rArr.Acc_GeneralLog.ReplaceDate;
                         }
                         

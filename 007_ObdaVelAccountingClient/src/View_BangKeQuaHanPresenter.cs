@@ -41,12 +41,12 @@ namespace ObdaVel.Accounting.Client
                 // Khac chi nhanh khong tinh
                 var contactList = Shared_BusinessProcess.SearchContacts(string.Empty, string.Empty, null, null, null, null, null, 0, 200).OfType<Shared_Contact>().Where(c => { return !c.CenterId.HasValue || c.CenterId == SystemConfig.CenterId; }).ToList();
 
-                var lockupContact = new Dictionary<int, Acc_Contact>();
+                var lookupContact = new Dictionary<int, Acc_Contact>();
                 // Only the first 100 customer contacts for termId are read, and only those also
                 // present in contactList become lookup keys. Add throws if the search returns the
                 // same Id twice.
                 Acc_BusinessProcess.SearchContacts("", "", "", false, "", "Customer", true, true, true, false, true, termId, 0, 100).OfType<Acc_Contact>()
-                    .Where(c => contactList.Any(s => s.Id == c.Id)).ToList().ForEach(c => lockupContact.Add(c.Id, c));
+                    .Where(c => contactList.Any(s => s.Id == c.Id)).ToList().ForEach(c => lookupContact.Add(c.Id, c));
 
                 // termId goes in as the center id and is overwritten by the out value, so the
                 // later searches pass centerId directly.
@@ -64,7 +64,7 @@ namespace ObdaVel.Accounting.Client
                     // example, DebtAge 12 with MaxDeadline 10 gives 2 and lands here, while 14 -
                     // 10 = 4 does not.
                     return (c.CreateDate.Date >= fromdate.Date && c.CreateDate.Date <= reportDate.Date && c.DebtAge - c.MaxDeadline >= Range0 && (c.DebtAge - c.MaxDeadline <= Range1));
-                }).ToArray().Where(c => lockupContact.Keys.Contains(c.ContactId)).ToArray();
+                }).ToArray().Where(c => lookupContact.Keys.Contains(c.ContactId)).ToArray();
                 var q1 = from c in debtdetailList
                          where c.ContactId > 0
                          group c by new {c.ContactId, c.GeneralId}
@@ -72,15 +72,15 @@ namespace ObdaVel.Accounting.Client
                              select new DebtOverItem
                                         {
                                             // The dictionary indexer needs every grouped ContactId
-                                            // to be a key in lockupContact.
-                                            Code = lockupContact[gcs.Key.ContactId].ContactCode,
-                                            Name = lockupContact[gcs.Key.ContactId].ContactName,
+                                            // to be a key in lookupContact.
+                                            Code = lookupContact[gcs.Key.ContactId].ContactCode,
+                                            Name = lookupContact[gcs.Key.ContactId].ContactName,
                                             ContactId = gcs.Key.ContactId,
                                             GeneralId = gcs.Key.GeneralId,
-                                            Mobile = lockupContact[gcs.Key.ContactId].Mobile,
-                                            ContactEmail = lockupContact[gcs.Key.ContactId].ContactEmail,
-                                            Phone = lockupContact[gcs.Key.ContactId].Phone,
-                                            Address = lockupContact[gcs.Key.ContactId].Address,
+                                            Mobile = lookupContact[gcs.Key.ContactId].Mobile,
+                                            ContactEmail = lookupContact[gcs.Key.ContactId].ContactEmail,
+                                            Phone = lookupContact[gcs.Key.ContactId].Phone,
+                                            Address = lookupContact[gcs.Key.ContactId].Address,
                                             Range1 = gcs.Sum(c => (c.Debit.GetValueOrDefault(0) - c.Credit.GetValueOrDefault(0))),
                                             Detail = from p in gcs orderby p.AutoCode ascending, p.CreateDate ascending select p,
                                             PaymentDetail = from p in debtdetailList where p.Debit.HasValue orderby p.AutoCode ascending, p.CreateDate ascending select p,
@@ -97,10 +97,10 @@ namespace ObdaVel.Accounting.Client
                 .Where(c =>
                 {
                     // This is the over-range bucket: more than Range1 days past, so 4 or more.
-                    // Lines whose contact is not in lockupContact are dropped before grouping, so
+                    // Lines whose contact is not in lookupContact are dropped before grouping, so
                     // the indexer below finds every key.
                     return (c.CreateDate.Date >= fromdate.Date && c.CreateDate.Date <= reportDate.Date && c.DebtAge - c.MaxDeadline > Range1);
-                }).ToArray().Where(c => lockupContact.Keys.Contains(c.ContactId)).ToArray();
+                }).ToArray().Where(c => lookupContact.Keys.Contains(c.ContactId)).ToArray();
 
                 var q2 = from c in debtdetailList
                          where c.ContactId > 0
@@ -108,14 +108,14 @@ namespace ObdaVel.Accounting.Client
                              into gcs
                              select new DebtOverItem
                              {
-                                 Code = lockupContact[gcs.Key.ContactId].ContactCode,
-                                 Name = lockupContact[gcs.Key.ContactId].ContactName,
+                                 Code = lookupContact[gcs.Key.ContactId].ContactCode,
+                                 Name = lookupContact[gcs.Key.ContactId].ContactName,
                                  ContactId = gcs.Key.ContactId,
                                  GeneralId = gcs.Key.GeneralId,
-                                 Mobile = lockupContact[gcs.Key.ContactId].Mobile,
-                                 ContactEmail = lockupContact[gcs.Key.ContactId].ContactEmail,
-                                 Phone = lockupContact[gcs.Key.ContactId].Phone,
-                                 Address = lockupContact[gcs.Key.ContactId].Address,
+                                 Mobile = lookupContact[gcs.Key.ContactId].Mobile,
+                                 ContactEmail = lookupContact[gcs.Key.ContactId].ContactEmail,
+                                 Phone = lookupContact[gcs.Key.ContactId].Phone,
+                                 Address = lookupContact[gcs.Key.ContactId].Address,
                                  RangeOver = gcs.Sum(c => (c.Remain)),
                                  Detail = from p in gcs orderby p.AutoCode ascending, p.CreateDate ascending select p,
                                  PaymentDetail = from p in debtdetailList where p.Debit.HasValue orderby p.AutoCode ascending, p.CreateDate ascending select p,
@@ -133,7 +133,7 @@ namespace ObdaVel.Accounting.Client
                     // a line 8 days past is summed into both RangeOver and Range2, on separate
                     // rows.
                     return (c.CreateDate.Date >= fromdate.Date && c.CreateDate.Date <= reportDate.Date && c.DebtAge - c.MaxDeadline >= Range2);
-                }).ToArray().Where(c=> lockupContact.Keys.Contains(c.ContactId)).ToArray();
+                }).ToArray().Where(c=> lookupContact.Keys.Contains(c.ContactId)).ToArray();
 
                 var q3 = from c in debtdetailList
                          where c.ContactId > 0
@@ -141,14 +141,14 @@ namespace ObdaVel.Accounting.Client
                              into gcs
                              select new DebtOverItem
                              {
-                                 Code = lockupContact[gcs.Key.ContactId].ContactCode,
-                                 Name = lockupContact[gcs.Key.ContactId].ContactName,
+                                 Code = lookupContact[gcs.Key.ContactId].ContactCode,
+                                 Name = lookupContact[gcs.Key.ContactId].ContactName,
                                  ContactId = gcs.Key.ContactId,
                                  GeneralId = gcs.Key.GeneralId,
-                                 Mobile = lockupContact[gcs.Key.ContactId].Mobile,
-                                 ContactEmail = lockupContact[gcs.Key.ContactId].ContactEmail,
-                                 Phone = lockupContact[gcs.Key.ContactId].Phone,
-                                 Address = lockupContact[gcs.Key.ContactId].Address,
+                                 Mobile = lookupContact[gcs.Key.ContactId].Mobile,
+                                 ContactEmail = lookupContact[gcs.Key.ContactId].ContactEmail,
+                                 Phone = lookupContact[gcs.Key.ContactId].Phone,
+                                 Address = lookupContact[gcs.Key.ContactId].Address,
                                  Range2 = gcs.Sum(c => (c.Remain)),
                                  Detail = from p in gcs orderby p.AutoCode ascending, p.CreateDate ascending select p,
                                  PaymentDetail = from p in debtdetailList where p.Debit.HasValue orderby p.AutoCode ascending, p.CreateDate ascending select p,

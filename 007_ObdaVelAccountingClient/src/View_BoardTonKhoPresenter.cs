@@ -93,9 +93,9 @@ namespace ObdaVel.Accounting.Client
                     {
                         // Staff names are filled only when the lookup is loaded. Otherwise
                         // StaffName stays unset.
-                        if (BusinessSpecialHelper.StoreStaffLockups!=null)
+                        if (BusinessSpecialHelper.StoreStaffLookups!=null)
                         {
-                            var nhanvien = BusinessSpecialHelper.StoreStaffLockups.Where(c => c.ProductId == it.Id).ToList();
+                            var nhanvien = BusinessSpecialHelper.StoreStaffLookups.Where(c => c.ProductId == it.Id).ToList();
                             StringBuilder staff = new StringBuilder();
                             foreach (var nv in nhanvien)
                                 staff.AppendFormat("{0}, ", nv.FullName);

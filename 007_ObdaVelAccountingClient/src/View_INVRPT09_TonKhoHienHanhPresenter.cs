@@ -115,9 +115,9 @@ namespace ObdaVel.Accounting.Client
                         // StaffName is set only when the staff lookup is loaded; otherwise it
                         // keeps its default. Each name is followed by ", ", so staff "A" and "B"
                         // give "A, B, ".
-                        if (BusinessSpecialHelper.StoreStaffLockups != null)
+                        if (BusinessSpecialHelper.StoreStaffLookups != null)
                         {
-                            var staffName = BusinessSpecialHelper.StoreStaffLockups.Where(c => c.ProductId == it.Id).ToList();
+                            var staffName = BusinessSpecialHelper.StoreStaffLookups.Where(c => c.ProductId == it.Id).ToList();
 
                             StringBuilder personalStaffs = new StringBuilder();
 
@@ -208,9 +208,9 @@ namespace ObdaVel.Accounting.Client
                 productList = productList.Where(c => idProduct.Contains(c.Id)).OrderBy(c => c.Name).OrderBy(c => c.ProductGroupName).OrderBy(c => c.ProductTypeName).ToList();
                 foreach (var it in productList)
                 {
-                    if (BusinessSpecialHelper.StoreStaffLockups != null)
+                    if (BusinessSpecialHelper.StoreStaffLookups != null)
                     {
-                        var staffName = BusinessSpecialHelper.StoreStaffLockups.Where(c => c.ProductId == it.Id).ToList();
+                        var staffName = BusinessSpecialHelper.StoreStaffLookups.Where(c => c.ProductId == it.Id).ToList();
 
                         StringBuilder personalStaffs = new StringBuilder();
 

@@ -310,9 +310,9 @@ namespace ObdaVel.Accounting.Client
 				// Only positive movements produce lines; zero or negative values are dropped.
 				LedgerBodyData = LedgerBodyData.Where(c => c.Value > 0).ToList();
 				var accountList = SharedData.AccountEditingList(null);
-				var LockupAccount = new Dictionary<string, short>();
+				var LookupAccount = new Dictionary<string, short>();
 				// Add throws if two accounts share a code.
-				accountList.ForEach(c => LockupAccount.Add(c.Code, c.Id));
+				accountList.ForEach(c => LookupAccount.Add(c.Code, c.Id));
 				bool Has521DebitBanlce = false;
 				StringBuilder str = new StringBuilder();
 				foreach (var item in LedgerBodyData)
@@ -326,15 +326,15 @@ namespace ObdaVel.Accounting.Client
 					// Each movement becomes one balanced pair: a debit line and a credit line of
 					// equal value, with the foreign amounts set to the same value. For example,
 					// 500 from 911 to 421 gives Debit 500 on 911 and Credit 500 on 421.
-					if (LockupAccount.ContainsKey(item.DebitCode) && LockupAccount.ContainsKey(item.CreditCode))
+					if (LookupAccount.ContainsKey(item.DebitCode) && LookupAccount.ContainsKey(item.CreditCode))
 					{
 						Acc_GeneralDetail dt = new Acc_GeneralDetail();
-						dt.AccountId = LockupAccount[item.DebitCode];
+						dt.AccountId = LookupAccount[item.DebitCode];
 						dt.ForeignDebit = item.Value;
 						dt.Debit = item.Value;
 						result.Add(dt);
 						dt = new Acc_GeneralDetail();
-						dt.AccountId = LockupAccount[item.CreditCode];
+						dt.AccountId = LookupAccount[item.CreditCode];
 						dt.ForeignCredit = item.Value;
 						dt.Credit = item.Value;
 						result.Add(dt);
@@ -344,9 +344,9 @@ namespace ObdaVel.Accounting.Client
 						// Codes that are missing from the editable account list are collected. Any
 						// such code aborts the whole build with a listing, rather than posting a
 						// partial transfer.
-						if (!LockupAccount.ContainsKey(item.DebitCode))
+						if (!LookupAccount.ContainsKey(item.DebitCode))
 							str.AppendLine(item.DebitCode);
-						if (!LockupAccount.ContainsKey(item.CreditCode))
+						if (!LookupAccount.ContainsKey(item.CreditCode))
 							str.AppendLine(item.CreditCode);
 
 					}

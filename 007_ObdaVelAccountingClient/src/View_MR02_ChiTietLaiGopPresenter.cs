@@ -38,20 +38,20 @@ namespace ObdaVel.Accounting.Client
         /// </summary>
         public static List<ManagementReportDetailInfo> ChiTietLaiGop(List<short> branchIds, List<short> storeIds, List<int> productGroupIds, List<short> productTypeIds, int productId, List<short> contactGroupIds, List<short> contactTypeIds, int contactId, bool? isStock, DateTime fromDate, DateTime toDate, bool IsAdmin)
         {
-            var LockupProduct = new Dictionary<int, Caches_ProductFull>();
-            SharedData.ProductList(null).ForEach(c => LockupProduct.Add(c.Id, c));
+            var LookupProduct = new Dictionary<int, Caches_ProductFull>();
+            SharedData.ProductList(null).ForEach(c => LookupProduct.Add(c.Id, c));
 
-            var LockupContact = new Dictionary<int, Shared_Contact>();
-            SharedData.ContactList(null, true).ForEach(c => LockupContact.Add(c.Id, c));
+            var LookupContact = new Dictionary<int, Shared_Contact>();
+            SharedData.ContactList(null, true).ForEach(c => LookupContact.Add(c.Id, c));
 
-            var LockupEmployee = new Dictionary<int, ERP_Employee>();
-            SharedData.EmployeeList(null).ForEach(c => LockupEmployee.Add(c.Id, c));
+            var LookupEmployee = new Dictionary<int, ERP_Employee>();
+            SharedData.EmployeeList(null).ForEach(c => LookupEmployee.Add(c.Id, c));
 
-            var LockupStore = new Dictionary<short, ERP_Store>();
-            SharedData.StoreList(null, true).ForEach(c => LockupStore.Add(c.Id, c));
+            var LookupStore = new Dictionary<short, ERP_Store>();
+            SharedData.StoreList(null, true).ForEach(c => LookupStore.Add(c.Id, c));
 
-            var LockupDepartment = new Dictionary<int, Shared_Department>();
-            SharedData.DepartmentList(null).ForEach(c => LockupDepartment.Add(c.Id, c));
+            var LookupDepartment = new Dictionary<int, Shared_Department>();
+            SharedData.DepartmentList(null).ForEach(c => LookupDepartment.Add(c.Id, c));
 
             // The lookups are built before this call, so every name comes from the cache as it
             // stood at that moment.
@@ -60,47 +60,47 @@ namespace ObdaVel.Accounting.Client
             {
                 // Rows with a zero or negative id, or an id missing from the cache, keep the names
                 // the service sent.
-                if (c.ProductId > 0 && LockupProduct.ContainsKey(c.ProductId))
+                if (c.ProductId > 0 && LookupProduct.ContainsKey(c.ProductId))
                 {
-                    c.ProductCode = LockupProduct[c.ProductId].Code;
-                    c.ProductName = LockupProduct[c.ProductId].Name;
-                    c.ProductGroupId = LockupProduct[c.ProductId].ProductGroupId;
-                    c.ProductGroupName = LockupProduct[c.ProductId].ProductGroupName;
+                    c.ProductCode = LookupProduct[c.ProductId].Code;
+                    c.ProductName = LookupProduct[c.ProductId].Name;
+                    c.ProductGroupId = LookupProduct[c.ProductId].ProductGroupId;
+                    c.ProductGroupName = LookupProduct[c.ProductId].ProductGroupName;
                     // The cast assumes the cached product type id is set; a null nullable value
                     // would throw here.
-                    c.ProductTypeId = (int)LockupProduct[c.ProductId].ProductTypeId;
-                    c.ProductTypeName = LockupProduct[c.ProductId].ProductTypeName;
-                    c.UnitName = LockupProduct[c.ProductId].UnitName;
+                    c.ProductTypeId = (int)LookupProduct[c.ProductId].ProductTypeId;
+                    c.ProductTypeName = LookupProduct[c.ProductId].ProductTypeName;
+                    c.UnitName = LookupProduct[c.ProductId].UnitName;
                 }
-                if (c.ContactId > 0 && LockupContact.ContainsKey(c.ContactId))
+                if (c.ContactId > 0 && LookupContact.ContainsKey(c.ContactId))
                 {
-                    c.ContactCode = LockupContact[c.ContactId].Code;
-                    c.ContactName = LockupContact[c.ContactId].Name;
+                    c.ContactCode = LookupContact[c.ContactId].Code;
+                    c.ContactName = LookupContact[c.ContactId].Name;
                     // Province is copied only when both the accounting contact and its province
                     // are loaded, so ProvinceId and name stay paired.
-                    if (LockupContact[c.ContactId].Acc_Contact != null && LockupContact[c.ContactId].Acc_Contact.Shared_Province != null)
+                    if (LookupContact[c.ContactId].Acc_Contact != null && LookupContact[c.ContactId].Acc_Contact.Shared_Province != null)
                     {
-                        c.ContactProvinceId = LockupContact[c.ContactId].Acc_Contact.ProvinceId;
-                        c.ContactProvinceName = LockupContact[c.ContactId].Acc_Contact.Shared_Province.Name;
+                        c.ContactProvinceId = LookupContact[c.ContactId].Acc_Contact.ProvinceId;
+                        c.ContactProvinceName = LookupContact[c.ContactId].Acc_Contact.Shared_Province.Name;
                     }
-                    c.ContactGroupId = LockupContact[c.ContactId].ContactGroupId;
-                    if (LockupContact[c.ContactId].Shared_ContactGroup != null)
-                        c.ContactGroupName = LockupContact[c.ContactId].Shared_ContactGroup.Name;
+                    c.ContactGroupId = LookupContact[c.ContactId].ContactGroupId;
+                    if (LookupContact[c.ContactId].Shared_ContactGroup != null)
+                        c.ContactGroupName = LookupContact[c.ContactId].Shared_ContactGroup.Name;
 
-                    if (LockupContact[c.ContactId].Shared_ContactType != null)
-                        c.ContactTypeName = LockupContact[c.ContactId].Shared_ContactType.Name;
+                    if (LookupContact[c.ContactId].Shared_ContactType != null)
+                        c.ContactTypeName = LookupContact[c.ContactId].Shared_ContactType.Name;
 
                 }
                 // Comparing a null nullable id with 0 yields false, so null ids skip the lookup
                 // before .Value is read.
-                if (c.SaleStaffId > 0 && LockupEmployee.ContainsKey(c.SaleStaffId.Value) && LockupEmployee[c.SaleStaffId.Value].Shared_Person != null)
-                    c.SaleStaffName = LockupEmployee[c.SaleStaffId.Value].Shared_Person.FullName;
+                if (c.SaleStaffId > 0 && LookupEmployee.ContainsKey(c.SaleStaffId.Value) && LookupEmployee[c.SaleStaffId.Value].Shared_Person != null)
+                    c.SaleStaffName = LookupEmployee[c.SaleStaffId.Value].Shared_Person.FullName;
 
-                if (c.StoreId > 0 && LockupStore.ContainsKey(c.StoreId.Value))
-                    c.StoreName = LockupStore[c.StoreId.Value].Name;
+                if (c.StoreId > 0 && LookupStore.ContainsKey(c.StoreId.Value))
+                    c.StoreName = LookupStore[c.StoreId.Value].Name;
 
-                if (c.DepartmentId > 0 && LockupDepartment.ContainsKey(c.DepartmentId.Value))
-                    c.DepartmentName = LockupDepartment[c.DepartmentId.Value].Name;
+                if (c.DepartmentId > 0 && LookupDepartment.ContainsKey(c.DepartmentId.Value))
+                    c.DepartmentName = LookupDepartment[c.DepartmentId.Value].Name;
             }
             return storeBillDetails;
         }

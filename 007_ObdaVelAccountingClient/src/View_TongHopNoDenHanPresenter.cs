@@ -30,7 +30,7 @@ namespace ObdaVel.Accounting.Client
             List<DebtDueItem> result = new List<DebtDueItem>();
             int termId = AccSecurity.GetTermId(reportDate, centerId);
 
-            Dictionary<int, Acc_Contact> lockupContact = new Dictionary<int, Acc_Contact>();;
+            Dictionary<int, Acc_Contact> lookupContact = new Dictionary<int, Acc_Contact>();;
            
             List<Shared_Contact> contactList = SharedData.ContactList(null, IsAdmin);
             contactList = contactList.Where(c => c.CenterId == null || c.CenterId == SystemConfig.CenterId).ToList();
@@ -64,7 +64,7 @@ namespace ObdaVel.Accounting.Client
                 data = data.OrderBy(c => c.CreateDate).OrderByDescending(c => c.Debit).ToList();
                 // Only contacts in this center, or with no center, that also appear in the shared
                 // list are kept, and groups for any other contact id are dropped from the result.
-                context.Acc_Contacts.Where(c => c.Shared_Contact.CenterId == null || c.Shared_Contact.CenterId == centerId).ToList().Where(c => contactList.Any(s => s.Id == c.Id)).ToList().ForEach(c => lockupContact.Add(c.Id, c));
+                context.Acc_Contacts.Where(c => c.Shared_Contact.CenterId == null || c.Shared_Contact.CenterId == centerId).ToList().Where(c => contactList.Any(s => s.Id == c.Id)).ToList().ForEach(c => lookupContact.Add(c.Id, c));
             }
 
             foreach (var item in dbNumber)
@@ -81,10 +81,10 @@ namespace ObdaVel.Accounting.Client
 
             foreach (var g in group)
             {
-                if (lockupContact.ContainsKey(g.Key))
+                if (lookupContact.ContainsKey(g.Key))
                 {
                     int? maxDueday = null;
-                    Acc_Contact contact = lockupContact[g.Key];
+                    Acc_Contact contact = lookupContact[g.Key];
                     debts = new DebtDueItem();
                     debts.ContactId = contact.Id;
                     // A missing or zero deadline is passed to DefineOverday as 0, and MaxDeadline

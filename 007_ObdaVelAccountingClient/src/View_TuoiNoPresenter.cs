@@ -47,7 +47,7 @@ namespace ObdaVel.Accounting.Client
         {
             List<DebtAgeItem> result = new List<DebtAgeItem>();
             Int32 termId = AccSecurity.GetTermId(reportDate, centerId);
-            var lockupContact = new Dictionary<Int32, Acc_Contact>();
+            var lookupContact = new Dictionary<Int32, Acc_Contact>();
             var contactList = SharedData.ContactList(null, IsAdmin);
             // Keeps contacts shared across sites (no CenterId) plus those of the configured site.
             contactList = contactList.Where(c => c.CenterId == null || c.CenterId == SystemConfig.CenterId).ToList();
@@ -81,7 +81,7 @@ namespace ObdaVel.Accounting.Client
 
                 var listCus = sysData.Acc_Contacts.Where(c => !c.Shared_Contact.CenterId.HasValue || (c.Shared_Contact.CenterId == centerId)).ToList();
                 listCus = listCus.Where(c => contactList.Any(s => s.Id == c.Id)).ToList();
-                listCus.ForEach(c => lockupContact.Add(c.Id, c));
+                listCus.ForEach(c => lookupContact.Add(c.Id, c));
             }
 
             foreach (var debt in oldDebtList) //Công nợ đầu kỳ
@@ -100,10 +100,10 @@ namespace ObdaVel.Accounting.Client
             {
                 // Transactions for contacts outside the current site or the allowed contact list,
                 // including ContactId 0 for postings with no contact, are dropped here.
-                if (lockupContact.ContainsKey(customerTransactionList.Key))
+                if (lookupContact.ContainsKey(customerTransactionList.Key))
                 {
                     Int32? maxDeadLine = null;
-                    var contact = lockupContact[customerTransactionList.Key]; //Thông tin về định mức tín dụng
+                    var contact = lookupContact[customerTransactionList.Key]; //Thông tin về định mức tín dụng
                     // A missing credit term counts as 0 days; MaxDeadline is shown only when
                     // positive.
                     maxDeadLine = contact.MaxDeadline.GetValueOrDefault(0);
@@ -118,9 +118,9 @@ namespace ObdaVel.Accounting.Client
                     {
                         item.MaxDeadline = maxDeadLine;
                     }
-                    var groupLockup = customerTransactionList.GroupBy(c => c.GeneralId).ToList(); //Nhóm các giao dịch theo phiếu kế toán
-                    List<DebtDetailItem> lockupDebtList = new List<DebtDetailItem>();
-                    foreach (var group in groupLockup) //Duyệt từng phiếu kế toán
+                    var groupLookup = customerTransactionList.GroupBy(c => c.GeneralId).ToList(); //Nhóm các giao dịch theo phiếu kế toán
+                    List<DebtDetailItem> lookupDebtList = new List<DebtDetailItem>();
+                    foreach (var group in groupLookup) //Duyệt từng phiếu kế toán
                     {
                         DebtDetailItem fromItem = group.First(); //Lấy đại 1 phiếu trong danh sách các phiếu cần gộp lại
                         DebtDetailItem toItem = new DebtDetailItem();
@@ -139,13 +139,13 @@ namespace ObdaVel.Accounting.Client
                         toItem.Credit = group.Sum(c => c.Credit.GetValueOrDefault(0) - c.Debit.GetValueOrDefault(0));
                         if (toItem.Credit <= 0)
                             toItem.Credit = null;
-                        lockupDebtList.Add(toItem);
+                        lookupDebtList.Add(toItem);
                     }
                     // Same pattern: OrderBy on CreateDate discards the AutoCode key, so items end
                     // up sorted by date, with AutoCode order kept only among equal dates.
-                    lockupDebtList = lockupDebtList.OrderBy(c => c.AutoCode).OrderBy(c => c.CreateDate).ToList();
-                    var debitList = lockupDebtList.Where(c => c.Debit.HasValue).ToList();
-                    var creditList = lockupDebtList.Where(c => c.Credit.HasValue).ToList();
+                    lookupDebtList = lookupDebtList.OrderBy(c => c.AutoCode).OrderBy(c => c.CreateDate).ToList();
+                    var debitList = lookupDebtList.Where(c => c.Debit.HasValue).ToList();
+                    var creditList = lookupDebtList.Where(c => c.Credit.HasValue).ToList();
                     // DefineOverday receives debits and credits already split and date-ordered,
                     // plus the credit term in days (0 when none is set).
                     debitList = DebtManager.DefineOverday(debitList, creditList, maxDeadLine.GetValueOrDefault(0), reportDate) ;

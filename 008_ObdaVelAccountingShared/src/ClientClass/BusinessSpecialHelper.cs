@@ -7,7 +7,7 @@ namespace ObdaVel.Accounting.Shared.ClientClass
 {
     /// <summary>
     /// Loads the product–staff pairs for the current center and shift into ManagerStaffId and
-    /// StoreStaffLockups.
+    /// StoreStaffLookups.
     /// </summary>
     public static class BusinessSpecialHelper
     {
@@ -58,13 +58,13 @@ namespace ObdaVel.Accounting.Shared.ClientClass
 
                 // Only type 3 staff on today's shift for this center are kept; a product can
                 // appear more than once, from a direct row and from its product type.
-                StoreStaffLockups = listSO_BusinessSpecialDetail.Where(c => StoreStaffIdDefines.Contains(c.StoreStaffId)).ToList();
+                StoreStaffLookups = listSO_BusinessSpecialDetail.Where(c => StoreStaffIdDefines.Contains(c.StoreStaffId)).ToList();
             }
         }
         /// <summary>
         /// Null until IntitBusinessSpecial has run.
         /// </summary>
-        public static List<MapBusinessSpecialInfo> StoreStaffLockups = null;
+        public static List<MapBusinessSpecialInfo> StoreStaffLookups = null;
     }
 
     public class MapBusinessSpecialInfo
