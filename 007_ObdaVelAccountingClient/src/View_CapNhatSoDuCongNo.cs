@@ -112,22 +112,7 @@ namespace ObdaVel.Accounting.Client
                 //fileTemplateName
                 viewer.Instance.TemplateFileName = @"ExcelTemplate\cong_no.xls";
                 //Button lưu
-                viewer.Instance.ImportData = (data) =>
-                {
-                    var oldIds = new[] { branchId, termId, accountId };
-                    var oldSource = dradelixGridControl1.DataSource;
-                    branchId = newBranchId;
-                    termId = newTermId;
-                    accountId = newAccountId;
-                    var failed = ImportFile(data);
-                    if (ReferenceEquals(dradelixGridControl1.DataSource, oldSource))
-                    {
-                        branchId = oldIds[0];
-                        termId = oldIds[1];
-                        accountId = oldIds[2];
-                    }
-                    return failed;
-                };
+                viewer.Instance.ImportData = (data) => ImportFile(data, newBranchId, newTermId, newAccountId);
             }
             viewer.Show(@"Nhập liệu từ Excel");
 
@@ -137,7 +122,7 @@ namespace ObdaVel.Accounting.Client
         /// </summary>
         /// <param name="data"></param>
         /// <returns></returns>
-        private bool ImportFile(System.Data.DataTable data)
+        private bool ImportFile(System.Data.DataTable data, short newBranchId, short newTermId, short newAccountId)
         {
             var iserror = false;
             // Rows need at least a name column and a debit column. The credit column is optional,
@@ -152,7 +137,7 @@ namespace ObdaVel.Accounting.Client
             var contacts = SharedData.ContactList(null, true);
             // Existing balances for the same store, period and account are loaded so that imported
             // rows can reuse their ids.
-            var dBooks = _presenter.GetDebtBook(branchId, termId, accountId);
+            var dBooks = _presenter.GetDebtBook(newBranchId, newTermId, newAccountId);
             var addItems = new List<DebtBookItem>();
 
 
@@ -191,9 +176,9 @@ namespace ObdaVel.Accounting.Client
                     addItem.Code = contact.Code;
                     addItem.Name = contact.Name;
                     addItem.ContactId = contact.Id;
-                    addItem.BranchId = branchId;
-                    addItem.TermId = termId;
-                    addItem.AccountId = accountId;
+                    addItem.BranchId = newBranchId;
+                    addItem.TermId = newTermId;
+                    addItem.AccountId = newAccountId;
                     addItem.GroupCode = contact.Shared_ContactGroup.Code;
                 }
 
@@ -240,6 +225,9 @@ namespace ObdaVel.Accounting.Client
                     // so the branch, term and account ids stay the ones the import used.
                     EditMode = true;
                     dradelixGridControl1.DataSource = addItems;
+                    branchId = newBranchId;
+                    termId = newTermId;
+                    accountId = newAccountId;
                 }
                 catch (Exception ex)
                 {
