@@ -5,6 +5,7 @@ using ObdaVel.Infrastructure.Library;
 using ObdaVel.Infrastructure.Shared;
 using System.Collections.Generic;
 using System.Linq.Expressions;
+using System.Transactions;
 using Microsoft.Practices.CompositeUI;
 using System.Data.Linq;
 namespace ObdaVel.Infrastructure.Module
@@ -29,8 +30,7 @@ namespace ObdaVel.Infrastructure.Module
                         // then the branch) so that no row is left pointing at a deleted parent.
                         // All SubmitChanges run in one transaction, so if a later step throws, the
                         // earlier deletions are rolled back.
-                        _db.Connection.Open();
-                        using (_db.Transaction = _db.Connection.BeginTransaction())
+                        using (TransactionScope scope = new TransactionScope())
                         {
                             _db.ERP_ALCBranches.DeleteAllOnSubmit(_db.ERP_ALCBranches.Where(c => (int)c.BranchId == (int)subBranchId));
                             _db.SubmitChanges();
@@ -48,7 +48,7 @@ namespace ObdaVel.Infrastructure.Module
                             _db.ERP_SubBranches.DeleteOnSubmit(_db.ERP_SubBranches.First(c => (int)c.Id == (int)subBranchId));
                             _db.SubmitChanges();
 
-                            _db.Transaction.Commit();
+                            scope.Complete();
                         }
                        
                     }
