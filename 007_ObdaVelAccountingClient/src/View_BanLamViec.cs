@@ -451,8 +451,8 @@ namespace ObdaVel.Accounting.Client
         }
 
         /// <summary>
-        /// This path uses the same key as the sales quick button. Unlike the quick buttons, the
-        /// stock path below runs no permission check and attaches no command before opening its report.
+        /// This path uses the same key as the sales quick button. The stock path below checks and
+        /// attaches the current stock report's own command, Store.CurrentInventory.
         /// </summary>
         void View_DoanhThu_DoubleClick(object sender, EventArgs e)
         {
@@ -473,12 +473,20 @@ namespace ObdaVel.Accounting.Client
 
         void View_BoardTonKho_DoubleClick(object sender, EventArgs e)
         {
-            Viewer<View_INVRPT09_TonKhoHienHanh> viewer = new Viewer<View_INVRPT09_TonKhoHienHanh>("View_INVRPT09_TonKhoHienHanh", "ModalWindows");
-            viewer.ControlBox = true;
-            viewer.IsMaximum = true;
-            viewer.Instance.IsDistribution = true;
-            viewer.ShowCommandBar = true;
-            viewer.Show("Tồn kho hiện hành");
+            Permission p = CommandManagement.RootModule.GetPermission("Store.CurrentInventory");
+            if (PermissionHelper.Contants(p, Permission.View))
+            {
+                // Attached before Instance builds the view, so the report takes this command's rights.
+                SystemConfig.AttachCommand(CommandManagement.RootModule.GetCommand("Store.CurrentInventory"));
+                Viewer<View_INVRPT09_TonKhoHienHanh> viewer = new Viewer<View_INVRPT09_TonKhoHienHanh>("View_INVRPT09_TonKhoHienHanh", "ModalWindows");
+                viewer.ControlBox = true;
+                viewer.IsMaximum = true;
+                viewer.Instance.IsDistribution = true;
+                viewer.ShowCommandBar = true;
+                viewer.Show("Tồn kho hiện hành");
+            }
+            else
+                MessageHelper.ShowMessage("Bạn không đủ quyền truy cập");
         }
 
         void RefreshStatusBar()
