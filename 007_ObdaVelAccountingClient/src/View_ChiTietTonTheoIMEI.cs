@@ -652,15 +652,15 @@ namespace ObdaVel.Accounting.Client
 
         /// <summary>
         /// Filters the list in place before binding, so the caller's list loses the removed rows.
-        /// The "Còn tồn" box has three states. Checked keeps only rows that have an ExportDate.
-        /// Unchecked keeps only rows without one. Indeterminate, the designer default, keeps both.
+        /// The "Còn tồn" box has three states. Checked keeps only rows without an ExportDate, still
+        /// in stock. Unchecked keeps only rows that have one. Indeterminate, the designer default, keeps both.
         /// </summary>
         public void ShowData(List<sp_DetailInventoryByImEIResult> result)
         {
             if (chkInventory.CheckState == CheckState.Checked)
-                result.RemoveAll(c => !c.ExportDate.HasValue);
-            else if (chkInventory.CheckState == CheckState.Unchecked)
                 result.RemoveAll(c => c.ExportDate.HasValue);
+            else if (chkInventory.CheckState == CheckState.Unchecked)
+                result.RemoveAll(c => !c.ExportDate.HasValue);
 
             // A row with a null InventoryAge fails every lifted comparison, so no age box ever
             // removes it. The 0~7 band also catches negative ages, because it has no lower bound.
