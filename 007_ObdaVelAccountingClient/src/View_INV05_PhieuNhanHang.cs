@@ -762,10 +762,16 @@ namespace ObdaVel.Accounting.Client
                     d.ImportTaxRate = numImportTaxRate.Value;
                 }
 
-                // Only new bills are sent to the presenter; nothing is saved in other states.
+                // Only new bills are sent to the presenter; the presenter has no update, so a save in
+                // other states is refused and the edits stay on the form.
                 if (State == BillState.AddNew)
                 {
                     _presenter.Insert(general, storeBill, bdlStoreDetail.ToList());
+                }
+                else
+                {
+                    MessageHelper.ShowMessage("Phiếu nhận hàng đã lưu không sửa được.");
+                    e.Cancel = true;
                 }
             }
         }
