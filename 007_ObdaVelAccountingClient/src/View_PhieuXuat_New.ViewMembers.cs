@@ -82,6 +82,8 @@ namespace ObdaVel.Accounting.Client
                     IsStock = o.ERP_Product.IsStock,
                     OutputStoreId = (cboOutputStoreId.SelectedValue as short?),
                     Quantity = o.Quantity,
+                    ForeignPrice = o.Price,
+                    ForeignDiscountAmount = o.DiscountAmount,
                     UnitListId = o.UnitListId,
                 }).ToList();
 
@@ -209,7 +211,7 @@ namespace ObdaVel.Accounting.Client
 
             // Every line takes the store chosen in the combo, not the store on its own source
             // line. If no store is selected and the combo does not have exactly two items, the
-            // cast to short in StoreInStock fails on null.
+            // stock is read for store 0.
             List<StoreBillDetailInfo> storeBills = storeBill.Store_BillDetails.Select(c => (new StoreBillDetailInfo()
             {
                 ProductId = c.ProductId,
@@ -221,7 +223,10 @@ namespace ObdaVel.Accounting.Client
                 IsStock = c.IsStock,
                 OutputStoreId = cboOutputStoreId.SelectedValue as short?,
                 Quantity = c.Quantity,
-                Inventory = tqcApplication1.GetStoreInStockDependCloseBillPeriodDate(c.ProductId, (short)cboOutputStoreId.SelectedValue, c.Quantity),
+                ForeignPrice = c.ForeignPrice,
+                ForeignPriceAfterTax = c.ForeignPriceAfterTax,
+                ForeignDiscountAmount = c.ForeignDiscountAmount,
+                Inventory = tqcApplication1.GetStoreInStockDependCloseBillPeriodDate(c.ProductId, (short)(cboOutputStoreId.SelectedValue ?? (short)0), c.Quantity),
                 UnitListId = c.UnitListId,
             })).ToList();
 
