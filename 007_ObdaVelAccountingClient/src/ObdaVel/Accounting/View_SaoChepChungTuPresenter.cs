@@ -436,9 +436,8 @@ namespace ObdaVel.Accounting
         /// <summary>
         /// Collapses detail lines that share ProductId, ForeignPriceAfterTax and ImportTaxRate into
         /// the first such line and sums their quantity and money fields, so several bills selling
-        /// the same product at the same price come out as one row. Fields not summed here, such as
-        /// the product, VAT and import tax amounts, keep the value of the first line in each group.
-        /// Null entries are never matched and are passed through as separate rows. The order of
+        /// the same product at the same price come out as one row. Prices and rates keep the value of
+        /// the first line in each group. Null entries are never matched and are passed through as separate rows. The order of
         /// first appearance is kept.
         /// </summary>
         List<ViewStore_BillDetail> MergeBillDetails(List<ViewStore_BillDetail> source)
@@ -461,6 +460,12 @@ namespace ObdaVel.Accounting
                     if (target != null)
                     {
                         target.Quantity = target.Quantity + item.Quantity;
+                        target.ProductAmount = target.ProductAmount + item.ProductAmount;
+                        target.ForeignProductAmount = target.ForeignProductAmount + item.ForeignProductAmount;
+                        target.VATAmount = target.VATAmount + item.VATAmount;
+                        target.ForeignVATAmount = target.ForeignVATAmount + item.ForeignVATAmount;
+                        target.ImportTaxAmount = target.ImportTaxAmount + item.ImportTaxAmount;
+                        target.ForeignImportTaxAmount = target.ForeignImportTaxAmount + item.ForeignImportTaxAmount;
                         target.Amount = target.Amount + item.Amount;
                         target.DiscountAmount = target.DiscountAmount + item.DiscountAmount;
                         target.FeeAmount = target.FeeAmount + item.FeeAmount;
