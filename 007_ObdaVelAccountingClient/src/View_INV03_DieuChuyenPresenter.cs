@@ -476,6 +476,43 @@ namespace ObdaVel.Accounting.Client
                                       storeBillDetails, general, ref batchWarrantys);
             data.SubmitChanges();
 
+            // The new general gets its ledger details from the lines as saved, as in Insert.
+            var storeBillDetailEx = data.Acc_StoreBillDetails.Where(c => c.StoreBillId == storeBill.Id)
+                                        .Select(it => new Acc_StoreBillDetailEx
+                                        {
+                                            StoreBillId = it.StoreBillId,
+                                            InputStoreId = it.InputStoreId,
+                                            OutputStoreId = it.OutputStoreId,
+                                            ProductId = it.ProductId,
+                                            UnitId = it.UnitId,
+                                            Quantity = it.Quantity,
+                                            Price = it.Price,
+                                            ForeignPrice = it.ForeignPrice,
+                                            ForeignPriceWithTax = it.ForeignPriceWithTax,
+                                            ProductAmount = it.ProductAmount,
+                                            ForeignProductAmount = it.ForeignProductAmount,
+                                            ImportTaxRate = it.ImportTaxRate,
+                                            ImportTaxAmount = it.ImportTaxAmount,
+                                            ForeignImportTaxAmount = it.ForeignImportTaxAmount,
+                                            DiscountAmount = it.DiscountAmount,
+                                            ForeignDiscountAmount = it.ForeignDiscountAmount,
+                                            VATAmount = it.VATAmount,
+                                            ForeignVATAmount = it.ForeignVATAmount,
+                                            ForeignPaidAmount = it.ForeignPaidAmount,
+                                            Amount = it.Amount,
+                                            ForeignAmount = it.ForeignAmount,
+                                            CareServiceId=it.CareServiceId, //JOBCode
+                                            Id = it.Id,
+                                            ProductAccountId = it.ERP_Product.ProductAccountId,
+                                            SaleAccountId = it.ERP_Product.SaleAccountId,
+                                            CostAccountId = it.ERP_Product.CostAccountId,
+                                        })
+                                        .ToList();
+            var generalDetails = LedgerHelper.CreatedDetailFromStoreBill(data, storeBill.Id, storeBill.MethodId, storeBill.ContactId, storeBill.PayByCash, storeBill.BillNo, storeBill.ReportTaxCode,
+                                                                         storeBill.BillDate, storeBillDetailEx);
+            data.Acc_GeneralDetails.InsertAllOnSubmit(generalDetails);
+            data.SubmitChanges();
+
             //thành tiền phiếu tính trên bảng ACC_StoreBillDetail lần nữa
             //cần cập nhật thành tiền phiếu tính trên bảng ACC_StoreBillDetail lần nữa
             //thành tiền = ProductAmount + ImportAmount + .....
@@ -483,6 +520,10 @@ namespace ObdaVel.Accounting.Client
             data.sp_UpdateQuantity(storeBill.Id, (int)CompareType.InputStore, true, SharedData.AllowNegativeInventory);
 
             data.SubmitChanges();
+
+            // The new general is posted and the old one's posting, read at the start, withdrawn.
+            if (generalDetails.Count > 0) LedgerHelper.InsertLedgerBody(data, general, generalDetails, ref batchWarrantys);
+            if (ledgerDetailsOld.Count > 0) LedgerHelper.RemoveLedgerBody(data, generalOld, ledgerDetailsOld, ref batchWarrantys);
 
             //Update inventory
             InventoryHelper.DecreaseInventory(data, generalOld, storeBillOld, storeBillDetailsOld, 3, ref batchWarrantys); //IN mode 
