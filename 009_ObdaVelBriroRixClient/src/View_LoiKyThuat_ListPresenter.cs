@@ -95,8 +95,8 @@ namespace ObdaVel.BriroRix.Client
                             }
 
                             // All changes go out in one submit; if it throws, Complete is skipped
-                            // and the scope rolls the transaction back, and the error is only
-                            // logged.
+                            // and the scope rolls the transaction back, and ExceptionHelper.WriteLog
+                            // logs the error and shows it.
                             db.SubmitChanges();
                             scope.Complete();
                         }
