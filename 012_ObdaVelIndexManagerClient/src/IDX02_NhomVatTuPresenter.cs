@@ -138,9 +138,9 @@ namespace ObdaVel.IndexManager.Client
                                         var parent = dataContext.Shared_ProductGroups.FirstOrDefault(c => c.Id == selectItem.ParentId);
 
                                         // A new group may not be added under a parent that already
-                                        // has sub-groups. The update path does not make the same
+                                        // holds products. The update path does not make the same
                                         // check.
-                                        if (parent != null && dataContext.Shared_ProductGroups.Any(c => c.ParentId == parent.Id))
+                                        if (parent != null && dataContext.Shared_Products.Any(c => c.ProductGroupId == parent.Id))
                                             throw new Exception("Không thể thêm vật tư vào nhóm vật tư cấp trên này.");
 
                                         if (parent != null) selectItem.Level = (byte)(parent.Level+1);
