@@ -358,18 +358,13 @@ namespace ObdaVel.IndexManager.Client
             }
         }
 
-        /// <summary>
-        /// The text parsed here comes from ToString(object), so a decimal is first rounded to the
-        /// culture's NumberDecimalDigits. For example, 1.239m in en-US becomes "1.24", which parses
-        /// back to 1.24.
-        /// </summary>
         public static decimal ToDecimal(object sValue)
         {
             try
             {
                 if (sValue == DBNull.Value || sValue == null) return 0;
                 if (sValue.ToString() == "") return 0;
-                return decimal.Parse(ToString(sValue), mCulture.NumberFormat);
+                return Convert.ToDecimal(sValue, mCulture.NumberFormat);
             }
             catch (Exception ex)
             {
@@ -383,7 +378,7 @@ namespace ObdaVel.IndexManager.Client
             {
                 if (sValue == DBNull.Value || sValue == null) return 0;
                 if (sValue.ToString() == "") return 0;
-                return double.Parse(ToString(sValue), mCulture.NumberFormat);
+                return Convert.ToDouble(sValue, mCulture.NumberFormat);
             }
             catch (Exception ex)
             {
