@@ -437,8 +437,8 @@ namespace ObdaVel.Accounting
         /// Collapses detail lines that share ProductId, ForeignPriceAfterTax and ImportTaxRate into
         /// the first such line and sums their quantity and money fields, so several bills selling
         /// the same product at the same price come out as one row. Prices and rates keep the value of
-        /// the first line in each group. Null entries are never matched and are passed through as separate rows. The order of
-        /// first appearance is kept.
+        /// the first line in each group. Null entries are never matched and are passed through as
+        /// separate rows. The order of first appearance is kept.
         /// </summary>
         List<ViewStore_BillDetail> MergeBillDetails(List<ViewStore_BillDetail> source)
         {
