@@ -324,12 +324,12 @@ namespace ObdaVel.IndexManager.Client
                 if (sValue == DBNull.Value || sValue == null) return 0;
                 string sNumValue = ToString(sValue).Trim();
                 if (sNumValue == "") return 0;
-                if (sNumValue.IndexOf(mCulture.NumberFormat.CurrencyGroupSeparator) >= 0)
-                    sNumValue = sNumValue.Replace(mCulture.NumberFormat.CurrencyGroupSeparator, "");
+                if (sNumValue.IndexOf(mCulture.NumberFormat.NumberGroupSeparator) >= 0)
+                    sNumValue = sNumValue.Replace(mCulture.NumberFormat.NumberGroupSeparator, "");
                 // Drops everything from the decimal separator onward; without this, int.Parse
                 // would reject "1234.56".
-                if (sNumValue.IndexOf(mCulture.NumberFormat.CurrencyDecimalSeparator) >= 0)
-                    sNumValue = sNumValue.Substring(0, sNumValue.IndexOf(mCulture.NumberFormat.CurrencyDecimalSeparator));
+                if (sNumValue.IndexOf(mCulture.NumberFormat.NumberDecimalSeparator) >= 0)
+                    sNumValue = sNumValue.Substring(0, sNumValue.IndexOf(mCulture.NumberFormat.NumberDecimalSeparator));
                 return int.Parse(sNumValue, mCulture.NumberFormat);
             }
             catch (Exception ex)
