@@ -387,8 +387,8 @@ namespace ObdaVel.IndexManager.Client
         }
 
         /// <summary>
-        /// A DateTime input passes through ToString(DateTime), which keeps only the short date, so
-        /// the time of day is lost. 14:30 on a given day comes back as midnight of that day.
+        /// A DateTime comes back as it is, with its time of day; text is read in the culture's date
+        /// format.
         /// </summary>
         public static DateTime ToDateTime(object sValue)
         {
@@ -398,7 +398,7 @@ namespace ObdaVel.IndexManager.Client
                 // Convert.ChangeType gives 1 January 1900 under the usual Gregorian cultures.
                 if (sValue == DBNull.Value || sValue == null) return (DateTime)Convert.ChangeType("01/01/1900", typeof(DateTime));
                 if (sValue.ToString() == "") return (DateTime)Convert.ChangeType("01/01/1900", typeof(DateTime));
-                return DateTime.Parse(ToString(sValue), mCulture.DateTimeFormat);
+                return Convert.ToDateTime(sValue, mCulture.DateTimeFormat);
             }
             catch (Exception ex)
             {
