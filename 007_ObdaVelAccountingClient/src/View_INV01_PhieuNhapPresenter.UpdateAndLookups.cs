@@ -266,9 +266,9 @@ namespace ObdaVel.Accounting.Client
                             }
                         }
                     }
-                    // Fee lines are synced only when the screen sends at least one. An empty list
-                    // leaves the stored fees untouched.
-                    if (StoreFeeDetailList.Count > 0)
+                    // Fee lines are synced with the list the screen sends, so an empty list deletes
+                    // the stored fees.
+                    if (StoreFeeDetailList != null)
                     {
                         // Every incoming fee is tied to this bill before it is compared with the
                         // stored fees.
