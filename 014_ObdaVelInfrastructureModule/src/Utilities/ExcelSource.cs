@@ -202,6 +202,9 @@ namespace ObdaVel.Infrastructure.Module.Utilities
             string tempFilePath = "";
             try
             {
+                // With no template, a default one starts the data at A1 and writes no company or title rows.
+                if (this.Template == null)
+                    this.Template = new ExcelTempate();
                 #region   Set template path
                 tempFilePath = "";
                 if (!string.IsNullOrEmpty(this.Template == null ? null : this.Template.FullPath))
@@ -209,7 +212,7 @@ namespace ObdaVel.Infrastructure.Module.Utilities
                     tempFilePath = this.Template.FullPath;
                 }
                 #endregion
-                // An empty template path is passed when there is no template or its path is empty.
+                // An empty template path is passed when the template's path is empty.
                 excelDoc = new CreateExcelDoc(false, tempFilePath, sheetName);
                 //Khởi tạo 1 số giá trị biến
                 List<ExcelColumn> excelColumns = this.Columns.ToList();
