@@ -714,9 +714,8 @@ namespace ObdaVel.Infrastructure.Module.Utilities
                     if (isfirst)
                     {
                         isfirst = false;
-                        // Merge depth comes from the first exported column only, so all columns
-                        // are expected to sit at the same band depth.
-                        this.MergeRowCount = this.GetLevelMerge(col);
+                        // Merge depth is the deepest band chain among the exported columns.
+                        this.MergeRowCount = cols.Where(c => c.Visible && !string.IsNullOrWhiteSpace(c.FieldName)).Max(c => this.GetLevelMerge(c));
                     }
                     string numberFormat = col.DisplayFormat.FormatString;
                     if (col.DisplayFormat.FormatString == "N0")
@@ -791,8 +790,8 @@ namespace ObdaVel.Infrastructure.Module.Utilities
         /// <summary>
         /// Fills captions bottom-up: the owning band goes to the last index and each parent one
         /// index higher. With rowCount 2, a band "Sales" under "Revenue" gives ["Revenue",
-        /// "Sales"]. A chain shorter than rowCount leaves the leading entries null, and a longer
-        /// one indexes below zero and throws. Non-banded columns return null.
+        /// "Sales"]. A chain shorter than rowCount leaves the leading entries null. Non-banded
+        /// columns return null.
         /// </summary>
         private string[] Setmerge(int rowCount, GridColumn col)
         {
