@@ -25,7 +25,7 @@ public class MyUtil
         //find number of chars to remove     from original filename
         TrimLength += 1;
         //remove '\'
-        ZipOutputStream oZipStream = new ZipOutputStream(File.Create(inputFolderPath + @"\" + outputPathAndFile));
+        ZipOutputStream oZipStream = new ZipOutputStream(File.Create(outputPathAndFile));
         //create zip stream
         oZipStream.SetLevel(9);
         string Fil;
