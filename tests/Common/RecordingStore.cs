@@ -26,6 +26,7 @@ namespace TestShell
         /// <summary>The identity last handed back for each table's new row.</summary>
         public static readonly Dictionary<string, int> Identities = new Dictionary<string, int>();
         static int _identity;
+        static readonly HashSet<string> Enlisted = new HashSet<string>();
 
         public override DbConnection CreateConnection() { return new Connection(); }
 
@@ -84,9 +85,18 @@ namespace TestShell
             public override string ServerVersion { get { return "3.5"; } }
             public override ConnectionState State { get { return _state; } }
             public override void ChangeDatabase(string databaseName) { }
-            public override void Open() { _state = ConnectionState.Open; }
+            public override void Open() { _state = ConnectionState.Open; EnlistTransaction(System.Transactions.Transaction.Current); }
             public override void Close() { _state = ConnectionState.Closed; }
-            public override void EnlistTransaction(System.Transactions.Transaction transaction) { }
+
+            /// <summary>
+            /// Opened in a TransactionScope (as SqlClient, it enlists on Open): the scope's outcome is
+            /// recorded once, as COMMIT or ROLLBACK.
+            /// </summary>
+            public override void EnlistTransaction(System.Transactions.Transaction transaction)
+            {
+                lock (Enlisted) if (transaction == null || !Enlisted.Add(transaction.TransactionInformation.LocalIdentifier)) return;
+                transaction.TransactionCompleted += (s, e) => { lock (Commands) Commands.Add(e.Transaction.TransactionInformation.Status == System.Transactions.TransactionStatus.Committed ? "COMMIT" : "ROLLBACK"); };
+            }
             protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) { return new Transaction(this, isolationLevel); }
             protected override DbCommand CreateDbCommand() { return new Command { Connection = this }; }
         }
@@ -123,8 +133,9 @@ namespace TestShell
 
             /// <summary>
             /// Records the command with its values (longest names first, so @p1 does not eat @p10)
-            /// and answers a procedure's return value with 1. A datetime value that SQL Server's
-            /// datetime can't hold throws SqlClient's SqlTypeException ("SqlDateTime overflow…").
+            /// and answers a procedure's return value with the RETURN_VALUE of its first row, else 1. A
+            /// datetime value that SQL Server's datetime can't hold throws SqlClient's SqlTypeException
+            /// ("SqlDateTime overflow…").
             /// </summary>
             public override int ExecuteNonQuery()
             {
@@ -135,7 +146,7 @@ namespace TestShell
                     if (p.Direction == ParameterDirection.Input)
                         text = text.Replace(p.ParameterName, Convert.ToString(p.Value));
                     else
-                        p.Value = 1;
+                        p.Value = Of(Regex.Match(CommandText, @"EXEC\s+@\w+\s*=\s*(?:\[dbo\]\.)?\[(\w+)\]").Groups[1].Value).Select(c => c.TryGetValue("RETURN_VALUE", out var v) ? v : null).FirstOrDefault() ?? 1;
                 }
                 lock (Commands) Commands.Add(text.Trim());
                 return 1;
