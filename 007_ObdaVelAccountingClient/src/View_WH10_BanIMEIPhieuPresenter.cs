@@ -83,8 +83,8 @@ namespace ObdaVel.Accounting.Client
         }
 
         /// <summary>
-        /// Saves a sale slip without a transaction: each step commits on its own, so a failure part
-        /// way leaves earlier steps in the database.
+        /// Saves a sale slip; everything after the quantity check runs inside one TransactionScope,
+        /// so a save stopped part way leaves none of its steps in the database.
         /// </summary>
         internal void Insert_Export(Acc_General general, List<Acc_StoreBillDetail> _storeBillDetails, List<ImeiInfo> _sourceImeiDelete, List<ImeiInfo> _sourceImeiInfo)
         {
@@ -112,150 +112,158 @@ namespace ObdaVel.Accounting.Client
                 }
 
 
-                using (var db = ERPSystemHelper.CreateInstance())
+                // Every context opened in this scope enlists in it. Any return before Complete
+                // rolls back all the writes.
+                using (TransactionScope scope = new TransactionScope())
                 {
-                    // BillCode must not be null, and the procedure must return at least one row,
-                    // or First throws.
-                    result = db.Insert_WH10_BanIMEIPhieu(general.BillCode.Trim(), general.BillDate, general.CustomerId, general.Employee1Id,
-                        general.Description != null ? general.Description.Trim() : "").First().BillId;
-                }
-
-                // A null or non-positive BillId skips all writes and is passed to the view as it is.
-                if (!(result > 0))
-                {
-                    ActionItem.UIThreadCall(() =>
+                    using (var db = ERPSystemHelper.CreateInstance())
                     {
-                        this.View.Show_Insert(result.GetValueOrDefault());
-                    });
-                    return;
-                }
-
-                if (result > 0)
-                {
-                    #region Khong duoc xoa
-                    Int32? result2 = null;
-                    // Log rows for removed IMEIs are deleted before new rows are written; the
-                    // first result of zero or less stops the whole save and the view gets no final
-                    // status.
-                    foreach (var item in _sourceImeiDelete)
-                    {
-                        using (var db = ERPSystemHelper.CreateInstance())
-                        {
-                            result2 = db.Delete_Store_LogImei(item.ImeiId.ToString(), result.GetValueOrDefault(), item.ProductId);
-                            ActionItem.UIThreadCall(() =>
-                            {
-                                this.View.Show_Delete_LogImei(result2.GetValueOrDefault(), "Insert Store_LogImei");
-                            });
-                        }
-                        if (result2.GetValueOrDefault() <= 0)
-                            return;
-                    }
-                    #endregion
-
-                    // The return codes from this loop are never checked.
-                    foreach (var storeBillDetail in _storeBillDetails)
-                    {
-                        Int32? result3 = null;
-                        using (var db = ERPSystemHelper.CreateInstance())
-                        {
-                            result3 = db.Insert_Store_Imei_Phieu(storeBillDetail.ProductId, storeBillDetail.Quantity, storeBillDetail.Price,
-                                                    storeBillDetail.WareHouseInId, storeBillDetail.Unit,
-                                                    result,
-                                                    string.Format("Phiếu xuất số {0}", general.BillCode.Trim()));
-
-
-                        }
+                        // BillCode must not be null, and the procedure must return at least one row,
+                        // or First throws.
+                        result = db.Insert_WH10_BanIMEIPhieu(general.BillCode.Trim(), general.BillDate, general.CustomerId, general.Employee1Id,
+                            general.Description != null ? general.Description.Trim() : "").First().BillId;
                     }
 
-                    // Each IMEI is handled in its own try block, so one failure is reported as -6
-                    // and the loop moves on to the next.
-                    foreach (var item in sourceImeiInfo)
+                    // A null or non-positive BillId skips all writes and is passed to the view as
+                    // it is.
+                    if (!(result > 0))
                     {
-                        try
+                        ActionItem.UIThreadCall(() =>
                         {
-                            long imeiQuantity = 0;
+                            this.View.Show_Insert(result.GetValueOrDefault());
+                        });
+                        return;
+                    }
 
+                    if (result > 0)
+                    {
+                        #region Khong duoc xoa
+                        Int32? result2 = null;
+                        // Log rows for removed IMEIs are deleted before new rows are written; the
+                        // first result of zero or less stops the whole save and the view gets no
+                        // final status.
+                        foreach (var item in _sourceImeiDelete)
+                        {
                             using (var db = ERPSystemHelper.CreateInstance())
                             {
-                                // If the IMEI row is missing, the stored quantity is taken as 0.
-                                var imei = db.GetTable<Store_Imei>().FirstOrDefault(c => c.Id == item.ImeiId);
-
-                                if (imei != null)
+                                result2 = db.Delete_Store_LogImei(item.ImeiId.ToString(), result.GetValueOrDefault(), item.ProductId);
+                                ActionItem.UIThreadCall(() =>
                                 {
+                                    this.View.Show_Delete_LogImei(result2.GetValueOrDefault(), "Insert Store_LogImei");
+                                });
+                            }
+                            if (result2.GetValueOrDefault() <= 0)
+                                return;
+                        }
+                        #endregion
 
-                                    // Quantity must have a value, or .Value throws and the catch
-                                    // below handles it. A parse failure returns from the whole
-                                    // action, so the final status is never shown.
-                                    if (double.TryParse(imei.Quantity.Value.ToString(), out double quantity))
-                                        imeiQuantity = (long)quantity;
-                                    else
-                                        return;
+                        // The return codes from this loop are never checked.
+                        foreach (var storeBillDetail in _storeBillDetails)
+                        {
+                            Int32? result3 = null;
+                            using (var db = ERPSystemHelper.CreateInstance())
+                            {
+                                result3 = db.Insert_Store_Imei_Phieu(storeBillDetail.ProductId, storeBillDetail.Quantity, storeBillDetail.Price,
+                                                        storeBillDetail.WareHouseInId, storeBillDetail.Unit,
+                                                        result,
+                                                        string.Format("Phiếu xuất số {0}", general.BillCode.Trim()));
+
+
+                            }
+                        }
+
+                        // Each IMEI is handled in its own try block, so one failure is reported as
+                        // -6 and the loop moves on to the next.
+                        foreach (var item in sourceImeiInfo)
+                        {
+                            try
+                            {
+                                long imeiQuantity = 0;
+
+                                using (var db = ERPSystemHelper.CreateInstance())
+                                {
+                                    // If the IMEI row is missing, the stored quantity is taken as 0.
+                                    var imei = db.GetTable<Store_Imei>().FirstOrDefault(c => c.Id == item.ImeiId);
+
+                                    if (imei != null)
+                                    {
+
+                                        // Quantity must have a value, or .Value throws and the catch
+                                        // below handles it. A parse failure returns from the whole
+                                        // action, so the final status is never shown.
+                                        if (double.TryParse(imei.Quantity.Value.ToString(), out double quantity))
+                                            imeiQuantity = (long)quantity;
+                                        else
+                                            return;
+                                    }
+                                }
+
+                                decimal imeiQuantity1 = 0;
+
+                                // The remaining quantity is the stored one minus the amount sold,
+                                // for example 5 - 2 = 3; it can go negative and is saved as it is.
+                                var soSanhSoLuongCon = Convert.ToInt32(imeiQuantity) - item.ImeiQuantity;
+
+                                if (soSanhSoLuongCon <= 0)
+                                {
+                                    imeiQuantity1 = soSanhSoLuongCon;
+                                }
+                                else if (soSanhSoLuongCon > 0)
+                                {
+                                    imeiQuantity1 = soSanhSoLuongCon;
+
+                                }
+
+
+                                // Quantity and Status are written in two separate updates, so an
+                                // error between them can leave the quantity changed while Status
+                                // stays the same.
+                                using (var db = ERPSystemHelper.CreateInstance())
+                                {
+                                    db.Store_Imeis
+                                    .Where(c => c.Id == item.ImeiId)
+                                    .Update(c => new Store_Imei
+                                    {
+                                        Quantity = imeiQuantity1
+                                    });
+                                }
+
+
+                                using (var db = ERPSystemHelper.CreateInstance())
+                                {
+                                    db.Store_Imeis
+                                    .Where(c => c.Id == item.ImeiId)
+                                    .Update(c => new Store_Imei
+                                    {
+                                        Status = 2
+                                    });
+                                }
+
+                                // Price and total come from the first line with the same product;
+                                // with no such line both are logged as null.
+                                var storeBillDetail = _storeBillDetails.FirstOrDefault(c => c.ProductId == item.ProductId);
+
+                                Int32? result4 = null;
+                                using (var db = ERPSystemHelper.CreateInstance())
+                                {
+                                    result4 = db.Insert_Store_LogImei(result, item.ImeiId.ToString(),
+                                                                                string.Format("Phiếu xuất số {0}", general.BillCode.Trim()), item.ProductId, item.ImeiQuantity,
+                                                                                storeBillDetail?.Price, storeBillDetail?.TotalMoney);
                                 }
                             }
-
-                            decimal imeiQuantity1 = 0;
-
-                            // The remaining quantity is the stored one minus the amount sold, for
-                            // example 5 - 2 = 3; it can go negative and is saved as it is.
-                            var soSanhSoLuongCon = Convert.ToInt32(imeiQuantity) - item.ImeiQuantity;
-
-                            if (soSanhSoLuongCon <= 0)
+                            catch (Exception ex)
                             {
-                                imeiQuantity1 = soSanhSoLuongCon;
-                            }
-                            else if (soSanhSoLuongCon > 0)
-                            {
-                                imeiQuantity1 = soSanhSoLuongCon;
-
-                            }
-
-
-                            // Quantity and Status are written in two separate updates, so an error
-                            // between them can leave the quantity changed while Status stays the
-                            // same.
-                            using (var db = ERPSystemHelper.CreateInstance())
-                            {
-                                db.Store_Imeis
-                                .Where(c => c.Id == item.ImeiId)
-                                .Update(c => new Store_Imei
+                                ActionItem.UIThreadCall(() =>
                                 {
-                                    Quantity = imeiQuantity1
+                                    this.View.Show_Insert_ImeiExport(-6, ex.Message);
                                 });
+
+                                ExceptionHelper.WriteLog(ex);
                             }
-
-
-                            using (var db = ERPSystemHelper.CreateInstance())
-                            {
-                                db.Store_Imeis
-                                .Where(c => c.Id == item.ImeiId)
-                                .Update(c => new Store_Imei
-                                {
-                                    Status = 2
-                                });
-                            }
-
-                            // Price and total come from the first line with the same product; with
-                            // no such line both are logged as null.
-                            var storeBillDetail = _storeBillDetails.FirstOrDefault(c => c.ProductId == item.ProductId);
-
-                            Int32? result4 = null;
-                            using (var db = ERPSystemHelper.CreateInstance())
-                            {
-                                result4 = db.Insert_Store_LogImei(result, item.ImeiId.ToString(),
-                                                                            string.Format("Phiếu xuất số {0}", general.BillCode.Trim()), item.ProductId, item.ImeiQuantity,
-                                                                            storeBillDetail?.Price, storeBillDetail?.TotalMoney);
-                            }
-                        }
-                        catch (Exception ex)
-                        {
-                            ActionItem.UIThreadCall(() =>
-                            {
-                                this.View.Show_Insert_ImeiExport(-6, ex.Message);
-                            });
-
-                            ExceptionHelper.WriteLog(ex);
                         }
                     }
+
+                    scope.Complete();
                 }
 
                 // Reached after the loop whatever its per-IMEI errors were.
