@@ -978,10 +978,10 @@ namespace ObdaVel.Accounting.Client.Utility
                 foreach (var item in detail)
                 {
                     // Amounts are recomputed from the foreign amounts at the voucher rate. A
-                    // ForeignAmount of 100 at a rate of 25 becomes 2500, and VATAmount scales the
-                    // same way.
+                    // ForeignAmount of 100 at a rate of 25 becomes 2500, and VATAmount is
+                    // ForeignVATAmount at the same rate.
                     item.Amount = item.ForeignAmount * cashBill.Acc_General.ForeignRate;
-                    item.VATAmount = item.VATAmount * cashBill.Acc_General.ForeignRate;
+                    item.VATAmount = item.ForeignVATAmount * cashBill.Acc_General.ForeignRate;
                 }
 
                 // A missing VAT counts as 0 in the total.
