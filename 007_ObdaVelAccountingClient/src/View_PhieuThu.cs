@@ -188,15 +188,16 @@ namespace ObdaVel.Accounting.Client
                 }
             }
 
-            // When the VAT rate changes, the tax is computed from the net amount, and then the net
-            // amount is taken back out of the gross. Example: ForeignAmount 1,000,000 at VAT 10
-            // gives ForeignVATAmount 100,000. With ForeignTotalAmount 1,100,000 the net stays
-            // 1,000,000. A null rate counts as 0.
+            // When the VAT rate changes, the gross is kept and the tax is the part of it above the
+            // net at that rate, and then the net is the gross less the tax. Example:
+            // ForeignTotalAmount 1,100,000 at VAT 10 gives a net of 1,100,000 / 1.1 = 1,000,000
+            // (2 decimals), so ForeignVATAmount 100,000 and ForeignAmount 1,000,000. A null rate
+            // counts as 0.
             if (e.Column.FieldName == colVAT.FieldName)
             {
                 if (item != null)
                 {
-                    item.ForeignVATAmount = Math.Round(item.ForeignAmount * (decimal)(item.VAT ?? 0) / 100, 2);
+                    item.ForeignVATAmount = item.ForeignTotalAmount - Math.Round(item.ForeignTotalAmount / ((decimal)(item.VAT ?? 0) / 100 + 1), 2);
                     item.VATAmount = Math.Round((item.ForeignVATAmount ?? 0) * foreignCurrency.ForeignRate, 0);
                     item.ForeignAmount = item.ForeignTotalAmount - (item.ForeignVATAmount ?? 0);
                     item.Amount = item.TotalAmount - (item.VATAmount ?? 0);
