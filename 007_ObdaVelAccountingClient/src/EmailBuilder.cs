@@ -148,6 +148,7 @@ namespace ObdaVel.Accounting.Client
             }
             //2. Lay thong tin orderweb
             SO_Order order;
+            Acc_Contact contact;
             // The context is disposed at the end of this block. Every navigation used later, such
             // as details, product, unit, branch and employee person, must be eager-loaded here, or
             // reading it afterwards fails.
@@ -166,9 +167,10 @@ namespace ObdaVel.Accounting.Client
                 ERPContext.LoadOptions = loadOptions;
 
                 order = ERPContext.SO_Orders.FirstOrDefault(c => c.Id == OderId);
+                contact = ERPContext.Acc_Contacts.FirstOrDefault(c => c.Id == order.ContactId) ?? new Acc_Contact();
             }
-            var MaxDeadlineDay = 0;
-            var MaxDebtAmount = 0m;
+            var MaxDeadlineDay = (int)contact.MaxDeadline.GetValueOrDefault();
+            var MaxDebtAmount = contact.MaxDebtAmount.GetValueOrDefault();
             // Current debt covers the last 30 days up to today, not the order date. That window is
             // separate from the one-month statement built from the order's creation date.
             var Debt = View_ChiTietCongNoPresenter.GetDataSource(SystemConfig.CenterId, new List<Int16>(), order.ContactId, new List<Int16>(), DateTime.Today.AddDays(-30), DateTime.Now.Date, true, true, false);
@@ -267,7 +269,7 @@ namespace ObdaVel.Accounting.Client
                     sendemail = DebtLevel1.Email;
                     headerContent = "SO: Đề nghị duyệt công nợ " + order.AutoCode;
                 }
-                // MaxDebtAmount is 0 here, so any positive debt plus order total takes this
+                // Debt plus order total over the customer's limit (0 when none is set) takes this
                 // branch. It switches to the Level2 recipient when one exists and always sets the
                 // over-limit subject, even when no Level2 entry is found.
                 if (CurrentDebtAmount + totalamount > MaxDebtAmount)
