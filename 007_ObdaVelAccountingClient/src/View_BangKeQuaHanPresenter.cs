@@ -39,13 +39,13 @@ namespace ObdaVel.Accounting.Client
                 int termId = centerId;
                 List<DebtOverItem> result = new List<DebtOverItem>();
                 // Khac chi nhanh khong tinh
-                var contactList = Shared_BusinessProcess.SearchContacts(string.Empty, string.Empty, null, null, null, null, null, 0, 200).OfType<Shared_Contact>().Where(c => { return !c.CenterId.HasValue || c.CenterId == SystemConfig.CenterId; }).ToList();
+                var contactList = Shared_BusinessProcess.SearchContacts(string.Empty, string.Empty, null, null, null, null, null, 0, Acc_BusinessProcess.CountRecordResult).OfType<Shared_Contact>().Where(c => { return !c.CenterId.HasValue || c.CenterId == SystemConfig.CenterId; }).ToList();
 
                 var lookupContact = new Dictionary<int, Acc_Contact>();
-                // Only the first 100 customer contacts for termId are read, and only those also
+                // The customer contacts for termId are all read, and only those also
                 // present in contactList become lookup keys. Add throws if the search returns the
                 // same Id twice.
-                Acc_BusinessProcess.SearchContacts("", "", "", false, "", "Customer", true, true, true, false, true, termId, 0, 100).OfType<Acc_Contact>()
+                Acc_BusinessProcess.SearchContacts("", "", "", false, "", "Customer", true, true, true, false, true, termId, 0, Acc_BusinessProcess.CountRecordResult).OfType<Acc_Contact>()
                     .Where(c => contactList.Any(s => s.Id == c.Id)).ToList().ForEach(c => lookupContact.Add(c.Id, c));
 
                 // termId goes in as the center id and is overwritten by the out value, so the
