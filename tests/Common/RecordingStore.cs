@@ -13,7 +13,7 @@ namespace TestShell
     /// The store the data contexts open for a ".sdf" name (the test project's App.config registers it
     /// under "System.Data.SqlServerCe.3.5"): it keeps every command sent to it, with its values filled
     /// in, and answers a query of a table or a procedure with the rows a test put under that name. It
-    /// reads the query's columns, not its conditions: a query gets every row of its table (a joined
+    /// reads the query's columns and TOP, not its conditions: a query gets its table's rows (a joined
     /// table's column that the query renames, as [Id2], is read under the new name when the row has it).
     /// A read of a new identity gets the next number, kept as the table's in Identities. Like SqlClient,
     /// it refuses a datetime value outside SQL Server's range (SqlDateTime overflow).
@@ -174,7 +174,7 @@ namespace TestShell
                     foreach (var row in result) table.Rows.Add(table.Columns.Cast<DataColumn>().Select(c => row.TryGetValue(c.ColumnName, out var v) && v != null ? v : DBNull.Value).ToArray());
                     return table;
                 }
-                var select = Regex.Match(text, @"SELECT\s+(?:TOP\s*\(\d+\)\s+)?((?:(?!SELECT).)*?)\s+FROM\s+(?:\[dbo\]\.)?\[(\w+)\]", RegexOptions.Singleline);
+                var select = Regex.Match(text, @"SELECT\s+(?:TOP\s*\((?<top>\d+)\)\s+)?((?:(?!SELECT).)*?)\s+FROM\s+(?:\[dbo\]\.)?\[(\w+)\]", RegexOptions.Singleline);
                 var identity = Regex.Match(text, @"\[(\w+)\]\s*=\s*\(?@@IDENTITY");
                 var rows = !text.Contains("@@IDENTITY") ? Of(select.Groups[2].Value)
                     : new List<Dictionary<string, object>> { new Dictionary<string, object> { { identity.Success ? identity.Groups[1].Value : "value", NewIdentity(select.Groups[2].Value) } } };
@@ -188,7 +188,7 @@ namespace TestShell
                 }
                 var items = Items(select.Groups[1].Value).Select(c => Regex.Match(c, @"^(?:\[t\d+\]\.\[(\w+)\])?.*?(?:\s+AS\s+\[(\w+)\])?$", RegexOptions.Singleline)).ToList();
                 foreach (var item in items) table.Columns.Add(item.Groups[2].Success ? item.Groups[2].Value : item.Groups[1].Value, typeof(object));
-                foreach (var row in rows)
+                foreach (var row in select.Groups["top"].Success ? rows.Take(int.Parse(select.Groups["top"].Value)) : rows)
                     table.Rows.Add(items.Select(c => (c.Groups[2].Success && row.TryGetValue(c.Groups[2].Value, out var v) || c.Groups[1].Success && row.TryGetValue(c.Groups[1].Value, out v)) && v != null ? v : DBNull.Value).ToArray());
                 return table;
             }
