@@ -202,12 +202,13 @@ namespace ObdaVel.Infrastructure.Module.Utilities
             string tempFilePath = "";
             try
             {
-                // With no template, a default one starts the data at A1 and writes no company or title rows.
+                // With no template, a default one starts the data at A1 and writes no company or
+                // title rows.
                 if (this.Template == null)
                     this.Template = new ExcelTempate();
                 #region   Set template path
                 tempFilePath = "";
-                if (!string.IsNullOrEmpty(this.Template == null ? null : this.Template.FullPath))
+                if (!string.IsNullOrEmpty(this.Template.FullPath))
                 {
                     tempFilePath = this.Template.FullPath;
                 }
